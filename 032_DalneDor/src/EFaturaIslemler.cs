@@ -1,0 +1,9 @@
+namespace DalneDor
+{
+    class EFaturaIslemler
+    {
+        #region
+
+        #endregion
+    }
+}

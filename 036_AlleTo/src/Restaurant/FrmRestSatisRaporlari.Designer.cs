@@ -1,0 +1,6 @@
+namespace AlleTo.Restaurant
+{
+    partial class FrmRestSatisRaporlari
+    {
+    }
+}

@@ -1,0 +1,323 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Data.Linq;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
+using DevExpress.XtraPrintingLinks.Native;
+using DevExpress.XtraSplashScreen;
+using BRIRODOR;
+using BRIRODOR.FuncClass;
+using BRIRODOR.Stok;
+using IDRapor;
+using IDRapor.Stok;
+using JalmeDex;
+using NorreMex;
+using MineTra;
+using MineTra.Genel;
+using MineTra.Hata;
+using MineTra.Stok;
+
+namespace MelraDor.Listeler
+{
+    public partial class FrmStokListe : Form
+    {
+        private void BtnYazdir_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                DataSet ds = new DataSet();
+                switch (islem)
+                {
+                    case StokListesiIslem.MinimumGelenMalYonetimi:
+                    case StokListesiIslem.StokSecimScaniOlustur:
+                        // With bulk selection checked, the label filter is built from all selected
+                        // stocks. Otherwise the single-label filter is used.
+                        if (txtTopluStokSecimi.Checked)
+                        {
+                            YKUtilss.HizliMenuOnizleme(TopluEtiketYazdir(), DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+                        }
+                        else
+                        {
+                            YKUtilss.HizliMenuOnizleme(EtiketYazdir(), DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+                        }
+                        break;
+                    case StokListesiIslem.StokListe:
+                    case StokListesiIslem.StokTutarRaporu:
+                    case StokListesiIslem.StokMiktarRaporu:
+                        // The filter is built from the unsorted table. The sorted copy holds the
+                        // same StokID values, so the two still match.
+                        DataTable dt = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.Stoklar>();
+                        DataView tempDv = dt.DefaultView;
+                        tempDv.Sort = "StokIsim asc";
+                        // ToTable returns a new table in StokIsim order. The report reads that
+                        // order, not the original query order.
+                        DataTable dtSorted = tempDv.ToTable();
+                        ds.Tables.Add(dtSorted);
+                        string kisit = dt.KisitOlustur("StokID");
+                        YKUtilss.HizliMenuOnizlemeYeni(ds, kisit, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
+                        break;                        
+                    case StokListesiIslem.StokHareketiRaporu:
+                        DataTable dtStokHareketi = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>();
+                        DataTable dtToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grToplamlar.DataSource).ListToDataTable("AltToplamlar") : new DataTable();
+                        DataTable dtDevirToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource).ListToDataTable("DevirAltToplamlar") : new DataTable();
+                        ds.Tables.Add(dtStokHareketi);
+                        ds.Tables.Add(dtToplam);
+                        ds.Tables.Add(dtDevirToplam);
+                        // This updates the same table object already added to ds, so the running
+                        // balances reach the report even though the table was added to the set
+                        // before this call.
+                        dtStokHareketi = StokHareketiBakiyeYukle(dtStokHareketi);
+                        string kisit2 = dtStokHareketi.KisitOlustur("StokHareketleriID");
+                        YKUtilss.HizliMenuOnizlemeYeni(ds, kisit2, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
+                        break;
+                }
+            }
+            catch (Exception hata)
+            {
+                // Errors are only logged, so a failed preview shows nothing to the user.
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, hata.Message, hata.ToString());
+            }
+        }
+
+        private void BtnAyarlar_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                DataSet ds = new DataSet();
+                switch (islem)
+                {
+                    case StokListesiIslem.MinimumGelenMalYonetimi:
+                    case StokListesiIslem.StokSecimScaniOlustur:
+                        DataTable dtEtiket = (DataTable)grStoklar.DataSource;
+                        // A DataTable can belong to only one DataSet, so a copy is added instead
+                        // of the grid's own table.
+                        ds.Tables.Add(dtEtiket.Copy());
+                        FrmYazdir frm = new FrmYazdir(Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+                        frm.DizaynKodu = DizaynKodu;
+                        if (txtTopluStokSecimi.Checked)
+                        {
+                            frm.kisit = TopluEtiketYazdir();
+                        }
+                        else {
+                            frm.kisit = EtiketYazdir();
+                        }
+                        frm.ds = ds;
+                        frm.ShowDialog();
+                        break;
+                    case StokListesiIslem.StokListe:
+                    case StokListesiIslem.StokTutarRaporu:
+                    case StokListesiIslem.StokMiktarRaporu:
+                        DataTable dt = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.Stoklar>();
+                        DataView tempDv = dt.DefaultView;
+                        tempDv.Sort = "StokIsim asc";
+                        DataTable dtSorted = tempDv.ToTable();
+                        ds.Tables.Add(dtSorted);
+                        string kisit = dt.KisitOlustur("StokID");
+                        FrmYazdir frmStokListe = new FrmYazdir(Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+                        frmStokListe.DizaynKodu = DizaynKodu;
+                        frmStokListe.kisit = kisit;
+                        frmStokListe.ds = ds;
+                        frmStokListe.ShowDialog();
+                        break;
+                    case StokListesiIslem.StokHareketiRaporu:
+                        DataTable dtStokHareketi = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>();
+                        DataTable dtAltToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grToplamlar.DataSource).ListToDataTable("AltToplamlar") : new DataTable();
+                        DataTable dtDevirAltToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource).ListToDataTable("DevirAltToplamlar") : new DataTable();
+                        // The table is named so the print designer can find it by name.
+                        dtStokHareketi.TableName = "StokHareketleri";
+                        ds.Tables.Add(dtStokHareketi);
+                        ds.Tables.Add(dtAltToplam);
+                        ds.Tables.Add(dtDevirAltToplam);
+                        dtStokHareketi = StokHareketiBakiyeYukle(dtStokHareketi);
+                        string kisit2 = dtStokHareketi.KisitOlustur("StokHareketleriID");
+
+                        FrmYazdir frmStokHareketi = new FrmYazdir(Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+                        frmStokHareketi.DizaynKodu = DizaynKodu;
+                        frmStokHareketi.kisit = kisit2;
+                        frmStokHareketi.ds = ds;
+                        frmStokHareketi.ShowDialog();
+                        break;
+                }
+            }
+            catch (Exception hata)
+            {
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, hata.Message, hata.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Copies the grid's Bakiye into the table by position. Row i of the grid is written to row
+        /// i of dt, so the table is expected to hold the rows in the grid's current order. Nothing
+        /// is copied while the Bakiye column is hidden.
+        /// </summary>
+        private DataTable StokHareketiBakiyeYukle(DataTable dt)
+        {
+            for (int i = 0; i < gvStoklar.RowCount; i++)
+            {
+                if (gvStoklar.Columns["Bakiye"].Visible)
+                {
+                    dt.Rows[i]["Bakiye"] = gvStoklar.GetRowCellValue(i, "Bakiye");
+                }
+            }
+            return dt;
+        }
+
+
+
+        private void BtnTopluGuncelleme_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // Owner keeps the update dialog tied to this form while it is open.
+            FrmStokTopluGuncelleme frm = new FrmStokTopluGuncelleme(Sorgu, _Sirket, yetki);
+            frm.Owner = this;
+            frm.ShowDialog();
+        }
+
+        private void BtnExcelAktar_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Excel (.xlsx)|*.xlsx";
+                // The default file name combines the form caption with the current date in the
+                // user's short date format.
+                dlg.FileName = this.Text + " " + DateTime.Now.ToShortDateString();
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    PrintingSystemBase printing = new PrintingSystemBase();
+                    CompositeLinkBase link = new CompositeLinkBase();
+                    link.PrintingSystemBase = printing;
+                    switch (islem)
+                    {
+                        case StokListesiIslem.MinimumGelenMalYonetimi:
+                        case StokListesiIslem.StokListe:
+                        case StokListesiIslem.StokTutarRaporu:
+                        case StokListesiIslem.StokMiktarRaporu:
+                        case StokListesiIslem.StokGirisCikisRaporu:
+                            // Only the main grid is exported in these modes. Any mode not listed
+                            // leaves the composite link empty.
+                            PrintableComponentLinkBase link1 = new PrintableComponentLinkBase();
+                            link1.Component = grStoklar;
+                            link.Links.Add(link1);
+                            break;
+                        case StokListesiIslem.StokHareketiRaporu:
+                            PrintableComponentLinkBase link11 = new PrintableComponentLinkBase();
+                            link11.Component = grStoklar;
+                            PrintableComponentLinkBase link22 = new PrintableComponentLinkBase();
+                            link22.Component = grToplamlar;
+                            PrintableComponentLinkBase link33 = new PrintableComponentLinkBase();
+                            link33.Component = grDevirToplamlari;
+                            link.Links.Add(link11);
+                            link.Links.Add(link22);
+                            link.Links.Add(link33);
+                            break;
+                        case StokListesiIslem.StokToplamBakiyeleri:
+                            PrintableComponentLinkBase link12 = new PrintableComponentLinkBase();
+                            link12.Component = grStoklar;
+                            PrintableComponentLinkBase link222 = new PrintableComponentLinkBase();
+                            link222.Component = grToplamlar;
+                            link.Links.Add(link12);
+                            link.Links.Add(link222);
+                            break;
+                    }
+                    // SingleFile together with CreatePageForEachLink writes every linked grid into
+                    // one workbook, with each grid kept in its own section.
+                    XlsxExportOptions options = new XlsxExportOptions();
+                    options.ExportMode = XlsxExportMode.SingleFile;
+                    link.CreatePageForEachLink();
+                    link.ExportToXlsx(dlg.FileName, options);
+                    new FrmTamam("Excel Aktarım Tamamlandı.").ShowDialog();
+                }
+            }
+        }
+
+        private void BtnBakiyeyeEsitle_Click(object sender, EventArgs e)
+        {
+            SelveNia.LoadingShow("İşlem Yapılıyor. Lütfen Bekleyiniz!!");
+            // Only rows that are selected and have a positive balance get Miktar set. Selection
+            // itself is not required for a row to be deselected.
+            for (int i = 0; i < gvStoklar.RowCount; i++)
+            {
+                //stok bakiyesi 0 ile büyükse
+                if (Convert.ToDecimal(gvStoklar.GetRowCellValue(i, "Bakiye")) > 0)
+                {
+                    //stok seçiliyse
+                    if (Convert.ToBoolean(gvStoklar.IsRowSelected(i)))
+                    {
+                        // Convert.ToInt32 rounds the balance to a whole number using banker's
+                        // rounding, so 3.7 becomes 4 and 2.5 becomes 2.
+                        gvStoklar.SetRowCellValue(i, "Miktar", Convert.ToInt32(gvStoklar.GetRowCellValue(i, "Bakiye")));                        
+                    }
+                }
+                else
+                {
+                    // Rows with a zero, negative or empty balance are deselected even if the user
+                    // selected them, because an empty cell converts to 0.
+                    gvStoklar.UnselectRow(i);
+                }
+            }
+            SelveNia.LoadingHide();
+        }
+
+        private void BtnKapat_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.Close();
+        }
+
+        #region Event
+
+        private void GvStoklar_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
+        {
+            GridView view = (GridView)sender;
+            if (islem== StokListesiIslem.StokHareketiRaporu) { 
+                if (e.Column.FieldName == "Bakiye" && e.IsGetData)
+                {
+                    // The running balance restarts at the first row of the current row's group.
+                    // With no grouping it runs from row 0 through the current row.
+                    int parentHandle = view.GroupCount == 0 ? 0 : view.GetChildRowHandle(view.GetParentRowHandle(e.ListSourceRowIndex), 0);
+
+                    decimal toplam = 0, devirToplam = 0;
+
+                    for (int i = parentHandle; i <= e.ListSourceRowIndex; i++)
+                    {
+                        if (txtDevirDahilEt.Checked)
+                        {
+                            // Each pass overwrites devirToplam, so only the last carried-over
+                            // row's Bakiye is used.
+                            for (int j = 0; j < gvDevirToplamlari.DataRowCount; j++)
+                            {
+                                devirToplam = Convert.ToDecimal(gvDevirToplamlari.GetRowCellValue(j, "Bakiye"));
+                            }
+                        }
+                        // The carried-over total is added only when the sum starts at row 0, which
+                        // is the first group or an ungrouped list. Later groups start at a
+                        // non-zero handle and never include it.
+                        if (i == 0)
+                        {
+                            toplam += devirToplam;
+                        }
+                        // A "G" row adds TemelMiktar and any other GC value subtracts it. For
+                        // example, with a carried-over total of 10 and rows G 5 then C 3, the
+                        // balances are 15 and then 12.
+                        toplam += (Convert.ToString(view.GetRowCellValue(i, "GC")) == "G" ? Convert.ToDecimal(view.GetRowCellValue(i, "TemelMiktar")) : Convert.ToDecimal(view.GetRowCellValue(i, "TemelMiktar")) * -1);
+                    }
+
+                    // The value is stored as text, so callers convert it back with
+                    // Convert.ToDecimal.
+                    e.Value = toplam.ToString();
+                }
+            }
+        }
+
+        #endregion
+    }
+}

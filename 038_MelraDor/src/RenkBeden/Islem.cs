@@ -1,0 +1,11 @@
+namespace MelraDor.RenkBeden
+{
+     /// <summary>
+     /// Operation a colour/size variant screen can carry out on stock.
+     /// </summary>
+     public enum Islem
+     {
+          EtiketYazdir,
+          Ekle
+     }
+}

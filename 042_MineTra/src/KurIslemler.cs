@@ -1,0 +1,68 @@
+using DevExpress.Export;
+using DevExpress.XtraExport;
+using System;
+using System.Data;
+using System.Xml;
+
+namespace MineTra
+{
+    /// <summary>
+    /// Downloads one day's central bank rate file and flattens it into a table of strings, one row
+    /// per currency.
+    /// </summary>
+    public class KurIslemler
+    {
+        public static DataTable KurlariCek(DateTime t)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add(new DataColumn("Adı", typeof(string)));
+            table.Columns.Add(new DataColumn("Kod", typeof(string)));
+            table.Columns.Add(new DataColumn("Döviz alış", typeof(string)));
+            table.Columns.Add(new DataColumn("Döviz satış", typeof(string)));
+            table.Columns.Add(new DataColumn("Efektif alış", typeof(string)));
+            table.Columns.Add(new DataColumn("Efektif Satış", typeof(string)));
+            DataRow row;
+            // Builds the dated file path, zero-padding month and day to two digits: 5 March 2024
+            // gives "202403/05032024.xml".
+            string myXmlUrl = "http://www.tcmb.gov.tr/kurlar/" + t.Year + ("00" + t.Month).Substring(("00" + t.Month).Length - 2, 2) + "/" + ("00" + t.Day).Substring(("00" + t.Day).Length - 2, 2) + ("00" + t.Month).Substring(("00" + t.Month).Length - 2, 2) + t.Year + ".xml";
+            // For the current calendar day the dated path is replaced by the live file, comparing
+            // only year, month and day.
+            if (System.DateTime.Now.Year == t.Year && System.DateTime.Now.Month == t.Month && System.DateTime.Now.Day == t.Day)
+            {
+                myXmlUrl = "http://www.tcmb.gov.tr/kurlar/today.xml";
+            }
+            XmlTextReader reader = new XmlTextReader(myXmlUrl);
+            // With no resolver, external references such as DTDs are not fetched while reading.
+            reader.XmlResolver = null;
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.XmlResolver = null;
+            xmlDoc.Load(reader);
+            XmlNode node2 = xmlDoc.SelectSingleNode("/Tarih_Date/@Tarih");
+            XmlNodeList xnList2 = xmlDoc.SelectNodes("/Tarih_Date/Currency");
+            XmlNodeList xnList3 = xmlDoc.SelectNodes("/Tarih_Date/Currency/Isim");
+            XmlNodeList xnList4 = xmlDoc.SelectNodes("/Tarih_Date/Currency/@Kod");
+            XmlNodeList list5 = xmlDoc.SelectNodes("/Tarih_Date/Currency/ForexBuying");
+            XmlNodeList list6 = xmlDoc.SelectNodes("/Tarih_Date/Currency/ForexSelling");
+            XmlNodeList list7 = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteBuying");
+            XmlNodeList list8 = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteSelling");
+            // Reads exactly 0x13 (19) currencies; a file with fewer Currency elements makes
+            // Item(i) return null and throws.
+            int num = 0x13;
+            for (int i = 0; i < num; i++)
+            {
+                row = table.NewRow();
+                // Every list is indexed by the same i, so the rows only line up if each Currency
+                // has all of these children.
+                row[0] = xnList3.Item(i).InnerText.ToString();
+                row[1] = xnList4.Item(i).InnerText.ToString();
+                // An empty rate becomes "0" so the column never holds a blank string.
+                row[2] = ((list5.Item(i).InnerText.Length == 0) ? "0" : list5.Item(i).InnerText);
+                row[3] = ((list6.Item(i).InnerText.Length == 0) ? "0" : list6.Item(i).InnerText);
+                row[4] = ((list7.Item(i).InnerText.Length == 0) ? "0" : list7.Item(i).InnerText);
+                row[5] = ((list8.Item(i).InnerText.Length == 0) ? "0" : list8.Item(i).InnerText);
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+    }
+}

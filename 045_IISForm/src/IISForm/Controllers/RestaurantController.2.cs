@@ -1,0 +1,117 @@
+using System;
+using System.Net.Http;
+using System.Web.Http;
+using System.Linq;
+using System.Data;
+using System.Data.Entity;
+using Data;
+using Sinif;
+
+
+namespace IISForm.Controllers
+{
+    [RoutePrefix("restaurant")]
+    public partial class RestaurantController : ApiController
+    {
+
+        // Gün Sonu Gider Panel Süreci
+
+        // Toplam Giderleri Veren Uç
+        [HttpGet, Route("GetGiderToplam")]
+        public snfGiderlerToplam GetGiderToplam(DateTime _baslangic, DateTime _bitis)
+        {
+            Model db = new Model();
+
+            // Groups by till code and name, but First returns only one group's total, and throws
+            // if no movement falls in the range. Both date bounds are inclusive.
+            var toplam = (
+            from c in db.KasaHareketleri
+            
+            join z in db.Kasalar on c.KasaID equals z.KasaID
+            
+            where c.Silindi != true
+             && z.Silindi != true
+            && c.IslemTarihi >= _baslangic
+           && c.IslemTarihi <= _bitis
+            group c by new { z.KasaKod, z.KasaIsim } into s
+            select new snfGiderlerToplam
+            {
+                // Bakiye leaves out "G" movements, so a group whose movements are all "G" sums to
+                // zero or null.
+                Kasa = s.Key.KasaKod,
+                Bakiye = s.Where(t => t.HareketTipi != "G").Sum(t => t.Tutar)
+            }).First<snfGiderlerToplam>();
+
+            return toplam;
+        }
+
+
+        // Restoran - Gün Sonu Modülü İçin Yapıldı
+
+                // Gün Sonu Nakit Akışlarını Getirme Sürecidir /////// BAŞLANGIÇ ////////
+
+        [HttpGet, Route("kasa-ekstres")]
+        public IQueryable<snfGunSonu> Getpekstres(DateTime _baslangic, DateTime _bitis)
+        {
+            Model db = new Model();
+
+            // Stays an unexecuted query; the database runs it only when the caller enumerates it,
+            // after this method has returned.
+            var Liste = from c in db.KasaHareketleri
+                        where c.Silindi != true && c.IslemTarihi >= _baslangic && c.IslemTarihi <= _bitis && c.HareketTipi != "G"
+                        select new snfGunSonu
+                        {
+                            // Looks up the till name once per row. A movement with no matching
+                            // till gets a null name instead of an exception.
+                            KasaIsmi = db.Kasalar.FirstOrDefault(z => z.KasaID == c.KasaID).KasaIsim,
+                            HareketTipi = c.HareketTipi,
+                            IslemTarihi = c.IslemTarihi,
+                            BelgeNo = c.BelgeNo,
+                            Aciklama = c.Aciklama,
+                            Tutar = c.Tutar
+                        };
+
+
+            return Liste;
+        }
+
+        // Gün Sonu Nakit Akışlarını Getirme Sürecidir /////// BİTİŞ ////////
+
+
+
+        [HttpGet, Route("GetPosToplam")]
+        public snfGunSonuGenelToplamPos GetPosToplam(DateTime _baslangic, DateTime _bitis)
+        {
+            Model db = new Model();
+
+            // Uses KayitTarihi with exclusive bounds, unlike the till queries, which use
+            // IslemTarihi inclusively. Only the first account group's sum is returned. First
+            // throws when nothing matches.
+            var toplam = db.BankaHareketleri.Where(c => c.IslemTipi == "Pos" && c.GC == "G" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
+                .GroupBy(t => new { t.HesapID })
+                .Select(s => new snfGunSonuGenelToplamPos
+                {
+                    Hesap = "POS",
+                    Toplam = s.Sum(t => t.Tutar)
+                }).First();
+            return toplam;
+        }
+
+        [HttpGet, Route("GetPosToplamC")]
+        public snfGunSonuGenelToplamPos GetPosToplamC(DateTime _baslangic, DateTime _bitis)
+        {
+            Model db = new Model();
+
+            // Covers outgoing "C" movements that are not POS, yet still carries the "POS" label.
+            var toplam = db.BankaHareketleri.Where(c => c.IslemTipi != "Pos" && c.GC == "C" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
+                .GroupBy(t => new { t.HesapID })
+                .Select(s => new snfGunSonuGenelToplamPos
+                {
+                    Hesap = "POS",
+                    Toplam = s.Sum(t => t.Tutar)
+                }).First();
+
+            return toplam;
+        }
+    }
+}

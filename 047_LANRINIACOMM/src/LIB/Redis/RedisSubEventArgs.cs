@@ -1,0 +1,6 @@
+namespace LANRINIA.COMM.LIB.Redis
+{
+    public delegate void RedisSubEventHandler(object sender, RedisSubEventArgs e);
+
+    
+}
