@@ -185,5 +185,13 @@ namespace Data
         public Nullable<decimal> G_IskontoTutari6 { get; set; }
         public Nullable<decimal> G_OzelIskonto { get; set; }
         public Nullable<decimal> G_OzelIskontoTutar { get; set; }
+        public Nullable<bool> MutfakYazdirildi { get; set; }
+        [StringLength(1)]
+        public string OdemeTipi { get; set; }
+        /// <summary>
+        /// The customer row that CariID points to.
+        /// </summary>
+        [ForeignKey("CariID")]
+        public virtual Cariler Cari { get; set; }
     }
 }

@@ -30,6 +30,22 @@ namespace Data
         {
             this.task = task;
         }
+        /// <summary>
+        /// Like the Task constructor, the connection is found by convention from the context's name
+        /// (Model or Data.Model) in the config file.
+        /// </summary>
+        public Model()
+        {
+        }
+        /// <summary>
+        /// The same connection as Model(); lazyLoading turns lazy loading of navigation properties
+        /// on or off.
+        /// </summary>
+        public Model(bool lazyLoading)
+            : this()
+        {
+            Configuration.LazyLoadingEnabled = lazyLoading;
+        }
 
         public virtual DbSet<BankaHareketleri> BankaHareketleri { get; set; }
         public virtual DbSet<BankaHesaplar> BankaHesaplar { get; set; }
@@ -55,6 +71,9 @@ namespace Data
         public virtual DbSet<StokHareketleri> StokHareketleri { get; set; }
         public virtual DbSet<Stoklar> Stoklar { get; set; }
         public virtual DbSet<CarilerBakiye> CarilerBakiye { get; set; }
+        public virtual DbSet<CariHareketler> CariHareketler { get; set; }
+        public virtual DbSet<restKasa> restKasa { get; set; }
+        public virtual DbSet<RestaurantBankaCariHareketler> RestaurantBankaCariHareketler { get; set; }
 
         /// <summary>
         /// Only columns that need non-default storage are configured here; every other property

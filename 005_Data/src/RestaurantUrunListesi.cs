@@ -26,5 +26,11 @@ namespace Data
         [StringLength(200)]
         public string Yazici { get; set; }
         public Nullable<int> PdaSira { get; set; }
+        public byte[] Resim { get; set; }
+        public Nullable<decimal> MikroPayRate { get; set; }
+        public Nullable<bool> Ikram { get; set; }
+        public Nullable<bool> Hidden { get; set; }
+        [StringLength(500)]
+        public string Aciklama { get; set; }
     }
 }

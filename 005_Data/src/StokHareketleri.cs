@@ -137,5 +137,10 @@ namespace Data
         public string DepoTransferKodu { get; set; }
         [StringLength(100)]
         public string FaturaGrupKodu { get; set; }
+        [StringLength(100)]
+        public string StokKodu { get; set; }
+        [StringLength(250)]
+        public string StokAdi { get; set; }
+        public Nullable<int> GrupID { get; set; }
     }
 }

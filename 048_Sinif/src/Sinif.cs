@@ -207,6 +207,8 @@ namespace Sinif
     {
         public string CariIsim { get; set; }
         public decimal? Tutar { get; set; }
+        public string CariIsmi { get; set; }
+        public decimal? Toplam { get; set; }
     }
 
     public class snfGiderlerToplam
@@ -220,6 +222,8 @@ namespace Sinif
         public string Hesap { get; set; }
         public decimal? Gelir { get; set; }
         public decimal? Gider { get; set; }
+        public string BankaAdi { get; set; }
+        public decimal? HareketTutari { get; set; }
     }
 
     /// <summary>

@@ -12,7 +12,6 @@ using Sinif;
 
 namespace Api.Controllers
 {
-    [RoutePrefix("onmuhasebe")]
     public partial class OnMuhasebeController : ApiController
     {
         [Route("kasaraporu/{id:int:min(0)}/{baslangic}/{bitis}")]

@@ -12,7 +12,7 @@ using System.Linq;
 namespace Api.Controllers
 {
     [RoutePrefix("onmuhasebe")]
-    public class OnMuhasebeController : ApiController
+    public partial class OnMuhasebeController : ApiController
     {
         /// <summary>
         /// Empty ara matches every item, because Contains("") is true. Paging skips sayfa*adet

@@ -10,7 +10,6 @@ using System.Web.Http;
 
 namespace Api.Controllers
 {
-    [RoutePrefix("onmuhasebe")]
     public partial class OnMuhasebeController : ApiController
     {
 

@@ -10,7 +10,6 @@ using Sinif;
 
 namespace IISForm.Controllers
 {
-    [RoutePrefix("restaurant")]
     public partial class RestaurantController : ApiController
     {
 

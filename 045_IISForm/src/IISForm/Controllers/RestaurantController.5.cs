@@ -1,18 +1,15 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using IISForm.Kosullar;
 using System.Linq;
 using System.Web.Http;
 using Data;
 using Sinif;
 using System.Web;
-using System.Web.Http.Cors;
 using System.Web.Http.Results;
 
 namespace IISForm.Controllers
 {
-    [RoutePrefix("restaurant")]
     public partial class RestaurantController : ApiController
     {
         [HttpGet]
@@ -133,7 +130,7 @@ namespace IISForm.Controllers
                 // Credit sales are grouped by customer name, so customers sharing a name are
                 // summed together. Each sum is turned into a whole number, so any fractional part
                 // does not reach the client.
-                var veresiye = await Task.Run(() => db.Fatura.Where(x => x.KayitTarihi >= _baslangic && x.KayitTarihi <= _bitis && x.OdemeTipi == "V" && x.Silindi == 0 && x.FaturaTuru == "SF" && x.FaturasiIptal == false).GroupBy(x => x.Cari.CariIsmi).Select(x => new snfVeresiye
+                var veresiye = await Task.Run(() => db.Fatura.Where(x => x.KayitTarihi >= _baslangic && x.KayitTarihi <= _bitis && x.OdemeTipi == "V" && x.Silindi == 0 && x.FaturaTuru == "SF" && x.FaturasiIptal == false).GroupBy(x => x.Cari.CariIsim).Select(x => new snfVeresiye
                 {
                     CariIsmi = x.Key,
                     Toplam = Convert.ToInt64(x.Sum(o => o.GenelToplam))

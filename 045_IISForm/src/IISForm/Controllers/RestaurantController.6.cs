@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Web.Http;
 
 namespace IISForm.Controllers {
-    [RoutePrefix("restaurant")]
     public partial class RestaurantController : ApiController {
 
         [Route("index/{baslangic}/{bitis}")]

@@ -10,9 +10,6 @@ using System.Data;
 using System.Web.Http.Results;
 using System.Net.Http.Headers;
 using IISForm;
-using Modal;
-using IISForm.Tablolar;
-using IISForm.servis;
 using IISForm.Modal;
 
 namespace IISForm.Controllers

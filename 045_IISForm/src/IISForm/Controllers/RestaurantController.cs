@@ -1,6 +1,5 @@
 using Data;
 using Newtonsoft.Json;
-using Nhw;
 using Sinif;
 using System;
 using System.Collections.Generic;
@@ -11,7 +10,6 @@ using System.Net;
 using System.Net.Http;
 using System.Web;
 using System.Web.Http;
-using static IISForm.Controllers.YaziciController;
 
 namespace IISForm.Controllers
 {
