@@ -2,5 +2,9 @@ namespace LANRINIA.COMM.LIB.Redis
 {
     public delegate void RedisSubEventHandler(object sender, RedisSubEventArgs e);
 
+    public class RedisSubEventArgs : System.EventArgs
+    {
+    }
+
     
 }

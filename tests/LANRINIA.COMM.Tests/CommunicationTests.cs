@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using LANRINIA.COMM.BASESYSTEM;
+using LANRINIA.COMM.BUSINESS;
+using LANRINIA.COMM.ENTITY;
+using LANRINIA.COMM.SESSION;
+using Newtonsoft.Json;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LANRINIA.COMM.Tests
+{
+    // The controllers are static, so the client service runs in its own AppDomain, as it would in its own process.
+    public class ClientService : MarshalByRefObject
+    {
+        public void Start(string clientKey)
+        {
+            WindowsServiceController.DirListRunEvent += c => "dirs of " + c.Data;
+            WindowsServiceController.SQLListRunEvent += c => throw new InvalidOperationException("no server");
+            CommunicationController.Start(SystemTypes.ClientService, clientKey, "127.0.0.1", 6379, "");
+        }
+
+        public void Stop() => CommunicationController.Stop();
+    }
+
+    public class BusFixture : IDisposable
+    {
+        public const string Client = "CLIENT-1";
+        public readonly string LicenceFile = Path.GetTempFileName();
+        readonly AppDomain domain;
+        readonly ClientService client;
+
+        public BusFixture()
+        {
+            File.WriteAllText(LicenceFile, JsonConvert.SerializeObject(new[] { Client }));
+            domain = AppDomain.CreateDomain("client", null, AppDomain.CurrentDomain.SetupInformation);
+            client = (ClientService) domain.CreateInstanceAndUnwrap(typeof(ClientService).Assembly.FullName, typeof(ClientService).FullName);
+            client.Start(Client);
+            CommunicationController.Start(SystemTypes.WebServer, "", "127.0.0.1", 6379, "", 1, LicenceFile);
+        }
+
+        public void Dispose()
+        {
+            CommunicationController.Stop();
+            client.Stop();
+            AppDomain.Unload(domain);
+            File.Delete(LicenceFile);
+        }
+    }
+
+    public class CommunicationTests : IClassFixture<BusFixture>
+    {
+        readonly BusFixture bus;
+        public CommunicationTests(BusFixture bus) { this.bus = bus; }
+
+        [Fact]
+        public void Server_and_client_exchange_a_command_and_its_result()
+        {
+            var result = CommandController.CommandCall<string>(BusFixture.Client, CommandTypes.Get_Dir_List, @"C:\Yedek").Result;
+
+            Assert.True(result.Success, result.Message);
+            Assert.Equal(@"dirs of C:\Yedek", result.Data);
+        }
+
+        [Fact]
+        public void A_failing_client_handler_comes_back_as_an_error_result()
+        {
+            var result = CommandController.CommandCall<string>(BusFixture.Client, CommandTypes.Get_SQL_List).Result;
+
+            Assert.False(result.Success);
+            Assert.Equal("COMMANDTYPE=>Get_SQL_List: CLIENTNAME=>" + BusFixture.Client, result.Code);
+        }
+
+        [Theory]
+        [InlineData(BusFixture.Client, true)]
+        [InlineData("CLIENT-UNKNOWN", false)]
+        public void Web_server_checks_client_keys_against_the_licence_file(string key, bool licensed)
+        {
+            Assert.Equal(licensed, LicenseController.CheckLicense(key));
+        }
+
+        [Fact]
+        public void New_and_removed_licences_are_written_to_the_file()
+        {
+            LicenseController.CreateNewLicense("CLIENT-2");
+            LicenseController.RemoveLicense(BusFixture.Client);
+            LicenseController.Start(bus.LicenceFile);
+            try
+            {
+                Assert.Equal(new List<string> { "CLIENT-2" }, JsonConvert.DeserializeObject<List<string>>(File.ReadAllText(bus.LicenceFile)));
+                Assert.True(LicenseController.CheckLicense("CLIENT-2"));
+                Assert.False(LicenseController.CheckLicense(BusFixture.Client));
+            }
+            finally
+            {
+                LicenseController.CreateNewLicense(BusFixture.Client);
+                LicenseController.RemoveLicense("CLIENT-2");
+            }
+        }
+
+        [Theory]
+        [InlineData(CommunicationController.ServerKey, "42")]
+        [InlineData("CLIENT-OTHER", null)]
+        public void Web_server_takes_status_updates_addressed_to_it(string target, string expected)
+        {
+            string got = null;
+            WebServerController.CommandStatusDelegate set = (k, v) => got = k + "=" + v;
+            WebServerController.CommandStatusSetEvent += set;
+            try
+            {
+                CommunicationController.Interpreter(JsonConvert.SerializeObject(new ChannelCommand
+                {
+                    CommandType = (int) CommandTypes.StatusUpdate, TargetName = target, StatusKey = "backup", StatusValue = "42"
+                }));
+            }
+            finally { WebServerController.CommandStatusSetEvent -= set; }
+
+            Assert.Equal(expected == null ? null : "backup=" + expected, got);
+        }
+
+        [Theory]
+        [InlineData(CommandTypes.Get_Dir_List, CommandCategories.Standart)]
+        [InlineData(CommandTypes.StatusUpdate, CommandCategories.Standart)]
+        [InlineData(CommandTypes.Do_SQL_Backup, CommandCategories.Long)]
+        [InlineData(CommandTypes.StartGoogleDownload, CommandCategories.Long)]
+        public void Command_types_fall_into_standard_and_long(CommandTypes type, CommandCategories category)
+        {
+            Assert.Equal(category, type.CommandCategory());
+        }
+    }
+}
