@@ -1,0 +1,75 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.Repository.RepositoryItemDateEdit and RepositoryItemTimeEdit: the date/time settings (range, formats, mask, calendar time part).
+using System;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    {
+        public RepositoryItemDateEdit()
+        {
+            DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "d";
+            EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "d";
+            Mask.MaskType = MaskType.DateTime; Mask.EditMask = "d";
+        }
+        public override string EditorTypeName => "DateEdit";
+        public DateTime MinValue { get; set; } = DateTime.MinValue;
+        public DateTime MaxValue { get; set; } = DateTime.MinValue;
+        public object NullDate { get; set; } = DateTime.MinValue;
+        public DefaultBoolean VistaDisplayMode { get; set; }
+        public DefaultBoolean VistaEditTime { get; set; }
+        public DefaultBoolean ShowToday { get; set; }
+        public DefaultBoolean ShowClear { get; set; }
+        public bool ShowWeekNumbers { get; set; }
+        public DayOfWeek FirstDayOfWeek { get; set; } = DayOfWeek.Monday;
+        public CalendarView CalendarView { get; set; }
+        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public DateEditCalendarTimeEditing CalendarTimeEditing { get; set; }
+
+        /// <summary>The value clamped into MinValue..MaxValue (a bound of DateTime.MinValue is no bound).</summary>
+        protected internal DateTime Clamp(DateTime d)
+        {
+            if (MinValue != DateTime.MinValue && d < MinValue) d = MinValue;
+            if (MaxValue != DateTime.MinValue && MaxValue >= MinValue && d > MaxValue) d = MaxValue;
+            return d;
+        }
+
+        protected override BaseEdit CreateEditorInstance() => new DateEdit();
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemDateEdit d) { MinValue = d.MinValue; MaxValue = d.MaxValue; NullDate = d.NullDate; }
+        }
+    }
+
+    public enum CalendarView { Default, Classic, Vista, TouchUI }
+    public enum DateEditCalendarTimeEditing { Default, True, False }
+
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemTimeEdit()
+        {
+            Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "T";
+            EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "T";
+            Mask.MaskType = MaskType.DateTime; Mask.EditMask = "T";
+        }
+        public override string EditorTypeName => "TimeEdit";
+        public TimeEditStyle TimeEditStyle { get; set; }
+        public DateTime MinValue { get; set; } = DateTime.MinValue;
+        public DateTime MaxValue { get; set; } = DateTime.MinValue;
+        protected override BaseEdit CreateEditorInstance() => new TimeEdit();
+
+        /// <summary>A time is shown with the edit mask (a .NET time format such as "HH:mm").</summary>
+        protected override string FormatValue(FormatInfo format, object value)
+        {
+            if (value is DateTime d && !string.IsNullOrEmpty(Mask.EditMask)) { try { return d.ToString(Mask.EditMask); } catch (FormatException) { } }
+            if (value is TimeSpan ts) return DateTime.Today.Add(ts).ToString(string.IsNullOrEmpty(Mask.EditMask) ? "T" : Mask.EditMask);
+            return base.FormatValue(format, value);
+        }
+    }
+
+    public enum TimeEditStyle { SpinButtons, TouchUI }
+}

@@ -1,0 +1,139 @@
+// Stand-in for DevExpress DevExpress.XtraEditors.TextEdit: a text editor over a Windows Forms TextBox; EditValue follows what is typed (parsed by the mask).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class TextEdit : BaseEdit
+    {
+        readonly TextBox box;
+        bool updating;
+
+        public TextEdit()
+        {
+            box = new TextBox { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            box.TextChanged += Box_TextChanged;
+            box.Enter += (s, e) => { if (!Properties.ReadOnly) ShowText(true); };
+            box.Leave += (s, e) => ShowText(false);
+            HookInner(box);
+            Controls.Add(box);
+            OnPropertiesChanged();
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTextEdit();
+        public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
+
+        /// <summary>The Windows Forms text box the user types into.</summary>
+        public TextBox MaskBox => box;
+
+        public override string Text
+        {
+            get => box.Text;
+            set => EditValue = value;
+        }
+
+        public int SelectionStart { get => box.SelectionStart; set => box.SelectionStart = value; }
+        public int SelectionLength { get => box.SelectionLength; set => box.SelectionLength = value; }
+        public string SelectedText { get => box.SelectedText; set => box.SelectedText = value; }
+        public override void SelectAll() => box.SelectAll();
+        public void Select(int start, int length) => box.Select(start, length);
+        public void DeselectAll() => box.DeselectAll();
+        public void Copy() => box.Copy();
+        public void Paste() => box.Paste();
+        public void Cut() => box.Cut();
+        public void Undo() => box.Undo();
+        public void ScrollToCaret() => box.ScrollToCaret();
+
+        /// <summary>Parses what the user typed into the edit value (mask, then ParseEditValue).</summary>
+        protected virtual object ParseText(string text)
+        {
+            object v = Properties.Mask.MaskType == MaskType.None ? text : Properties.Mask.Parse(text);
+            return Properties.ParseValue(this, v);
+        }
+
+        void Box_TextChanged(object sender, EventArgs e)
+        {
+            if (updating) return;
+            if (!SetEditValue(ParseText(box.Text), true)) return;
+            base.OnTextChanged(EventArgs.Empty);
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            Properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            if (!updatingFromUser) base.OnTextChanged(EventArgs.Empty);
+        }
+        bool updatingFromUser;
+        protected internal override bool SetEditValue(object value, bool byUser)
+        {
+            updatingFromUser = byUser;
+            try { return base.SetEditValue(value, byUser); } finally { updatingFromUser = false; }
+        }
+
+        /// <summary>Text of the value for editing (EditFormat) or for display (DisplayFormat / mask / NullText).</summary>
+        protected virtual string GetText(bool editing)
+        {
+            var v = EditValue;
+            if (editing)
+            {
+                if (v == null || v is DBNull) return "";
+                if (Properties.Mask.MaskType != MaskType.None && !(v is string)) return Properties.Mask.Format(v);
+                return Properties.GetDisplayText(Properties.EditFormat, v);
+            }
+            if ((v == null || v is DBNull)) return "";
+            return Properties.GetDisplayText(v);
+        }
+
+        void ShowText(bool editing)
+        {
+            string t = GetText(editing);
+            if (box.Text == t) return;
+            updating = true;
+            try { box.Text = t; } finally { updating = false; }
+        }
+
+        protected override void UpdateDisplay()
+        {
+            ShowText(box.Focused);
+            base.UpdateDisplay();
+        }
+
+        public override string DisplayText => box.Text;
+
+        protected override void OnPropertiesChanged()
+        {
+            if (box == null) return;
+            var p = Properties;
+            box.ReadOnly = p.ReadOnly;
+            box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+            box.UseSystemPasswordChar = p.UseSystemPasswordChar;
+            box.PasswordChar = p.PasswordChar;
+            box.CharacterCasing = p.CharacterCasing;
+            box.HideSelection = p.HideSelection;
+            box.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            var ap = p.Appearance;
+            if (ap.Options.UseFont || ap.HasFont) box.Font = ap.GetFont();
+            if (!ap.ForeColor.IsEmpty) box.ForeColor = ap.ForeColor;
+            if (!ap.BackColor.IsEmpty) box.BackColor = ap.BackColor;
+            switch (ap.TextOptions.HAlignment)
+            {
+                case HorzAlignment.Center: box.TextAlign = HorizontalAlignment.Center; break;
+                case HorzAlignment.Far: box.TextAlign = HorizontalAlignment.Right; break;
+                case HorzAlignment.Near: box.TextAlign = HorizontalAlignment.Left; break;
+            }
+            box.Enabled = p.Enabled;
+            UpdateDisplay();
+        }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); box.BackColor = BackColor; }
+        protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); box.ForeColor = ForeColor; }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); box.Font = Font; }
+    }
+}

@@ -1,0 +1,175 @@
+// Stand-in for DevExpress XtraLayout: a panel that lays out its items — each shown LayoutControlItem's control is
+// placed in the item's rectangle (after its caption, drawn on the left), hidden items hide their controls, and
+// disabled groups disable theirs; group borders and captions are drawn.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    public class LayoutControl : Panel, ISupportInitialize, DevExpress.XtraEditors.IStyleController
+    {
+        private LayoutControlGroup root;
+        private int initCount;
+
+        public LayoutControl()
+        {
+            root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
+            root.SetOwner(this);
+            LookAndFeel = new UserLookAndFeel(this);
+            DoubleBuffered = true;
+        }
+
+        public LayoutControlGroup Root
+        {
+            get { return root; }
+            set
+            {
+                if (value == null) return;
+                root.SetOwner(null);
+                root = value;
+                root.SetOwner(this);
+                PerformItemLayout();
+            }
+        }
+
+        public UserLookAndFeel LookAndFeel { get; }
+
+        /// <summary>The appearance editors styled by this layout take.</summary>
+        AppearanceObject DevExpress.XtraEditors.IStyleController.Appearance { get; } = new AppearanceObject();
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public OptionsView OptionsView { get; } = new OptionsView();
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+        public bool AllowCustomizationMenu { get; set; } = true;
+        public object MenuManager { get; set; }
+
+        public void BeginInit()
+        {
+            initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (initCount > 0) initCount--;
+            PerformItemLayout();
+        }
+
+        public void BeginUpdate()
+        {
+            BeginInit();
+        }
+
+        public void EndUpdate()
+        {
+            EndInit();
+        }
+
+        public void BestFit() { }
+
+        /// <summary>Places, shows and enables the hosted controls as the items say.</summary>
+        public void PerformItemLayout()
+        {
+            if (initCount > 0) return;
+            SuspendLayout();
+            LayoutGroup(root, Point.Empty, true, true);
+            ResumeLayout(false);
+            Invalidate();
+        }
+
+        private void LayoutGroup(LayoutControlGroup group, Point origin, bool shown, bool enabled)
+        {
+            var offset = group.ClientOffset;
+            var client = new Point(origin.X + offset.X, origin.Y + offset.Y);
+            foreach (var item in group.Items)
+            {
+                bool itemShown = shown && !item.IsHidden && (!(item.Parent?.Expanded == false));
+                var at = new Point(client.X + item.Location.X, client.Y + item.Location.Y);
+                if (item is LayoutControlGroup inner)
+                {
+                    LayoutGroup(inner, at, itemShown, enabled && inner.Enabled);
+                }
+                else if (item is LayoutControlItem hosting && hosting.Control != null)
+                {
+                    var c = hosting.Control;
+                    if (c.Parent != this) Controls.Add(c);
+                    var rect = new Rectangle(at, item.Size);
+                    rect.Inflate(-item.Padding.Horizontal / 2, -item.Padding.Vertical / 2);
+                    if (item.TextVisible && item.TextSize.Width > 0 && (item.TextLocation == TextLocation.Default || item.TextLocation == TextLocation.Left))
+                    {
+                        int skip = item.TextSize.Width + hosting.TextToControlDistance;
+                        rect = new Rectangle(rect.X + skip, rect.Y, System.Math.Max(0, rect.Width - skip), rect.Height);
+                    }
+                    else if (item.TextVisible && item.TextSize.Height > 0 && item.TextLocation == TextLocation.Top)
+                    {
+                        int skip = item.TextSize.Height + hosting.TextToControlDistance;
+                        rect = new Rectangle(rect.X, rect.Y + skip, rect.Width, System.Math.Max(0, rect.Height - skip));
+                    }
+                    if (rect.Width > 0 && rect.Height > 0) c.Bounds = rect;
+                    c.Visible = itemShown;
+                    c.Enabled = enabled;
+                }
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            PaintGroup(e.Graphics, root, Point.Empty);
+        }
+
+        private void PaintGroup(Graphics g, LayoutControlGroup group, Point origin)
+        {
+            if (group.IsHidden) return;
+            if (group.GroupBordersVisible && group.Parent != null)
+            {
+                var box = new Rectangle(origin, group.Size);
+                box.Width -= 1;
+                box.Height -= 1;
+                g.DrawRectangle(SystemPens.ControlDark, box);
+                if (group.TextVisible && group.Text.Length > 0)
+                    TextRenderer.DrawText(g, group.Text, Font, new Point(origin.X + 6, origin.Y + 4), ForeColor);
+            }
+            var offset = group.ClientOffset;
+            var client = new Point(origin.X + offset.X, origin.Y + offset.Y);
+            foreach (var item in group.Items)
+            {
+                if (item.IsHidden) continue;
+                var at = new Point(client.X + item.Location.X, client.Y + item.Location.Y);
+                if (item is LayoutControlGroup inner)
+                {
+                    PaintGroup(g, inner, at);
+                }
+                else if (item.TextVisible && item.Text.Length > 0 && !(item is EmptySpaceItem))
+                {
+                    var font = item.AppearanceItemCaption.Options.UseFont ? item.AppearanceItemCaption.Font : Font;
+                    var color = item.AppearanceItemCaption.Options.UseForeColor ? item.AppearanceItemCaption.ForeColor : ForeColor;
+                    int width = item.TextSize.Width > 0 ? item.TextSize.Width : item.Size.Width;
+                    var textRect = new Rectangle(at.X + 2, at.Y + 2, width, System.Math.Max(0, item.Size.Height - 4));
+                    TextRenderer.DrawText(g, item.Text, font, textRect, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                }
+            }
+        }
+    }
+
+    public class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public bool ShowPropertyGrid { get; set; }
+        public bool ShowLayoutTreeView { get; set; } = true;
+    }
+
+    public class OptionsView
+    {
+        public bool UseDefaultDragAndDropRendering { get; set; } = true;
+        public bool DrawItemBorders { get; set; }
+        public bool EnableIndentsInGroupsWithoutBorders { get; set; }
+        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
+    }
+
+    public class OptionsFocus
+    {
+        public bool EnableAutoTabOrder { get; set; } = true;
+    }
+}

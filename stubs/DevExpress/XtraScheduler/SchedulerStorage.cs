@@ -1,0 +1,17 @@
+// Stand-in for DevExpress XtraScheduler (DevExpress.XtraScheduler.SchedulerStorage): the appointment storage of a scheduler (settings kept as values).
+using System.ComponentModel;
+
+namespace DevExpress.XtraScheduler
+{
+    public class SchedulerStorage : Component, ISupportInitialize
+    {
+        public SchedulerStorage() { }
+        public SchedulerStorage(IContainer container) : this() { container?.Add(this); }
+
+        /// <summary>Whether reminders of appointments are raised.</summary>
+        public bool EnableReminders { get; set; } = true;
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
