@@ -1,5 +1,5 @@
 using hm.common.Ubltr.DespatchAdvice21;
-using hm.edm.defaultlibrary;
+// using hm.edm.defaultlibrary; (no such library in the tree; nothing here uses it)
 using Newtonsoft.Json;
 using NLog;
 using System;

@@ -5,8 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 
-using EntityLayer;
-using BusinessLayer;
+// using EntityLayer; (no such namespace in the tree; nothing here uses it)
+// using BusinessLayer; (no such namespace in the tree; nothing here uses it)
 using NLog;
 
 // this sample is using nlog

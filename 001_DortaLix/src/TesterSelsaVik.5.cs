@@ -65,5 +65,13 @@ namespace DortaLix
 			xmlSerializer.Serialize(stringWriter, Object);
 			return stringWriter.ToString();
 		}
+
+		private string xmlSerializeObject<T>(T Object)
+		{
+			XmlSerializer xmlSerializer = new XmlSerializer(typeof(T));
+			StringWriter stringWriter = new StringWriter();
+			xmlSerializer.Serialize(stringWriter, Object);
+			return stringWriter.ToString();
+		}
 	}
 }

@@ -7,8 +7,8 @@ using System.Text;
 using hm.common.Ubltr.Base;
 using hm.common.Ubltr.Invoice21;
 using DortaLix.Entities;
-using DortaLix.Properties;
-using DortaLix.gnrFrm;
+// using DortaLix.Properties; (no such namespace in the part; nothing here uses it)
+// using DortaLix.gnrFrm; (no such namespace in the part; nothing here uses it)
 using System.Web;
 using hm.common.Ubltr.DespatchAdvice21;
 using System.ServiceModel;
