@@ -412,6 +412,28 @@ namespace Galbelix.Restaurant.Data.Context
             }
         }
 
+        public IEnumerable<MenuResult> GetMenu(int? kalemId)
+        {
+            // One entry per component row of the bill line. KalemAltID points at the menu's own
+            // item (RestaurantUrunGrubuKalem); a swapped component (KalemAltIDDegisen) shows the
+            // chosen option (RestaurantUrunGrubuKalemAlt) with its price and parent stock id.
+            return (from ka in this.RestaurantAdisyonKalemAlt
+                    where ka.KalemID == kalemId
+                    join k in this.RestaurantUrunGrubuKalem on ka.KalemAltID equals (int?)k.ID
+                    join d in this.RestaurantUrunGrubuKalemAlt on ka.KalemAltIDDegisen equals (int?)d.ID into degisen
+                    from d in degisen.DefaultIfEmpty()
+                    select new MenuResult
+                    {
+                        Id = ka.ID,
+                        IdDegisen = ka.KalemAltIDDegisen,
+                        GrupId = k.UrunGrupID,
+                        StokId = d == null ? k.StokID : d.StokID,
+                        StokIsim = d == null ? k.StokIsim : d.StokIsim,
+                        UstStokId = d == null ? null : d.UstStokID,
+                        Fiyat = d == null ? k.Fiyat : d.Fiyat
+                    }).ToList();
+        }
+
         public async Task MenuDegisimiYap(int id, int kalemId, int idDegisen)
         {
             try

@@ -14,6 +14,9 @@ namespace Galbelix.Server.Win
     /// </summary>
     class SingleInstanceApplication : WindowsFormsApplicationBase
     {
+        // The program path first, then the switches: this process's own, or those of a second launch.
+        private string[] commandLine = Environment.GetCommandLineArgs();
+
         public SingleInstanceApplication()
         {
             IsSingleInstance = true;
@@ -41,7 +44,7 @@ namespace Galbelix.Server.Win
         /// </summary>
         private string GetValue(string param)
         {
-            var setting = Environment.GetCommandLineArgs()
+            var setting = commandLine
                 .ToList()
                 .FirstOrDefault(a => a.ToLower()
                     .Contains($"-{param.ToLower().Trim('-', '=',' ')}="));
@@ -58,7 +61,7 @@ namespace Galbelix.Server.Win
         private bool HasKey(string param)
         {
             var key = param.ToLower().Trim('-', '=', ' ');
-            return Environment.GetCommandLineArgs()
+            return commandLine
                        .ToList()
                        .Any(a => a.ToLower().Trim('-', '=', ' ') == key);
         }
@@ -66,7 +69,7 @@ namespace Galbelix.Server.Win
         {
             try
             {
-                var args = Environment.GetCommandLineArgs().ToList();
+                var args = commandLine.ToList();
                 // The first element is the executable path, so a count of one means no switches
                 // were given and nothing is stopped or changed.
                 if (args.Count <= 1)
@@ -144,6 +147,7 @@ namespace Galbelix.Server.Win
         }
         private void AppStartupNextInstance(object sender, StartupNextInstanceEventArgs e)
         {
+            commandLine = new[] { commandLine[0] }.Concat(e.CommandLine).ToArray();
             this.ProcessArgs(false);
         }
         /// <summary>

@@ -124,8 +124,9 @@ namespace Galbelix.Server.Win.Settings
             var ynNode = GetSettings();
             try
             {
+                // No "Asynchronous Processing=True;": .NET 4.5+ ignores it and Mono's SqlClient rejects it.
                 return
-                    $"Data Source={Crypto.SifreyiCozAES(ynNode.Attributes["Server"].Value, SettingsKey)};initial catalog={sirketIsmi};User ID={Crypto.SifreyiCozAES(ynNode.Attributes["UserName"].Value, SettingsKey)};Password={Crypto.SifreyiCozAES(ynNode.Attributes["Password"].Value, SettingsKey)};Asynchronous Processing=True;";
+                    $"Data Source={Crypto.SifreyiCozAES(ynNode.Attributes["Server"].Value, SettingsKey)};initial catalog={sirketIsmi};User ID={Crypto.SifreyiCozAES(ynNode.Attributes["UserName"].Value, SettingsKey)};Password={Crypto.SifreyiCozAES(ynNode.Attributes["Password"].Value, SettingsKey)};";
             }
             catch (Exception exception)
             {
