@@ -259,13 +259,14 @@ namespace SYDENOR.SFSystem.SFData
         }
 
         /// <summary>
-        /// Copies only the settings. TimeOut, IsTransactionable, the open connection, the
-        /// transaction and the helper are not copied, so the clone starts closed.
+        /// Copies only the settings. IsTransactionable, the open connection, the transaction and
+        /// the helper are not copied, so the clone starts closed.
         /// </summary>
         public object Clone()
         {
             Connection Connection_ = new Connection(this.Name, this.DataSource, this.UserName, this.Password, this.Port, this.Database);
             Connection_.ProviderType = this.ProviderType;
+            Connection_.TimeOut = this.TimeOut;
             return Connection_;
         }
 

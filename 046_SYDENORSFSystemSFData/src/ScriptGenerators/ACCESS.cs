@@ -189,7 +189,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                             return Value_.ToString().Replace(",", ".");
                         return Value_.ToString().Replace(",", ".");
                     case DbType.Double:
-                        return Value_.ToString();
+                        return Value_.ToString().Replace(",", ".");
                     case DbType.Guid:
                         return Value_.ToString();
                     case DbType.Int16:

@@ -600,11 +600,11 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
             }
             else if (Column_.Condition == CONDITION.END_WITH)
             {
-                // A quoted 'abc' becomes '%abc'. An unquoted value gets the wildcard appended, not
-                // prepended, so it matches like START_WITH.
-                if (Value_.Substring(0, 1) == "'")
+                // A quoted 'abc' becomes '%abc' (N'abc' becomes N'%abc'). An unquoted value gets the
+                // wildcard appended, not prepended, so it matches like START_WITH.
+                if (Value_.Substring(Value_.Length - 1) == "'")
                 {
-                    return "'%" + Value_.Substring(1, Value_.Length - 1);
+                    return Value_.Insert(Value_.IndexOf("'") + 1, "%");
                 }
                 else
                 {
@@ -664,10 +664,10 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
         /// </summary>
         public string GetActualValue(DBObject DBObject_, Column Column_)
         {
-            // An auto code is generated only for tables, and only when no value was supplied. An
-            // explicit value always wins, and it is also used in UPDATE SET, because
+            // An auto code is generated only for INSERT objects, and only when no value was
+            // supplied. An explicit value always wins, and it is also used in UPDATE SET, because
             // GenerateUpdateSetColumn calls this method.
-            if (DBObject_.DBObjectType == DBObjectType.Table && Column_.ActualValue == null && Column_.IsAutoCode)
+            if (DBObject_.DBObjectType == DBOBJECT_TYPE.INSERT && Column_.ActualValue == null && Column_.IsAutoCode)
             {
                 // A separate platform connection is used, so the code is drawn outside the
                 // caller's transaction. A rollback does not return it.

@@ -1,0 +1,6 @@
+using System.Runtime.InteropServices;
+namespace _CIDshowPlus
+{
+    [ComVisible(false)]
+    public delegate void ICIDshowPlusEvents_OnBusyEventHandler(string a);
+}
