@@ -4,5 +4,4 @@ namespace DevExpress.Data
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-    public enum CustomSummaryProcess { Start, Calculate, Finalize }
 }

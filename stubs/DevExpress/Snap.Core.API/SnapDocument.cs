@@ -8,17 +8,13 @@ namespace DevExpress.Snap.Core.API
 {
     public class SnapDocument
     {
-        private readonly DevExpress.Snap.SnapControl owner;
-
-        internal SnapDocument(DevExpress.Snap.SnapControl owner) { this.owner = owner; }
+        internal SnapDocument() { }
 
         /// <summary>The data sources the document's lists can be bound to.</summary>
         public DataSourceInfoCollection DataSources { get; } = new DataSourceInfoCollection();
 
         /// <summary>The fields of the document (a plain text document has none).</summary>
         public FieldCollection Fields { get; } = new FieldCollection();
-
-        public string Text { get { return owner == null ? string.Empty : owner.Editor.Text; } }
 
         /// <summary>The Snap element a field stands for: a SnapList for a list field, else null.</summary>
         public object ParseField(Field field)
@@ -37,7 +33,6 @@ namespace DevExpress.Snap.Core.API
     {
         private int updateCount;
         public int EditorRowLimit { get; set; } = 20;
-        public bool IsUpdateLocked { get { return updateCount > 0; } }
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0) updateCount--; }
     }
@@ -55,14 +50,6 @@ namespace DevExpress.Snap.Core.API
 
     public class DataSourceInfoCollection : Collection<DataSourceInfo>
     {
-        public DataSourceInfo this[string dataSourceName]
-        {
-            get
-            {
-                foreach (DataSourceInfo i in this) if (i.DataSourceName == dataSourceName) return i;
-                return null;
-            }
-        }
     }
 
     public class PrepareSnListEventArgs : EventArgs

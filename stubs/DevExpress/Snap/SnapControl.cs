@@ -13,7 +13,7 @@ namespace DevExpress.Snap
 
         public SnapControl()
         {
-            Document = new SnapDocument(this);
+            Document = new SnapDocument();
             Controls.Add(editor);
             editor.TextChanged += (s, e) => Modified = true;
         }
@@ -24,20 +24,11 @@ namespace DevExpress.Snap
         /// <summary>Whether the document changed since it was loaded or last marked saved.</summary>
         public bool Modified { get; set; }
 
-        internal RichTextBox Editor { get { return editor; } }
-
         /// <summary>Writes the document (its rich text) to the stream.</summary>
         public void SaveDocument(Stream stream)
         {
             byte[] bytes = Encoding.UTF8.GetBytes(editor.Rtf ?? string.Empty);
             stream.Write(bytes, 0, bytes.Length);
-        }
-
-        public void SaveDocument(Stream stream, SnapDocumentFormat format) { SaveDocument(stream); }
-
-        public void SaveDocument(string fileName)
-        {
-            using (var f = File.Create(fileName)) SaveDocument(f);
         }
 
         /// <summary>Reads a document written by SaveDocument.</summary>
@@ -47,18 +38,6 @@ namespace DevExpress.Snap
             using (var reader = new StreamReader(stream, Encoding.UTF8, true, 4096, true)) content = reader.ReadToEnd();
             if (content.StartsWith("{\\rtf", StringComparison.Ordinal)) editor.Rtf = content;
             else editor.Text = content;
-            Modified = false;
-        }
-
-        public void LoadDocument(string fileName)
-        {
-            using (var f = File.OpenRead(fileName)) LoadDocument(f, SnapDocumentFormat.Snap);
-        }
-
-        public void CreateNewDocument()
-        {
-            editor.Clear();
-            Document.DataSources.Clear();
             Modified = false;
         }
     }

@@ -22,29 +22,20 @@ namespace DevExpress.Utils.Menu
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public Image Image { get; set; }
-        public Image ImageDisabled { get; set; }
         public object Tag { get; set; }
         public Keys Shortcut { get; set; }
-        public DXMenuItemImageOptions ImageOptions { get; } = new DXMenuItemImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DXSubMenuItem Collection { get; internal set; }
         public event EventHandler Click;
-        public void GenerateClickEvent() => OnClick();
         protected virtual void OnClick() => Click?.Invoke(this, EventArgs.Empty);
 
         /// <summary>The Windows Forms item shown for this menu item.</summary>
         internal virtual ToolStripItem CreateToolStripItem()
         {
-            var t = new ToolStripMenuItem(Caption, Image ?? ImageOptions.Image) { Enabled = Enabled, Visible = Visible, ShortcutKeys = Shortcut, Tag = this };
+            var t = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible, ShortcutKeys = Shortcut, Tag = this };
             t.Click += (s, e) => OnClick();
             return t;
         }
-    }
-
-    public class DXMenuItemImageOptions
-    {
-        public Image Image { get; set; }
-        public Image SvgImage { get; set; }
     }
 
     public class DXMenuCheckItem : DXMenuItem
@@ -104,12 +95,9 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public enum MenuViewType { Menu, RibbonMiniToolbar }
-
     public class DXPopupMenu : DXSubMenuItem
     {
         public DXPopupMenu() { }
-        public MenuViewType MenuViewType { get; set; }
         /// <summary>Shows the items as a context menu at the point of the control.</summary>
         public void ShowPopup(Control control, Point pos)
         {

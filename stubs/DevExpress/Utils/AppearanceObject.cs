@@ -29,7 +29,7 @@ namespace DevExpress.Utils
         public FontStyle FontStyleDelta { get => fontStyleDelta; set { fontStyleDelta = value; OnChanged(); } }
         public float FontSizeDelta { get => fontSizeDelta; set { fontSizeDelta = value; OnChanged(); } }
         public LinearGradientMode GradientMode { get => gradientMode; set { gradientMode = value; OnChanged(); } }
-        public Image Image { get => image; set { image = value; Options.SetUse(ref Options.useImage); OnChanged(); } }
+        public Image Image { get => image; set { image = value; OnChanged(); } }
         public AppearanceOptions Options { get; }
         public TextOptions TextOptions { get; }
 
@@ -67,7 +67,7 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         readonly AppearanceObject owner;
-        internal bool useBackColor, useForeColor, useFont, useBorderColor, useTextOptions, useImage;
+        internal bool useBackColor, useForeColor, useFont, useBorderColor, useTextOptions;
         internal bool suspendAuto;
         public AppearanceOptions() { }
         internal AppearanceOptions(AppearanceObject owner) { this.owner = owner; }
@@ -78,18 +78,17 @@ namespace DevExpress.Utils
         public bool UseFont { get => useFont; set => Set(ref useFont, value); }
         public bool UseBorderColor { get => useBorderColor; set => Set(ref useBorderColor, value); }
         public bool UseTextOptions { get => useTextOptions; set => Set(ref useTextOptions, value); }
-        public bool UseImage { get => useImage; set => Set(ref useImage, value); }
         public void Assign(AppearanceOptions o)
         {
             useBackColor = o.useBackColor; useForeColor = o.useForeColor; useFont = o.useFont;
-            useBorderColor = o.useBorderColor; useTextOptions = o.useTextOptions; useImage = o.useImage;
+            useBorderColor = o.useBorderColor; useTextOptions = o.useTextOptions;
         }
     }
 
     public class TextOptions
     {
         readonly AppearanceObject owner;
-        HorzAlignment h; VertAlignment v; WordWrap w; Trimming t; HKeyPrefix p;
+        HorzAlignment h; VertAlignment v; WordWrap w; Trimming t;
         public TextOptions() { }
         internal TextOptions(AppearanceObject owner) { this.owner = owner; }
         void Changed() { if (owner != null) { owner.Options.useTextOptions = true; owner.OnChanged(); } }
@@ -97,8 +96,7 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get => v; set { v = value; Changed(); } }
         public WordWrap WordWrap { get => w; set { w = value; Changed(); } }
         public Trimming Trimming { get => t; set { t = value; Changed(); } }
-        public HKeyPrefix HotkeyPrefix { get => p; set { p = value; Changed(); } }
-        public void Assign(TextOptions o) { h = o.h; v = o.v; w = o.w; t = o.t; p = o.p; }
+        public void Assign(TextOptions o) { h = o.h; v = o.v; w = o.w; t = o.t; }
 
         /// <summary>The Windows Forms content alignment matching HAlignment/VAlignment.</summary>
         public System.Drawing.ContentAlignment ToContentAlignment(System.Drawing.ContentAlignment fallback)

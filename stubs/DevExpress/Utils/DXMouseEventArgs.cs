@@ -7,7 +7,6 @@ namespace DevExpress.Utils
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
         public bool Handled { get; set; }
-        public bool IsHMouseWheel { get; set; }
         public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
         {
             if (e is DXMouseEventArgs dx) return dx;

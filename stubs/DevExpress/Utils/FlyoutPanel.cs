@@ -14,9 +14,6 @@ namespace DevExpress.Utils
         public void BeginInit() { }
         public void EndInit() { Visible = false; }
 
-        public bool IsPopupOpen => dropDown != null && dropDown.Visible;
-        public event EventHandler Shown;
-        public event EventHandler Hidden;
 
         /// <summary>Shows the panel with its top-left corner at the screen point.</summary>
         public void ShowBeakForm(Point screenPoint, bool immediate)
@@ -29,16 +26,19 @@ namespace DevExpress.Utils
                 var host = new ToolStripControlHost(this) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = size };
                 dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Size = new Size(size.Width + 2, size.Height + 2) };
                 dropDown.Items.Add(host);
-                dropDown.Closed += (s, e) => Hidden?.Invoke(this, EventArgs.Empty);
             }
             dropDown.Show(screenPoint);
-            Shown?.Invoke(this, EventArgs.Empty);
         }
         public void ShowBeakForm(Point screenPoint) => ShowBeakForm(screenPoint, false);
         public void ShowBeakForm() => ShowBeakForm(Cursor.Position, false);
-        public void ShowPopup() => ShowBeakForm(Parent != null ? Parent.PointToScreen(Location) : Cursor.Position, false);
         public void HideBeakForm() { dropDown?.Close(); }
         public void HidePopup() => HideBeakForm();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && dropDown != null) { var dd = dropDown; dropDown = null; foreach (ToolStripItem it in dd.Items) GC.SuppressFinalize(it); dd.Items.Clear(); dd.Dispose(); }
+            base.Dispose(disposing);
+        }
     }
 
     public class FlyoutPanelControl : Panel, ISupportInitialize

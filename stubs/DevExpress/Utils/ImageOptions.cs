@@ -11,9 +11,6 @@ namespace DevExpress.Utils
         public virtual Image Image { get => image; set => image = value; }
         public virtual ImageList ImageList { get; set; }
         public virtual int ImageIndex { get; set; } = -1;
-        public Image SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
-        public bool HasImage => Image != null || (ImageList != null && ImageIndex >= 0 && ImageIndex < ImageList.Images.Count);
         /// <summary>The image to show: Image, else the ImageList entry at ImageIndex.</summary>
         public Image GetImage() => Image ?? (ImageList != null && ImageIndex >= 0 && ImageIndex < ImageList.Images.Count ? ImageList.Images[ImageIndex] : null);
     }
@@ -21,7 +18,6 @@ namespace DevExpress.Utils
     public class DxImageUri
     {
         public string Uri { get; set; } = "";
-        public bool HasImage => !string.IsNullOrEmpty(Uri);
         public override string ToString() => Uri;
     }
 }

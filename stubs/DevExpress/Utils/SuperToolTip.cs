@@ -8,8 +8,6 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
-        public int MaxWidth { get; set; }
-        public bool AllowHtmlText { get; set; }
         public bool IsEmpty => Items.Count == 0;
         public override string ToString() => string.Join("\n", Items.OfType<ToolTipItem>().Select(i => i.Text));
     }

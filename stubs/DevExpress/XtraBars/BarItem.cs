@@ -38,7 +38,7 @@ namespace DevExpress.XtraBars
         public string Description { get; set; }
         public string Hint { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool AllowRightClickInMenu { get; set; } = true;
         public int LargeWidth { get; set; }
         public int Width { get; set; }

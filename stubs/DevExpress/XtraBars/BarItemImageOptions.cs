@@ -33,8 +33,8 @@ namespace DevExpress.XtraBars
         public Image DisabledImage { get; set; }
         public Image DisabledLargeImage { get; set; }
         public int LargeImageIndex { get; set; } = -1;
-        public bool AllowGlyphSkinning { get; set; }
-        public bool AllowStubGlyph { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowStubGlyph { get; set; }
         public DxImageUri ImageUri { get; } = new DxImageUri();
     }
 }

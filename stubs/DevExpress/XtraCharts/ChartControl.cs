@@ -1,7 +1,6 @@
 // Stand-in for DevExpress XtraCharts (DevExpress.XtraCharts.ChartControl): a chart of its series, drawn plainly (a pie for pie views, bars otherwise).
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -39,15 +38,6 @@ namespace DevExpress.XtraCharts
         public void ShowPrintPreview() { DevExpress.XtraPrinting.PrintPreviewWindow.Show(Text, DataText()); }
         public void ExportToPdf(string filePath) { File.WriteAllText(filePath, DataText(), Encoding.UTF8); }
         public void ExportToXlsx(string filePath) { File.WriteAllText(filePath, DataText(), Encoding.UTF8); }
-
-        public void ExportToImage(string filePath, ImageFormat format)
-        {
-            using (var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height)))
-            {
-                DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
-                bmp.Save(filePath, format);
-            }
-        }
 
         protected override void OnPaint(PaintEventArgs e)
         {

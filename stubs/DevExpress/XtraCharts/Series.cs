@@ -8,8 +8,6 @@ namespace DevExpress.XtraCharts
 
     public class Series
     {
-        public Series() : this(string.Empty, ViewType.Bar) { }
-
         public Series(string name, ViewType viewType)
         {
             Name = name;
@@ -20,11 +18,9 @@ namespace DevExpress.XtraCharts
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public SeriesViewBase View { get; set; }
         public SeriesLabelBase Label { get; set; }
-        public string ArgumentDataMember { get; set; }
-        public object DataSource { get; set; }
 
         /// <summary>Switches the series to another kind of view (and the label of that kind).</summary>
-        public void ChangeView(ViewType viewType)
+        private void ChangeView(ViewType viewType)
         {
             if (viewType == ViewType.Pie || viewType == ViewType.Doughnut)
             {
@@ -43,7 +39,6 @@ namespace DevExpress.XtraCharts
     {
         private readonly ChartControl owner;
         internal SeriesCollection(ChartControl owner) { this.owner = owner; }
-        public void AddRange(Series[] series) { foreach (Series s in series) Add(s); }
         protected override void InsertItem(int index, Series item) { base.InsertItem(index, item); owner?.Invalidate(); }
     }
 
@@ -60,7 +55,6 @@ namespace DevExpress.XtraCharts
 
     public class SeriesPointCollection : Collection<SeriesPoint>
     {
-        public void AddRange(SeriesPoint[] points) { foreach (SeriesPoint p in points) Add(p); }
     }
 
     public class SeriesViewBase

@@ -9,12 +9,4 @@ namespace DevExpress.XtraEditors.Controls
     public enum HeaderClickMode { Default, SortAndAutoSearch, AutoSearch, Sorting }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
     public enum PopupCloseMode { Normal, Immediate, Cancel, ButtonClick, CloseUpKey }
-    public enum ShowDropDown { SingleClick, DoubleClick, Never }
-    public enum PopupFilterMode { Default, StartsWith, Contains }
-    public enum SearchMode { OnlyInPopup, AutoFilter, AutoComplete, AutoSearch }
-}
-
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum PaintStyles { Default, Light }
 }

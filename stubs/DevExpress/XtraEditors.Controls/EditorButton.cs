@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors.Controls
             this.caption = caption ?? ""; this.width = width; this.enabled = enabled; this.visible = visible; this.isLeft = isLeft;
             ImageOptions.Location = imageLocation; ImageOptions.Image = image; Shortcut = shortcut ?? KeyShortcut.Empty;
             if (appearance != null) Appearance.Assign(appearance);
-            ToolTip = toolTip ?? ""; Tag = tag; SuperTip = superTip; EnableImageTransparency = enableImageTransparency;
+            ToolTip = toolTip ?? ""; Tag = tag; SuperTip = superTip;
         }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered,
@@ -52,7 +52,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public bool Visible { get => visible; set { visible = value; Changed(); } }
         public bool IsLeft { get => isLeft; set { isLeft = value; Changed(); } }
-        public bool IsDefaultButton { get; set; }
         public EditorButtonImageOptions ImageOptions { get; } = new EditorButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set { ImageOptions.Image = value; Changed(); } }
         public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
@@ -64,7 +63,6 @@ namespace DevExpress.XtraEditors.Controls
         public string ToolTip { get; set; } = "";
         public SuperToolTip SuperTip { get; set; }
         public ToolTipAnchor ToolTipAnchor { get; set; }
-        public bool EnableImageTransparency { get; set; }
         public object Tag { get; set; }
 
         void Changed() => Collection?.OnChanged();
@@ -112,7 +110,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public EditorButton this[int index] { get => list[index]; set { list[index] = value; value.Collection = this; OnChanged(); } }
         public int Count => list.Count;
-        public int VisibleCount { get { int n = 0; foreach (var b in list) if (b.Visible) n++; return n; } }
         public bool IsReadOnly => false;
         public int Add(EditorButton button) { button.Collection = this; list.Add(button); OnChanged(); return list.Count - 1; }
         void ICollection<EditorButton>.Add(EditorButton item) => Add(item);

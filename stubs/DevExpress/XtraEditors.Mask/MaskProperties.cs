@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
 
     public class MaskProperties
     {
@@ -19,14 +18,9 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get => editMask; set { editMask = value ?? ""; OnChanged(); } }
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public char PlaceHolder { get; set; } = '_';
-        public AutoCompleteType AutoComplete { get; set; }
         public CultureInfo Culture { get; set; }
 
-        public void Assign(MaskProperties m) { maskType = m.maskType; editMask = m.editMask; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; IgnoreMaskBlank = m.IgnoreMaskBlank; SaveLiteral = m.SaveLiteral; OnChanged(); }
+        public void Assign(MaskProperties m) { maskType = m.maskType; editMask = m.editMask; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; IgnoreMaskBlank = m.IgnoreMaskBlank; OnChanged(); }
 
         CultureInfo CultureOrCurrent => Culture ?? CultureInfo.CurrentCulture;
 

@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItem : Component, ISupportInitialize
     {
-        bool readOnly, allowFocused = true, autoHeight = true, enabled = true;
+        bool readOnly, autoHeight = true;
         string nullText = "";
         BorderStyles borderStyle;
         int initCount;
@@ -29,11 +29,8 @@ namespace DevExpress.XtraEditors.Repository
         public virtual string EditorTypeName => "BaseEdit";
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public bool IsLoading => initCount > 0;
 
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
-        public bool Enabled { get => enabled; set { enabled = value; OnPropertiesChanged(); } }
-        public bool AllowFocused { get => allowFocused; set { allowFocused = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get => autoHeight; set { autoHeight = value; OnPropertiesChanged(); } }
         public BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; OnPropertiesChanged(); } }
         public string NullText { get => nullText; set { nullText = value ?? ""; OnPropertiesChanged(); } }
@@ -121,7 +118,7 @@ namespace DevExpress.XtraEditors.Repository
             BeginInit();
             try
             {
-                readOnly = item.readOnly; enabled = item.enabled; allowFocused = item.allowFocused; autoHeight = item.autoHeight;
+                readOnly = item.readOnly; autoHeight = item.autoHeight;
                 borderStyle = item.borderStyle; nullText = item.nullText; AllowHtmlDraw = item.AllowHtmlDraw;
                 AllowMouseWheel = item.AllowMouseWheel; AllowNullInput = item.AllowNullInput;
                 EditValueChangedFiringMode = item.EditValueChangedFiringMode; EditValueChangedDelay = item.EditValueChangedDelay;

@@ -10,20 +10,10 @@ namespace DevExpress.XtraEditors.Repository
         string caption = "";
         public override string EditorTypeName => "CheckEdit";
         public string Caption { get => caption; set { caption = value ?? ""; OnPropertiesChanged(); } }
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
-        public CheckStyles CheckStyle { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
-        public StyleIndeterminate NullStyle { get; set; }
-        public int RadioGroupIndex { get; set; } = -1;
 
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         protected internal void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
-        protected internal void RaiseCheckStateChanged(object sender) => CheckStateChanged?.Invoke(sender, EventArgs.Empty);
 
         public override string GetDisplayText(FormatInfo format, object editValue) => caption;
         protected override BaseEdit CreateEditorInstance() => new CheckEdit();
@@ -32,8 +22,8 @@ namespace DevExpress.XtraEditors.Repository
             base.Assign(item);
             if (item is RepositoryItemCheckEdit c)
             {
-                caption = c.caption; ValueChecked = c.ValueChecked; ValueUnchecked = c.ValueUnchecked; ValueGrayed = c.ValueGrayed; AllowGrayed = c.AllowGrayed;
-                CheckedChanged += c.CheckedChanged; CheckStateChanged += c.CheckStateChanged;
+                caption = c.caption;
+                CheckedChanged += c.CheckedChanged;
             }
         }
     }
@@ -51,8 +41,3 @@ namespace DevExpress.XtraEditors.Repository
     }
 }
 
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
-    public enum StyleIndeterminate { Unchecked, Checked, Inactive, InactiveChecked }
-}

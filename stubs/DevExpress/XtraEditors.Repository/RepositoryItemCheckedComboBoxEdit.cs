@@ -17,12 +17,7 @@ namespace DevExpress.XtraEditors.Repository
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public bool IncrementalSearch { get; set; }
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; } = "(Select All)";
-        public bool ShowButtons { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
-        public bool AllowMultiSelect { get; set; }
-        public bool ShowAllItemVisible { get; set; }
 
         /// <summary>Setting a DataSource fills Items with one item per row (ValueMember as value, DisplayMember as description).</summary>
         public object DataSource { get => dataSource; set { dataSource = value; FillItemsFromSource(); } }

@@ -12,11 +12,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get; set; }
         public bool CycleOnDblClick { get; set; } = true;
         public bool HotTrackItems { get; set; } = true;
-        public bool UseCtrlScroll { get; set; }
         public int DropDownRows { get; set; } = 7;
-        public int DropDownItemHeight { get; set; }
-        public bool AutoComplete { get; set; } = true;
-        public bool CaseSensitiveSearch { get; set; }
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;

@@ -17,16 +17,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "DateEdit";
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public object NullDate { get; set; } = DateTime.MinValue;
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
-        public DefaultBoolean ShowClear { get; set; }
-        public bool ShowWeekNumbers { get; set; }
-        public DayOfWeek FirstDayOfWeek { get; set; } = DayOfWeek.Monday;
-        public CalendarView CalendarView { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DateEditCalendarTimeEditing CalendarTimeEditing { get; set; }
 
         /// <summary>The value clamped into MinValue..MaxValue (a bound of DateTime.MinValue is no bound).</summary>
         protected internal DateTime Clamp(DateTime d)
@@ -40,12 +31,10 @@ namespace DevExpress.XtraEditors.Repository
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemDateEdit d) { MinValue = d.MinValue; MaxValue = d.MaxValue; NullDate = d.NullDate; }
+            if (item is RepositoryItemDateEdit d) { MinValue = d.MinValue; MaxValue = d.MaxValue; }
         }
     }
 
-    public enum CalendarView { Default, Classic, Vista, TouchUI }
-    public enum DateEditCalendarTimeEditing { Default, True, False }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
@@ -57,7 +46,6 @@ namespace DevExpress.XtraEditors.Repository
             Mask.MaskType = MaskType.DateTime; Mask.EditMask = "T";
         }
         public override string EditorTypeName => "TimeEdit";
-        public TimeEditStyle TimeEditStyle { get; set; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         protected override BaseEdit CreateEditorInstance() => new TimeEdit();
@@ -71,5 +59,4 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum TimeEditStyle { SpinButtons, TouchUI }
 }

@@ -41,6 +41,12 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         protected override BaseEdit CreateEditorInstance() => new GridLookUpEdit();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && grid != null && !grid.IsDisposed) grid.Dispose();
+            base.Dispose(disposing);
+        }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);

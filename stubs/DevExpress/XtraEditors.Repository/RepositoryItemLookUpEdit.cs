@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnDataSourceChanged(); } }
         public AppearanceObject AppearanceDropDownHeader { get; }
         public int DropDownRows { get; set; } = 7;
-        public bool ThrowExceptionOnInvalidLookUpEditValueType { get; set; }
 
         public event EventHandler DataSourceChanged;
         public event ProcessNewValueEventHandler ProcessNewValue;
@@ -32,7 +31,6 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>The rows of DataSource.</summary>
         public IList GetList() => ListDataHelper.GetList(dataSource);
-        public int GetListSourceRowCount() => GetList()?.Count ?? 0;
         protected internal string KeyMember => valueMember.Length > 0 ? valueMember : displayMember;
         protected internal string TextMember => displayMember.Length > 0 ? displayMember : valueMember;
 
@@ -86,14 +84,7 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
         public HeaderClickMode HeaderClickMode { get; set; }
-        public SearchMode SearchMode { get; set; } = SearchMode.AutoComplete;
-        public int AutoSearchColumnIndex { get; set; }
-        public BestFitMode BestFitMode { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
-        public PopupFilterMode PopupFilterMode { get; set; }
-        public int PopupWidth { get; set; }
 
         /// <summary>Makes one column per field of the DataSource rows.</summary>
         public void PopulateColumns()
@@ -115,7 +106,6 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
 
     public class ProcessNewValueEventArgs : EventArgs
     {

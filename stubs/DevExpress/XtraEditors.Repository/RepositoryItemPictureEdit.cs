@@ -13,32 +13,21 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; OnPropertiesChanged(); } }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public bool ShowMenu { get; set; } = true;
-        public DefaultBoolean ShowZoomSubMenu { get; set; }
-        public PictureStoreMode PictureStoreMode { get; set; }
-        public int ZoomPercent { get; set; } = 100;
         protected override BaseEdit CreateEditorInstance() => new PictureEdit();
     }
 
-    public enum PictureStoreMode { Default, Image, ByteArray }
 
     public class RepositoryItemImageEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName => "ImageEdit";
         public PictureSizeMode SizeMode { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public PictureStoreMode PictureStoreMode { get; set; }
         protected override BaseEdit CreateEditorInstance() => new ImageEdit();
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public override string EditorTypeName => "ColorEdit";
-        public bool ShowCustomColors { get; set; } = true;
-        public bool ShowSystemColors { get; set; } = true;
-        public bool ShowWebColors { get; set; } = true;
-        public bool StoreColorAsInteger { get; set; }
-        public ColorText ColorText { get; set; }
         protected override BaseEdit CreateEditorInstance() => new ColorEdit();
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
@@ -47,7 +36,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public enum ColorText { Native, Integer }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
@@ -55,17 +43,14 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName => "HyperLinkEdit";
         public bool SingleClick { get; set; }
         public string Caption { get; set; } = "";
-        public Color LinkColor { get; set; } = Color.Blue;
         public Image Image { get; set; }
-        public string StartKey { get; set; } = "";
-        public DevExpress.XtraEditors.Controls.BrowserWindowStyle BrowserWindowStyle { get; set; }
         public event OpenLinkEventHandler OpenLink;
         protected internal bool RaiseOpenLink(object sender, OpenLinkEventArgs e) { OpenLink?.Invoke(sender, e); return e.Handled; }
         protected override BaseEdit CreateEditorInstance() => new HyperLinkEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemHyperLinkEdit h) { SingleClick = h.SingleClick; Caption = h.Caption; LinkColor = h.LinkColor; OpenLink += h.OpenLink; }
+            if (item is RepositoryItemHyperLinkEdit h) { SingleClick = h.SingleClick; Caption = h.Caption; OpenLink += h.OpenLink; }
         }
     }
 
@@ -76,50 +61,32 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var f in FontFamily.Families) Items.Add(f.Name);
         }
         public override string EditorTypeName => "FontEdit";
-        public bool ShowOnlyRegularStyle { get; set; }
         protected override BaseEdit CreateEditorInstance() => new FontEdit();
     }
 
     public class RepositoryItemBaseProgressBar : RepositoryItem
     {
-        public bool ShowTitle { get; set; }
-        public ProgressViewStyle ProgressViewStyle { get; set; }
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
-        public ProgressKind ProgressKind { get; set; }
     }
 
     public class RepositoryItemProgressBar : RepositoryItemBaseProgressBar
     {
-        int minimum, maximum = 100, step = 10;
+        int minimum, maximum = 100;
         public override string EditorTypeName => "ProgressBarControl";
         public int Minimum { get => minimum; set { minimum = value; OnPropertiesChanged(); } }
         public int Maximum { get => maximum; set { maximum = value; OnPropertiesChanged(); } }
-        public int Step { get => step; set { step = value; OnPropertiesChanged(); } }
-        public bool PercentView { get; set; } = true;
         protected override BaseEdit CreateEditorInstance() => new ProgressBarControl();
-        public override string GetDisplayText(FormatInfo format, object editValue)
-        {
-            if (!ShowTitle) return "";
-            int v = editValue == null || editValue is DBNull ? 0 : Convert.ToInt32(editValue);
-            return PercentView && maximum > minimum ? (100 * (v - minimum) / (maximum - minimum)) + "%" : v.ToString();
-        }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar
     {
         public override string EditorTypeName => "MarqueeProgressBarControl";
         public int MarqueeAnimationSpeed { get; set; } = 100;
-        public bool Stopped { get; set; }
         protected override BaseEdit CreateEditorInstance() => new MarqueeProgressBarControl();
     }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ProgressViewStyle { Broken, Solid }
-    public enum ProgressKind { Horizontal, Vertical }
-    public enum BrowserWindowStyle { Normal, Hidden, Minimized, Maximized }
 
     public class OpenLinkEventArgs : EventArgs
     {

@@ -18,35 +18,25 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool PopupSizeable { get; set; } = true;
         public bool ImmediatePopup { get; set; }
-        public ShowDropDown ShowDropDown { get; set; }
-        public bool ShowPopupShadow { get; set; } = true;
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool CloseOnLostFocus { get; set; } = true;
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public DefaultBoolean ShowPopupCloseButton { get; set; }
         public AppearanceObject AppearanceDropDown { get; }
 
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event ClosedEventHandler Closed;
         public event CloseUpEventHandler CloseUp;
-        public event CancelEventHandler QueryCloseUp;
 
         protected internal void RaiseQueryPopUp(object sender, CancelEventArgs e) => QueryPopUp?.Invoke(sender, e);
         protected internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
         protected internal void RaiseClosed(object sender, ClosedEventArgs e) => Closed?.Invoke(sender, e);
         protected internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
-        protected internal void RaiseQueryCloseUp(object sender, CancelEventArgs e) => QueryCloseUp?.Invoke(sender, e);
 
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
             if (item is RepositoryItemPopupBase p)
             {
-                PopupSizeable = p.PopupSizeable; ImmediatePopup = p.ImmediatePopup; ShowDropDown = p.ShowDropDown;
-                PopupFormSize = p.PopupFormSize; CloseOnOuterMouseClick = p.CloseOnOuterMouseClick;
-                QueryPopUp += p.QueryPopUp; Popup += p.Popup; Closed += p.Closed; CloseUp += p.CloseUp; QueryCloseUp += p.QueryCloseUp;
+                PopupSizeable = p.PopupSizeable; ImmediatePopup = p.ImmediatePopup;
+                QueryPopUp += p.QueryPopUp; Popup += p.Popup; Closed += p.Closed; CloseUp += p.CloseUp;
             }
         }
     }

@@ -14,9 +14,6 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Items per row (0: all in one row).</summary>
         public int Columns { get => columns; set { columns = value; OnPropertiesChanged(); } }
         public HorzAlignment GlyphAlignment { get; set; }
-        public bool EnableFocusRect { get; set; }
-        public RadioGroupItemsLayout ItemsLayout { get; set; }
-        public int ItemHorzAlignment { get; set; }
 
         public event EventHandler SelectedIndexChanged;
         protected internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
@@ -33,6 +30,4 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemRadioGroup r) { foreach (var i in r.Items) Items.Add(new RadioGroupItem(i.Value, i.Description, i.Enabled, i.Tag)); columns = r.columns; SelectedIndexChanged += r.SelectedIndexChanged; }
         }
     }
-
-    public enum RadioGroupItemsLayout { Default, Column, Flow }
 }

@@ -9,11 +9,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemBaseSpinEdit() { }
         protected override void CreateDefaultButton() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public override string EditorTypeName => "BaseSpinEdit";
-        public bool AllowFocused2 { get; set; }
-        public SpinStyles SpinStyle { get; set; }
     }
-
-    public enum SpinStyles { Vertical, Horizontal }
 
     public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
     {
@@ -22,12 +18,10 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1m;
-        public bool IsFloatValue { get; set; } = true;
 
-        /// <summary>The value held within MinValue..MaxValue (no bounds when both are 0), whole when IsFloatValue is off.</summary>
+        /// <summary>The value held within MinValue..MaxValue (no bounds when both are 0).</summary>
         protected internal decimal Fit(decimal v)
         {
-            if (!IsFloatValue) v = decimal.Round(v, 0);
             if (MinValue != 0 || MaxValue != 0) { if (v < MinValue) v = MinValue; if (MaxValue >= MinValue && v > MaxValue) v = MaxValue; }
             return v;
         }
@@ -35,7 +29,7 @@ namespace DevExpress.XtraEditors.Repository
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemSpinEdit s) { MinValue = s.MinValue; MaxValue = s.MaxValue; Increment = s.Increment; IsFloatValue = s.IsFloatValue; }
+            if (item is RepositoryItemSpinEdit s) { MinValue = s.MinValue; MaxValue = s.MaxValue; Increment = s.Increment; }
         }
     }
 }

@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.Repository
         char passwordChar;
         int maxLength;
         bool useSystemPasswordChar, hideSelection = true;
-        CharacterCasing casing;
 
         public RepositoryItemTextEdit()
         {
@@ -22,12 +21,9 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
         public bool UseSystemPasswordChar { get => useSystemPasswordChar; set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
-        public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnPropertiesChanged(); } }
         public bool HideSelection { get => hideSelection; set { hideSelection = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get; set; } = "";
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ShowNullValuePromptWhenFocused { get; set; }
-        public DevExpress.Utils.HorzAlignment ContextImageAlignment { get; set; }
 
         protected override BaseEdit CreateEditorInstance() => new TextEdit();
 
@@ -44,7 +40,7 @@ namespace DevExpress.XtraEditors.Repository
             if (item is RepositoryItemTextEdit t)
             {
                 Mask.Assign(t.Mask); passwordChar = t.passwordChar; useSystemPasswordChar = t.useSystemPasswordChar;
-                maxLength = t.maxLength; casing = t.casing; NullValuePrompt = t.NullValuePrompt;
+                maxLength = t.maxLength; NullValuePrompt = t.NullValuePrompt;
                 OnPropertiesChanged();
             }
         }

@@ -15,9 +15,7 @@ namespace DevExpress.XtraEditors
         public BaseControl() { LookAndFeel = new UserLookAndFeel(this); }
         public UserLookAndFeel LookAndFeel { get; }
         public string ToolTip { get; set; } = "";
-        public string ToolTipTitle { get; set; } = "";
         public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get; set; }
         public IStyleController StyleController { get; set; }
     }
 
@@ -31,9 +29,6 @@ namespace DevExpress.XtraEditors
     {
         readonly RepositoryItem properties;
         object editValue;
-        object oldEditValue;
-        bool isModified;
-        internal int lockEvents;
 
         public BaseEdit()
         {
@@ -45,15 +40,12 @@ namespace DevExpress.XtraEditors
 
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public RepositoryItem Properties => properties;
-        public virtual string EditorTypeName => properties.EditorTypeName;
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
-        public bool InplaceType { get; set; }
 
         public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
         public event ChangingEventHandler EditValueChanging { add => properties.EditValueChanging += value; remove => properties.EditValueChanging -= value; }
-        public event CustomDisplayTextEventHandler CustomDisplayText { add => properties.CustomDisplayText += value; remove => properties.CustomDisplayText -= value; }
-        public event EventHandler Modified;
+        public event ConvertEditValueEventHandler ParseEditValue { add => properties.ParseEditValue += value; remove => properties.ParseEditValue -= value; }
 
         [Bindable(true), DefaultValue(null)]
         public virtual object EditValue
@@ -62,26 +54,19 @@ namespace DevExpress.XtraEditors
             set => SetEditValue(value, false);
         }
 
-        public object OldEditValue => oldEditValue;
-        public bool IsModified { get => isModified; set => isModified = value; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
 
         /// <summary>Sets the value: EditValueChanging may cancel it, then the text is shown and EditValueChanged is raised.</summary>
         protected internal virtual bool SetEditValue(object value, bool byUser)
         {
             if (Equals(value, editValue) && (value == null || editValue == null || value.GetType() == editValue.GetType())) { if (!byUser) UpdateDisplay(); return true; }
-            if (lockEvents == 0)
-            {
-                var e = new ChangingEventArgs(editValue, value);
-                properties.RaiseEditValueChanging(this, e);
-                if (e.Cancel) { UpdateDisplay(); return false; }
-                value = e.NewValue;
-            }
-            oldEditValue = editValue;
+            var e = new ChangingEventArgs(editValue, value);
+            properties.RaiseEditValueChanging(this, e);
+            if (e.Cancel) { UpdateDisplay(); return false; }
+            value = e.NewValue;
             editValue = value;
             OnEditValueSet(byUser);
-            if (byUser) { isModified = true; Modified?.Invoke(this, EventArgs.Empty); }
-            if (lockEvents == 0) OnEditValueChanged();
+            OnEditValueChanged();
             return true;
         }
 
@@ -116,10 +101,7 @@ namespace DevExpress.XtraEditors
             UpdateDisplay();
         }
 
-        public virtual void Reset() { EditValue = null; isModified = false; }
-        public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public virtual void SelectAll() { }
-        public virtual void SendKey(Message msg, KeyEventArgs e) { }
 
         /// <summary>Routes the key, mouse and click events of an inner Windows Forms control to this editor's own events.</summary>
         protected void HookInner(Control inner)
@@ -143,5 +125,11 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); UpdateDisplay(); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && properties.OwnerEdit == this) properties.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

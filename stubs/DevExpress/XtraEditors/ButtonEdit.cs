@@ -18,7 +18,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
 
         /// <summary>The buttons drawn beside the text, in order.</summary>
         protected virtual IEnumerable<EditorButton> GetShownButtons()
@@ -55,7 +54,7 @@ namespace DevExpress.XtraEditors
                     Image = eb.ImageOptions.Image,
                     Width = eb.Width > 0 ? eb.Width : Math.Max(20, TextRenderer.MeasureText(eb.DisplayText ?? "", Font).Width + 8),
                     Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right,
-                    Enabled = eb.Enabled && p.Enabled,
+                    Enabled = eb.Enabled,
                     TabStop = false,
                     FlatStyle = FlatStyle.Flat,
                     Tag = eb,

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress DevExpress.XtraEditors.CheckEdit and ToggleSwitch: a Windows Forms CheckBox; EditValue is ValueChecked/ValueUnchecked, Checked/IsOn follow it.
+// Stand-in for DevExpress DevExpress.XtraEditors.CheckEdit and ToggleSwitch: a Windows Forms CheckBox; EditValue is true/false, Checked/IsOn follow it.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors
             box.CheckStateChanged += (s, e) =>
             {
                 if (updating) return;
-                object v = box.CheckState == CheckState.Checked ? Properties.ValueChecked : box.CheckState == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
+                object v = box.CheckState == CheckState.Checked;
                 if (!SetEditValue(v, true)) UpdateDisplay();
             };
             HookInner(box);
@@ -30,7 +30,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
         public event EventHandler CheckedChanged { add => Properties.CheckedChanged += value; remove => Properties.CheckedChanged -= value; }
-        public event EventHandler CheckStateChanged { add => Properties.CheckStateChanged += value; remove => Properties.CheckStateChanged -= value; }
 
         /// <summary>The check state EditValue stands for.</summary>
         public CheckState CheckState
@@ -38,12 +37,11 @@ namespace DevExpress.XtraEditors
             get
             {
                 var v = EditValue;
-                if (ListValueEquals(v, Properties.ValueChecked)) return CheckState.Checked;
-                if (ListValueEquals(v, Properties.ValueUnchecked)) return CheckState.Unchecked;
                 if (v is bool b) return b ? CheckState.Checked : CheckState.Unchecked;
-                return Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Unchecked;
+                if (v == null || v is DBNull) return CheckState.Unchecked;
+                return ListValueEquals(v, true) || ListValueEquals(v, 1) ? CheckState.Checked : CheckState.Unchecked;
             }
-            set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
+            set => EditValue = value == CheckState.Checked;
         }
 
         static bool ListValueEquals(object a, object b) => ListDataHelper.KeysEqual(a, b);
@@ -55,7 +53,6 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
-            Properties.RaiseCheckStateChanged(this);
             bool c = Checked;
             if (c != lastChecked) { lastChecked = c; Properties.RaiseCheckedChanged(this); OnCheckedChangedCore(); }
         }
@@ -78,9 +75,7 @@ namespace DevExpress.XtraEditors
             if (!ap.ForeColor.IsEmpty) box.ForeColor = ap.ForeColor;
             if (!ap.BackColor.IsEmpty) box.BackColor = ap.BackColor;
             box.AutoCheck = !Properties.ReadOnly;
-            box.ThreeState = Properties.AllowGrayed;
             box.CheckAlign = Properties.GlyphAlignment == DevExpress.Utils.HorzAlignment.Far ? ContentAlignment.MiddleRight : Properties.GlyphAlignment == DevExpress.Utils.HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
-            if (Properties.CheckStyle == DevExpress.XtraEditors.Controls.CheckStyles.Radio) box.Appearance = Appearance.Normal;
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
@@ -94,7 +89,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
         public event EventHandler Toggled { add => Properties.Toggled += value; remove => Properties.Toggled -= value; }
         public bool IsOn { get => Checked; set => Checked = value; }
-        public void Toggle() { if (!Properties.ReadOnly) IsOn = !IsOn; }
         protected override void OnCheckedChangedCore() => Properties.RaiseToggled(this);
         public override string DisplayText => Properties.ShowText ? (IsOn ? Properties.OnText : Properties.OffText) : "";
         protected override void UpdateDisplay()

@@ -20,6 +20,7 @@ namespace DevExpress.XtraEditors
         }
 
         protected override string GetText(bool editing) => Properties.GetDisplayText(EditValue);
+        protected override bool IsNullValue => base.IsNullValue || Convert.ToString(EditValue).Length == 0;
 
         protected override void OnPropertiesChanged()
         {
@@ -29,10 +30,7 @@ namespace DevExpress.XtraEditors
             if (Properties.Appearance.BackColor.IsEmpty) MaskBox.BackColor = Enabled && !Properties.ReadOnly ? SystemColors.Window : SystemColors.Control;
         }
 
-        public void CheckAll() { Properties.Items.CheckAll(); RefreshEditValue(); }
-        public void SetEditValue(object value) => EditValue = value;
         /// <summary>Sets EditValue from the items' check states.</summary>
-        public void RefreshEditValue() { string v = Properties.GetCheckedValueText(); SetEditValue(v.Length == 0 ? null : v, false); }
 
         protected override Control CreatePopupControl()
         {

@@ -14,7 +14,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
 
-        public event EventHandler DateTimeChanged;
 
         /// <summary>The value as a DateTime (DateTime.MinValue when empty); setting it sets EditValue.</summary>
         public DateTime DateTime
@@ -23,7 +22,6 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
 
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
 
         protected override object ParseText(string text)
         {
@@ -37,7 +35,7 @@ namespace DevExpress.XtraEditors
 
         protected override string GetText(bool editing)
         {
-            if (EditValue is DateTime d && Properties.NullDate is DateTime nd && d == nd && d == DateTime.MinValue) return Properties.NullText;
+            if (EditValue is DateTime d && d == DateTime.MinValue) return Properties.NullText;
             if (editing && EditValue is DateTime e2)
             {
                 var f = !string.IsNullOrEmpty(Properties.EditFormat.FormatString) ? Properties.EditFormat.FormatString : Properties.Mask.EditMask;
@@ -46,9 +44,11 @@ namespace DevExpress.XtraEditors
             return base.GetText(editing);
         }
 
+        protected override bool IsNullValue => base.IsNullValue || EditValue is DateTime d && d == DateTime.MinValue;
+
         protected override Control CreatePopupControl()
         {
-            var cal = new MonthCalendar { MaxSelectionCount = 1, ShowWeekNumbers = Properties.ShowWeekNumbers };
+            var cal = new MonthCalendar { MaxSelectionCount = 1 };
             if (Properties.MinValue != DateTime.MinValue) cal.MinDate = Properties.MinValue.Date;
             if (Properties.MaxValue != DateTime.MinValue && Properties.MaxValue >= Properties.MinValue) cal.MaxDate = Properties.MaxValue.Date;
             var d = DateTime;

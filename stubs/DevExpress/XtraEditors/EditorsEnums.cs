@@ -5,5 +5,4 @@ namespace DevExpress.XtraEditors
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 }

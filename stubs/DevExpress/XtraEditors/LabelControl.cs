@@ -25,13 +25,9 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
-        public bool AllowHtmlString { get; set; }
         /// <summary>NoBorder/Simple…; a simple border is drawn as a Windows Forms single line.</summary>
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder || value == DevExpress.XtraEditors.Controls.BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         DevExpress.XtraEditors.Controls.BorderStyles borderStyle;
-        public bool ShowLineShadow { get; set; }
-        public LabelLineOrientation LineOrientation { get; set; }
-        public bool LineVisible { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public IStyleController StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -53,6 +49,4 @@ namespace DevExpress.XtraEditors
             if (ap.Image != null) Image = ap.Image;
         }
     }
-
-    public enum LabelLineOrientation { Default, Horizontal, Vertical }
 }

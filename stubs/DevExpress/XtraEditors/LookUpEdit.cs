@@ -22,8 +22,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
 
         /// <summary>The DataSource row of the current value (null when none).</summary>
-        public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) => ListDataHelper.GetValue(GetSelectedDataRow(), fieldName);
+        public object GetColumnValue(string fieldName) => ListDataHelper.GetValue(Properties.GetDataSourceRowByKeyValue(EditValue), fieldName);
         public int ItemIndex
         {
             get => Properties.GetIndexByKeyValue(EditValue);
@@ -31,6 +30,8 @@ namespace DevExpress.XtraEditors
         }
 
         protected override string GetText(bool editing) => Properties.GetDisplayText(EditValue);
+        /// <summary>A key with no row in the DataSource shows NullText like an empty value.</summary>
+        protected override bool IsNullValue => base.IsNullValue || Properties.DataSource != null && Properties.GetIndexByKeyValue(EditValue) < 0;
 
         protected override void OnPropertiesChanged()
         {
@@ -84,7 +85,7 @@ namespace DevExpress.XtraEditors
         {
             var p = Properties;
             var list = p.GetList();
-            var lv = new ListView { View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, BorderStyle = BorderStyle.None, Font = MaskBox.Font, GridLines = p.ShowLines };
+            var lv = new ListView { View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, BorderStyle = BorderStyle.None, Font = MaskBox.Font };
             var cols = p.Columns.Where(c => c.Visible).ToList();
             if (cols.Count == 0) cols.Add(new LookUpColumnInfo(p.TextMember, p.TextMember));
             lv.HeaderStyle = p.ShowHeader && cols.Count > 1 ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
@@ -106,7 +107,7 @@ namespace DevExpress.XtraEditors
                     if (i == current) { item.Selected = true; item.Focused = true; }
                 }
             int rows = Math.Max(1, Math.Min(p.DropDownRows, Math.Max(1, lv.Items.Count)));
-            lv.Size = new Size(p.PopupWidth > 0 ? p.PopupWidth : total, (rows + (lv.HeaderStyle == ColumnHeaderStyle.None ? 0 : 1)) * (MaskBox.Font.Height + 6) + 4);
+            lv.Size = new Size(total, (rows + (lv.HeaderStyle == ColumnHeaderStyle.None ? 0 : 1)) * (MaskBox.Font.Height + 6) + 4);
             lv.MouseClick += (s, e) => { if (lv.GetItemAt(e.X, e.Y) != null) ClosePopup(); };
             lv.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ClosePopup(); else if (e.KeyCode == Keys.Escape) CancelPopup(); };
             return lv;

@@ -20,8 +20,7 @@ namespace DevExpress.XtraEditors
             MaskBox.Multiline = true;
             MaskBox.ScrollBars = Properties.ScrollBars;
             MaskBox.WordWrap = Properties.WordWrap;
-            MaskBox.AcceptsReturn = Properties.AcceptsReturn;
-            MaskBox.AcceptsTab = Properties.AcceptsTab;
+            MaskBox.AcceptsReturn = true;
         }
     }
 
@@ -33,7 +32,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            var tb = new TextBox { Multiline = true, ScrollBars = Properties.ScrollBars, WordWrap = Properties.WordWrap, AcceptsReturn = Properties.AcceptsReturn, Text = Convert.ToString(EditValue), Size = new Size(Math.Max(Width, 200), 120), Font = MaskBox.Font };
+            var tb = new TextBox { Multiline = true, ScrollBars = Properties.ScrollBars, WordWrap = Properties.WordWrap, AcceptsReturn = true, Text = Convert.ToString(EditValue), Size = new Size(Math.Max(Width, 200), 120), Font = MaskBox.Font };
             tb.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) CancelPopup(); else if (e.KeyCode == Keys.Enter && e.Control) ClosePopup(); };
             return tb;
         }

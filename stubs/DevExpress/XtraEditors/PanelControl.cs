@@ -22,8 +22,6 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; }
-        public Image ContentImage { get; set; }
-        public ContentAlignment ContentImageAlignment { get; set; }
         public bool AllowTouchScroll { get; set; }
         public void BeginInit() { SuspendLayout(); }
         public void EndInit() { ResumeLayout(true); }
@@ -42,11 +40,6 @@ namespace DevExpress.XtraEditors
             if (ap.Options.UseFont || ap.HasFont) Font = ap.GetFont();
         }
 
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            if (ContentImage != null) e.Graphics.DrawImage(ContentImage, 0, 0);
-        }
     }
 
     public class GroupControl : PanelControl
@@ -62,8 +55,6 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject AppearanceCaption { get; }
         public bool ShowCaption { get => showCaption; set { showCaption = value; UpdateCaptionSpace(); Invalidate(); } }
-        public Locations CaptionLocation { get; set; }
-        public GroupControlImageOptions CaptionImageOptions { get; } = new GroupControlImageOptions();
 
         int CaptionHeight => showCaption ? (AppearanceCaption.Options.UseFont || AppearanceCaption.HasFont ? AppearanceCaption.GetFont() : Font).Height + 6 : 0;
         void UpdateCaptionSpace() { Padding = new Padding(Padding.Left, CaptionHeight, Padding.Right, Padding.Bottom); }
@@ -86,5 +77,4 @@ namespace DevExpress.XtraEditors
     }
 
     public class GroupControlImageOptions : ImageOptions { }
-    public enum Locations { Default, Left, Top, Right, Bottom }
 }

@@ -48,8 +48,6 @@ namespace DevExpress.XtraEditors
             if (!Properties.Appearance.BackColor.IsEmpty) box.BackColor = Properties.Appearance.BackColor;
         }
 
-        public void LoadImage() { using (var d = new OpenFileDialog { Filter = "Images|*.bmp;*.jpg;*.jpeg;*.png;*.gif|All|*.*" }) if (d.ShowDialog() == DialogResult.OK) EditValue = Image.FromFile(d.FileName); }
-        public void SaveImage() { var img = Image; if (img == null) return; using (var d = new SaveFileDialog { Filter = "PNG|*.png" }) if (d.ShowDialog() == DialogResult.OK) img.Save(d.FileName); }
     }
 
     public class ImageEdit : PopupBaseEdit
@@ -69,23 +67,23 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemColorEdit();
         public new RepositoryItemColorEdit Properties => (RepositoryItemColorEdit)base.Properties;
 
-        /// <summary>The colour EditValue holds (an integer ARGB when StoreColorAsInteger).</summary>
+        /// <summary>The colour EditValue holds.</summary>
         public Color Color
         {
             get => EditValue is Color c ? c : EditValue is int i ? Color.FromArgb(i) : Color.Empty;
-            set => EditValue = Properties.StoreColorAsInteger ? (object)value.ToArgb() : value;
+            set => EditValue = value;
         }
         protected override object ParseText(string text)
         {
-            try { var c = (Color)new ColorConverter().ConvertFromString(text); return Properties.StoreColorAsInteger ? (object)c.ToArgb() : c; }
+            try { var c = (Color)new ColorConverter().ConvertFromString(text); return c; }
             catch (Exception) { return EditValue; }
         }
         protected override string GetText(bool editing) => Properties.GetDisplayText(Color);
         public override void ShowPopup()
         {
             if (Properties.ReadOnly) return;
-            using (var d = new ColorDialog { Color = Color, FullOpen = Properties.ShowCustomColors })
-                if (d.ShowDialog(FindForm()) == DialogResult.OK) { SetEditValue(Properties.StoreColorAsInteger ? (object)d.Color.ToArgb() : d.Color, true); UpdateDisplay(); }
+            using (var d = new ColorDialog { Color = Color })
+                if (d.ShowDialog(FindForm()) == DialogResult.OK) { SetEditValue(d.Color, true); UpdateDisplay(); }
         }
         protected override Control CreatePopupControl() => null;
         protected override object GetPopupValue(Control popup) => EditValue;
@@ -112,7 +110,7 @@ namespace DevExpress.XtraEditors
             if (Properties.RaiseOpenLink(this, e)) return;
             var target = Convert.ToString(e.EditValue);
             if (string.IsNullOrEmpty(target)) return;
-            try { Process.Start(Properties.StartKey + target); } catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is FileNotFoundException || ex is InvalidOperationException) { }
+            try { Process.Start(target); } catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is FileNotFoundException || ex is InvalidOperationException) { }
         }
     }
 
@@ -147,11 +145,7 @@ namespace DevExpress.XtraEditors
             get { try { return EditValue == null || EditValue is DBNull ? 0 : Convert.ToInt32(EditValue); } catch (FormatException) { return 0; } }
             set => EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value));
         }
-        public event EventHandler PositionChanged;
         public void Increment(int value) => Position += value;
-        public void PerformStep() => Position += Properties.Step;
-        public void ResetText() { }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); PositionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void UpdateDisplay()
         {
             if (bar == null) return;
@@ -170,7 +164,7 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             if (bar == null) return;
-            bar.MarqueeAnimationSpeed = Properties.Stopped ? 0 : Properties.MarqueeAnimationSpeed;
+            bar.MarqueeAnimationSpeed = Properties.MarqueeAnimationSpeed;
         }
         public override string Text { get => base.Text; set => base.Text = value; }
     }

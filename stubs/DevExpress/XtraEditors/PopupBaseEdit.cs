@@ -55,7 +55,6 @@ namespace DevExpress.XtraEditors
             {
                 popupControl = CreatePopupControl();
                 if (popupControl == null) return;
-                if (!Properties.PopupFormSize.IsEmpty) popupControl.Size = Properties.PopupFormSize;
                 var host = new ToolStripControlHost(popupControl) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = popupControl.Size };
                 dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Size = new Size(popupControl.Width + 2, popupControl.Height + 2) };
                 dropDown.Items.Add(host);
@@ -87,6 +86,13 @@ namespace DevExpress.XtraEditors
             Properties.RaiseClosed(this, new ClosedEventArgs(closeMode));
             if (dd != null && !KeepPopupControl) BeginInvokeSafe(() => dd.Dispose());
             MaskBox.Focus();
+        }
+
+        /// <summary>The popup window (and the control it hosts) is disposed with the editor, on the UI thread.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && dropDown != null) { var dd = dropDown; dropDown = null; popupControl = null; dd.Dispose(); }
+            base.Dispose(disposing);
         }
 
         void BeginInvokeSafe(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }

@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < items.Count; i++)
             {
                 var item = items[i];
-                var rb = new RadioButton { Text = item.Description, Enabled = item.Enabled && Properties.Enabled, Visible = item.Visible, Tag = item, AutoCheck = false, UseVisualStyleBackColor = true };
+                var rb = new RadioButton { Text = item.Description, Enabled = item.Enabled, Visible = item.Visible, Tag = item, AutoCheck = false, UseVisualStyleBackColor = true };
                 var ap = Properties.Appearance;
                 if (ap.Options.UseFont || ap.HasFont) rb.Font = ap.GetFont();
                 if (!ap.ForeColor.IsEmpty) rb.ForeColor = ap.ForeColor;

@@ -28,11 +28,9 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; }
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set { SetStyle(ControlStyles.Selectable, value); TabStop = value; } }
         public bool AllowHtmlDraw { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
         public IStyleController StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; } = "";
-        public DevExpress.XtraEditors.Controls.PaintStyles PaintStyle { get; set; }
 
         public BorderStyles ButtonStyle
         {
@@ -47,8 +45,6 @@ namespace DevExpress.XtraEditors
 
         public new Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
-        public new ImageList ImageList { get => base.ImageList; set => base.ImageList = value; }
-        public new int ImageIndex { get => base.ImageIndex; set => base.ImageIndex = value; }
 
         void ApplyAppearance()
         {
@@ -85,7 +81,6 @@ namespace DevExpress.XtraEditors
         public override Image Image { get => base.Image; set { base.Image = value; owner?.ApplyImage(); } }
         public ImageLocation Location { get => location; set { location = value; owner?.ApplyImage(); } }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; } = -1;
         public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 }

@@ -50,11 +50,10 @@ namespace DevExpress.XtraEditors
 
     public class SpinEdit : BaseSpinEdit
     {
-        public SpinEdit() { MaskBox.MouseWheel += (s, e) => { if (Properties.AllowMouseWheel && e.Delta != 0 && MaskBox.Focused) OnSpin(e.Delta > 0); }; }
+        public SpinEdit() { base.EditValue = 0m; MaskBox.MouseWheel += (s, e) => { if (Properties.AllowMouseWheel && e.Delta != 0 && MaskBox.Focused) OnSpin(e.Delta > 0); }; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
 
-        public event EventHandler ValueChanged;
 
         /// <summary>The value as a decimal (0 when empty).</summary>
         public decimal Value
@@ -75,7 +74,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
 
         protected override object ParseText(string text)
         {

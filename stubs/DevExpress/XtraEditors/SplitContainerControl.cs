@@ -15,13 +15,12 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get; set; }
     }
 
-    public class SplitContainerControl : Control
+    public class SplitContainerControl : Control, System.ComponentModel.ISupportInitialize
     {
         readonly Splitter splitter = new Splitter();
         bool horizontal = true;
         int position = 100;
         SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
-        SplitPanelVisibility panelVisibility;
 
         public SplitContainerControl()
         {
@@ -35,28 +34,23 @@ namespace DevExpress.XtraEditors
             {
                 var fixedP = fixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
                 position = horizontal ? fixedP.Width : fixedP.Height;
-                SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
-                SplitterMoved?.Invoke(this, EventArgs.Empty);
             };
             Size = new Size(400, 300);
             ApplyLayout();
         }
 
+        public void BeginInit() { }
+        public void EndInit() { ApplyLayout(); }
+
         public SplitGroupPanel Panel1 { get; }
         public SplitGroupPanel Panel2 { get; }
         public UserLookAndFeel LookAndFeel { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public event EventHandler SplitterPositionChanged;
-        public event EventHandler SplitterMoved;
 
         /// <summary>True: Panel1 left of Panel2; false: Panel1 above Panel2.</summary>
         public bool Horizontal { get => horizontal; set { horizontal = value; ApplyLayout(); } }
         public int SplitterPosition { get => position; set { position = value; ApplyLayout(); } }
         public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; ApplyLayout(); } }
-        public SplitPanelVisibility PanelVisibility { get => panelVisibility; set { panelVisibility = value; ApplyLayout(); } }
-        public bool Collapsed { get; set; }
-        public SplitCollapsePanel CollapsePanel { get; set; }
-        public bool IsSplitterFixed { get => !splitter.Enabled; set => splitter.Enabled = !value; }
         public new BorderStyle BorderStyle { get; set; }
 
         internal void ApplyLayout()
@@ -76,15 +70,10 @@ namespace DevExpress.XtraEditors
             other.BringToFront();
             Controls.SetChildIndex(splitter, 1);
             Controls.SetChildIndex(fixedP, 2);
-            Panel1.Visible = panelVisibility != SplitPanelVisibility.Panel2;
-            Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
-            splitter.Visible = panelVisibility == SplitPanelVisibility.Both;
-            if (!Panel1.Visible || !Panel2.Visible) (Panel1.Visible ? Panel1 : Panel2).Dock = DockStyle.Fill;
             ResumeLayout(true);
         }
     }
 
-    public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
     public class SplitterControl : Splitter
     {

@@ -32,23 +32,20 @@ namespace DevExpress.XtraEditors
         /// <summary>The Windows Forms text box the user types into.</summary>
         public TextBox MaskBox => box;
 
+        /// <summary>The typed text; empty while the box only shows NullText for an empty value.</summary>
         public override string Text
         {
-            get => box.Text;
+            get => showingNull ? "" : box.Text;
             set => EditValue = value;
         }
 
+        bool showingNull;
+
+        /// <summary>Whether the value counts as empty, so NullText is shown in its place.</summary>
+        protected virtual bool IsNullValue => EditValue == null || EditValue is DBNull;
+
         public int SelectionStart { get => box.SelectionStart; set => box.SelectionStart = value; }
-        public int SelectionLength { get => box.SelectionLength; set => box.SelectionLength = value; }
-        public string SelectedText { get => box.SelectedText; set => box.SelectedText = value; }
         public override void SelectAll() => box.SelectAll();
-        public void Select(int start, int length) => box.Select(start, length);
-        public void DeselectAll() => box.DeselectAll();
-        public void Copy() => box.Copy();
-        public void Paste() => box.Paste();
-        public void Cut() => box.Cut();
-        public void Undo() => box.Undo();
-        public void ScrollToCaret() => box.ScrollToCaret();
 
         /// <summary>Parses what the user typed into the edit value (mask, then ParseEditValue).</summary>
         protected virtual object ParseText(string text)
@@ -60,6 +57,7 @@ namespace DevExpress.XtraEditors
         void Box_TextChanged(object sender, EventArgs e)
         {
             if (updating) return;
+            showingNull = false;
             if (!SetEditValue(ParseText(box.Text), true)) return;
             base.OnTextChanged(EventArgs.Empty);
         }
@@ -86,13 +84,14 @@ namespace DevExpress.XtraEditors
                 if (Properties.Mask.MaskType != MaskType.None && !(v is string)) return Properties.Mask.Format(v);
                 return Properties.GetDisplayText(Properties.EditFormat, v);
             }
-            if ((v == null || v is DBNull)) return "";
+            if (v == null || v is DBNull) return Properties.NullText;
             return Properties.GetDisplayText(v);
         }
 
         void ShowText(bool editing)
         {
             string t = GetText(editing);
+            showingNull = IsNullValue && t.Length > 0 && t == Properties.NullText;
             if (box.Text == t) return;
             updating = true;
             try { box.Text = t; } finally { updating = false; }
@@ -104,7 +103,7 @@ namespace DevExpress.XtraEditors
             base.UpdateDisplay();
         }
 
-        public override string DisplayText => box.Text;
+        public override string DisplayText => Text;
 
         protected override void OnPropertiesChanged()
         {
@@ -114,9 +113,9 @@ namespace DevExpress.XtraEditors
             box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             box.UseSystemPasswordChar = p.UseSystemPasswordChar;
             box.PasswordChar = p.PasswordChar;
-            box.CharacterCasing = p.CharacterCasing;
             box.HideSelection = p.HideSelection;
             box.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            box.AutoSize = p.AutoHeight;
             var ap = p.Appearance;
             if (ap.Options.UseFont || ap.HasFont) box.Font = ap.GetFont();
             if (!ap.ForeColor.IsEmpty) box.ForeColor = ap.ForeColor;
@@ -127,13 +126,20 @@ namespace DevExpress.XtraEditors
                 case HorzAlignment.Far: box.TextAlign = HorizontalAlignment.Right; break;
                 case HorzAlignment.Near: box.TextAlign = HorizontalAlignment.Left; break;
             }
-            box.Enabled = p.Enabled;
+            if (p.AutoHeight && !box.Multiline && Height != box.PreferredHeight) Height = box.PreferredHeight;
             UpdateDisplay();
+        }
+
+        /// <summary>With AutoHeight the editor is as tall as its one-line text box; otherwise the box fills the height given.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (box != null && Properties.AutoHeight && !box.Multiline) height = box.PreferredHeight;
+            base.SetBoundsCore(x, y, width, height, specified);
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
         protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); box.BackColor = BackColor; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); box.ForeColor = ForeColor; }
-        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); box.Font = Font; }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); box.Font = Font; if (Properties.AutoHeight && !box.Multiline) Height = box.PreferredHeight; }
     }
 }

@@ -17,14 +17,15 @@ namespace DevExpress.XtraEditors
         public TileItemView(TileControl owner, TileItem item)
         {
             this.owner = owner; this.item = item;
-            item.Changed += (s, e) => Invalidate();
+            item.Changed += Item_Changed;
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
             Cursor = Cursors.Hand;
         }
         protected override void OnMouseEnter(EventArgs e) { hovered = true; Invalidate(); base.OnMouseEnter(e); }
         protected override void OnMouseLeave(EventArgs e) { hovered = false; Invalidate(); base.OnMouseLeave(e); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); if (item.Enabled) owner.OnTileClick(item); }
-        protected override void Dispose(bool disposing) { base.Dispose(disposing); }
+        void Item_Changed(object sender, EventArgs e) => Invalidate();
+        protected override void Dispose(bool disposing) { if (disposing) item.Changed -= Item_Changed; base.Dispose(disposing); }
 
         static Rectangle Place(Rectangle area, Size size, TileItemContentAlignment a, Point offset)
         {
@@ -116,7 +117,6 @@ namespace DevExpress.XtraEditors
         public TileGroupCollection Groups { get; }
         public TileControlProperties Properties { get; } = new TileControlProperties();
         public event TileItemClickEventHandler ItemClick;
-        public event TileItemClickEventHandler ItemCheckedChanged;
 
         public bool AllowSelectedItem { get; set; }
         public TileItem SelectedItem { get => selected; set { selected = value; foreach (Control c in flow.Controls) c.Invalidate(); } }
@@ -149,7 +149,6 @@ namespace DevExpress.XtraEditors
             {
                 if (mode == TileItemCheckMode.Single) foreach (var g in Groups) foreach (var i in g.Items) if (i != item) i.Checked = false;
                 item.Checked = !item.Checked;
-                ItemCheckedChanged?.Invoke(this, new TileItemEventArgs(item));
             }
             item.PerformItemClick();
         }

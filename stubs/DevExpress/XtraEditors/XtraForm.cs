@@ -15,12 +15,7 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; }
-        public bool AllowFormSkin { get; set; } = true;
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
-        public FormShowMode ShowMode { get; set; }
     }
-
-    public enum FormShowMode { Default, AfterInitialization }
 
     public class XtraUserControl : UserControl
     {
@@ -45,6 +40,5 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; }
-        public bool FireScrollEventOnMouseWheel { get; set; }
     }
 }

@@ -26,8 +26,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public string Name { get; set; } = string.Empty;
         public object Tag { get; set; }
-        public string ToolTip { get; set; }
-        public string CustomizationCaption { get; set; }
 
         public string FieldName
         {
@@ -42,13 +40,12 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         /// <summary>Caption shown in the header: the Caption, or the field name when none is set.</summary>
-        public string GetCaption()
+        internal string GetCaption()
         {
             return string.IsNullOrEmpty(caption) ? fieldName : caption;
         }
 
         public int AbsoluteIndex { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
-        public int ColumnHandle { get { return AbsoluteIndex; } }
 
         public bool Visible
         {
@@ -87,15 +84,11 @@ namespace DevExpress.XtraGrid.Columns
         }
         internal void SetWidthFromDisplay(int value) { width = value; }
 
-        public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
-
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit
         {
             get { return columnEdit; }
             set { columnEdit = value; Changed(); }
         }
-        public DevExpress.XtraEditors.Repository.RepositoryItem RealColumnEdit { get { return columnEdit; } }
 
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo GroupFormat { get; } = new FormatInfo();
@@ -116,7 +109,6 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public ColumnFilterMode FilterMode { get; set; }
 
@@ -146,14 +138,8 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public int GroupIndex { get; set; } = -1;
-        public FixedStyle Fixed { get; set; }
-
         /// <summary>Type of the column's values as the data source reports it.</summary>
         public Type ColumnType { get { return View == null ? typeof(object) : View.GetColumnType(this); } }
-
-        public void BestFit() { }
-
         private void Changed()
         {
             if (View != null) View.LayoutChanged();
@@ -162,15 +148,11 @@ namespace DevExpress.XtraGrid.Columns
         public override string ToString() { return GetCaption(); }
     }
 
-    public enum FixedStyle { None, Left, Right }
-
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
         public FilterPopupMode FilterPopupMode { get; set; }
         public AutoFilterCondition AutoFilterCondition { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
     }
 
     public enum FilterPopupMode { Default, List, CheckedList, DateSmart, DateAlt, Date, Excel }
@@ -185,13 +167,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; Changed(); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed(); } }
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool FixedWidth { get; set; }
         public bool TabStop { get; set; } = true;
         public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;

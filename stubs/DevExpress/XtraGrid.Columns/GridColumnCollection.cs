@@ -28,7 +28,7 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string columnName)
+        internal GridColumn ColumnByName(string columnName)
         {
             if (columnName == null) return null;
             foreach (GridColumn c in List) if (c.Name == columnName) return c;
@@ -36,28 +36,6 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public int Add(GridColumn column) { return List.Add(column); }
-
-        public GridColumn AddField(string fieldName)
-        {
-            var c = view != null ? view.CreateColumn() : new GridColumn();
-            c.FieldName = fieldName;
-            Add(c);
-            return c;
-        }
-
-        public GridColumn AddVisible(string fieldName)
-        {
-            GridColumn c = AddField(fieldName);
-            c.Visible = true;
-            return c;
-        }
-
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            GridColumn c = AddVisible(fieldName);
-            c.Caption = caption;
-            return c;
-        }
 
         public void AddRange(GridColumn[] columns)
         {

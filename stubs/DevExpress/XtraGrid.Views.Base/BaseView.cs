@@ -39,14 +39,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public bool IsInitializing { get { return initCount > 0; } }
-        public bool IsLockUpdate { get { return updateCount > 0; } }
-        public bool IsFocusedView { get { return gridControl != null && gridControl.MainView == this && gridControl.ContainsFocus; } }
-        public bool IsVisible { get { return gridControl != null && gridControl.MainView == this && gridControl.Visible; } }
+        internal bool IsLockUpdate { get { return updateCount > 0; } }
 
         public event EventHandler Click;
         public event EventHandler DoubleClick;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
@@ -71,9 +67,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (updateCount > 0) updateCount--;
             if (updateCount == 0) LayoutChanged();
         }
-        public virtual void CancelUpdate() { if (updateCount > 0) updateCount--; }
-        public virtual void BeginDataUpdate() { BeginUpdate(); }
-        public virtual void EndDataUpdate() { EndUpdate(); RefreshData(); }
+        internal void CancelUpdate() { if (updateCount > 0) updateCount--; }
 
         /// <summary>Re-reads the data source and redraws.</summary>
         public virtual void RefreshData() { LayoutChanged(); }
@@ -104,8 +98,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); }
         internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
-        internal void RaiseGotFocus(EventArgs e) { GotFocus?.Invoke(this, e); }
-        internal void RaiseLostFocus(EventArgs e) { LostFocus?.Invoke(this, e); }
         internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         internal void RaiseKeyUp(KeyEventArgs e) { KeyUp?.Invoke(this, e); }
         internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
@@ -122,8 +114,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RestoreLayoutFromXml(string xmlFile) { }
         public virtual void SaveLayoutToStream(System.IO.Stream stream) { }
         public virtual void RestoreLayoutFromStream(System.IO.Stream stream) { }
-        public virtual void SaveLayoutToRegistry(string path) { }
-        public virtual void RestoreLayoutFromRegistry(string path) { }
 
         public override string ToString() { return Name ?? GetType().Name; }
 

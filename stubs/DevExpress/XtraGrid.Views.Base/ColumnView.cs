@@ -44,7 +44,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnCollection Columns { get { return columns; } }
 
         /// <summary>Visible columns in display order.</summary>
-        public virtual IList<GridColumn> VisibleColumns
+        internal IList<GridColumn> VisibleColumns
         {
             get
             {
@@ -60,7 +60,7 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int i = 0; i < shown.Count; i++) shown[i].SetVisibleIndexRaw(i);
         }
 
-        public GridColumn[] SortedColumns
+        internal GridColumn[] SortedColumns
         {
             get
             {
@@ -71,23 +71,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---------------------------------------------------------------- events
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
-        public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public event ValidateRowEventHandler ValidateRow;
-        public event InitNewRowEventHandler InitNewRow;
-        public event RowObjectEventHandler RowUpdated;
-        public event RowObjectEventHandler RowDeleted;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler ColumnFilterChanged;
-        public event EventHandler EndSorting;
-        public event EventHandler RowCountChanged;
 
         // ---------------------------------------------------------------- data source
         protected override void OnGridControlChanged()
@@ -124,10 +112,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object ds = DataSource;
             if (ds != null)
             {
-                string member = GridControl != null && GridControl.MainView == this ? GridControl.DataMember : string.Empty;
-                object l;
-                try { l = ListBindingHelper.GetList(ds, member ?? string.Empty); }
-                catch (ArgumentException) { l = ListBindingHelper.GetList(ds); }
+                object l = ListBindingHelper.GetList(ds);
                 list = l as IList;
                 if (list == null && l is IEnumerable en && !(l is string))
                     list = en.Cast<object>().ToList();
@@ -187,7 +172,6 @@ namespace DevExpress.XtraGrid.Views.Base
                     focusedRowHandle = focusedRowHandle >= order.Count ? order.Count - 1 : 0;
             }
             LayoutChanged();
-            if (oldCount != order.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
             if (prev != focusedRowHandle) RaiseFocusedRowChanged(prev, focusedRowHandle);
         }
 
@@ -298,9 +282,7 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { EndUpdate(); }
         }
 
-        public virtual void PopulateColumns(object dataSource) { PopulateColumns(); }
-
-        public virtual GridColumn CreateColumn() { return new GridColumn(); }
+        internal virtual GridColumn CreateColumn() { return new GridColumn(); }
 
         internal PropertyDescriptor FindProperty(string fieldName)
         {
@@ -351,7 +333,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return -1;
         }
 
-        public int GetDataSourceRowIndex(int rowHandle)
+        internal int GetDataSourceRowIndex(int rowHandle)
         {
             if (rowHandle >= 0 && rowHandle < order.Count) return order[rowHandle];
             if (rowHandle == GridControl.NewItemRowHandle && newItemIndex >= 0) return newItemIndex;
@@ -364,15 +346,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int h = order.IndexOf(dataSourceIndex);
             return h >= 0 ? h : GridControl.InvalidRowHandle;
         }
-
-        public int GetVisibleIndex(int rowHandle) { return HandleToDisplayIndex(rowHandle); }
-        public int GetVisibleRowHandle(int rowVisibleIndex) { return DisplayIndexToHandle(rowVisibleIndex); }
-        public bool IsValidRowHandle(int rowHandle) { return GetDataSourceRowIndex(rowHandle) >= 0; }
-        public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < order.Count; }
-        public bool IsGroupRow(int rowHandle) { return false; }
+        internal bool IsValidRowHandle(int rowHandle) { return GetDataSourceRowIndex(rowHandle) >= 0; }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsFirstRow { get { return focusedRowHandle == 0; } }
-        public bool IsLastRow { get { return focusedRowHandle == order.Count - 1; } }
 
         // ---------------------------------------------------------------- rows and cells
         public object GetRow(int rowHandle)
@@ -387,7 +362,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public object GetFocusedRow() { return GetRow(focusedRowHandle); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }
 
         internal object GetListValue(int listIndex, GridColumn column)
         {
@@ -442,12 +416,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRowHandle, column); }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRowHandle, fieldName); }
 
-        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
-        {
-            if (list == null || listSourceRowIndex < 0 || listSourceRowIndex >= list.Count) return null;
-            return GetValue(list[listSourceRowIndex], listSourceRowIndex, fieldName);
-        }
-
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (column == null) return;
@@ -487,11 +455,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
         public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(focusedRowHandle, fieldName, value); }
 
-        public void SetFocusedValue(object value)
-        {
-            if (focusedColumn != null) SetRowCellValue(focusedRowHandle, focusedColumn, value);
-        }
-
         /// <summary>Converts a value to the field's type the way a data row accepts it.</summary>
         internal static object ConvertTo(object value, Type type)
         {
@@ -528,14 +491,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRowCellDisplayText(rowHandle, c);
         }
 
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column, object value)
-        {
-            return GetDisplayText(rowHandle, GetDataSourceRowIndex(rowHandle), column, value);
-        }
-
         public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(focusedRowHandle, column); }
         public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(focusedRowHandle, fieldName); }
-        public string GetFocusedDisplayText() { return GetRowCellDisplayText(focusedRowHandle, focusedColumn); }
 
         internal string GetDisplayText(int rowHandle, int listIndex, GridColumn column, object value)
         {
@@ -569,8 +526,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     else if (value < 0) value = GridControl.InvalidRowHandle;
                 }
                 if (value == focusedRowHandle) return;
-                if (focusedRowHandle == GridControl.NewItemRowHandle && value != GridControl.NewItemRowHandle) PostNewRow();
                 int prev = focusedRowHandle;
+                if (prev == GridControl.NewItemRowHandle && value != GridControl.NewItemRowHandle) PostNewRow();
                 focusedRowHandle = value;
                 if (!MultiSelectEnabled || selected.Count <= 1)
                 {
@@ -617,7 +574,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 GridColumn prev = focusedColumn;
                 focusedColumn = value;
                 if (GridControl != null) GridControl.SyncFocusFromView();
-                FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, value));
             }
         }
 
@@ -626,47 +582,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (focusedColumn == column) return;
             GridColumn prev = focusedColumn;
             focusedColumn = column;
-            FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, column));
         }
 
         /// <summary>Value of the focused cell.</summary>
         public object FocusedValue { get { return focusedColumn == null ? null : GetRowCellValue(focusedRowHandle, focusedColumn); } }
-
-        public void MoveFirst() { if (order.Count > 0) FocusedRowHandle = 0; }
         public void MoveLast() { if (order.Count > 0) FocusedRowHandle = order.Count - 1; }
         public void MoveNext() { if (focusedRowHandle >= 0 && focusedRowHandle < order.Count - 1) FocusedRowHandle = focusedRowHandle + 1; }
-        public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
-        public void MoveBy(int delta)
-        {
-            if (order.Count == 0) return;
-            FocusedRowHandle = Math.Max(0, Math.Min(order.Count - 1, Math.Max(0, focusedRowHandle) + delta));
-        }
-
-        public int TopRowIndex
-        {
-            get { return GridControl == null ? 0 : GridControl.GetFirstDisplayedIndex(); }
-            set { if (GridControl != null) GridControl.SetFirstDisplayedIndex(value); }
-        }
-
-        public void MakeRowVisible(int rowHandle) { if (GridControl != null) GridControl.MakeDisplayRowVisible(HandleToDisplayIndex(rowHandle)); }
-        public void MakeRowVisible(int rowHandle, bool invalidate) { MakeRowVisible(rowHandle); }
-
-        /// <summary>Handle of the first row whose field equals the value, or InvalidRowHandle.</summary>
-        public int LocateByValue(string fieldName, object value, params object[] args)
-        {
-            for (int h = 0; h < order.Count; h++)
-                if (object.Equals(GetRowCellValue(h, fieldName), value) || (value != null && Convert.ToString(GetRowCellValue(h, fieldName)) == Convert.ToString(value) && GetRowCellValue(h, fieldName)?.GetType() == value.GetType()))
-                    return h;
-            return GridControl.InvalidRowHandle;
-        }
-
-        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
-        {
-            for (int h = Math.Max(0, startRowHandle); h < order.Count; h++)
-                if (GetRowCellDisplayText(h, column) == text) return h;
-            return GridControl.InvalidRowHandle;
-        }
-
         // ---------------------------------------------------------------- selection
         internal virtual bool MultiSelectEnabled { get { return false; } }
 
@@ -699,16 +620,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (GridControl != null) GridControl.SyncSelectionFromView();
             RaiseSelectionChanged(CollectionChangeAction.Remove, rowHandle);
         }
-
-        public void SelectRange(int startRowHandle, int endRowHandle)
-        {
-            int a = Math.Min(startRowHandle, endRowHandle), b = Math.Max(startRowHandle, endRowHandle);
-            for (int h = Math.Max(0, a); h <= b && h < order.Count; h++) if (!selected.Contains(h)) selected.Add(h);
-            if (GridControl != null) GridControl.SyncSelectionFromView();
-            RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
-        }
-
-        public void SelectRows(int startRowHandle, int endRowHandle) { SelectRange(startRowHandle, endRowHandle); }
 
         public virtual void SelectAll()
         {
@@ -759,7 +670,6 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focusedRowHandle;
             focusedRowHandle = GridControl.NewItemRowHandle;
             LayoutChanged();
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(GridControl.NewItemRowHandle));
             RaiseFocusedRowChanged(prev, focusedRowHandle);
         }
 
@@ -768,12 +678,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (newItemIndex < 0 || list == null) return true;
             object row = newItemIndex < list.Count ? list[newItemIndex] : null;
-            if (ValidateRow != null && row != null)
-            {
-                var e = new ValidateRowEventArgs(GridControl.NewItemRowHandle, row);
-                ValidateRow(this, e);
-                if (!e.Valid) return false;
-            }
             int idx = newItemIndex;
             newItemIndex = -1;
             suppressListChanged = true;
@@ -790,7 +694,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 focusedRowHandle = h >= 0 ? h : (order.Count > 0 ? order.Count - 1 : GridControl.InvalidRowHandle);
             }
             LayoutChanged();
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(focusedRowHandle, row));
             return true;
         }
 
@@ -801,28 +704,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return -1;
         }
 
-        /// <summary>Posts the focused row (a new row is committed; an edited data row ends its edit).</summary>
-        public virtual bool UpdateCurrentRow()
-        {
-            CloseEditor();
-            if (focusedRowHandle == GridControl.NewItemRowHandle) return PostNewRow();
-            object row = GetFocusedRow();
-            if (row is IEditableObject eo)
-            {
-                if (ValidateRow != null)
-                {
-                    var e = new ValidateRowEventArgs(focusedRowHandle, row);
-                    ValidateRow(this, e);
-                    if (!e.Valid) return false;
-                }
-                suppressListChanged = true;
-                try { eo.EndEdit(); } finally { suppressListChanged = false; }
-            }
-            return true;
-        }
-
         /// <summary>Drops the row added by AddNewRow.</summary>
-        public virtual void CancelUpdateCurrentRow()
+        private void CancelUpdateCurrentRow()
         {
             if (newItemIndex < 0) return;
             int idx = newItemIndex;
@@ -858,7 +741,6 @@ namespace DevExpress.XtraGrid.Views.Base
             selected.Remove(rowHandle);
             for (int i = 0; i < selected.Count; i++) if (selected[i] > rowHandle) selected[i]--;
             RefreshRows();
-            RowDeleted?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
         }
 
         public virtual void DeleteSelectedRows()
@@ -875,28 +757,15 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---------------------------------------------------------------- editing
         private bool editing;
         public bool IsEditing { get { return editing; } }
-        public object EditingValue { get; set; }
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return null; } }
 
         public virtual void ShowEditor()
         {
             if (GridControl != null) GridControl.BeginEditFromView();
         }
-
-        public virtual void HideEditor() { if (GridControl != null) GridControl.EndEditFromView(false); }
         public virtual void CloseEditor() { if (GridControl != null) GridControl.EndEditFromView(true); }
-        public virtual bool PostEditor() { CloseEditor(); return true; }
         public virtual bool ValidateEditor() { return GridControl == null || GridControl.ValidateEditFromView(); }
 
-        internal void SetEditing(bool value) { editing = value; if (value) ShownEditorRaise(); else HiddenEditor?.Invoke(this, EventArgs.Empty); }
-        private void ShownEditorRaise() { ShownEditor?.Invoke(this, EventArgs.Empty); }
-
-        internal bool RaiseShowingEditor()
-        {
-            var e = new CancelEventArgs();
-            ShowingEditor?.Invoke(this, e);
-            return !e.Cancel;
-        }
+        internal void SetEditing(bool value) { editing = value; }
 
         /// <summary>Runs ValidatingEditor; returns the value to post or reports the error text.</summary>
         internal bool RaiseValidatingEditor(ref object value, out string errorText)
@@ -909,8 +778,6 @@ namespace DevExpress.XtraGrid.Views.Base
             errorText = e.ErrorText;
             return e.Valid;
         }
-
-        internal void RaiseCellValueChanging(CellValueChangedEventArgs e) { CellValueChanging?.Invoke(this, e); }
         internal void RaiseCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
 
         /// <summary>Whether the user may edit the column's cells in this view.</summary>
@@ -946,7 +813,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (h >= 0) { focusedRowHandle = h; selected.Add(h); }
             }
             LayoutChanged();
-            EndSorting?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>The filter the rows pass, in the criteria language ("[BelgeDurumu] = 'Beklemede'"); rows that fail it are not shown.</summary>
@@ -957,7 +823,6 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 activeFilterString = value ?? string.Empty;
                 RefreshRows();
-                ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -967,7 +832,7 @@ namespace DevExpress.XtraGrid.Views.Base
             set { ActiveFilterString = DevExpress.Data.Filtering.CriteriaOperator.ToString(value); }
         }
 
-        public bool ActiveFilterEnabled { get; set; } = true;
+        private bool ActiveFilterEnabled { get { return true; } }
 
         /// <summary>The view's filter; Clear() drops it.</summary>
         public ViewFilter ActiveFilter { get { return activeFilter ?? (activeFilter = new ViewFilter(this)); } }
@@ -982,13 +847,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public string FindFilterText
         {
             get { return findFilterText; }
-            set { ApplyFindFilter(value); }
-        }
-
-        public void ApplyFindFilter(string filter)
-        {
-            findFilterText = filter ?? string.Empty;
-            RefreshRows();
+            set
+            {
+                findFilterText = value ?? string.Empty;
+                RefreshRows();
+            }
         }
 
         public override void RefreshData()
@@ -996,11 +859,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list != null && props == null) props = ListBindingHelper.GetListItemProperties(list);
             RefreshRows();
         }
-
-        public virtual void RefreshRow(int rowHandle) { if (GridControl != null) GridControl.InvalidateDisplay(); }
-        public virtual void InvalidateRow(int rowHandle) { if (GridControl != null) GridControl.InvalidateDisplay(); }
-        public virtual void InvalidateRowCell(int rowHandle, GridColumn column) { if (GridControl != null) GridControl.InvalidateDisplay(); }
-        public virtual void InvalidateRows() { if (GridControl != null) GridControl.InvalidateDisplay(); }
 
         // ---------------------------------------------------------------- layout and export
         public override void SaveLayoutToXml(string xmlFile)
@@ -1079,19 +937,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public void ExportToXlsx(string filePath) { ExportToFile(filePath, "\t"); }
-        public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { ExportToFile(filePath, "\t"); }
-        public void ExportToXls(string filePath) { ExportToFile(filePath, "\t"); }
-        public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) { ExportToFile(filePath, "\t"); }
-        public void ExportToCsv(string filePath) { ExportToFile(filePath, ","); }
-        public void ExportToText(string filePath) { ExportToFile(filePath, "\t"); }
         public void ExportToPdf(string filePath) { ExportToFile(filePath, "\t"); }
-        public void ExportToHtml(string filePath) { ExportToFile(filePath, "\t"); }
-        public void ExportToRtf(string filePath) { ExportToFile(filePath, "\t"); }
-        public void ExportToDocx(string filePath) { ExportToFile(filePath, "\t"); }
 
         public void ShowPrintPreview() { DevExpress.XtraPrinting.PrintPreviewWindow.Show(ViewCaption ?? Name, ExportText("\t")); }
         public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
         public void Print() { ShowPrintPreview(); }
-        public void PrintDialog() { ShowPrintPreview(); }
     }
 }

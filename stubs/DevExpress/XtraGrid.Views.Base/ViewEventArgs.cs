@@ -18,24 +18,11 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class FocusedColumnChangedEventArgs : EventArgs
-    {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
-        {
-            PrevFocusedColumn = prevFocusedColumn;
-            FocusedColumn = focusedColumn;
-        }
-        public GridColumn PrevFocusedColumn { get; }
-        public GridColumn FocusedColumn { get; }
-    }
-    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
-
     public class RowEventArgs : EventArgs
     {
         public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
     }
-    public delegate void RowEventHandler(object sender, RowEventArgs e);
 
     public class CellValueChangedEventArgs : RowEventArgs
     {
@@ -56,20 +43,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
-    public class ValidateRowEventArgs : RowObjectEventArgs
-    {
-        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
-        public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; }
-    }
-    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
-
-    public class InitNewRowEventArgs : RowEventArgs
-    {
-        public InitNewRowEventArgs(int rowHandle) : base(rowHandle) { }
-    }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
-
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public CustomColumnDisplayTextEventArgs(int rowHandle, int listSourceRowIndex, GridColumn column, object value, string displayText)
@@ -85,7 +58,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; }
         public object Value { get; }
         public string DisplayText { get; set; }
-        public bool IsForGroupRow { get { return false; } }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -105,7 +77,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData { get { return !IsGetData; } }
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 

@@ -17,16 +17,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; }
         public GridColumn Column { get; set; }
         public GridHitTest HitTest { get; set; }
-
-        public bool IsValid { get { return HitTest != GridHitTest.None; } }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InDataRow { get { return InRow && RowHandle >= 0; } }
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
-        public bool InGroupRow { get { return false; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer || HitTest == GridHitTest.FooterPanel; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
     }
 
     /// <summary>What the row indicator cell draws.</summary>

@@ -9,7 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsView
     {
         private readonly GridView view;
-        private bool showColumnHeaders = true, showIndicator = true, columnAutoWidth = true, showFooter, enableOdd, enableEven;
+        private bool showColumnHeaders = true, columnAutoWidth = true, showFooter, enableOdd;
         internal GridOptionsView(GridView view) { this.view = view; }
 
         public bool ShowGroupPanel { get; set; } = true;
@@ -18,15 +18,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowViewCaption { get; set; }
         public bool AllowHtmlDrawGroups { get; set; } = true;
         public bool ShowColumnHeaders { get { return showColumnHeaders; } set { showColumnHeaders = value; view.LayoutChanged(); } }
-        public bool ShowIndicator { get { return showIndicator; } set { showIndicator = value; view.LayoutChanged(); } }
         public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; view.LayoutChanged(); } }
         public bool ShowFooter { get { return showFooter; } set { showFooter = value; view.LayoutChanged(); } }
         public bool EnableAppearanceOddRow { get { return enableOdd; } set { enableOdd = value; view.Invalidate(); } }
-        public bool EnableAppearanceEvenRow { get { return enableEven; } set { enableEven = value; view.Invalidate(); } }
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
-        public bool ShowPreview { get; set; }
         public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
     }
@@ -42,10 +36,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         public EditorShowMode EditorShowMode { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
     }
 
     public class GridOptionsSelection
@@ -59,7 +49,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
     }
 
     public class GridOptionsCustomization
@@ -74,7 +63,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowGroup { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
     }
 
     public class GridOptionsFilter
@@ -97,28 +85,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowFindButton { get; set; } = true;
         public int FindDelay { get; set; } = 1000;
-        public string FindFilterColumns { get; set; } = "*";
-        public string FindNullPrompt { get; set; }
     }
 
     public class GridOptionsLayout
     {
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
-        public bool StoreAllOptions { get; set; }
-        public bool StoreAppearance { get; set; }
     }
 
     public class OptionsColumnLayout
     {
         public bool AddNewColumns { get; set; } = true;
         public bool RemoveOldColumns { get; set; } = true;
-        public bool StoreLayout { get; set; } = true;
     }
 
     public class GridOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
         public bool EnableGroupPanelMenu { get; set; } = true;
         public bool ShowAutoFilterRowItem { get; set; } = true;
     }
@@ -126,28 +107,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintDetails { get; set; }
-    }
-
-    public class GridOptionsDetail
-    {
-        public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-    }
-
-    public class GridOptionsNavigation
-    {
-        public bool AutoFocusNewRow { get; set; }
-        public bool EnterMoveNextColumn { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool UseTabKey { get; set; } = true;
     }
 
     /// <summary>The appearances a GridView draws its parts with.</summary>
@@ -156,31 +115,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRowUnfocused { get; } = new AppearanceObject();
     }
 
     public class GridViewPrintAppearances
     {
-        public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
     }
 
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }

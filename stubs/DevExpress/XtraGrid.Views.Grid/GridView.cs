@@ -30,8 +30,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
-        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
-        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewPrintAppearances AppearancePrint { get; } = new GridViewPrintAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
@@ -40,16 +38,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; LayoutChanged(); } }
         public int RowHeight { get { return rowHeight; } set { rowHeight = value; LayoutChanged(); } }
         public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
-        public int GroupRowHeight { get; set; } = -1;
-        public int RowSeparatorHeight { get; set; }
         public string GroupPanelText { get; set; }
-        public string NewItemRowText { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
-        public string PreviewFieldName { get; set; }
-        public int LevelIndent { get; set; } = -1;
 
         internal override bool MultiSelectEnabled { get { return OptionsSelection.MultiSelect; } }
 
@@ -63,13 +55,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
-        public event RowCellCustomDrawEventHandler CustomDrawFooterCell;
         public event RowClickEventHandler RowClick;
-        public event RowCellClickEventHandler RowCellClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
-        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
-        public event EventHandler ShowCustomizationForm;
 
         internal bool HasCustomDrawCell { get { return CustomDrawCell != null; } }
         internal bool HasCustomDrawRowIndicator { get { return CustomDrawRowIndicator != null; } }
@@ -91,20 +79,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void RaiseRowClick(RowClickEventArgs e)
         {
             RowClick?.Invoke(this, e);
-            if (RowCellClick != null && e.HitInfo != null && e.HitInfo.Column != null)
-                RowCellClick(this, new RowCellClickEventArgs(e, e.RowHandle, e.HitInfo.Column, GetRowCellValue(e.RowHandle, e.HitInfo.Column)));
         }
 
         internal void RaisePopupMenuShowing(PopupMenuShowingEventArgs e) { PopupMenuShowing?.Invoke(this, e); }
-
-        /// <summary>The editor the cell uses: the column's, unless CustomRowCellEdit picks another.</summary>
-        public DevExpress.XtraEditors.Repository.RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
-        {
-            if (column == null) return null;
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, column.ColumnEdit);
-            CustomRowCellEdit?.Invoke(this, e);
-            return e.RepositoryItem;
-        }
 
         // ---------------------------------------------------------------- hit testing and visibility
         /// <summary>What lies under a point given in the grid control's client coordinates.</summary>
@@ -155,17 +132,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GridControl.Display.Rows[di].Displayed ? RowVisibleState.Visible : RowVisibleState.Hidden;
         }
 
-        // ---------------------------------------------------------------- grouping (the view shows no groups) and layout
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void CollapseGroupRow(int rowHandle) { }
-        public bool GetRowExpanded(int rowHandle) { return true; }
+        // ---------------------------------------------------------------- child rows (the view shows no groups) and layout
         public int GetParentRowHandle(int rowHandle) { return GridControl.InvalidRowHandle; }
         public int GetChildRowHandle(int rowHandle, int childIndex) { return GridControl.InvalidRowHandle; }
-        public int GetChildRowCount(int rowHandle) { return 0; }
-        public int GetRowLevel(int rowHandle) { return 0; }
-        public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
 
         /// <summary>Sizes each shown column to its widest text.</summary>
         public void BestFitColumns()
@@ -181,16 +150,5 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public void BestFitColumns(bool fitOnlyVisibleRows) { BestFitColumns(); }
-
-        public void ShowCustomization() { ShowCustomizationForm?.Invoke(this, EventArgs.Empty); }
-        public void HideCustomization() { }
-        public void ShowFindPanel() { OptionsFind.AlwaysVisible = true; }
-        public void HideFindPanel() { ApplyFindFilter(string.Empty); }
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
-        public BaseView GetDetailView(int rowHandle, int relationIndex) { return null; }
-        public GridColumn GetVisibleColumn(int index) { var v = VisibleColumns; return index >= 0 && index < v.Count ? v[index] : null; }
-
-        protected override bool AutoPopulateColumns { get { return OptionsBehavior.AutoPopulateColumns; } }
     }
 }

@@ -14,8 +14,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) : base(rowHandle) { Appearance = appearance; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
-        public GridRowCellState State { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -31,12 +29,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn Column { get; }
         public object CellValue { get; }
         public AppearanceObject Appearance { get; }
-        public GridRowCellState State { get; set; }
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
-
-    [Flags]
-    public enum GridRowCellState { Default = 0, Dirty = 1, Focused = 2, Selected = 4, Pressed = 8, GridFocused = 16, FocusedCell = 32, Even = 64, Odd = 128, FocusedAndGridFocused = 256 }
 
     /// <summary>Arguments of CustomDrawRowIndicator: Info.DisplayText is the text drawn in the row's indicator cell.</summary>
     public class RowIndicatorCustomDrawEventArgs : EventArgs
@@ -70,22 +64,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
-    public class RowCellClickEventArgs : DXMouseEventArgs
-    {
-        public RowCellClickEventArgs(MouseEventArgs me, int rowHandle, GridColumn column, object cellValue) : base(me.Button, me.Clicks, me.X, me.Y, me.Delta)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            CellValue = cellValue;
-        }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object CellValue { get; }
-    }
-    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
-
-    public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
-
     /// <summary>Raised before the grid's context menu opens; handlers add items to Menu.</summary>
     public class PopupMenuShowingEventArgs : EventArgs
     {
@@ -94,12 +72,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             HitInfo = hitInfo;
             Point = point;
             Menu = new DevExpress.XtraGrid.Menu.GridViewMenu(hitInfo == null ? null : hitInfo.View as GridView);
-            MenuType = hitInfo != null && hitInfo.InRow ? GridMenuType.Row : hitInfo != null && hitInfo.InColumn ? GridMenuType.Column : GridMenuType.User;
         }
         public GridHitInfo HitInfo { get; }
         public Point Point { get; }
         public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
-        public GridMenuType MenuType { get; }
         public bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);

@@ -11,8 +11,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         public Size Size { get; set; }
         public Size TextSize { get; set; }
         public int EditorPreferredWidth { get; set; }
-        public string Text { get; set; }
-        public bool TextVisible { get; set; } = true;
 
         public void BeginInit() { }
         public void EndInit() { }

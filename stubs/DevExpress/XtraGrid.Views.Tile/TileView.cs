@@ -15,14 +15,11 @@ namespace DevExpress.XtraGrid.Views.Tile
         public TileView(GridControl ownerGrid) : this() { GridControl = ownerGrid; }
 
         public TileViewOptionsTiles OptionsTiles { get; } = new TileViewOptionsTiles();
-        public TileViewOptionsSelection OptionsSelection { get; } = new TileViewOptionsSelection();
-
-        internal override bool MultiSelectEnabled { get { return OptionsSelection.MultiSelect; } }
 
         public event TileViewItemClickEventHandler ItemClick;
         public event TileViewItemCustomizeEventHandler ItemCustomize;
 
-        public override GridColumn CreateColumn() { return new TileViewColumn(); }
+        internal override GridColumn CreateColumn() { return new TileViewColumn(); }
 
         /// <summary>Each shown row is a tile: ItemCustomize sets its appearance, which the row is drawn with.</summary>
         internal override void ApplyDisplayStyle(int rowHandle, GridColumn column, AppearanceObject appearance)
@@ -45,14 +42,6 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileViewOptionsTiles
     {
         public Size ItemSize { get; set; } = new Size(248, 120);
-        public int RowCount { get; set; }
-        public int ColumnCount { get; set; }
-        public Orientation Orientation { get; set; } = Orientation.Horizontal;
-    }
-
-    public class TileViewOptionsSelection
-    {
-        public bool MultiSelect { get; set; }
     }
 
     /// <summary>The tile of one row.</summary>
@@ -72,18 +61,11 @@ namespace DevExpress.XtraGrid.Views.Tile
     public class TileViewItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 
     public class TileViewItemElement
     {
         public int Width { get; set; }
-        public int Height { get; set; }
-        public string Text { get; set; }
-        public GridColumn Column { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class TileViewItemClickEventArgs : EventArgs

@@ -20,10 +20,8 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         private object dataSource;
-        private string dataMember = string.Empty;
         private BaseView mainView;
         private int initCount;
         internal readonly GridDisplay Display;
@@ -38,7 +36,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(Display);
         }
 
-        /// <summary>The data the main view shows: DataTable, DataView, DataSet (with DataMember), IList or BindingSource.</summary>
+        /// <summary>The data the main view shows: DataTable, DataView, IList or BindingSource.</summary>
         [AttributeProvider(typeof(IListSource)), DefaultValue(null)]
         public object DataSource
         {
@@ -49,12 +47,6 @@ namespace DevExpress.XtraGrid
                 dataSource = value;
                 OnDataSourceChanged();
             }
-        }
-
-        public string DataMember
-        {
-            get { return dataMember; }
-            set { dataMember = value ?? string.Empty; OnDataSourceChanged(); }
         }
 
         private void OnDataSourceChanged()
@@ -91,9 +83,6 @@ namespace DevExpress.XtraGrid
         public GridLevelTree LevelTree { get; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; }
         public DevExpress.XtraEditors.ControlNavigator EmbeddedNavigator { get; }
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
-        public object ExternalRepository { get; set; }
         /// <summary>The bar manager or ribbon whose menus the grid uses.</summary>
         public object MenuManager { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
@@ -117,13 +106,6 @@ namespace DevExpress.XtraGrid
 
         public void BeginUpdate() { if (mainView != null) mainView.BeginUpdate(); }
         public void EndUpdate() { if (mainView != null) mainView.EndUpdate(); }
-
-        /// <summary>Re-reads the data source.</summary>
-        public void RefreshDataSource()
-        {
-            if (mainView != null) mainView.RefreshData();
-            RefreshDisplay();
-        }
 
         public void ForceInitialize()
         {
@@ -180,27 +162,17 @@ namespace DevExpress.XtraGrid
         }
 
         public void ExportToXlsx(string filePath) { ExportView.ExportToXlsx(filePath); }
-        public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { ExportView.ExportToXlsx(filePath); }
-        public void ExportToXlsx(Stream stream) { ExportView.ExportToStream(stream, "\t"); }
-        public void ExportToXls(string filePath) { ExportView.ExportToXls(filePath); }
-        public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) { ExportView.ExportToXls(filePath); }
-        public void ExportToCsv(string filePath) { ExportView.ExportToCsv(filePath); }
-        public void ExportToText(string filePath) { ExportView.ExportToText(filePath); }
-        public void ExportToHtml(string filePath) { ExportView.ExportToHtml(filePath); }
-        public void ExportToRtf(string filePath) { ExportView.ExportToRtf(filePath); }
-        public void ExportToDocx(string filePath) { ExportView.ExportToDocx(filePath); }
         public void ExportToPdf(string filePath) { ExportView.ExportToPdf(filePath); }
-        public void ExportToPdf(Stream stream) { ExportView.ExportToStream(stream, "\t"); }
 
         /// <summary>Saves a picture of the grid as it is drawn.</summary>
         public void ExportToImage(string filePath) { ExportToImage(filePath, ImageFormat.Png); }
 
         public void ExportToImage(string filePath, ImageFormat format)
         {
-            int w = Math.Max(1, Width), h = Math.Max(1, Height);
+            int w = Math.Max(1, Display.Width), h = Math.Max(1, Display.Height);
             using (var bmp = new Bitmap(w, h))
             {
-                DrawToBitmap(bmp, new Rectangle(0, 0, w, h));
+                Display.DrawToBitmap(bmp, new Rectangle(0, 0, w, h));
                 bmp.Save(filePath, format);
             }
         }
@@ -208,8 +180,6 @@ namespace DevExpress.XtraGrid
         public void ShowPrintPreview() { ExportView.ShowPrintPreview(); }
         public void ShowRibbonPrintPreview() { ExportView.ShowPrintPreview(); }
         public void Print() { ExportView.ShowPrintPreview(); }
-        public void PrintDialog() { ExportView.ShowPrintPreview(); }
-        public bool IsPrintingAvailable { get { return true; } }
 
         protected override void Dispose(bool disposing)
         {

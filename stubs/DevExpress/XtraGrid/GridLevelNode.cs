@@ -11,7 +11,6 @@ namespace DevExpress.XtraGrid
         public BaseView LevelTemplate { get; set; }
         public GridLevelNode Parent { get; internal set; }
         public GridLevelNodeCollection Nodes { get; }
-        public bool HasChildren { get { return Nodes.Count > 0; } }
     }
 
     public class GridLevelTree : GridLevelNode

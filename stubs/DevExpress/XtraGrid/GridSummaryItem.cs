@@ -25,8 +25,6 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
-        public GridColumn ShowInColumn { get; set; }
-        public string ShowInGroupColumnFooterName { get; set; }
 
         /// <summary>The view whose rows the summary is computed over.</summary>
         protected virtual ColumnView OwnerView { get { return null; } }
@@ -92,8 +90,6 @@ namespace DevExpress.XtraGrid
             catch (FormatException) { }
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
-
-        public string SummaryText { get { return GetDisplayText(SummaryValue, false); } }
     }
 
     /// <summary>A summary shown in a column's footer.</summary>

@@ -68,6 +68,33 @@ namespace DevExpress.XtraLayout
 
         public void BestFit() { }
 
+        /// <summary>Writes each item's name, bounds and visibility as XML.</summary>
+        public void SaveLayoutToStream(System.IO.Stream stream)
+        {
+            var doc = new System.Xml.Linq.XElement("Layout");
+            foreach (var item in root.AllItems())
+                doc.Add(new System.Xml.Linq.XElement("Item", new System.Xml.Linq.XAttribute("Name", item.Name ?? ""),
+                    new System.Xml.Linq.XAttribute("Bounds", string.Join(",", item.Location.X, item.Location.Y, item.Size.Width, item.Size.Height)),
+                    new System.Xml.Linq.XAttribute("Visibility", item.Visibility)));
+            doc.Save(stream);
+        }
+
+        /// <summary>Gives the items named in a saved layout their saved bounds and visibility.</summary>
+        public void RestoreLayoutFromStream(System.IO.Stream stream)
+        {
+            var doc = System.Xml.Linq.XElement.Load(stream);
+            foreach (var item in root.AllItems())
+            {
+                var saved = System.Linq.Enumerable.FirstOrDefault(doc.Elements("Item"), e => (string)e.Attribute("Name") == item.Name);
+                if (saved == null) continue;
+                var b = System.Array.ConvertAll(((string)saved.Attribute("Bounds")).Split(','), int.Parse);
+                item.Location = new Point(b[0], b[1]);
+                item.Size = new Size(b[2], b[3]);
+                item.Visibility = (DevExpress.XtraLayout.Utils.LayoutVisibility)System.Enum.Parse(typeof(DevExpress.XtraLayout.Utils.LayoutVisibility), (string)saved.Attribute("Visibility"));
+            }
+            PerformItemLayout();
+        }
+
         /// <summary>Places, shows and enables the hosted controls as the items say.</summary>
         public void PerformItemLayout()
         {

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraPivotGrid
 {
-    public class PivotGridControl : UserControl, ISupportInitialize
+    public class PivotGridControl : UserControl
     {
         private readonly DataGridView view = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
         private object dataSource;
@@ -39,8 +39,5 @@ namespace DevExpress.XtraPivotGrid
 
         public void ExportToXlsx(string filePath) { File.WriteAllText(filePath, DataText(), Encoding.UTF8); }
         public void ExportToPdf(string filePath) { File.WriteAllText(filePath, DataText(), Encoding.UTF8); }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }

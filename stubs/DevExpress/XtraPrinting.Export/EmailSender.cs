@@ -24,9 +24,5 @@ namespace DevExpress.XtraPrinting.Export
 
     public class EmailOptions
     {
-        public string RecipientAddress { get; set; }
-        public string RecipientName { get; set; }
-        public string Subject { get; set; }
-        public string Body { get; set; }
     }
 }

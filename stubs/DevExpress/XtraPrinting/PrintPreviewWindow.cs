@@ -16,6 +16,5 @@ namespace DevExpress.XtraPrinting
         }
 
         internal static void Show(string title, string text) { Create(title, text).Show(); }
-        internal static void ShowDialog(string title, string text) { using (Form f = Create(title, text)) f.ShowDialog(); }
     }
 }

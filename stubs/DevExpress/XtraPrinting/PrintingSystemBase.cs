@@ -9,8 +9,6 @@ namespace DevExpress.XtraPrinting
     /// <summary>The printing system a link builds its document in.</summary>
     public class PrintingSystemBase : Component
     {
-        public PrintingSystemBase() { }
-        public PrintingSystemBase(IContainer container) : this() { container?.Add(this); }
     }
 
     /// <summary>A part of a printed document.</summary>
@@ -21,20 +19,13 @@ namespace DevExpress.XtraPrinting
         /// <summary>The text of this part of the document.</summary>
         internal abstract string DocumentText();
 
-        public void ExportToXlsx(string filePath) { File.WriteAllText(filePath, DocumentText(), Encoding.UTF8); }
-        public void ExportToXlsx(string filePath, XlsxExportOptions options) { ExportToXlsx(filePath); }
-        public void ExportToPdf(string filePath) { File.WriteAllText(filePath, DocumentText(), Encoding.UTF8); }
-        public void ExportToPdf(string filePath, PdfExportOptions options) { ExportToPdf(filePath); }
-        public void ShowPreview() { PrintPreviewWindow.Show(null, DocumentText()); }
-        public void ShowPreviewDialog() { PrintPreviewWindow.ShowDialog(null, DocumentText()); }
+        public void ExportToXlsx(string filePath, XlsxExportOptions options) { File.WriteAllText(filePath, DocumentText(), Encoding.UTF8); }
+        public void ExportToPdf(string filePath, PdfExportOptions options) { File.WriteAllText(filePath, DocumentText(), Encoding.UTF8); }
     }
 
     /// <summary>Prints a component: a grid, pivot grid or chart.</summary>
     public class PrintableComponentLinkBase : LinkBase
     {
-        public PrintableComponentLinkBase() { }
-        public PrintableComponentLinkBase(PrintingSystemBase ps) { PrintingSystemBase = ps; }
-
         public object Component { get; set; }
 
         internal override string DocumentText()

@@ -6,9 +6,6 @@ namespace DevExpress.XtraPrintingLinks
 {
     public class CompositeLinkBase : LinkBase
     {
-        public CompositeLinkBase() { }
-        public CompositeLinkBase(PrintingSystemBase ps) { PrintingSystemBase = ps; }
-
         public LinkCollection Links { get; } = new LinkCollection();
 
         /// <summary>Each link starts on its own page (a blank line separates them in the text).</summary>

@@ -5,9 +5,6 @@ namespace DevExpress.XtraScheduler
 {
     public class SchedulerStorage : Component, ISupportInitialize
     {
-        public SchedulerStorage() { }
-        public SchedulerStorage(IContainer container) : this() { container?.Add(this); }
-
         /// <summary>Whether reminders of appointments are raised.</summary>
         public bool EnableReminders { get; set; } = true;
 

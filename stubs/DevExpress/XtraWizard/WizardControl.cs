@@ -54,6 +54,8 @@ namespace DevExpress.XtraWizard
         public event CancelEventHandler FinishClick;
         public event CancelEventHandler CancelClick;
         public event WizardPageChangedEventHandler SelectedPageChanged;
+        /// <summary>Raised after the buttons are set for the shown page; a handler may hide or change them.</summary>
+        public event CustomizeCommandButtonsEventHandler CustomizeCommandButtons;
 
         public WizardPageCollection Pages { get; }
         public string NextText { get => nextButton.Text; set => nextButton.Text = value; }
@@ -131,12 +133,30 @@ namespace DevExpress.XtraWizard
             nextButton.Enabled = selectedPage != null && selectedPage.AllowNext && !last;
             finishButton.Enabled = selectedPage != null && selectedPage.AllowFinish && last;
             cancelButton.Enabled = selectedPage == null || selectedPage.AllowCancel;
+            CustomizeCommandButtons?.Invoke(this, new CustomizeCommandButtonsEventArgs(backButton, nextButton, finishButton, cancelButton, selectedPage));
         }
 
         protected override Size DefaultSize => new Size(600, 400);
     }
 
     public enum WizardStyle { Wizard97, WizardAero }
+
+    public delegate void CustomizeCommandButtonsEventHandler(object sender, CustomizeCommandButtonsEventArgs e);
+
+    /// <summary>The wizard's command buttons for the shown page.</summary>
+    public class CustomizeCommandButtonsEventArgs : EventArgs
+    {
+        public CustomizeCommandButtonsEventArgs(Button back, Button next, Button finish, Button cancel, BaseWizardPage page)
+        {
+            PrevButton = back; NextButton = next; FinishButton = finish; CancelButton = cancel; Page = page;
+        }
+
+        public Button PrevButton { get; }
+        public Button NextButton { get; }
+        public Button FinishButton { get; }
+        public Button CancelButton { get; }
+        public BaseWizardPage Page { get; }
+    }
 
     public class BaseWizardPage : Panel
     {
