@@ -1,10 +1,9 @@
 using DevExpress.Snap.Core.API;
-using DevExpress.Snap.Core.Fields;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Galbelix.ReportOffice.Core.DataSources;
 using Galbelix.ReportOffice.Core.Model;
-using Galbelix.ReportOffice.Core.Model.Repository;
+using static Galbelix.ReportOffice.Core.Model.Repository;
 using Galbelix.ReportOffice.Core.Serialization;
 using System;
 using System.Collections.Generic;
@@ -28,6 +27,8 @@ namespace Galbelix.ReportOffice.Core.Forms
         public Design Design { get; }
 
         private IContainer components = null;
+
+        private readonly SnapSerializer serializer;
 
         ReportDocument() { InitializeComponent(); }
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using DevExpress.Snap.Core.API;
-using DevExpress.Snap.Extensions;
 
 namespace Galbelix.ReportOffice.Core.Serialization
 {

@@ -1,0 +1,52 @@
+namespace Galbelix.ReportOffice.Core.Forms
+{
+    partial class ProgressForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel();
+            this.SuspendLayout();
+            // 
+            // progressPanel1
+            // 
+            this.progressPanel1.Caption = "Lütfen bekleyin";
+            this.progressPanel1.Description = "Yükleniyor ...";
+            this.progressPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.progressPanel1.Location = new System.Drawing.Point(0, 0);
+            this.progressPanel1.Name = "progressPanel1";
+            this.progressPanel1.Size = new System.Drawing.Size(246, 73);
+            this.progressPanel1.TabIndex = 0;
+            // 
+            // ProgressForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(246, 73);
+            this.Controls.Add(this.progressPanel1);
+            this.Name = "ProgressForm";
+            this.Text = "Lütfen bekleyin";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
