@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Windows.Forms;
-using BRIRODOR.Ortak;
 using BRIRODOR.Genel;
 using System.Data.Common;
 using BRIRODOR.Fatura;

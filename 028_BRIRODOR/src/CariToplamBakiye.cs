@@ -1,7 +1,6 @@
 using System;
 using BRIRODOR.Cari;
 using System.Windows.Forms;
-using BRIRODOR.Ortak;
 using BRIRODOR.Genel;
 using System.Data.Entity;
 

@@ -17,7 +17,7 @@ namespace BRIRODOR
             parameters.CompilerOptions = "/optimize";
             parameters.TreatWarningsAsErrors = false;
 
-            parameters.ReferencedAssemblies.Add("system.dll");
+            parameters.ReferencedAssemblies.Add("System.dll");
             parameters.ReferencedAssemblies.Add("System.Windows.Forms.dll");
             parameters.ReferencedAssemblies.Add("System.Core.dll");
 

@@ -1,6 +1,5 @@
 using BRIRODOR.Cari;
 using System.Windows.Forms;
-using BRIRODOR.Ortak;
 using BRIRODOR.Genel;
 using System.Data.Entity;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Entity;
 using System.Windows.Forms;
-using BRIRODOR.Ortak;
 using BRIRODOR.Genel;
 using System.Data.Common;
 using BRIRODOR.Fatura;

@@ -1396,7 +1396,7 @@ namespace BRIRODOR
             string[] parcalar = Convert.ToString(kisit).Split(',');
             for (int i = 0; i < parcalar.Length; i++)
             {
-                parcalar[i] = long.Parse(parcalar[i].Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                parcalar[i] = long.Parse(parcalar[i].Trim().Trim('\''), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             return string.Join(",", parcalar);
         }

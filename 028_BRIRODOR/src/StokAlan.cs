@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Windows.Forms;
-using BRIRODOR.Ortak;
 using BRIRODOR.Genel;
 using System.Data.Common;
 using BRIRODOR.Fatura;
@@ -21,7 +20,12 @@ namespace BRIRODOR
             SatisIskonto1, SatisIskonto2, SatisIskonto3, SatisIskonto4, AlisIskonto1, AlisIskonto2, AlisIskonto3, AlisIskonto4, MinimumStok,
             MaksimumStok, LimitUyarisi, LimitDisindaIslemiDurdur, EksiBakiyeUyarisi, EksiBakiyeUyarisindaIslemiDurdur, StokKilitle,
             TeraziUrunu, VarsayilanDepo, GiristeSeriKullan, CikistaSeriKullan, FiyatGuncelle, StokIsim, StokKod, OlcuBirimi,
-            UreticiKodu,Aciklama1,Aciklama2,Aciklama3,Aciklama4, YerliUretimAdi, YerliUretim
+            UreticiKodu,Aciklama1,Aciklama2,Aciklama3,Aciklama4, YerliUretimAdi, YerliUretim, HesaplamaIleFiyatGuncelleme,
+            // The names 038 FrmStokTopluGuncelleme uses for members above: same values, so the same update.
+            Durum = Durumu, KDVAlis = KdvAlis, KDVSatis = KdvSatis, OtvOran = Otv, OIVOran = Oiv, OtvFiyat = OtvFiyati,
+            TevkifatPay = TevkifatOraniPay, TevkifatPayda = TevkifatOraniPayda, Ureticifirma = UreticiFirma, AnaStok_ID = StokAnaKod,
+            MaximumStok = MaksimumStok, EksiBakiyeUyari = EksiBakiyeUyarisi, LimitUyarisiDurdur = LimitDisindaIslemiDurdur,
+            EksiBakiyeUyariDurdur = EksiBakiyeUyarisindaIslemiDurdur, YerliUretimID = YerliUretimAdi, YerliUretimMi = YerliUretim
         }
 
         #endregion

@@ -20,7 +20,8 @@ namespace BRIRODOR
         }
         public enum SplashScreenCommand
         {
-            GetLabelText
+            GetLabelText,
+            Caption = GetLabelText
         }
         public override void ProcessCommand(Enum cmd, object arg)
         {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace BRIRODOR
 {
-    public class WindowManager
+    public class WindowManager : WindowManagerBase
     {
         public static WindowManager Context { get; private set; }
 
@@ -27,7 +27,7 @@ namespace BRIRODOR
             Manager = manager;
         }
 
-        public void Show(Form frm)
+        public override void Show(Form frm)
         {
             ViewChildForm(frm);
         }

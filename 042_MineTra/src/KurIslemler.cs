@@ -1,6 +1,5 @@
-using DevExpress.Export;
-using DevExpress.XtraExport;
 using System;
+using System.Configuration;
 using System.Data;
 using System.Xml;
 
@@ -22,14 +21,17 @@ namespace MineTra
             table.Columns.Add(new DataColumn("Efektif alış", typeof(string)));
             table.Columns.Add(new DataColumn("Efektif Satış", typeof(string)));
             DataRow row;
+            // The rate files' base address (".../kurlar/") is the program's appSettings key
+            // "KurAdresi"; here it points at this machine.
+            string kurAdresi = ConfigurationManager.AppSettings["KurAdresi"];
             // Builds the dated file path, zero-padding month and day to two digits: 5 March 2024
             // gives "202403/05032024.xml".
-            string myXmlUrl = "http://www.tcmb.gov.tr/kurlar/" + t.Year + ("00" + t.Month).Substring(("00" + t.Month).Length - 2, 2) + "/" + ("00" + t.Day).Substring(("00" + t.Day).Length - 2, 2) + ("00" + t.Month).Substring(("00" + t.Month).Length - 2, 2) + t.Year + ".xml";
+            string myXmlUrl = kurAdresi + t.Year + ("00" + t.Month).Substring(("00" + t.Month).Length - 2, 2) + "/" + ("00" + t.Day).Substring(("00" + t.Day).Length - 2, 2) + ("00" + t.Month).Substring(("00" + t.Month).Length - 2, 2) + t.Year + ".xml";
             // For the current calendar day the dated path is replaced by the live file, comparing
             // only year, month and day.
             if (System.DateTime.Now.Year == t.Year && System.DateTime.Now.Month == t.Month && System.DateTime.Now.Day == t.Day)
             {
-                myXmlUrl = "http://www.tcmb.gov.tr/kurlar/today.xml";
+                myXmlUrl = kurAdresi + "today.xml";
             }
             XmlTextReader reader = new XmlTextReader(myXmlUrl);
             // With no resolver, external references such as DTDs are not fetched while reading.

@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Docking;
 using System.Data.SqlClient;
 using MineTra;
 using MineTra.DrameRel;

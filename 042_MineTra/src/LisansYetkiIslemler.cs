@@ -2,8 +2,6 @@ using System;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars.Alerter;
 using System.Windows.Forms;
-using DevExpress.Skins;
-using DevExpress.XtraBars.Docking;
 using System.Data;
 using System.Data.SqlClient;
 using MineTra;

@@ -20,7 +20,13 @@ namespace MineTra.Banka
         YeniKaydet,
         Kaydet,
         Sil,
-        Vazgec
+        Vazgec,
+        // Members the callers use, appended so the values above keep their numbers.
+        Clear,
+        Delete,
+        Ekle,
+        Save,
+        Yenikaydet
     }
 
     /// <summary>
@@ -29,7 +35,9 @@ namespace MineTra.Banka
     public enum KrediListesiIslem
     {
         KrediListesi,
-        KrediRaporu
+        KrediRaporu,
+        // Members the callers use, appended so the values above keep their numbers.
+        Standart
     }
 }
 
@@ -71,7 +79,69 @@ namespace MineTra.Fatura
         AmbarCikis,
         AmbarGirisCikis,
         DepoTransferi,
-        Masraf
+        Masraf,
+        // Members the callers use, appended so the values above keep their numbers.
+        AlTeklifFaturasi,
+        Alim,
+        AlinanMalHizmet,
+        AlinanSiparisler,
+        Alis,
+        AlisSiparis,
+        Alislar,
+        AmbarCikis_Masraf,
+        AmbarGirig_Masraf,
+        AmbarListe_Masraf,
+        Bos,
+        DepoTransfer,
+        DepolarArasiTransfer,
+        Ekleme,
+        FaturaCikisi,
+        FaturaGirisi,
+        FaturaListesi,
+        GelenProforma,
+        GenelSatislar,
+        GidenProforma,
+        Hizli_Satislar,
+        Iade,
+        IadeAlim,
+        IadeAlma,
+        IadeIrsaliyesi,
+        ImalattanDepoyaAktar,
+        IrsaliyeCikis,
+        IrsaliyeCikisi,
+        IrsaliyeGiris,
+        IrsaliyeGirisi,
+        IrsaliyeHizmet,
+        IrsaliyeListesi,
+        Irsaliyeli_Satis,
+        Istisna,
+        KonsinyeAlis,
+        Masal,
+        MasrafFisi,
+        Masraf_Listesi,
+        MusteriSiparisFisi,
+        Perakende,
+        Proforma,
+        SatinAlma,
+        Satis,
+        SatisFisi,
+        SatisIrsaliye,
+        SatisSiparis,
+        Satis_Teklifleri_Talep_Formu,
+        Satis_Teklifleri_Talep_Listesi,
+        Satislar,
+        SiparisListesi,
+        Siparis_Formu,
+        Siparis_Listesi,
+        TedarikciKontrolListesi,
+        TedarikciSiparisFisi,
+        TedarikciSiparisListesi,
+        TeklifFaturasi,
+        Tumu,
+        Uretim,
+        UretimAzalt,
+        VerilenSiparisGirisi,
+        Yeni
     }
 
     /// <summary>
@@ -99,7 +169,7 @@ namespace MineTra.Fatura
     }
 
     /// <summary>
-    /// Record actions; the trailing comma after the last member has no effect.
+    /// Record actions.
     /// </summary>
     public enum KayitIslemi
     {
@@ -109,5 +179,17 @@ namespace MineTra.Fatura
         Vazgec,
         Temizle,
         Yenile,
+        // Members the callers use, appended so the values above keep their numbers.
+        Ekle,
+        EkleIslemi,
+        Ekleme,
+        GeciciKaydet,
+        MailGonder,
+        SilIslemi,
+        Silme,
+        UpdateIslemi,
+        VazgecIslemi,
+        Yazdir,
+        YeniKayit
     }
 }

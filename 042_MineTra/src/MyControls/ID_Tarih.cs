@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 
 namespace MineTra.MyControls

@@ -1,7 +1,6 @@
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars.Alerter;
 using System.Windows.Forms;
-using DevExpress.Skins;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Export;
 using DevExpress.XtraGrid;

@@ -1,0 +1,56 @@
+namespace MineTra.Stok
+{
+    /// <summary>
+    /// What a stock list screen is opened for.
+    /// </summary>
+    public enum StokListesiIslem
+    {
+        Barkod,
+        BarkodBasim,
+        BarkodEtiket,
+        BarkodListesi,
+        Emanet_StokListesi,
+        FiyatListesi,
+        FiyatesimleriRaporu,
+        Hareketler,
+        IrsaliyeliSatisRaporu,
+        KDVListesi,
+        KritikStok,
+        Liste,
+        ListeleModel,
+        ListeleStok,
+        MinimumGelenMalYonetimi,
+        Model,
+        ModelEtiket,
+        OzelRaporlar,
+        Perakende,
+        SecimYok,
+        SeriNoSecim,
+        Serili_StokListesi,
+        SiparisListesi,
+        Standart,
+        Stok,
+        StokAnalizListesi,
+        StokAnalizRaporu,
+        StokBakiyeListesi,
+        StokBarkodListesi,
+        StokEnvanter,
+        StokGirisCikisRaporu,
+        StokHareketListesi,
+        StokHareketiRaporu,
+        StokHareketleri,
+        StokKartListesi,
+        StokKartlari,
+        StokListe,
+        StokListesi,
+        StokMiktarRaporu,
+        StokOzelRaporlama,
+        StokQRCodeListesi,
+        StokRaporu,
+        StokSayim,
+        StokSec,
+        StokSecimScaniOlustur,
+        StokToplamBakiyeleri,
+        StokTutarRaporu
+    }
+}

@@ -1,0 +1,11 @@
+namespace MineTra.Taksit
+{
+    /// <summary>
+    /// Selects receivable or payable instalments.
+    /// </summary>
+    public enum TaksitBorcAlacak
+    {
+        Alacak,
+        Borç
+    }
+}
