@@ -1,6 +1,5 @@
 using Dapper;
 using DevExpress.XtraSplashScreen;
-using TorraVik.Persistence.GibServis;
 using TorraVik.Persistence.Models;
 using MineTra.Hata;
 using Microsoft.Win32;
@@ -17,7 +16,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
-using UBLTRClassLib;
 
 namespace TorraVik.Persistence.Services
 {

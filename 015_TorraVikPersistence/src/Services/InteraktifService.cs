@@ -66,10 +66,13 @@ namespace TorraVik.Persistence.Services
                 },
             };
 
-            // Transport mode means the endpoint must be https; with an http address the binding
-            // refuses to open the channel.
-            basicHttpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
-            basicHttpBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Windows;
+            // The address comes from the settings (the integrator's https host there, this machine
+            // for runs here). Transport mode needs an https endpoint, so a plain http address goes
+            // without transport security and without Windows credentials.
+            var endpointAddress = new System.ServiceModel.EndpointAddress(Properties.Settings.Default.EFaturaEDMAdres);
+            bool https = endpointAddress.Uri.Scheme == Uri.UriSchemeHttps;
+            basicHttpBinding.Security.Mode = https ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
+            basicHttpBinding.Security.Transport.ClientCredentialType = https ? HttpClientCredentialType.Windows : HttpClientCredentialType.None;
             basicHttpBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
             basicHttpBinding.Security.Transport.Realm = "";
             basicHttpBinding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.Certificate;
@@ -82,7 +85,6 @@ namespace TorraVik.Persistence.Services
                         {
                             return sslerror == SslPolicyErrors.None;
                         };
-            var endpointAddress = new System.ServiceModel.EndpointAddress("https://interaktif.edmbilisim.com.tr/EFaturaEDM/EFaturaEDM.svc");
 
             _service = new EFaturaEDMPortClient(basicHttpBinding, endpointAddress);
 
