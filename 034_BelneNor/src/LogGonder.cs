@@ -20,7 +20,7 @@ namespace BelneNor
         {
             get
             {
-                HttpWebRequest istek = (HttpWebRequest)WebRequest.Create("http://www.google.com");
+                HttpWebRequest istek = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.NetKontrolAdresi);
                 istek.Timeout = 5000;
                 istek.Credentials = CredentialCache.DefaultNetworkCredentials;
                 HttpWebResponse cevap = (HttpWebResponse)istek.GetResponse();
@@ -48,7 +48,7 @@ namespace BelneNor
             get
             {
                 string ipAddress = string.Empty;
-                ipAddress = new WebClient().DownloadString("http://checkip.dyndns.org/");
+                ipAddress = new WebClient().DownloadString(Properties.Settings.Default.DisIpAdresi);
                 ipAddress = new Regex(@"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}").Matches(ipAddress)[0].ToString();
                 return ipAddress;
             }
