@@ -1,0 +1,109 @@
+using DevExpress.XtraBars;
+using MineTra.Hata;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace JalmeDex
+{
+    /// <summary>
+    /// Production place lookup: lists UretimYerleri and hands back the chosen UretimYeriID in ID with its code and name.
+    /// </summary>
+    public partial class FrmUretimYerleriRehber : Form
+    {
+        private SqlCommand Sorgu = null;
+        /// <summary>
+        /// ID stays -1 and Kod and Isim stay empty when the form is closed without choosing a row.
+        /// </summary>
+        public int ID = -1;
+        public string Kod = "";
+        public string Isim = "";
+        public int KullaniciID = -1;
+        private string _sorgu = "Select UretimYeriID, UretimYeriKod, UretimYeriAdi From UretimYerleri U(NOLOCK) Where 1=1 {0}";
+        private DataTable liste = new DataTable();
+
+        public FrmUretimYerleriRehber(SqlCommand sorgu)
+        {
+            Sorgu = sorgu;
+            InitializeComponent();
+        }
+
+        private void btnKapat_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            Close();
+        }
+
+        private void FrmUretimYerleriRehber_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Listele(null, null);
+                txtIsim.Focus();
+            }
+            catch (Exception ex)
+            {
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(),
+                    System.Reflection.MethodBase.GetCurrentMethod().Name,
+                    Application.ProductVersion, ex.Message, ex.ToString());
+            }
+        }
+
+        private void Listele(object sender, EventArgs e)
+        {
+            try
+            {
+                string ssorgu = "";
+                if (txtKod.Text.Trim().Length > 0)
+                    ssorgu += " AND UretimYeriKod LIKE '%' + @UretimYeriKod + '%'";
+                if (txtIsim.Text.Trim().Length > 0)
+                    ssorgu += " AND UretimYeriAdi LIKE '%' + @UretimYeriAdi + '%'";
+                Sorgu.Parameters.Clear();
+                Sorgu.Parameters.AddWithValue("@UretimYeriKod", txtKod.Text);
+                Sorgu.Parameters.AddWithValue("@UretimYeriAdi", txtIsim.Text);
+                Sorgu.CommandType = CommandType.Text;
+                Sorgu.CommandText = string.Format(_sorgu, ssorgu);
+                SqlDataAdapter da = new SqlDataAdapter(Sorgu);
+                liste = new DataTable();
+                da.Fill(liste);
+                grListe.DataSource = liste;
+                gvListe.ActiveFilter.Clear();
+            }
+            catch (Exception ex)
+            {
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(),
+                    System.Reflection.MethodBase.GetCurrentMethod().Name,
+                    Application.ProductVersion, ex.Message, ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Hands back the focused row and closes; with no data row focused nothing changes and the
+        /// form stays open.
+        /// </summary>
+        private void Sec()
+        {
+            if (gvListe.FocusedRowHandle >= 0)
+            {
+                ID = Convert.ToInt32(gvListe.GetRowCellValue(gvListe.FocusedRowHandle, "UretimYeriID"));
+                Kod = Convert.ToString(gvListe.GetRowCellValue(gvListe.FocusedRowHandle, "UretimYeriKod"));
+                Isim = Convert.ToString(gvListe.GetRowCellValue(gvListe.FocusedRowHandle, "UretimYeriAdi"));
+                Close();
+            }
+        }
+
+        private void gvListe_DoubleClick(object sender, EventArgs e)
+        {
+            Sec();
+        }
+
+        /// <summary>
+        /// Shared by the search boxes and the grid, so Enter in any of them chooses the focused row.
+        /// </summary>
+        private void txt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r')
+                Sec();
+        }
+    }
+}
