@@ -165,11 +165,12 @@ namespace NordaZo
                         {
                             SubeEki = InnerTrim(dr["SubeEki"].ToString());
                             // The port after the comma makes the client connect directly to that
-                            // TCP port, and Network Library=DBMSSOCN selects TCP/IP. Initial
+                            // TCP port (no "Network Library=DBMSSOCN;": Mono's SqlClient rejects
+                            // that keyword when the connection is created). Initial
                             // Catalog is the branch name itself, so the branch database must carry
                             // the branch's name. Example: ServerIP "HOST", ServerAdi "INST" and
                             // ServerPort "1433" give "Data Source=HOST\INST,1433".
-                            BaseAdresi = "Data Source=" + InnerTrim(dr["ServerIP"].ToString()) + "\\" + InnerTrim(dr["ServerAdi"].ToString()) + "," + InnerTrim(dr["ServerPort"].ToString()) + ";Network Library=DBMSSOCN;" + "Initial Catalog=" + InnerTrim(dr["SubeAdi"].ToString()) + ";User ID=" + InnerTrim(dr["ServerKulAdi"].ToString()) + ";Password=" + InnerTrim(dr["ServerSifre"].ToString()) ;
+                            BaseAdresi = "Data Source=" + InnerTrim(dr["ServerIP"].ToString()) + "\\" + InnerTrim(dr["ServerAdi"].ToString()) + "," + InnerTrim(dr["ServerPort"].ToString()) + ";" + "Initial Catalog=" + InnerTrim(dr["SubeAdi"].ToString()) + ";User ID=" + InnerTrim(dr["ServerKulAdi"].ToString()) + ";Password=" + InnerTrim(dr["ServerSifre"].ToString()) ;
                             EslesenSirket = InnerTrim(dr["EslemeSirket"].ToString());
                         }
                         dr.Close();
