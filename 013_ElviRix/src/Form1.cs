@@ -12,6 +12,7 @@ using System.Xml;
 using ElviRix.DTOs;
 using ElviRix.Parameters;
 using GenelFonksiyonlar;
+using RC4EncrypteDecrypte = BRIRODOR.RC4EncrypteDecrypte;
 using MineTra;
 using Newtonsoft.Json;
 

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Data.SqlClient;
 using System.Data;
 using MineTra.Hata;
+using Genel = MineTra.Genel;
 
 
 namespace FenteLor

@@ -14,6 +14,10 @@ namespace TorsaZa.Entities
 
         public static string EMail { get; set; }
 
-        public static string ApiUrl { get; set; } = "https://stageapi.trendyol.com/mealgw/suppliers";
+        /// <summary>
+        /// The supplier API's base address (".../mealgw/suppliers") is the program's appSettings
+        /// key "TrendyolApiUrl"; here it points at this machine.
+        /// </summary>
+        public static string ApiUrl { get; set; } = System.Configuration.ConfigurationManager.AppSettings["TrendyolApiUrl"];
     }
 }

@@ -5,7 +5,7 @@ namespace NorlaVel.DBUpdate
     /// <summary>
     /// Holds the SQL text that the database update step runs to create the reporting views.
     /// </summary>
-    public class Sorgular
+    public partial class Sorgular
     {
 
         #region Viewler

@@ -7,14 +7,10 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using MineTra;
 using NorlaVel.Class;
-using NorlaVel.FrmLookUpEdits;
-using NorlaVel.Programs;
-using NorlaVel.Raporlar;
 using static NorlaVel.Class.AyarlarGlobal;
 
 namespace NorlaVel.Islemler

@@ -13,7 +13,6 @@ using System.Resources;
 using MineTra;
 using DevExpress.Utils;
 using System.Net.Http;
-using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 
 namespace NorlaVel.Islemler

@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             if (MaskBox == null) return;
             MaskBox.Multiline = true;
+            MaskBox.AutoSize = false;
             MaskBox.ScrollBars = Properties.ScrollBars;
             MaskBox.WordWrap = Properties.WordWrap;
             MaskBox.AcceptsReturn = true;

@@ -115,7 +115,7 @@ namespace DevExpress.XtraEditors
             box.PasswordChar = p.PasswordChar;
             box.HideSelection = p.HideSelection;
             box.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
-            box.AutoSize = p.AutoHeight;
+            box.AutoSize = p.AutoHeight && !box.Multiline;
             var ap = p.Appearance;
             if (ap.Options.UseFont || ap.HasFont) box.Font = ap.GetFont();
             if (!ap.ForeColor.IsEmpty) box.ForeColor = ap.ForeColor;

@@ -13,6 +13,7 @@ namespace DevExpress.XtraLayout
     {
         private LayoutControlGroup root;
         private int initCount;
+        private readonly System.Collections.Generic.HashSet<Control> disabledByGroup = new System.Collections.Generic.HashSet<Control>();
 
         public LayoutControl()
         {
@@ -135,7 +136,10 @@ namespace DevExpress.XtraLayout
                     }
                     if (rect.Width > 0 && rect.Height > 0) c.Bounds = rect;
                     c.Visible = itemShown;
-                    c.Enabled = enabled;
+                    // A disabled group disables its controls; enabling it again restores only those it disabled,
+                    // so a control the code disabled itself stays disabled.
+                    if (!enabled && c.Enabled) { c.Enabled = false; disabledByGroup.Add(c); }
+                    else if (enabled && disabledByGroup.Remove(c)) c.Enabled = true;
                 }
             }
         }

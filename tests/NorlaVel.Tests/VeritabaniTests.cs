@@ -1,0 +1,59 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using NorlaVel.DBUpdate;
+using NorlaVel.DrameRel;
+using Xunit;
+
+namespace NorlaVel.Tests
+{
+    public class VeritabaniTests
+    {
+        [Fact]
+        public void Creating_a_company_database_stops_at_SQL_Server_and_opens_no_progress_window()
+        {
+            using (var ana = new AnaSayfa())
+            {
+                AnaSayfa.Sorgu.Connection = new SqlConnection(Mesajlar.SunucuYok);
+                ana.Show();
+                Mesajlar.Bul<TextBox>(ana, "txtSirketKodu").Text = "ACME";
+
+                var shown = Mesajlar.Yakala(() => Mesajlar.Bul<Button>(ana, "btnVeritabaniOlustur").PerformClick());
+
+                Assert.Single(shown);
+                Assert.Equal("Bağlantı kurulamadı", Mesajlar.Bul<Label>(ana, "lblDurum").Text);
+                Assert.Equal(ConnectionState.Closed, AnaSayfa.Sorgu.Connection.State);
+                Assert.Empty(Application.OpenForms.OfType<FrmDBOlustur>());
+            }
+        }
+
+        [Fact]
+        public void A_company_code_is_required_before_the_server_is_asked()
+        {
+            using (var ana = new AnaSayfa())
+            {
+                AnaSayfa.Sorgu.Connection = new SqlConnection(Mesajlar.SunucuYok);
+                ana.Show();
+
+                var shown = Mesajlar.Yakala(() => Mesajlar.Bul<Button>(ana, "btnVeritabaniOlustur").PerformClick());
+
+                Assert.Equal(new[] { "Şirket kodunu giriniz." }, shown);
+                Assert.Equal("Bağlı değil", Mesajlar.Bul<Label>(ana, "lblDurum").Text);
+            }
+        }
+
+        [Theory]
+        [InlineData("Ac]me", @"C:\Data\", "CREATE DATABASE [Ac]]me]", @"FILENAME = 'C:\Data\Ac]me.mdf'")]
+        [InlineData("O'Neil", @"D:\Sql's\", "CREATE DATABASE [O'Neil]", @"FILENAME = 'D:\Sql''s\O''Neil.ldf'")]
+        [InlineData(null, null, "CREATE DATABASE []", "FILENAME = '.mdf'")]
+        public void The_database_script_escapes_the_name_and_folder_where_each_is_quoted(string sirket, string dizin, string veritabani, string dosya)
+        {
+            string script = new SqlSorgular(sirket, dizin).VeritabaniniOlustur();
+
+            Assert.Contains(veritabani, script);
+            Assert.Contains(dosya, script);
+        }
+    }
+}
