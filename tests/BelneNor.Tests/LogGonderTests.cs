@@ -25,15 +25,29 @@ namespace BelneNor.Tests
         }
 
         /// <summary>
-        /// The licence query goes to the service address set for this machine, where no licence
-        /// server answers: it fails as a communication error instead of granting anything.
+        /// The client at the service address set for this machine, where the stand-in licence
+        /// server runs: the system information is accepted, the licence query is refused with a
+        /// fault and grants nothing.
         /// </summary>
         [Fact]
-        public void UzaktanLisansKontrol_BuMakinedeCevapAlinamaz()
+        public void UzaktanLisansKontrol_LisansSunucusuReddeder()
         {
             SystemInfoSender.Service1Client istemci = new SystemInfoSender.Service1Client();
             Assert.Equal("127.0.0.1", istemci.Endpoint.Address.Uri.Host);
-            Assert.ThrowsAny<CommunicationException>(() => istemci.UzaktanLisansKontrol("DEMO", Environment.MachineName, "127.0.0.1"));
+            LicenceServer.LicenceServerHost sunucu = new LicenceServer.LicenceServerHost(istemci.Endpoint.Address.Uri.ToString());
+            sunucu.Start();
+            try
+            {
+                istemci.LogKaydet("/opt/galbelix", "1.0", DateTime.Now, Environment.MachineName, "127.0.0.1", "127.0.0.1", "Data Source=127.0.0.1", "01", "DENEME", "DEMO");
+                FaultException ret = Assert.Throws<FaultException>(() => istemci.UzaktanLisansKontrol("DEMO", Environment.MachineName, "127.0.0.1"));
+
+                Assert.Equal(new[] { Environment.MachineName }, sunucu.Loglar);
+                Assert.Equal(LicenceServer.LicenceServerHost.RetNedeni, ret.Message);
+            }
+            finally
+            {
+                sunucu.Stop();
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,6 +14,16 @@ namespace DordeNix.Tests
     {
         /// <summary>SQL Server on this machine at a port where none listens.</summary>
         public const string Baglanti = "Data Source=127.0.0.1,1;Initial Catalog=GALBELIX;User ID=sa;Password=x;Connect Timeout=1";
+
+        /// <summary>A port on 127.0.0.1 that nothing listens on right now.</summary>
+        public static int BosPort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
 
         /// <summary>
         /// Runs the action while a timer closes the first modal window of type T it sees and

@@ -1,16 +1,60 @@
+using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
+using SmsGateway;
 using Xunit;
 
 namespace DordeNix.Tests
 {
-    public class SmsTests
+    public class SmsTests : IDisposable
     {
-        /// <summary>No gateway listens at this address on this machine.</summary>
-        const string ApiUrl = "http://127.0.0.1:1/sms/api";
+        const string ApiKey = "anahtar";
+
+        /// <summary>The parameter SMS_ECE_ApiUrl as set for runs here: the gateway stand-in on this machine.</summary>
+        readonly string ApiUrl = "http://127.0.0.1:" + Ortak.BosPort() + "/sms/api";
+        readonly SmsGatewayServer gecit;
+        readonly SqlCommand sorgu = new SqlCommand("", new SqlConnection(Ortak.Baglanti));
+
+        public SmsTests()
+        {
+            gecit = new SmsGatewayServer(ApiUrl, ApiKey, new[] { "GALBELIX", "DENEME" }, 10);
+            gecit.Start();
+        }
+
+        public void Dispose()
+        {
+            gecit.Stop();
+        }
+
+        [Fact]
+        public void SmsBaslikBilgileri_GecidinBasliklariniVerir()
+        {
+            List<BaslikModel> basliklar = SMS.SmsBaslikBilgileri(sorgu, ApiUrl, ApiKey);
+
+            Assert.Equal(new[] { "GALBELIX", "DENEME" }, basliklar.Select(b => b.sender_id));
+        }
+
+        [Fact]
+        public void BakiyeBilgileri_GecidinBakiyesiniVerir()
+        {
+            Assert.Equal("10", SMS.BakiyeBilgileri(sorgu, ApiUrl, ApiKey).balance);
+        }
+
+        /// <summary>One SMS from a known sender id: the gateway accepts it and the balance drops by one.</summary>
+        [Fact]
+        public void SmsGonder_MesajGiderBakiyeDuser()
+        {
+            SmsIletimBilgileriModel sonuc = SMS.SmsGonder(sorgu, ApiUrl, ApiKey, "905550000000", "GALBELIX", "Merhaba");
+
+            Assert.Equal("0", sonuc.code);
+            Assert.NotEmpty(sonuc.message_id);
+            Assert.Equal(9, gecit.Balance);
+        }
 
         /// <summary>
-        /// Sender ids, balance and sending one SMS: each request stops at the gateway, the error
-        /// window names the method, and the caller gets null.
+        /// Sender ids, balance and sending one SMS with no gateway at the address: each request
+        /// stops there, the error window names the method, and the caller gets null.
         /// </summary>
         [Theory]
         [InlineData("SmsBaslikBilgileri")]
@@ -18,7 +62,7 @@ namespace DordeNix.Tests
         [InlineData("SmsGonder")]
         public void GecitYoksa_HataPenceresiVeNullDoner(string islem)
         {
-            SqlCommand sorgu = new SqlCommand("", new SqlConnection(Ortak.Baglanti));
+            string yok = "http://127.0.0.1:1/sms/api";
             object sonuc = "";
             string dosya = null, hata = null;
 
@@ -26,9 +70,9 @@ namespace DordeNix.Tests
             {
                 switch (islem)
                 {
-                    case "SmsBaslikBilgileri": sonuc = SMS.SmsBaslikBilgileri(sorgu, ApiUrl, "anahtar"); break;
-                    case "BakiyeBilgileri": sonuc = SMS.BakiyeBilgileri(sorgu, ApiUrl, "anahtar"); break;
-                    default: sonuc = SMS.SmsGonder(sorgu, ApiUrl, "anahtar", "905550000000", "GALBELIX", "Merhaba"); break;
+                    case "SmsBaslikBilgileri": sonuc = SMS.SmsBaslikBilgileri(sorgu, yok, ApiKey); break;
+                    case "BakiyeBilgileri": sonuc = SMS.BakiyeBilgileri(sorgu, yok, ApiKey); break;
+                    default: sonuc = SMS.SmsGonder(sorgu, yok, ApiKey, "905550000000", "GALBELIX", "Merhaba"); break;
                 }
             }, f => { dosya = f.txtDosya.Text; hata = f.txtHata.Text; });
 
