@@ -113,7 +113,15 @@ namespace DevExpress.XtraEditors.Controls
         public bool IsReadOnly => false;
         public int Add(EditorButton button) { button.Collection = this; list.Add(button); OnChanged(); return list.Count - 1; }
         void ICollection<EditorButton>.Add(EditorButton item) => Add(item);
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) { b.Collection = this; list.Add(b); } OnChanged(); }
+        /// <summary>The button a new editor starts with; the designer's AddRange lists all buttons, so it replaces it.</summary>
+        internal EditorButton DefaultButton;
+        public void AddRange(EditorButton[] buttons)
+        {
+            if (list.Count == 1 && list[0] == DefaultButton) { list[0].Collection = null; list.Clear(); }
+            DefaultButton = null;
+            foreach (var b in buttons) { b.Collection = this; list.Add(b); }
+            OnChanged();
+        }
         public void Insert(int index, EditorButton button) { button.Collection = this; list.Insert(index, button); OnChanged(); }
         public bool Remove(EditorButton button) { bool r = list.Remove(button); if (r) { button.Collection = null; OnChanged(); } return r; }
         public void RemoveAt(int index) { list[index].Collection = null; list.RemoveAt(index); OnChanged(); }

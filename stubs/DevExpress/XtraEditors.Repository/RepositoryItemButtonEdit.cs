@@ -14,7 +14,7 @@ namespace DevExpress.XtraEditors.Repository
             Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
             CreateDefaultButton();
         }
-        protected virtual void CreateDefaultButton() { Buttons.Add(new EditorButton(ButtonPredefines.Ellipsis)); }
+        protected virtual void CreateDefaultButton() { Buttons.DefaultButton = new EditorButton(ButtonPredefines.Ellipsis); Buttons.Add(Buttons.DefaultButton); }
 
         public override string EditorTypeName => "ButtonEdit";
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();

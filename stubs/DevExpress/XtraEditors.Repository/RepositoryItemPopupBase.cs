@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             AppearanceDropDown = NewAppearance();
         }
-        protected override void CreateDefaultButton() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        protected override void CreateDefaultButton() { Buttons.DefaultButton = new EditorButton(ButtonPredefines.Combo); Buttons.Add(Buttons.DefaultButton); }
         public override string EditorTypeName => "PopupBaseEdit";
 
         public bool PopupSizeable { get; set; } = true;

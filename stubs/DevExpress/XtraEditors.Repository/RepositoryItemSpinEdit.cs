@@ -7,7 +7,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemBaseSpinEdit() { }
-        protected override void CreateDefaultButton() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        protected override void CreateDefaultButton() { Buttons.DefaultButton = new EditorButton(ButtonPredefines.Combo); Buttons.Add(Buttons.DefaultButton); }
         public override string EditorTypeName => "BaseSpinEdit";
     }
 

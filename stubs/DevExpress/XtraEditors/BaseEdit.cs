@@ -103,6 +103,8 @@ namespace DevExpress.XtraEditors
 
         public virtual void SelectAll() { }
 
+        protected override void OnClick(EventArgs e) { base.OnClick(e); properties?.RaiseClick(this, e); }
+
         /// <summary>Routes the key, mouse and click events of an inner Windows Forms control to this editor's own events.</summary>
         protected void HookInner(Control inner)
         {

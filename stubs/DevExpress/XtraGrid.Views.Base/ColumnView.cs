@@ -76,6 +76,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        /// <summary>Raised when an edited row is left or a new row is posted.</summary>
+        public event RowObjectEventHandler RowUpdated;
+        public event EventHandler RowCountChanged;
+        private int modifiedRowHandle = GridControl.InvalidRowHandle;
 
         // ---------------------------------------------------------------- data source
         protected override void OnGridControlChanged()
@@ -175,7 +179,15 @@ namespace DevExpress.XtraGrid.Views.Base
             if (prev != focusedRowHandle) RaiseFocusedRowChanged(prev, focusedRowHandle);
         }
 
+        /// <summary>Builds the shown row order; raises RowCountChanged when the number of rows changed.</summary>
         private void BuildOrder()
+        {
+            int before = order == null ? 0 : order.Count;
+            BuildOrderCore();
+            if (order.Count != before) RowCountChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void BuildOrderCore()
         {
             order = new List<int>();
             if (list == null) return;
@@ -562,6 +574,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void RaiseFocusedRowChanged(int prev, int focused)
         {
+            if (prev != focused && prev == modifiedRowHandle && prev >= 0)
+            {
+                modifiedRowHandle = GridControl.InvalidRowHandle;
+                int idx = GetDataSourceRowIndex(prev);
+                if (idx >= 0 && list != null && idx < list.Count) RowUpdated?.Invoke(this, new RowObjectEventArgs(prev, list[idx]));
+            }
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
         }
 
@@ -694,6 +712,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 focusedRowHandle = h >= 0 ? h : (order.Count > 0 ? order.Count - 1 : GridControl.InvalidRowHandle);
             }
             LayoutChanged();
+            if (row != null) RowUpdated?.Invoke(this, new RowObjectEventArgs(FindHandleOf(row), row));
             return true;
         }
 
@@ -778,7 +797,11 @@ namespace DevExpress.XtraGrid.Views.Base
             errorText = e.ErrorText;
             return e.Valid;
         }
-        internal void RaiseCellValueChanged(CellValueChangedEventArgs e) { CellValueChanged?.Invoke(this, e); }
+        internal void RaiseCellValueChanged(CellValueChangedEventArgs e)
+        {
+            if (e.RowHandle == focusedRowHandle && e.RowHandle >= 0) modifiedRowHandle = e.RowHandle;
+            CellValueChanged?.Invoke(this, e);
+        }
 
         /// <summary>Whether the user may edit the column's cells in this view.</summary>
         internal virtual bool CanEditColumn(GridColumn column)
