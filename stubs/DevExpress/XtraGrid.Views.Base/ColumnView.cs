@@ -79,6 +79,11 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Raised when an edited row is left or a new row is posted.</summary>
         public event RowObjectEventHandler RowUpdated;
         public event EventHandler RowCountChanged;
+        /// <summary>Raised before the rows are sorted anew.</summary>
+        public event EventHandler StartSorting;
+        /// <summary>Raised when the grid scrolls to another first visible row.</summary>
+        public event EventHandler TopRowChanged;
+        internal void RaiseTopRowChanged() { TopRowChanged?.Invoke(this, EventArgs.Empty); }
         private int modifiedRowHandle = GridControl.InvalidRowHandle;
 
         // ---------------------------------------------------------------- data source
@@ -827,6 +832,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void ApplySort()
         {
             if (IsInitializing || IsLockUpdate) return;
+            StartSorting?.Invoke(this, EventArgs.Empty);
             object focusedRow = GetFocusedRow();
             BuildOrder();
             selected.Clear();
