@@ -2,6 +2,7 @@ using MineTra;
 using MineTra.Fatura;
 using MineTra.Hata;
 using MineTra.DrameRel;
+using Stok = MineTra.Stok;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -21,19 +21,13 @@ using DevExpress.XtraGrid.Views.Layout;
 
 using MineTra;
 using MineTra.Hata;
-using MineTra.Rehber;
 using MineTra.Stok;
 using MineTra.Fatura;
-using MineTra.Tanimlamalar;
 
 using BRIRODOR;
 using BRIRODOR.Genel;
 using BRIRODOR.Stok;
-using BRIRODOR.Rehber;
-using BRIRODOR.Kasa;
 
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using MineTra.Sorgu;
 
 namespace AlveRo
 {

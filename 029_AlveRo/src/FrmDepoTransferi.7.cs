@@ -22,7 +22,6 @@ using MineTra.Fatura;
 using MineTra.Rapor;
 using MineTra.Stok;
 using MineTra.DrameRel;
-using MineTra.EventArgsClass;
 
 namespace AlveRo
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using MineTra;
 using BRIRODOR;
 using NorreMex;
-using ZalsaLor.Entity;
 
 namespace AlveRo
 {

@@ -11,6 +11,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
 using JalmeDex;
 using NorreMex;
+using FenteLor;
 using MineTra;
 using MineTra.Genel;
 using MineTra.Hata;

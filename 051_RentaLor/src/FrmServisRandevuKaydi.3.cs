@@ -12,7 +12,6 @@ using MineTra;
 using MineTra.Genel;
 
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using System.Runtime.Remoting;
 namespace RentaLor

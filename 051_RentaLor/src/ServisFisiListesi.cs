@@ -8,7 +8,6 @@ namespace RentaLor
     using BRIRODOR;
     using JalmeDex;
     using MineTra;
-    using MineTra.Belge;
     using MineTra.Dil;
     using MineTra.Genel;
     using MineTra.Hata;

@@ -56,6 +56,8 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler PropertiesChanged;
         public event EventHandler Click;
         protected internal virtual void RaiseClick(object sender, EventArgs e) => Click?.Invoke(sender, e);
+        public event EventHandler Leave;
+        protected internal virtual void RaiseLeave(object sender, EventArgs e) => Leave?.Invoke(sender, e);
 
         protected internal virtual void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
         protected internal virtual void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);

@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
         {
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
-            SetStyle(ControlStyles.Selectable, true);
+            SetStyle(ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
             Size = new Size(100, 20);
         }
 
@@ -104,6 +104,7 @@ namespace DevExpress.XtraEditors
         public virtual void SelectAll() { }
 
         protected override void OnClick(EventArgs e) { base.OnClick(e); properties?.RaiseClick(this, e); }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties?.RaiseLeave(this, e); }
 
         /// <summary>Routes the key, mouse and click events of an inner Windows Forms control to this editor's own events.</summary>
         protected void HookInner(Control inner)

@@ -84,6 +84,9 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Raised when the grid scrolls to another first visible row.</summary>
         public event EventHandler TopRowChanged;
         internal void RaiseTopRowChanged() { TopRowChanged?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Raised when the grid scrolls sideways.</summary>
+        public event EventHandler LeftCoordChanged;
+        internal void RaiseLeftCoordChanged() { LeftCoordChanged?.Invoke(this, EventArgs.Empty); }
         private int modifiedRowHandle = GridControl.InvalidRowHandle;
 
         // ---------------------------------------------------------------- data source

@@ -1,0 +1,107 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MineTra;
+using MineTra.Genel;
+using Xunit;
+
+namespace RentaLor.Tests
+{
+    public class ServisTests
+    {
+        static SirketBilgileri Sirket() => new SirketBilgileri { KullaniciAdi = "test", Ad = "Ali", Soyad = "Veli" };
+
+        // Job: each screen opens as 032 DalneDor.Servis opens it and loads through its own first
+        // query up to SQL Server; the failure goes to YKHata.Kaydet and the screen stays open.
+        [Theory]
+        [InlineData("randevu", "Servis Randevu Kaydı", "FrmServisRandevuKaydi_Load", "p_StokParametreleri")]
+        [InlineData("liste", "Servis Fişi Listesi", "ServisFisiListesi_Load", "p_ServisFisDurumlariGetir")]
+        [InlineData("kayit", "Servis Kaydı", "FrmServisKayit1_Load", "Select * From vw_GrupKodlari Where 1=1 and Tur = @Tur ")]
+        public void Ekran_AcilirVeSunucuyaUlasir(string ekran, string baslik, string modul, string sorgu)
+        {
+            var k = Ortak.Sorgu();
+            Form frm = ekran == "randevu" ? new FrmServisRandevuKaydi(k, new SqlConnection(), Sirket(), new Yetki())
+                     : ekran == "liste" ? (Form)new ServisFisiListesi(k, new SqlConnection(), Sirket(), new Yetki())
+                     : new FrmServisKayit1(k, new SqlConnection(), Sirket(), new Yetki());
+            using (frm)
+            {
+                var pencereler = Ortak.Pencereler(() => frm.Show());
+                Assert.Equal(baslik, frm.Text);
+                Assert.Single(pencereler);
+                Assert.StartsWith(modul + ": ", pencereler[0]);
+                Assert.Equal(sorgu, k.CommandText);
+            }
+        }
+
+        // Job: the appointment's save checks its fields first (customer, appointment date) and then
+        // asks p_RandevuFisNoOlustur for a number, up to SQL Server.
+        [Theory]
+        [InlineData(-1, false, "btnKaydet_Click: Cari seçmelisiniz. \n Lütfen cari rehberinden bir cari seçiniz.", "")]
+        [InlineData(12, false, "btnKaydet_Click: Randevu tarihi yazmalısınız.", "")]
+        [InlineData(12, true, "btnKaydet_Click: ", "p_RandevuFisNoOlustur")]
+        public void Randevu_KaydetAlanlariDenetler(int cariID, bool tarih, string pencere, string sorgu)
+        {
+            var k = Ortak.Sorgu();
+            using (var frm = new FrmServisRandevuKaydi(k, new SqlConnection(), Sirket(), new Yetki { RandevuKaydet = true }))
+            {
+                Ortak.Pencereler(() => frm.Show());
+                k.CommandText = "";
+                Ortak.Alan<ButtonEdit>(frm, "txtCariKodu").Tag = cariID;
+                if (tarih) Ortak.Alan<DateEdit>(frm, "txtRandevuTarihi").DateTime = new DateTime(2024, 5, 6);
+                Ortak.Alan<TextEdit>(frm, "txtRandevuSaati").Text = "10:30";
+                Ortak.Alan<ComboBoxEdit>(frm, "txtDurum").EditValue = "Açık";
+                var pencereler = Ortak.Pencereler(() => Ortak.Cagir(frm, "btnKaydet_Click", null, EventArgs.Empty));
+                Assert.Single(pencereler);
+                Assert.StartsWith(pencere, pencereler[0]);
+                Assert.Equal(sorgu, k.CommandText);
+                Assert.Equal(-1, Convert.ToInt32(frm.Tag));
+            }
+        }
+
+        // The ticket number change refuses an empty number, and checks a new one against
+        // ServisKayitlari up to SQL Server; the owner's number stays until the check passes.
+        [Theory]
+        [InlineData("", "Lütfen bir fiş numarası yazınız.", "")]
+        [InlineData("S-104", "btnDegistir_Click: ", "Select count(*) From ServisKayitlari (NOLOCK) Where Silindi = 0 and FisNumarasi = @FisNo")]
+        public void FisNoDegisikligi_BosVeKullanilanNumara(string yeni, string pencere, string sorgu)
+        {
+            var k = Ortak.Sorgu();
+            using (var sahip = new FrmServisKayit1(k, new SqlConnection(), Sirket(), new Yetki()))
+            using (var frm = new FrmServisFisNoDegisikligi(k))
+            {
+                sahip.txtFisNumarasi.Text = "S-100";
+                frm.Owner = sahip;
+                Ortak.Pencereler(() => frm.Show());
+                Ortak.Alan<TextEdit>(frm, "txtYeniFaturaNo").Text = yeni;
+                var pencereler = Ortak.Pencereler(() => Ortak.Cagir(frm, "btnDegistir_Click", null, EventArgs.Empty));
+                Assert.Single(pencereler);
+                Assert.StartsWith(pencere, pencereler[0]);
+                if (sorgu.Length > 0) Assert.Equal(sorgu, k.CommandText);
+                Assert.Equal("S-100", sahip.txtFisNumarasi.Text);
+                Assert.True(frm.Visible);
+            }
+        }
+
+        // The list's filters: the checked staff are rewritten into a quoted N'' list and the page
+        // starts at 0, handed to p_ServisFisListesi up to SQL Server.
+        [Fact]
+        public void Liste_FiltreleriProsedureVerir()
+        {
+            var k = Ortak.Sorgu();
+            using (var frm = new ServisFisiListesi(k, new SqlConnection(), Sirket(), new Yetki()))
+            {
+                Ortak.Pencereler(() => frm.Show());
+                Ortak.Alan<CheckedComboBoxEdit>(frm, "txtTeslimAlanPersonel").EditValue = "12, 15";
+                frm.txtCariKod.Text = "C-1";
+                var pencereler = Ortak.Pencereler(() => frm.simpleButton1_Click(null, null));
+                Assert.Single(pencereler);
+                Assert.StartsWith("Listele: ", pencereler[0]);
+                Assert.Equal("p_ServisFisListesi", k.CommandText);
+                Assert.Equal("N'12','15'", k.Parameters["@TeslimAlanPersonel"].Value);
+                Assert.Equal(0, k.Parameters["@Sayfa"].Value);
+                Assert.Equal("C-1", k.Parameters["@Kod"].Value);
+            }
+        }
+    }
+}
