@@ -11,6 +11,8 @@ namespace GaldaRio
     public enum BankaListesiAcilisTipi
     {
         BankaListesi  ,
-        BankaHareketListesi
+        BankaHareketListesi,
+        // 007 opens the bank movement report with this member, which the first commit lacks.
+        Aktarim
     }
 }

@@ -7,7 +7,6 @@ using JalmeDex;
 using MineTra.Hata;
 using MineTra;
 using MineTra.Banka;
-using MineTra.Guncelleme;
 using NorreMex;
 using BRIRODOR;
 using DevExpress.XtraEditors.Repository;

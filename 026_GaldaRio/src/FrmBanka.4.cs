@@ -1,15 +1,8 @@
 using DevExpress.XtraEditors;
-using GaldaRio.Bankalar;
-using GaldaRio.Hesaplar;
-using GaldaRio.Sube;
-using JalmeDex.Adres;
 using MineTra;
 using MineTra.Banka;
 using MineTra.Genel;
-using MineTra.GenelCs;
 using MineTra.Hata;
-using MineTra.HizliErisim;
-using MineTra.YetkiUQ;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Base;
 using BRIRODOR;
 using JalmeDex;
 using NorreMex;
+using FenteLor;
 using MineTra;
 using MineTra.Banka;
 using MineTra.Genel;

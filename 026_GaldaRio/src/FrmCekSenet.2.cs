@@ -305,7 +305,7 @@ namespace GaldaRio
         /// </summary>
         private void FrmCekSenet_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Genel.GridAyari.GridAyarKaydet(gvKayitlar, this.ToString(), OzelAlanModul, Sorgu, _Sirket.KullaniciID);
+            MineTra.Genel.GridAyari.GridAyarKaydet(gvKayitlar, this.ToString(), OzelAlanModul, Sorgu, _Sirket.KullaniciID);
             MineTra.YKUtilss.FormDurumKaydet(MineTra.Genel.MenuIslem.CekSenet, _Sirket.KullaniciID, WindowState);
         }
 

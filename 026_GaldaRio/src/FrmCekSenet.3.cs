@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using NorreMex;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Reflection;
+using Hata = MineTra.Hata;
 
 namespace GaldaRio
 {

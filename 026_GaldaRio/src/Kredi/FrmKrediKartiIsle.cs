@@ -8,15 +8,11 @@ using MineTra;
 using MineTra.Genel;
 using MineTra.Hata;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using NorreMex;
 using JalmeDex;
-using JalmeDex.Genel;
-using MineTra.Grafik;
-using MineTra.Grafik.Grafik3._1;
 using BRIRODOR;
 using System.Runtime.InteropServices;
 
