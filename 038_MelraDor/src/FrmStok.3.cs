@@ -4,17 +4,14 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using BRIRODOR;
-using IDRapor;
 using MineTra;
-using DevExpress.Export;
 using DevExpress.XtraEditors.Repository;
 using MineTra.Genel;
-using MineTra.UyariMesaj;
 using JalmeDex;
 using ZalsaLor;
 using DevExpress.XtraEditors;
-using IDGenelTanimlamaTablolari;
 using MineTra.DrameRel;
+using Hata = MineTra.Hata;
 using DevExpress.XtraSplashScreen;
 
 namespace MelraDor

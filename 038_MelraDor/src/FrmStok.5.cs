@@ -6,7 +6,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraGrid;
 using System.Data.SqlClient;
 
-using MineTra.Onay;
 using System.Reflection;
 using JalmeDex;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IDSnaps;
-using IDSnaps.Utils;
 
 using DevExpress.XtraGrid.Views.Grid;
 using System.Runtime.Serialization.Json;
@@ -15,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Reflection;
 using MineTra.Genel;
-using NorreMex.TanimlamaGenel;
 using NorreMex;
 using JalmeDex;
 using MineTra.Hata;

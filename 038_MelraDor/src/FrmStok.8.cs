@@ -1,10 +1,7 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Grid;
-using IDRaporGenel;
-using IDRaporGenel.MaliyetRaporlari;
 using JalmeDex;
 using MelraDor.RenkBeden;
 using MelraDor.RenkBeden.Beden;

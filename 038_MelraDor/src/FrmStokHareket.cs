@@ -21,6 +21,7 @@ using BRIRODOR.Genel;
 using JalmeDex;
 using ZalsaLor;
 using NorreMex;
+using FenteLor;
 
 namespace MelraDor
 {

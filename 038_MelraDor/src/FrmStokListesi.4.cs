@@ -9,13 +9,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using MineTra;
-using MineTra.Veri;
 using MineTra.Stok;
 using DevExpress.XtraTab;
 using MelraDor.Grafik;
 using BRIRODOR.Genel;
 using BRIRODOR.Stok;
-using DevExpress.XtraGrid.Views.Group;
 using MineTra.Hata;
 using System.Reflection;
 

@@ -518,6 +518,19 @@ namespace AlleTo.Depo
 			}
 		}
 
+		/// <summary>
+		/// Clears the tick of every listed row. The constructor calls it with no arguments,
+		/// before any row is listed.
+		/// </summary>
+		private void btnTumunuKaldir_Click(object sender,EventArgs e)
+		{
+			if (gvStoklar.Columns.ColumnByFieldName("Sec") != null)
+			{
+				for (int i = 0; i < gvStoklar.RowCount; i++)
+					gvStoklar.SetRowCellValue(i, "Sec", false);
+			}
+		}
+
 		private void btnListele_Click(object sender,EventArgs e)
 		{
 			sayfalama = 0;

@@ -1,6 +1,4 @@
 using DevExpress.XtraEditors;
-using BRIRODOR.DAL;
-using IDRapor.UrunDetayRaporu;
 using System;
 using System.Data;
 using System.Data.SqlClient;

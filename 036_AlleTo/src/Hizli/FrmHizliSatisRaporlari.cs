@@ -6,17 +6,11 @@ using MineTra;
 using MineTra.Genel;
 using DevExpress.XtraGrid.Columns;
 using System.Data.SqlClient;
-using IDRapor.Genel;
 using DevExpress.XtraEditors.Repository;
 using System.Drawing.Printing;
-using DevExpress.XlsxExport;
-using DevExpress.XtraExport;
-using DevExpress.XtraExport.Xls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraPivotGrid.Data;
-using DevExpress.XtraPivotGrid.Customization;
 using DevExpress.XtraEditors;
 using MineTra.Rapor;
 
@@ -26,6 +20,79 @@ namespace AlleTo.Hizli
 {
     public partial class FrmHizliSatisRaporlari : Form
     {
+        // Absent from the first commit: the fields, the constructor 007 opens the report with and
+        // the day-end check (as the restaurant report has it, on the HizliSatis parameters that
+        // btnGunsonuTarihKaydet_Click saves).
+        private SqlCommand Sorgu;
+        private SirketBilgileri _Sirket;
+        private Yetki yetki;
+        private string DizaynKodu = "HizliSatisRaporlari";
+        // The chart the chart exports send out; this version draws none, so they skip it.
+        private DevExpress.XtraCharts.ChartControl FullStackedBarChart;
+
+        public FrmHizliSatisRaporlari(SqlCommand sorgu, SirketBilgileri _sirket, Yetki yetki)
+        {
+            InitializeComponent();
+            Sorgu = sorgu;
+            _Sirket = _sirket;
+            this.yetki = yetki;
+            txtTarih2.DateTime = DateTime.Now;
+            txtSaat2.Text = "23:59";
+            GunsonuTarihSaatKontrol();
+            try
+            {
+                txtGarson.Properties.DataSource = BRIRODOR.Genel.G_Genel.Kullanici(Sorgu);
+            }
+            catch (Exception ex)
+            {
+                MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// With the box checked the start date and time are read from the day-end saved by
+        /// btnGunsonuTarihKaydet_Click; unchecked, the range starts today at midnight.
+        /// </summary>
+        public void GunsonuTarihSaatKontrol()
+        {
+            if (txtGunsonuTarihSaat.Checked)
+            {
+                try
+                {
+                    Sorgu.Parameters.Clear();
+                    Sorgu.CommandText = "select Deger from Parametreler where ParametreAdi=@ParametreAdi and Modul=@Modul";
+                    Sorgu.CommandType = CommandType.Text;
+                    Sorgu.Parameters.AddWithValue("@ParametreAdi", "GunsonuTarih");
+                    Sorgu.Parameters.AddWithValue("@Modul", "HizliSatis");
+                    string tarih = Convert.ToString(Sorgu.ExecuteScalar());
+                    Sorgu.Parameters["@ParametreAdi"].Value = "GunsonuSaat";
+                    string saat = Convert.ToString(Sorgu.ExecuteScalar());
+
+                    if (tarih == "" && saat == "")
+                    {
+                        txtTarih.DateTime = DateTime.Now;
+                        txtSaat.Text = "00:00";
+                    }
+                    else if (tarih != "" && saat != "")
+                    {
+                        txtTarih.Text = tarih;
+                        txtSaat.Text = saat;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                }
+                btnGunsonuTarihKaydet.Enabled = true;
+            }
+            else
+            {
+                btnGunsonuTarihKaydet.Enabled = false;
+                txtTarih.DateTime = DateTime.Now;
+                txtSaat.Text = "00:00";
+            }
+        }
+
         private void btnIptalIkramYenile_Click(object sender, EventArgs e)
         {
             // Columns are cleared first because the cancel and complimentary queries return

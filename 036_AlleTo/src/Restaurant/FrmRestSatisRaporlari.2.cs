@@ -7,7 +7,6 @@ using MineTra;
 using MineTra.Rapor;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraCharts;
-using DevExpress.Data.PivotGrid;
 using MineTra.Genel;
 
 using DevExpress.XtraEditors;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Selection;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
@@ -10,9 +9,6 @@ using AlveRo;
 using JalmeDex;
 using MineTra;
 using MineTra.Genel;
-using MineTra.Loading;
-using MineTra.Model;
-using MineTra.Object;
 using DravaLor;
 using System;
 using System.Data;

@@ -11,12 +11,40 @@ using DravaLor;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraGrid.Views.Card;
 
 namespace AlleTo.Restaurant
 {
     public partial class FrmRestSatisRaporlari : Form
     {
+        // Absent from the first commit: the fields and the constructor 007 opens the report with.
+        private SqlCommand Sorgu;
+        private MineTra.Genel.SirketBilgileri _Sirket;
+        private Yetki yetki;
+        private string DizaynKodu = "RestSatisRaporlari";
+        // Extra condition on the receipt list; the first commit holds no text for it.
+        private string fisgorme = "";
+        // The chart the chart exports send out; this version draws none, so they skip it.
+        private ChartControl FullStackedBarChart;
+
+        public FrmRestSatisRaporlari(SqlCommand sorgu, MineTra.Genel.SirketBilgileri _sirket, Yetki yetki)
+        {
+            InitializeComponent();
+            Sorgu = sorgu;
+            _Sirket = _sirket;
+            this.yetki = yetki;
+            txtTarih2.DateTime = DateTime.Now;
+            txtSaat2.Text = "23:59";
+            GunsonuTarihSaatKontrol();
+            try
+            {
+                txtGarson.Properties.DataSource = BRIRODOR.Genel.G_Genel.Kullanici(Sorgu);
+            }
+            catch (Exception ex)
+            {
+                MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+            }
+        }
+
         /// <summary>
         /// Builds the sales-by-group grid for the grouping chosen in txtGrupSecimi, then appends
         /// one negative "ToplamIndirim" row that carries the invoice-level discount total for the

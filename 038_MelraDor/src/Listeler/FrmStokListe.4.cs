@@ -14,13 +14,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraPrintingLinks.Native;
 using DevExpress.XtraSplashScreen;
 using BRIRODOR;
 using BRIRODOR.FuncClass;
 using BRIRODOR.Stok;
-using IDRapor;
-using IDRapor.Stok;
 using JalmeDex;
 using NorreMex;
 using MineTra;
@@ -57,20 +54,20 @@ namespace MelraDor.Listeler
                     case StokListesiIslem.StokMiktarRaporu:
                         // The filter is built from the unsorted table. The sorted copy holds the
                         // same StokID values, so the two still match.
-                        DataTable dt = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.Stoklar>();
+                        DataTable dt = SelveNia.IQueryableConvert<BRIRODOR.FuncClass.Stoklar>(dataSource.QueryableSource.AsQueryable());
                         DataView tempDv = dt.DefaultView;
                         tempDv.Sort = "StokIsim asc";
                         // ToTable returns a new table in StokIsim order. The report reads that
                         // order, not the original query order.
                         DataTable dtSorted = tempDv.ToTable();
                         ds.Tables.Add(dtSorted);
-                        string kisit = dt.KisitOlustur("StokID");
+                        string kisit = SelveNia.KisitOlustur(dt, "StokID");
                         YKUtilss.HizliMenuOnizlemeYeni(ds, kisit, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
                         break;                        
                     case StokListesiIslem.StokHareketiRaporu:
-                        DataTable dtStokHareketi = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>();
-                        DataTable dtToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grToplamlar.DataSource).ListToDataTable("AltToplamlar") : new DataTable();
-                        DataTable dtDevirToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource).ListToDataTable("DevirAltToplamlar") : new DataTable();
+                        DataTable dtStokHareketi = SelveNia.IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>(dataSource.QueryableSource.AsQueryable());
+                        DataTable dtToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable();
+                        DataTable dtDevirToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource, "DevirAltToplamlar") : new DataTable();
                         ds.Tables.Add(dtStokHareketi);
                         ds.Tables.Add(dtToplam);
                         ds.Tables.Add(dtDevirToplam);
@@ -78,7 +75,7 @@ namespace MelraDor.Listeler
                         // balances reach the report even though the table was added to the set
                         // before this call.
                         dtStokHareketi = StokHareketiBakiyeYukle(dtStokHareketi);
-                        string kisit2 = dtStokHareketi.KisitOlustur("StokHareketleriID");
+                        string kisit2 = SelveNia.KisitOlustur(dtStokHareketi, "StokHareketleriID");
                         YKUtilss.HizliMenuOnizlemeYeni(ds, kisit2, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
                         break;
                 }
@@ -118,12 +115,12 @@ namespace MelraDor.Listeler
                     case StokListesiIslem.StokListe:
                     case StokListesiIslem.StokTutarRaporu:
                     case StokListesiIslem.StokMiktarRaporu:
-                        DataTable dt = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.Stoklar>();
+                        DataTable dt = SelveNia.IQueryableConvert<BRIRODOR.FuncClass.Stoklar>(dataSource.QueryableSource.AsQueryable());
                         DataView tempDv = dt.DefaultView;
                         tempDv.Sort = "StokIsim asc";
                         DataTable dtSorted = tempDv.ToTable();
                         ds.Tables.Add(dtSorted);
-                        string kisit = dt.KisitOlustur("StokID");
+                        string kisit = SelveNia.KisitOlustur(dt, "StokID");
                         FrmYazdir frmStokListe = new FrmYazdir(Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
                         frmStokListe.DizaynKodu = DizaynKodu;
                         frmStokListe.kisit = kisit;
@@ -131,16 +128,16 @@ namespace MelraDor.Listeler
                         frmStokListe.ShowDialog();
                         break;
                     case StokListesiIslem.StokHareketiRaporu:
-                        DataTable dtStokHareketi = dataSource.QueryableSource.AsQueryable().IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>();
-                        DataTable dtAltToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grToplamlar.DataSource).ListToDataTable("AltToplamlar") : new DataTable();
-                        DataTable dtDevirAltToplam = grDevirToplamlari.DataSource != null ? ((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource).ListToDataTable("DevirAltToplamlar") : new DataTable();
+                        DataTable dtStokHareketi = SelveNia.IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>(dataSource.QueryableSource.AsQueryable());
+                        DataTable dtAltToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable();
+                        DataTable dtDevirAltToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource, "DevirAltToplamlar") : new DataTable();
                         // The table is named so the print designer can find it by name.
                         dtStokHareketi.TableName = "StokHareketleri";
                         ds.Tables.Add(dtStokHareketi);
                         ds.Tables.Add(dtAltToplam);
                         ds.Tables.Add(dtDevirAltToplam);
                         dtStokHareketi = StokHareketiBakiyeYukle(dtStokHareketi);
-                        string kisit2 = dtStokHareketi.KisitOlustur("StokHareketleriID");
+                        string kisit2 = SelveNia.KisitOlustur(dtStokHareketi, "StokHareketleriID");
 
                         FrmYazdir frmStokHareketi = new FrmYazdir(Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
                         frmStokHareketi.DizaynKodu = DizaynKodu;

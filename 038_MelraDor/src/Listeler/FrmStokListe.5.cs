@@ -13,11 +13,9 @@ namespace MelraDor.Listeler
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;
-    using DevExpress.XtraLayout.Customization;
     using DevExpress.XtraLayout.Utils;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Layout;
-    using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrintingLinks;
     using MineTra.Genel;

@@ -4,10 +4,8 @@ using System.Data;
 using MineTra;
 using System.Linq;
 using DevExpress.Utils;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using IDRapor;
 
 
 namespace MelraDor.RenkBeden

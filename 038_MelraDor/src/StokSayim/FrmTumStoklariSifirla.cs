@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.Controls;
 using BRIRODOR;
-using IDRapor;
 using ZalsaLor;
 using System;
 using System.Data;
