@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using BRIRODOR;
 using MineTra;

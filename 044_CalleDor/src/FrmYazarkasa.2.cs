@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using BRIRODOR;
@@ -13,8 +12,6 @@ using System.IO;
 using System.Data.SqlClient;
 using System.Windows;
 using BRIRODOR.Genel;
-using DevExpress.XtraBars.Docking.Helpers;
-using DevExpress.XtraLayout.Customization.Controls;
 
 namespace CalleDor
 {

@@ -15,7 +15,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraSplashScreen;
 using BRIRODOR;
 using MineTra;
-using DravaLor;
 
 #endregion
 
