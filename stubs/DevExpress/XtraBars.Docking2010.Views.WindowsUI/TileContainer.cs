@@ -37,6 +37,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public string Caption { get; set; }
         public string Name { get; set; }
         public TileCollection Items { get; }
+        /// <summary>The tiles the user has checked.</summary>
+        public BaseTile[] CheckedTiles => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(Items, t => t.Checked == true));
         public TileContainerProperties Properties { get; }
 
         /// <summary>The tile control showing the tiles.</summary>

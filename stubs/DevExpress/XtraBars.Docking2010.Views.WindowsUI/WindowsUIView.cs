@@ -24,6 +24,8 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public PageGroupProperties PageGroupProperties { get; } = new PageGroupProperties();
         public SplashScreenProperties SplashScreenProperties { get; } = new SplashScreenProperties();
         public DefaultBoolean UseLoadingIndicator { get; set; }
+        public System.Drawing.Image BackgroundImage { get; set; }
+        public DevExpress.Utils.Drawing.ImageLayoutMode BackgroundImageLayoutMode { get; set; }
         public DefaultBoolean UseSplashScreen { get; set; }
         public DefaultBoolean UseTransitionAnimation { get; set; }
         public string Caption { get; set; }

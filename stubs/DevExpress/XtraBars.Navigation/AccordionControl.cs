@@ -187,7 +187,7 @@ namespace DevExpress.XtraBars.Navigation
 
     public class AccordionElementImageOptions : ImageOptions
     {
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ImageLayoutMode ImageLayoutMode { get; set; }
     }
 
