@@ -8,14 +8,11 @@ using DevExpress.XtraLayout.Utils;
 using GaldaRio;
 using BRIRODOR;
 using AlveRo;
-using DrameRex.Report;
 using JalmeDex;
-using MelraDor;
 using ZalsaLor;
 using NorreMex;
 using MineTra;
-using MineTra.MailMesaj;
-using MineTra.RiskLimit;
+using Hata = MineTra.Hata;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -136,7 +133,7 @@ namespace DrameRex
                             // Waybill entry always uses the dispatch type and basic waybill
                             // profile; the mailbox is the e-waybill one only for e-waybill users,
                             // otherwise the general mailbox.
-                            if (Fatura.FatIslem.IrsaliyeGiris == fatIslem)
+                            if (MineTra.Fatura.FatIslem.IrsaliyeGiris == fatIslem)
                             {
                                 txtGibPostaKutusu.Properties.Items.Clear();
                                 txtGibBelgeTuru.Properties.Items.Clear();
@@ -235,7 +232,7 @@ namespace DrameRex
                         }
                         // For e-waybill entry the delivery address defaults to the customer's own
                         // address, and the user may then change it.
-                        if ((_Sirket.Parametreler.EIrsaliyeKullan) && fatIslem == Fatura.FatIslem.IrsaliyeGiris)
+                        if ((_Sirket.Parametreler.EIrsaliyeKullan) && fatIslem == MineTra.Fatura.FatIslem.IrsaliyeGiris)
                         {
                             txtTeslimIl.Text = il;
                             txtTeslimIlce.Text = ilce;
@@ -283,7 +280,7 @@ namespace DrameRex
             txtCariBakiye.Text = "0";
             // Warehouse entry and exit documents keep the form editable even with no customer,
             // because they do not require one.
-            if ((fatIslem != Fatura.FatIslem.AmbarGiris) && (fatIslem != Fatura.FatIslem.AmbarCikis))
+            if ((fatIslem != MineTra.Fatura.FatIslem.AmbarGiris) && (fatIslem != MineTra.Fatura.FatIslem.AmbarCikis))
                 FormuDuzenlemeIslemi(false);
         }
         private void FrmFatura_FormClosing(object sender, FormClosingEventArgs e)
@@ -522,34 +519,34 @@ WHERE  FaturaID = @FaturaID and Silindi = 0 and FaturaTuru = @FaturaTuru and Fat
                 Sorgu.Parameters.AddWithValue("@FaturaID", Convert.ToInt32(Tag));
                 switch (fatIslem)
                 {
-                    case Fatura.FatIslem.SatisFaturasi:
+                    case MineTra.Fatura.FatIslem.SatisFaturasi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "SF");
                         break;
-                    case Fatura.FatIslem.AlisFaturasi:
+                    case MineTra.Fatura.FatIslem.AlisFaturasi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "AF");
                         break;
-                    case Fatura.FatIslem.IrsaliyeGiris:
+                    case MineTra.Fatura.FatIslem.IrsaliyeGiris:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "SI");
                         break;
-                    case Fatura.FatIslem.IrsaliyeCikis:
+                    case MineTra.Fatura.FatIslem.IrsaliyeCikis:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "AI");
                         break;
-                    case Fatura.FatIslem.TedarikciSiparisFisi:
+                    case MineTra.Fatura.FatIslem.TedarikciSiparisFisi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "MO");
                         break;
-                    case Fatura.FatIslem.MusteriSiparisFisi:
+                    case MineTra.Fatura.FatIslem.MusteriSiparisFisi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "SO");
                         break;
-                    case Fatura.FatIslem.TedarikciSiparisListesi:
+                    case MineTra.Fatura.FatIslem.TedarikciSiparisListesi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "TL");
                         break;
-                    case Fatura.FatIslem.TedarikciKontrolListesi:
+                    case MineTra.Fatura.FatIslem.TedarikciKontrolListesi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "TK");
                         break;
-                    case Fatura.FatIslem.AmbarCikis:
+                    case MineTra.Fatura.FatIslem.AmbarCikis:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "AC");
                         break;
-                    case Fatura.FatIslem.AmbarGiris:
+                    case MineTra.Fatura.FatIslem.AmbarGiris:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "AG");
                         break;
                 }

@@ -13,21 +13,17 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Utils;
 using DevExpress.Data.Linq;
-using DevExpress.Data.Async;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using BRIRODOR;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.ViewInfo;
 using NordaZo;
 using DortaLix;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.Data.Filtering;
 using RentaLor;
 using FatIslem = MineTra.Fatura.FatIslem;
-using Fatura = BRIRODOR.FuncClass.Fatura;
 
 namespace DrameRex
     {
@@ -127,13 +123,13 @@ namespace DrameRex
                 #region FaturaListesi
                 // Both branches project into the same Fatura shape, so every filter and grid
                 // column below works the same whichever view is used.
-                IQueryable<Fatura> FaturaList = null;
+                IQueryable<BRIRODOR.FuncClass.Fatura> FaturaList = null;
                 string guid = Guid.NewGuid().ToString();
                 if (!topluirsaliyefaturalastirma)
                     {
                     // HesaplananKdv is forced to 0 for FaturaTipi "AF" rows. The grid and its
                     // footer sum therefore leave out their calculated VAT.
-                    FaturaList = db.vw_Fatura.Select(x => new Fatura
+                    FaturaList = db.vw_Fatura.Select(x => new BRIRODOR.FuncClass.Fatura
                         {
                             SiparisDurumu = x.SiparisDurumu,
                             Aciklama1 = x.Aciklama1,
@@ -224,7 +220,7 @@ namespace DrameRex
                     // The bulk dispatch-to-invoice mode reads dispatch notes instead. This
                     // projection does not set SiparisDurumu or the GIB, ETTN and Kdv fields, so
                     // those stay at their defaults in this mode.
-                    FaturaList = db.vw_Irsaliye.Select(x => new Fatura
+                    FaturaList = db.vw_Irsaliye.Select(x => new BRIRODOR.FuncClass.Fatura
                         {
                             Aciklama1 = x.Aciklama1,
                             Aciklama2 = x.Aciklama2,
@@ -377,7 +373,7 @@ namespace DrameRex
                     // Deneme yaparken hata için debuglama
                     try
                         {
-                        List<Fatura> ValueList = FaturaList.ToList();
+                        List<BRIRODOR.FuncClass.Fatura> ValueList = FaturaList.ToList();
                         System.Diagnostics.Debug.WriteLine(ValueList.Count.ToString());
                         }
                     catch (Exception ex)

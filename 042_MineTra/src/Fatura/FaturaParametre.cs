@@ -15,5 +15,10 @@ namespace MineTra.Fatura
         public bool StokHareketineIslensin { get; set; }
         public string VarsayilanCari { get; set; }
         public bool KumuleEt { get; set; }
+        /// <summary>The company's default document currency; empty for none.</summary>
+        public string VarsayilanDovizKuru { get; set; } = "";
+        /// <summary>The default group codes a new invoice starts with.</summary>
+        public string GrupKod1 { get; set; }
+        public string GrupKod2 { get; set; }
     }
 }

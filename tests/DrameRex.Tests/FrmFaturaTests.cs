@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using MineTra.Fatura;
+using MineTra.Genel;
+using Xunit;
+
+namespace DrameRex.Tests
+{
+    public class FrmFaturaTests
+    {
+        static decimal Sayi(string metin) => decimal.Parse(metin, CultureInfo.CurrentCulture);
+
+        // Job: each document kind opens from 032's / 007's call, named after its kind (the name
+        // 032 and the list look it up by), and its load reaches the database for its parameters.
+        [Theory]
+        [InlineData(FatIslem.SatisFaturasi, "Satış Faturası")]
+        [InlineData(FatIslem.AlinanSiparis, "Alınan Sipariş")]
+        [InlineData(FatIslem.AmbarCikis, "Ambar Çıkış")]
+        [InlineData(FatIslem.Satis_Teklifleri_Talep_Formu, "Satis_Teklifleri_Talep_Formu")]
+        public void Belge_TurununAdiylaAcilir_VeParametreleriVeritabanindanOkur(FatIslem tur, string baslik)
+        {
+            var baglanti = Ortak.Baglanti();
+            var frm = new FrmFatura(tur, Ortak.Sorgu(baglanti), baglanti, Ortak.Sirket(), Ortak.Yetki());
+            try
+            {
+                var pencereler = Ortak.Pencereler(() => Ortak.Ac(frm));
+
+                Assert.Same(frm, Application.OpenForms[tur.ToString()]);
+                Assert.Equal(baslik, frm.Text);
+                Assert.Single(pencereler);
+                Assert.StartsWith("Hata | FrmFatura_Load: System.InvalidOperationException", pencereler[0]);
+                Assert.Contains("ParametreleriOku", pencereler[0]);
+            }
+            finally { frm.Dispose(); }
+        }
+
+        static FrmFatura Form(FatIslem tur, SqlConnection baglanti, MineTra.Genel.SirketBilgileri sirket = null)
+        {
+            var frm = new FrmFatura(tur, Ortak.Sorgu(baglanti), baglanti, sirket ?? Ortak.Sirket(), Ortak.Yetki());
+            // The parameters p_StokParametreleri gives: two decimals for prices and totals.
+            Ortak.Yaz(frm, "stokParametre", new GenelParametre { Ondalik = "2", OndalikFiyat = "2", GenelToplamOndalik = "2" });
+            frm.Temizle();
+            return frm;
+        }
+
+        static DataTable Kalemler(params object[][] satirlar)
+        {
+            var dt = new DataTable();
+            foreach (string k in new[] { "StokKod", "StokIsim", "KdvDahil", "Kur" }) dt.Columns.Add(k);
+            foreach (string k in new[] { "Tutar", "Kdv", "KdvTutari", "KdvliTutar", "IndirimTutari", "IndirimliTutar", "KdvliIndirimliTutar", "TevkifatPay", "TevkifatPayda", "Otv", "OtvTutari", "Oiv", "OivTutari" })
+                dt.Columns.Add(k, typeof(decimal));
+            foreach (var s in satirlar)
+            {
+                // KdvDahil, Tutar, Kdv, KdvTutari, KdvliTutar, IndirimTutari, IndirimliTutar, KdvliIndirimliTutar, TevkifatPay, TevkifatPayda
+                var r = dt.NewRow();
+                r["StokKod"] = "S" + dt.Rows.Count; r["StokIsim"] = "Stok"; r["KdvDahil"] = s[0];
+                string[] kolonlar = { "Tutar", "Kdv", "KdvTutari", "KdvliTutar", "IndirimTutari", "IndirimliTutar", "KdvliIndirimliTutar", "TevkifatPay", "TevkifatPayda" };
+                for (int i = 0; i < kolonlar.Length; i++) r[kolonlar[i]] = Convert.ToDecimal(s[i + 1], CultureInfo.InvariantCulture);
+                dt.Rows.Add(r);
+            }
+            return dt;
+        }
+
+        static readonly object[] Satir100Kdv18 = { "Hariç", 100, 18, 18, 118, 0, 100, 118, 0, 0 };
+        static readonly object[] Satir200Isk10Kdv8 = { "Hariç", 200, 8, 14.4, 194.4, 20, 180, 194.4, 0, 0 };
+
+        public static IEnumerable<object[]> Toplamlar()
+        {
+            // kind, lines, net total, calculated VAT, paid VAT, withholding, rounding, grand total
+            yield return new object[] { FatIslem.FaturaCikisi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.FaturaGirisi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            // 5/10 withholding on the 18 VAT of the first line withholds 9.
+            yield return new object[] { FatIslem.FaturaGirisi, new[] { new object[] { "Hariç", 100, 18, 18, 118, 0, 100, 118, 5, 10 }, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 9m, 0m, 303.4m };
+            // A VAT-inclusive line: 118 at 18% is 100 net.
+            yield return new object[] { FatIslem.FaturaGirisi, new[] { new object[] { "Dahil", 118, 18, 18, 118, 0, 100, 118, 0, 0 } }, 100m, 18m, 0m, 0m, 0m, 118m };
+            // Rounded totals (10.00 + 1.80) fall a cent short of the line's rounded 11.81: the
+            // difference goes to rounding so the grand total matches the line.
+            yield return new object[] { FatIslem.FaturaGirisi, new[] { new object[] { "Hariç", 10.005, 18, 1.8009, 11.8059, 0, 10.005, 11.81, 0, 0 } }, 10m, 1.8m, 0m, 0m, -0.01m, 11.81m };
+        }
+
+        // Job: the totals of given lines through the form's own calculation (AltToplamlariHesapla
+        // of Sat_rHesapla): VAT out of or into the net, line discounts, withholding, rounding.
+        [Theory]
+        [MemberData(nameof(Toplamlar))]
+        public void AltToplamlar_VerilenSatirlardan(FatIslem tur, object[][] satirlar, decimal toplam, decimal hesaplananKdv, decimal odenenKdv, decimal tevkifat, decimal yuvarlama, decimal genelToplam)
+        {
+            var frm = Form(tur, Ortak.Baglanti());
+            try
+            {
+                var pencereler = Ortak.Pencereler(() =>
+                {
+                    frm.grKalemler.DataSource = Kalemler(satirlar);
+                    frm.AltToplamlariHesapla();
+                });
+
+                Assert.Empty(pencereler);
+                Assert.Equal(toplam, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtToplam").Text));
+                Assert.Equal(hesaplananKdv, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtHesaplananKDV").Text));
+                Assert.Equal(odenenKdv, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtOdenenKDV").Text));
+                Assert.Equal(tevkifat, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtTevkifatTutari").Text));
+                Assert.Equal(yuvarlama, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtYuvarlama").Text));
+                Assert.Equal(genelToplam, Sayi(frm.txtTLGenelToplam.Text));
+                var kdvler = Ortak.Alan<List<KdvAyrintisi>>(frm, "kdvler");
+                Assert.Equal(tevkifat, kdvler.Sum(k => k.TevkifatTutari));
+                Assert.Equal(hesaplananKdv + odenenKdv - tevkifat, Math.Round(kdvler.Sum(k => k.TahakkukEdenKdv), 2));
+            }
+            finally { frm.Dispose(); }
+        }
+
+        // Job: a line's own calculation (SatirHesapla) first reads the stock's units and divisor
+        // from the database; its re-entry guard is restored when that call fails, so the next
+        // edit calculates again.
+        [Fact]
+        public void SatirHesapla_StokBiriminiVeritabanindanOkur_KorumaGeriAcilir()
+        {
+            var frm = Form(FatIslem.FaturaGirisi, Ortak.Baglanti());
+            try
+            {
+                var dt = Kalemler(Satir100Kdv18);
+                foreach (string k in new[] { "Miktar", "Fiyat", "Iskonto1", "Iskonto2", "Iskonto3", "Iskonto4", "Iskonto5", "Iskonto6" }) dt.Columns.Add(k, typeof(decimal));
+                frm.grKalemler.DataSource = dt;
+                frm.gvKalemler.FocusedRowHandle = 0;
+
+                Assert.Throws<SqlException>(() => frm.SatirHesapla());
+                Assert.True(Ortak.Alan<bool>(frm, "satirhesaplaCalis"));
+                Assert.Throws<SqlException>(() => frm.SatirHesapla());
+            }
+            finally { frm.Dispose(); }
+        }
+
+        // Job: saving goes up to SQL Server. With the DEMO licence the count of invoices is read
+        // first (the 100-invoice limit), before any transaction; otherwise the save opens its
+        // transaction.
+        [Theory]
+        [InlineData("DEMO", "ExecuteReader")]
+        [InlineData("FULL", "BeginTransaction")]
+        public void Kaydet_DemoSiniriOnceSayar(string lisans, string ilkVeritabaniAdimi)
+        {
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti(), Ortak.Sirket(lisans));
+            try
+            {
+                frm.txtCariKodu.Tag = 7;
+                frm.txtCariKodu.Text = "C001";
+
+                var pencereler = Ortak.Pencereler(() => Ortak.Cagir(frm, "BtnSave_Click", frm.btnSave, EventArgs.Empty));
+
+                Assert.Single(pencereler);
+                Assert.StartsWith("Hata | BtnSave_Click: System.InvalidOperationException", pencereler[0]);
+                Assert.Contains(ilkVeritabaniAdimi, pencereler[0]);
+                Assert.DoesNotContain(lisans == "DEMO" ? "BeginTransaction" : "ExecuteReader", pencereler[0]);
+            }
+            finally { frm.Dispose(); }
+        }
+
+        // A foreign-currency document needs its currency before it is saved.
+        [Fact]
+        public void Kaydet_DovizliBelgeDovizBirimsizKaydedilmez()
+        {
+            var sirket = Ortak.Sirket();
+            sirket.Parametreler.DovizKullan = true;
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti(), sirket);
+            try
+            {
+                Ortak.Alan<DevExpress.XtraEditors.CheckEdit>(frm, "txtDovizli").Checked = true;
+
+                var pencereler = Ortak.Pencereler(() => Ortak.Cagir(frm, "BtnSave_Click", frm.btnSave, EventArgs.Empty));
+
+                Assert.Equal(new[] { "MessageBoxForm | Satış Faturası Dovizli Seçeneği Seçilmiş Durumda Döviz Birimi Boş Geçemezsiniz !!!" }, pencereler);
+            }
+            finally { frm.Dispose(); }
+        }
+
+        // An e-invoice's customer needs a tax number of 10 or an ID number of 11 characters;
+        // every failed check is listed at once and the save stops there.
+        [Theory]
+        [InlineData("123456789", true)]
+        [InlineData("1234567890", false)]
+        [InlineData("12345678901", false)]
+        [InlineData("123456789012", true)]
+        public void Kaydet_EFaturaVergiNumarasiUzunlugu(string vergiNo, bool hatali)
+        {
+            var sirket = Ortak.Sirket();
+            sirket.Parametreler.EFaturaKullan = true;
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti(), sirket);
+            try
+            {
+                Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtVergiNumarasi").Text = vergiNo;
+
+                var pencereler = Ortak.Pencereler(() => Ortak.Cagir(frm, "BtnSave_Click", frm.btnSave, EventArgs.Empty),
+                    f => (f as FrmEFaturaKontrolDurumu)?.HataDurumu);
+
+                Assert.Single(pencereler);
+                Assert.StartsWith("FrmEFaturaKontrolDurumu | ", pencereler[0]);
+                Assert.Contains("*Gib Belge Tipini Kontrol Ediniz.", pencereler[0]);
+                Assert.Equal(hatali, pencereler[0].Contains("*Vergi Numarasını ve ya Tc Kimlik Numarasını Kontrol Ediniz."));
+            }
+            finally { frm.Dispose(); }
+        }
+    }
+}
