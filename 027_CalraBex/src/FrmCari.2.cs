@@ -1,29 +1,15 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using CalraBex.CariManager;
-using DrameRex;
-using IDGenel;
-using IDGenel.LocalSetting;
-using NorreMex.AyarlarManager;
-using NorreMex.CalisanManager;
-using NorreMex.GenelAyarlarManager;
-using NorreMex.KDVManager;
-using NorreMex.OncekiKalanManager;
-using NorreMex.ParaBirimiManager;
-using NorreMex.PersonelManager;
-using NorreMex.UlkelerManager;
-using NorreMex.VadeFarkiManager;
 using MineTra;
-using MineTra.YonetimAraclari;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
+using Hata = MineTra.Hata;
 
 namespace CalraBex
 {

@@ -11,6 +11,7 @@ using NorreMex;
 using System.Linq;
 using BRIRODOR;
 using System.Resources;
+using Cari = MineTra.Cari;
 
 namespace CalraBex
 {

@@ -1,9 +1,4 @@
-using DortaLix.Data;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
-using CalraBex.FormListesi;
-using CalraBex.CalraBexTableAdapters;
-using IDEFatura;
 using MineTra;
 using System;
 using System.ComponentModel;
@@ -12,6 +7,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Hata = MineTra.Hata;
 
 namespace CalraBex
 {

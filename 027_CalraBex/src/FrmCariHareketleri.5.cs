@@ -11,6 +11,7 @@ using MineTra.Genel;
 using MineTra.Fatura;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using FenteLor;
 
 namespace CalraBex
 {

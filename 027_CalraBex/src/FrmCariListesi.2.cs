@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using GaldaRio;
 using BRIRODOR;
 using FenteLor;
 using DrameRex;
@@ -13,9 +12,9 @@ using MineTra;
 using System;
 using System.Windows.Forms;
 
-namespace CalraBex
+namespace CalraBex.Listeler
 {
-    public partial class FrmCariListesi : Form
+    public partial class FrmCariListe : Form
     {
         /// <summary>
         /// Clears the optional registration start-date filter when the editor's second button

@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Data.SqlClient;
 using MineTra;
-using MineTra.Yonetim;
 using JalmeDex;
 using MineTra.Genel;
-using NorreMex.Bilgi;
 using System.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
@@ -21,21 +19,18 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils.Win;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
-using NorreMex.Tanimlamalar;
-using NorreMex.Paraemetreler;
 using DevExpress.Utils;
 using MineTra.Dil;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Layout;
 using FenteLor;
 using DrameRex;
-using GaldaRio;
+using Hata = MineTra.Hata;
 
 #endregion
 
-namespace CalraBex
+namespace CalraBex.Listeler
 {
-    public partial class FrmCariListesi : Form
+    public partial class FrmCariListe : Form
     {
         #region BUTON VE MENÜ OLAYLARI
 

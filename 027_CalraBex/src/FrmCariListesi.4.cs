@@ -15,9 +15,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraPrinting;
 
-namespace CalraBex
+namespace CalraBex.Listeler
 {
-    public partial class FrmCariListesi : Form
+    public partial class FrmCariListe : Form
     {
         #region Methodlar
 

@@ -15,11 +15,11 @@ using MineTra.Hata;
 using MineTra.Genel;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using MineTra.TabloKayit;
+using Genel = MineTra.Genel;
 
-namespace CalraBex
+namespace CalraBex.Listeler
 {
-    public partial class FrmCariListesi : Form
+    public partial class FrmCariListe : Form
     {
         /// <summary>
         /// 13.02.2018

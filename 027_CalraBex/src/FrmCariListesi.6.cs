@@ -11,9 +11,9 @@ using JalmeDex;
 using BRIRODOR.Genel;
 using DevExpress.XtraEditors.Controls;
 
-namespace CalraBex
+namespace CalraBex.Listeler
 {
-    public partial class FrmCariListesi : Form
+    public partial class FrmCariListe : Form
     {
         #region DynamicLoadUser_QueryPopUp
         private void DynamicLoadUser_QueryPopUp(object sender, CancelEventArgs e)

@@ -2,8 +2,6 @@ using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using CalraBex.Arayuzler;
-using NorreMex.UI;
 using MineTra.Genel;
 using System;
 using System.Data;
@@ -11,29 +9,22 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using CalraBex;
 using DevExpress.XtraTab;
-using MineTra.Narc;
 using DevExpress.XtraBars;
 using MineTra.MyControls;
-using FenteLor.UI;
-using DevExpress.XtraEditors.Filtering;
-using GaldaRio.UI;
-using MineTra.Narc.Yetki.Abstract;
-using DrameRex.UI;
 using BRIRODOR;
-using System.Data.Entity;
 using DevExpress.XtraEditors.Repository;
 
 
-namespace CalraBex
+namespace CalraBex.Listeler
 {
-    public partial class FrmCariListesi : Form
+    public partial class FrmCariListe : Form
     {
         /// <summary>
         /// The opening type decides the caption, the form Name, the design code and which filter
         /// controls show. sorgu and baglanti are used as given and not opened or disposed here, so
         /// the caller owns their lifetime.
         /// </summary>
-        public FrmCariListesi(CariListesiAcilisTipi tip, SqlCommand sorgu, SqlConnection baglanti, MineTra.Genel.SirketBilgileri _sirket, MineTra.Yetki yetki, bool _CariFinansalAnaliz = false)
+        public FrmCariListe(CariListesiAcilisTipi tip, SqlCommand sorgu, SqlConnection baglanti, MineTra.Genel.SirketBilgileri _sirket, MineTra.Yetki yetki, bool _CariFinansalAnaliz = false)
         {
             // Cross-thread checks are switched off for the whole process, not just this form, so
             // any control in the program can then be touched from a worker thread without the

@@ -12,6 +12,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using Genel = MineTra.Genel;
 
 namespace CalraBex
 {
@@ -249,134 +250,134 @@ namespace CalraBex
                 case "btnAliciSaticiPersonel":
                     // Alici, Satici and Personel are written together, so all three flags are
                     // overwritten for each row even if only one box was changed.
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         if (cbAlici.Checked == true)
-                            GuncellemIslemi("Alici", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Alici", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("Alici", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Alici", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
 
                         if (cbSatisi.Checked == true)
-                            GuncellemIslemi("Satici", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Satici", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("Satici", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Satici", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
 
                         if (cbPersonel.Checked == true)
-                            GuncellemIslemi("Personel", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Personel", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("Personel", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Personel", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnHesapTuru":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         // Only the first option writes a value ("Y"). Any other selection leaves
                         // the rows as they are.
                         if (cbHesapTuru.SelectedIndex == 0)
-                            GuncellemIslemi("HesapTuru", "Y", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("HesapTuru", "Y", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnIskonto":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         // Iskonto1, VadeGunu, ListeFiyat and RiskLimiti all go through the typed
                         // overload as decimal, so the text must parse as a number.
-                        GuncellemIslemi("Iskonto1", txtIskonto1.Text, anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
+                        GuncellemIslemi("Iskonto1", txtIskonto1.Text, anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
                     }
                     break;
                 case "btnVadeGunu":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
-                        GuncellemIslemi("VadeGunu", txtVadeGunu.Text, anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
+                        GuncellemIslemi("VadeGunu", txtVadeGunu.Text, anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
                     }
                     break;
                 case "btnListeFiyat":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
-                        GuncellemIslemi("ListeFiyat", txtListeFiyat.Text, anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
+                        GuncellemIslemi("ListeFiyat", txtListeFiyat.Text, anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
                     }
                     break;
                 case "btnServisPersoneli":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         if (txtServisPersoneli.Checked == true)
-                            GuncellemIslemi("ServisPersoneli", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("ServisPersoneli", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("ServisPersoneli", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("ServisPersoneli", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnKilitAcma":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         if (cbKilitli.Checked == true)
-                            GuncellemIslemi("Kilitli", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Kilitli", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("Kilitli", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Kilitli", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnKilitAciklama":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
-                        GuncellemIslemi("KilitAciklamasi", txtKilitAciklama.Text, anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                        GuncellemIslemi("KilitAciklamasi", txtKilitAciklama.Text, anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnRiskLimiti":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
-                        GuncellemIslemi("RiskLimiti", txtRiskLimiti.Text, anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
+                        GuncellemIslemi("RiskLimiti", txtRiskLimiti.Text, anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString(), typeof(decimal));
                     }
                     break;
                 case "btnKrediAsimindaUyar":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         if (cbKrediAsimindaUyar.Checked == true)
-                            GuncellemIslemi("KrediAsimindaUyar", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("KrediAsimindaUyar", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("KrediAsimindaUyar", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("KrediAsimindaUyar", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnKrediAsimindaDurdur":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         if (cbKrediAsimindaDurdur.Checked == true)
-                            GuncellemIslemi("KrediAsimindaDurdur", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("KrediAsimindaDurdur", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("KrediAsimindaDurdur", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("KrediAsimindaDurdur", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnTahsilEdilmemisCekSenetler":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         if (cbTahsilEdilmemisCekSenetler.Checked == true)
-                            GuncellemIslemi("CekSenetRiski", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("CekSenetRiski", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         else
-                            GuncellemIslemi("CekSenetRiski", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("CekSenetRiski", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnDovizli":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
                         // When currency is on, the currency id is written after the flag. A null
                         // EditValue throws on ToString after Dovizli is already set to 1 for that
                         // row.
                         if (cbDovizli.Checked == true)
                         {
-                            GuncellemIslemi("Dovizli", "1", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
-                            GuncellemIslemi("DovizID", txtDovizCinsi.EditValue.ToString(), anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Dovizli", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("DovizID", txtDovizCinsi.EditValue.ToString(), anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         }
                         else
                         {
                             // Turning currency off clears only the flag; DovizID keeps its
                             // previous value.
-                            GuncellemIslemi("Dovizli", "0", anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                            GuncellemIslemi("Dovizli", "0", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                         }
 
                     }
                     break;
                 case "btnAdres":
-                    for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                    for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
-                        GuncellemIslemi("Adres", txtAdres.Text, anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString());
+                        GuncellemIslemi("Adres", txtAdres.Text, anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 default:
@@ -400,9 +401,9 @@ namespace CalraBex
 
                 // Builds a quoted, comma-separated id list, e.g. rows 5 and 9 give '5','9','-1'.
                 string _idler = "";
-                for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                 {
-                    _idler += "'" + Convert.ToString(anaForm.gvCariListe.GetRowCellValue(i, "CariID").ToString()) + "',";
+                    _idler += "'" + Convert.ToString(anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString()) + "',";
                 }
                 // The trailing '-1' closes the list after the last comma and keeps it non-empty.
                 // With no rows the IN clause is still valid SQL.
@@ -430,7 +431,7 @@ namespace CalraBex
                         GuncellemIslemi("Bolge", txtBolge.Text, _idler);
                         break;
                     case "txtVergiDairesi":
-                        for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                        for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                         {
                             GuncellemIslemi("VergiDairesi", txtVergiDairesi.Text, _idler);
                         }
@@ -439,7 +440,7 @@ namespace CalraBex
                         GuncellemIslemi("VergiNumarasi", txtVergiNo.Text, _idler);
                         break;
                     case "txtTCKimlikNo":
-                        for (int i = 0; i < anaForm.gvCariListe.RowCount; i++)
+                        for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                         {
                             GuncellemIslemi("TCKimlikNo", txtTCKimlikNo.Text, _idler);
                         }
@@ -453,7 +454,7 @@ namespace CalraBex
                     case "txtTelefon2":
                         GuncellemIslemi("Telefon2", txtTelefon2.Text, _idler);
                         break;
-                    case "txtEmail":
+                    case "txtEMail":
                         GuncellemIslemi("Email", txtEMail.Text, _idler);
                         break;
                     case "txtFaks":
@@ -462,7 +463,7 @@ namespace CalraBex
                     case "txtCepTelefonu":
                         GuncellemIslemi("CepTelefonu", txtCepTelefonu.Text, _idler);
                         break;
-                    case "txtWebSitesi":
+                    case "txtWebAdresi":
                         GuncellemIslemi("WebSite", txtWebAdresi.Text, _idler);
                         break;
                     case "txtGrupKodu1":

@@ -34,7 +34,7 @@ namespace CalraBex.Listeler
 
                     // The focused row's CariID is read as a string; when no row is focused this
                     // gives an empty string, and the query simply returns no rows.
-                    String CariID = Convert.ToString(gvCariListe.GetRowCellValue(gvCariListe.FocusedRowHandle, "CariID"));
+                    String CariID = Convert.ToString(gvCariler.GetRowCellValue(gvCariler.FocusedRowHandle, "CariID"));
                     // "C" is sent only when the first entry of txtStokAlinanSatilan is selected;
                     // any other selection sends "G".
                     String GC = "G";
@@ -126,7 +126,7 @@ namespace CalraBex.Listeler
 
                     // The ID is converted to int here. A missing or non-numeric value throws
                     // before any query runs.
-                    int CariID = Convert.ToInt32(gvCariListe.GetRowCellValue(gvCariListe.FocusedRowHandle, "CariID"));
+                    int CariID = Convert.ToInt32(gvCariler.GetRowCellValue(gvCariler.FocusedRowHandle, "CariID"));
 
                     this.Sorgu.Parameters.Clear();
                     this.Sorgu.CommandType = System.Data.CommandType.StoredProcedure;
@@ -265,7 +265,7 @@ namespace CalraBex.Listeler
 
                     // Read as a string so that an empty focus can be detected before any query
                     // runs.
-                    String CariID = Convert.ToString(gvCariListe.GetRowCellValue(gvCariListe.FocusedRowHandle, "CariID"));
+                    String CariID = Convert.ToString(gvCariler.GetRowCellValue(gvCariler.FocusedRowHandle, "CariID"));
 
                     if (CariID != "")
                     {
@@ -418,7 +418,7 @@ namespace CalraBex.Listeler
                 try
                 {
                     // The ID is converted to int, so a missing focused row throws and is logged.
-                    int CariID = Convert.ToInt32(gvCariListe.GetRowCellValue(gvCariListe.FocusedRowHandle, "CariID"));
+                    int CariID = Convert.ToInt32(gvCariler.GetRowCellValue(gvCariler.FocusedRowHandle, "CariID"));
 
                     this.Sorgu.Parameters.Clear();
                     this.Sorgu.CommandType = System.Data.CommandType.Text;

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRIRODOR;
+using CalraBex.Listeler;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTabbedMdi;
+using MineTra;
+using MineTra.Genel;
+using Xunit;
+
+// The tests open Windows Forms windows, which must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CalraBex.Tests
+{
+    /// <summary>Customer card (FrmCari), customer list (FrmCariListe) and ledger (FrmCariHareketleri).</summary>
+    public class CariTests
+    {
+        const BindingFlags Gizli = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>SQL Server on this machine at a port where none listens; the connection stays closed.</summary>
+        static SqlConnection Baglanti() => new SqlConnection("Data Source=127.0.0.1,1;Initial Catalog=GALBELIX;User ID=sa;Password=x;Connect Timeout=1");
+        static SirketBilgileri Sirket(string lisans = "") => new SirketBilgileri { LisansKodu = lisans, KullaniciAdi = "test" };
+
+        static T Alan<T>(object nesne, string ad) => (T)nesne.GetType().GetField(ad, Gizli).GetValue(nesne);
+        static object Cagir(object nesne, string ad, params object[] arg) => nesne.GetType().GetMethod(ad, Gizli).Invoke(nesne, arg);
+
+        /// <summary>
+        /// Runs the action while a timer closes each error window of YKHata.Kaydet ("modul: hata") and
+        /// message box (its text); returns them in order.
+        /// </summary>
+        static List<string> Pencereler(Action islem)
+        {
+            var goruldu = new List<string>();
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        if (f is MineTra.Hata.Hata h) goruldu.Add(h.txtModul.Text + ": " + h.txtHata.Text);
+                        else if (f.GetType().Name == "MessageBoxForm")
+                            goruldu.Add((string)f.GetType().GetField("msgbox_text", Gizli).GetValue(f));
+                        else continue;
+                        f.Close();
+                    }
+                };
+                t.Start();
+                islem();
+                Application.DoEvents();
+            }
+            return goruldu;
+        }
+
+        /// <summary>Shows the form as 007 shows it: a tab of the MDI main window through BRIRODOR's WindowManager.</summary>
+        static List<string> SekmedeAc(Form frm, out Form anaSayfa, out XtraTabbedMdiManager manager)
+        {
+            var ana = new Form { IsMdiContainer = true, Name = "AnaSayfa" };
+            var m = new XtraTabbedMdiManager { MdiParent = ana };
+            ana.Show();
+            WindowManager.init(ana, m);
+            anaSayfa = ana; manager = m;
+            return Pencereler(() => WindowManager.Context.Show(frm));
+        }
+
+        static FrmCari Kart(string lisans = "", bool kaydet = true) =>
+            new FrmCari(new SqlCommand("", Baglanti()), Baglanti(), Sirket(lisans), new Yetki { Lisans = new LisansYetki(), CariKartKaydet = kaydet });
+
+        // Job: 007 opens the customer card as a tab; it opens empty (unsaved marker) and its Load reads
+        // the card parameters through the shared command up to SQL Server, logging the failure.
+        [Fact]
+        public void Kart_007GibiSekmedeAcilir()
+        {
+            var frm = Kart();
+            var pencereler = SekmedeAc(frm, out var ana, out var manager);
+            using (ana) using (manager)
+            {
+                Assert.Same(ana, frm.MdiParent);
+                Assert.Equal("Cari Kartı", frm.Text);
+                Assert.Equal("-1", Convert.ToString(frm.txtCariKodu.Tag));
+                Assert.Single(pencereler);
+                Assert.StartsWith("FrmCari_Load: ", pencereler[0]);
+                Assert.Equal("p_StokParametreleri", Alan<SqlCommand>(frm, "m_Sorgu").CommandText);
+                frm.Dispose();
+            }
+        }
+
+        // Job: save. The "GENEL" card is refused before anything runs; under the DEMO licence the save
+        // first counts the customers (the limit of 100 stays) up to SQL Server; without the save right
+        // nothing reaches the server; otherwise the save opens its transaction on the connection.
+        [Theory]
+        [InlineData("GENEL", "", true, "", "'GENEL' Caride Düzenleme Yapamazsınız!!")]
+        [InlineData("C1", "DEMO", true, " Select count(*) Kontrol From Cariler C(NOLOCK) Where C.Silindi = 0 ", "Connection")]
+        [InlineData("C1", "ABC", false, "", "Yetki kısıtı, işlem yapamazsınız.")]
+        [InlineData("C1", "ABC", true, "", "Invalid operation. The connection is closed.")]
+        public void Kaydet_GirisDemoVeYetki(string kod, string lisans, bool yetki, string sorgu, string hata)
+        {
+            using (var frm = Kart(lisans, yetki))
+            {
+                frm.txtCariKodu.Text = kod;
+                var pencereler = Pencereler(() => Cagir(frm, "btnKaydet_Click", null, EventArgs.Empty));
+                Assert.Equal(sorgu, Alan<SqlCommand>(frm, "m_Sorgu").CommandText);
+                Assert.Single(pencereler);
+                Assert.StartsWith("btnKaydet_Click: ", pencereler[0]);
+                Assert.Contains(hata, pencereler[0]);
+            }
+        }
+
+        // The card's own checks: deleting an unsaved card only warns, and the tabs that need a saved
+        // card send the user back to the first tab.
+        [Fact]
+        public void Kart_KaydedilmemisKartSilinmezVeSekmeAcilmaz()
+        {
+            using (var frm = Kart())
+            {
+                Assert.Equal(new[] { "Cariyi kaydetmeden silme işlemi yapamazsınız." }, Pencereler(() => Cagir(frm, "btnSil_Click", null, EventArgs.Empty)));
+                var tab = Alan<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1");
+                var pencereler = Pencereler(() => { tab.SelectedTabPage = Alan<DevExpress.XtraTab.XtraTabPage>(frm, "tabNotlar"); Cagir(frm, "xtraTabControl1_SelectedPageChanged", null, null); });
+                Assert.Equal(new[] { "Lütfen önce cariyi kaydediniz." }, pencereler);
+                Assert.Equal(0, tab.SelectedTabPageIndex);
+            }
+        }
+
+        // Job: the customer list opens from 007 as the customer accounts list and its Load reads the
+        // branches up to SQL Server; the movement report opens in its own mode.
+        [Theory]
+        [InlineData(CariListesiAcilisTipi.CariHesaplar, "Cari Listesi", false)]
+        [InlineData(CariListesiAcilisTipi.Hareketler, "Cari Hareket Raporu", true)]
+        public void Liste_007GibiAcilir(CariListesiAcilisTipi tip, string baslik, bool hareketSekmesi)
+        {
+            var b = Baglanti();
+            var frm = new FrmCariListe(tip, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() });
+            var pencereler = SekmedeAc(frm, out var ana, out var manager);
+            using (ana) using (manager)
+            {
+                Assert.Equal(baslik, frm.Text);
+                Assert.Equal(hareketSekmesi, Alan<DevExpress.XtraTab.XtraTabPage>(frm, "tabHareket").PageVisible);
+                Assert.StartsWith("FrmCariListesi_Load: ", pencereler[0]);
+                Assert.Equal("p_Subeler", Alan<SqlCommand>(frm, "Sorgu").CommandText);
+                frm.Dispose();
+            }
+        }
+
+        static FrmCariHareketleri Hareketler(bool kaydet = true)
+        {
+            var b = Baglanti();
+            return new FrmCariHareketleri(new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki(), CariHareketKaydet = kaydet });
+        }
+
+        // Job: the ledger opens from 007 and its Load reads its parameters up to SQL Server.
+        [Fact]
+        public void Hareketler_007GibiAcilir()
+        {
+            var frm = Hareketler();
+            var pencereler = SekmedeAc(frm, out var ana, out var manager);
+            using (ana) using (manager)
+            {
+                Assert.Equal("Cari Hareketleri", frm.Text);
+                Assert.Single(pencereler);
+                Assert.StartsWith("FrmCariHareketleri_Load: ", pencereler[0]);
+                Assert.Equal("p_StokParametreleri", Alan<SqlCommand>(frm, "Sorgu").CommandText);
+                frm.Dispose();
+            }
+        }
+
+        // Balance rule: double-clicking a TL balance prefills an entry that closes it, on the opposite
+        // side and always positive (a zero balance goes to the credit side).
+        [Theory]
+        [InlineData(-150, 0, "150")]
+        [InlineData(150, 1, "150")]
+        [InlineData(0, 1, "0")]
+        public void Bakiye_CiftTiklamaKapatanKaydiHazirlar(int bakiye, int taraf, string tutar)
+        {
+            using (var frm = Hareketler())
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("ParaBirimi");
+                dt.Columns.Add("Bakiye", typeof(decimal));
+                dt.Rows.Add("TL", (decimal)bakiye);
+                Alan<GridControl>(frm, "grBakiye").DataSource = dt;
+                Alan<GridView>(frm, "gvBakiye").FocusedRowHandle = 0;
+                Cagir(frm, "gvBakiye_DoubleClick", null, EventArgs.Empty);
+                Assert.Equal(taraf, frm.cbBA.SelectedIndex);
+                Assert.Equal(Convert.ToDecimal(tutar), Convert.ToDecimal(frm.txtTutar.EditValue));
+            }
+        }
+    }
+}
