@@ -22,5 +22,8 @@ namespace CalraBex.Listeler
             else if (xtraTabCariFinansalAnaliz.SelectedTabPage == tabStokUrunleri)
                 CariFinansalStok();
         }
+
+        /// <summary>The list button as DalneDor (032) presses it from outside.</summary>
+        public void BtnListele_Click(object sender, System.EventArgs e) => btnListele_Click(sender, e);
     }
 }
