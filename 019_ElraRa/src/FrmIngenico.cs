@@ -1,12 +1,12 @@
 using ElraRa;
 using GmpSampleSim;
 using BRIRODOR;
-using BRIRODOR.POS;
-using BRIRODOR.RemoteIngenico;
+using static BRIRODOR.RemoteIngenico;
 using TalteTia.Restaurant.Yeni.YeniController;
 using MineTra;
 using MineTra.Hata;
 using MineTra.Pos;
+using Hata = MineTra.Hata;
 using System;
 using System.Collections.Generic;
 using System.Data;
