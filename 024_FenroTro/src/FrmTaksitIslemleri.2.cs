@@ -15,6 +15,7 @@ using MineTra.Fatura;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using MineTra.Hata;
+using Genel = MineTra.Genel;
 
 namespace FenroTro
 {

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MineTra;
+using Hata = MineTra.Hata;
 using BRIRODOR;
 using DrameRex;
 using IDRapor;

@@ -38,7 +38,9 @@ namespace DalneDor
       {
         if (Convert.ToString(frmBankaHavale.gvHareketler.GetRowCellValue(i, frmBankaHavale.colGuid)) == guidID)
         {
-          // The double-click handler gets a null EventArgs, so it must not rely on it.
+          // The row is focused first so the double-click handler, which reads the focused row
+          // and gets a null EventArgs, opens this movement.
+          frmBankaHavale.gvHareketler.FocusedRowHandle = i;
           frmBankaHavale.gvHareketler_DoubleClick(frmBankaHavale.gvHareketler, null);
           break;
         }

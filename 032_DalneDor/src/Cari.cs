@@ -64,6 +64,14 @@ namespace DalneDor
             frm.cbBA.SelectedIndex = Islem;
             frm.txtIslemTuru.Text = tip;
         }
+        /// <summary>
+        /// 027 calls this by reflection with seven arguments; InvokeMember fills no optional
+        /// parameter, so this overload takes them and leaves VeriGetirme false.
+        /// </summary>
+        public static void CariHareketiAcIslem(int Islem, string tip, string carikod, SqlCommand Sorgu, SqlConnection Baglanti, MineTra.Genel.SirketBilgileri _Sirket, MineTra.Yetki yetki)
+        {
+            CariHareketiAcIslem(Islem, tip, carikod, Sorgu, Baglanti, _Sirket, yetki, false);
+        }
         public static void CariKartiAc(int ID, SqlCommand Sorgu, SqlConnection Baglanti, MineTra.Genel.SirketBilgileri _Sirket, MineTra.Yetki yetki)
         {
             if (Application.OpenForms["FrmCari"] != null)

@@ -48,6 +48,21 @@ namespace DalneDor
             FrmSeriBakiyeRaporu frm = new FrmSeriBakiyeRaporu(Sorgu, _Sirket, yetki);
             WindowManager.Context.Show(frm);
         }
+        public void GecisFrmSayimRaporu(SqlCommand Sorgu, MineTra.Genel.SirketBilgileri _Sirket, MineTra.Yetki yetki)
+        {
+            FrmSayimRaporu frm = new FrmSayimRaporu(Sorgu, _Sirket, yetki);
+            WindowManager.Context.Show(frm);
+        }
+        public void GecisFrmIslemGosmeyenCariRaporu(SqlCommand Sorgu, MineTra.Genel.SirketBilgileri _Sirket, MineTra.Yetki yetki)
+        {
+            FrmIslemGormeyenCariRaporu frm = new FrmIslemGormeyenCariRaporu(Sorgu, _Sirket, yetki);
+            WindowManager.Context.Show(frm);
+        }
+        public void GecisFrmBankaHareketDokumu(SqlCommand Sorgu, MineTra.Genel.SirketBilgileri _Sirket)
+        {
+            FrmBankaHareketDokumu frm = new FrmBankaHareketDokumu(Sorgu, _Sirket);
+            WindowManager.Context.Show(frm);
+        }
         #endregion
 
         #region Hizmet Raporları

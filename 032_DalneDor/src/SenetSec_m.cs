@@ -1,6 +1,6 @@
 using BRIRODOR;
 using FenroTro;
-using MineTra;
+using Genel = MineTra.Genel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

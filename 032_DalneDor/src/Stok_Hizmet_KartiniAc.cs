@@ -6,6 +6,7 @@ using BRIRODOR;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using MineTra;
+using Genel = MineTra.Genel;
 
 namespace DalneDor
 {

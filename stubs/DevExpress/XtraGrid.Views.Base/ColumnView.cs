@@ -84,6 +84,9 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Raised when the grid scrolls to another first visible row.</summary>
         public event EventHandler TopRowChanged;
         internal void RaiseTopRowChanged() { TopRowChanged?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Raised before a cell's editor opens; a handler cancels it to keep the cell read-only.</summary>
+        public event CancelEventHandler ShowingEditor;
+        internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
         /// <summary>Raised when the grid scrolls sideways.</summary>
         public event EventHandler LeftCoordChanged;
         internal void RaiseLeftCoordChanged() { LeftCoordChanged?.Invoke(this, EventArgs.Empty); }
