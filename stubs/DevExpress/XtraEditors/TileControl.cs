@@ -134,7 +134,7 @@ namespace DevExpress.XtraEditors
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; base.BorderStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder || value == DevExpress.XtraEditors.Controls.BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         DevExpress.XtraEditors.Controls.BorderStyles borderStyle;
         public TileControlScrollMode ScrollMode { get; set; }
-        public int DragSize { get; set; }
+        public System.Drawing.Size DragSize { get; set; }
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
 

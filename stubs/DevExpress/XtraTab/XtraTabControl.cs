@@ -37,6 +37,8 @@ namespace DevExpress.XtraTab
         public BorderStyles BorderStyle { get; set; }
         public BorderStyles BorderStylePage { get; set; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
+        /// <summary>The control's own appearance, kept as values (it hides TabControl's tab style).</summary>
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public TabButtons HeaderButtons { get; set; }
