@@ -16,7 +16,7 @@ passed=0; failed=0; status=0
 for proj in tests/*.Tests/*.csproj; do
   name=$(basename "$proj" .csproj)
   dll="$(dirname "$proj")/bin/Release/net48/$name.dll"
-  out=$(cd "$(dirname "$dll")" && timeout 1200 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
+  out=$(cd "$(dirname "$dll")" && timeout 600 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
   rc=$?
   echo "$out"
   line=$(echo "$out" | grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" | tail -1)

@@ -59,7 +59,9 @@ namespace DrameRex.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                     {
-                        if (!ele.Add(f)) continue;
+                        // A window is recorded once but closed at every tick until it is gone: under load
+                        // a first Close can come before the window is ready and be lost.
+                        if (!ele.Add(f)) { f.Close(); continue; }
                         string metin;
                         if (f.GetType().Name == "MessageBoxForm")
                             metin = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);

@@ -52,7 +52,7 @@ namespace NordaZo.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
                     {
-                        if (!ele.Add(f)) continue;
+                        if (!ele.Add(f)) { if (f.GetType().Name == "MessageBoxForm") f.Close(); continue; }
                         if (f.GetType().Name == "MessageBoxForm")
                         {
                             mesajlar.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
