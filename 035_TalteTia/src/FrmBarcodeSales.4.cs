@@ -12,12 +12,9 @@ using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using RawInput_dll;
 using CalraBex;
-using MineTra.Raporlar;
 using JalmeDex;
 using DevExpress.XtraGrid.Columns;
-using BRIRODOR.Interfaces;
 using BRIRODOR.Yazarkasa;
-using static BRIRODOR.Interfaces.DbOperations;
 using BRIRODOR;
 
 namespace TalteTia

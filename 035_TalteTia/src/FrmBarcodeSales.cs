@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
@@ -11,32 +10,15 @@ using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.ServiceModel;
 using System.Windows.Forms;
-using IDBilardo;
 using CalraBex;
 using BRIRODOR;
-using BRIRODOR.Packet;
 using QuaroVik;
-using IDPacket;
-using IDPacket.ServisReference;
 using TalteTia.Controller;
-using TalteTia.Utilities;
-using TALTETIA_DAL;
-using TALTETIA_Packet;
 using JalmeDex;
 using MelraDor;
 using NorreMex;
 using MineTra;
 using System.Resources;
-using MineTra.YaziciAyarlari;
-using OrtakIslemler.RawPrinterHelper;
-using MineTra.Siparis;
-using DrameRex;
-using MineTra.ScaleHelper.Concrete;
-using MineTra.ScaleHelper.Concrete.ScaleParam;
-using MineTra.ScaleHelper.Contracts;
-using MineTra.ScaleHelper.Abstractions;
-using MineTra.ScaleHelper.Abstractions.ScaleParam;
-using NorreMex.Utils;
 
 namespace TalteTia
 {

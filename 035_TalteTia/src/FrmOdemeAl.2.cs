@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using CalraBex;
-using NorreMex.Islemler;
 using MineTra;
+using Hata = MineTra.Hata;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -9,7 +9,7 @@ using MineTra;
 using MineTra.Hata;
 using BRIRODOR;
 using TalteTia.Controller;
-using BRIRODOR.RemoteIngenico;
+using static BRIRODOR.RemoteIngenico;
 using BRIRODOR.Yazarkasa;
 
 namespace TalteTia

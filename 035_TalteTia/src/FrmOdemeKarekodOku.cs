@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TalteTia.Restaurant.Yeni;
-using TalteTia.Masalar;
 using System.Drawing;
 
 

@@ -403,8 +403,8 @@ namespace TalteTia
                         }
                         catch (Exception)
                         {
-                            xSendAdisyonPaymentResponse.ResultCode = (int)ResultCodeType.ERR_SALE;
-                            xSendAdisyonPaymentResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.ERR_SALE);
+                            xSendAdisyonPaymentResponse.ResultCode = (int)ResultCodeType.UNDEFINED_ERROR;
+                            xSendAdisyonPaymentResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.UNDEFINED_ERROR);
                         }
                     }
 
@@ -918,7 +918,7 @@ namespace TalteTia
 
 
         public static SqlCommand Sorgu = null;
-        public static Genel.SirketBilgileri _Sirket = null;
+        public static MineTra.Genel.SirketBilgileri _Sirket = null;
         public static string KullaniciAdi = "";
         public static string KullaniciSifre = "";
         public static Yetki yetki = null;

@@ -5,12 +5,11 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using TalteTia.Urunler;
 using MineTra;
 using MineTra.Hata;
+using Log = MineTra.Log;
 using Newtonsoft.Json;
 using FendaVio;
-using IDYemekSepeti;
 
 namespace TalteTia.Restaurant.Yeni
 {

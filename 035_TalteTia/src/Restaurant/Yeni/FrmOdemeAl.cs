@@ -9,12 +9,10 @@ using MineTra.Genel;
 using MineTra.Hata;
 using System.Data.SqlClient;
 using System.ServiceModel;
-using BRIRODOR.RemoteIngenico;
+using static BRIRODOR.RemoteIngenico;
 using RawInput_dll;
-using DrameRex;
 using System.Reflection;
 using MineTra.Log;
-using TalteTia.Restaurant.Yeni.YeniList;
 using TalteTia.Restaurant.Yeni.YeniController;
 using MelraDor;
 
@@ -791,6 +789,52 @@ namespace TalteTia.Restaurant.Yeni
             // 32,5. Empty text counts as 0.
             txtTahsilEdilen.Text = Convert.ToString(Convert.ToDecimal(txtTahsilEdilen.Text) + EklenecekMiktar);
             tahsilatEkle = true;
+        }
+
+        /// <summary>
+        /// Starts a fresh entry against the remaining amount; with FiyatTumunuSec the whole
+        /// remainder is prefilled (as the quick-sale payment screen does).
+        /// </summary>
+        private void KalanHesapla()
+        {
+            if (odemealindi) return;
+            txtTahsilEdilen.Text = "0";
+            if (anaForm.restaurantParametre.FiyatTumunuSec)
+            {
+                txtTumunuAl_Click(null, null);
+                fiyatTumunuSec = true;
+            }
+        }
+
+        /// <summary>
+        /// Reloads the check's payments after one is removed and shows the new balance.
+        /// </summary>
+        private void TutarlariHesapla()
+        {
+            anaForm.KasaHareketleriGetir();
+            txtGenelToplam.Text = anaForm.txtBakiye.Text;
+            txtKalan.Text = txtGenelToplam.Text;
+            KalanHesapla();
+        }
+
+        /// <summary>
+        /// Locks the keypad while a partial payment waits for the rest.
+        /// </summary>
+        private void NumaraPanelKapat()
+        {
+            tableLayoutPanel1.Enabled = false;
+        }
+
+        private static decimal GetVal(DataTable dt, int i, string field)
+        {
+            object v = dt.Rows[i][field];
+            return (v == null || v is DBNull) ? 0m : Convert.ToDecimal(v);
+        }
+        private static decimal GetVal(DataRow row, string field)
+        {
+            if (row == null) return 0m;
+            object v = row[field];
+            return (v == null || v is DBNull) ? 0m : Convert.ToDecimal(v);
         }
     }
 }

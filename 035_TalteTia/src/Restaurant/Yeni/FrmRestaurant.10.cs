@@ -7,17 +7,9 @@ using System.Windows.Forms;
 using MineTra;
 using MineTra.Pos;
 using DevExpress.XtraEditors;
-using TalteTia.Market;
-using TalteTia.Kategoriler;
 using TalteTia.Restaurant;
-using TalteTia.RestaurantOdemeRapor;
-using TalteTia.Class;
-using TalteTia.Class.Externals;
-using TalteTia.Yardimci;
 using FendaVio;
-using FendaVio.Degerler;
-using static TalteTia.Restaurant.Yeni.YeniController;
-using static TalteTia.Restaurant.Yeni.RestaurantKalemEkranYeni;
+using static FendaVio.Degerler;
 namespace TalteTia.Restaurant.Yeni
 {
     public partial class FrmRestaurant : Form, IIncenico

@@ -14,13 +14,9 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using DevExpress.XtraLayout;
 
-using BRIRODOR.KasaWebDALTableAdapters;
 
-using TalteTia.Cari;
 
-using TalteTia.Incenico;
 
-using TalteTia.Masraf;
 
 using JalmeDex;
 

@@ -1,26 +1,13 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using BRIRODOR;
-using BRIRODOR.Migrations;
-using BRIRODOR.PaySmart;
-using BRIRODOR.RemoteIPark;
-using BRIRODOR.YeniRestaurant;
-using TalteTia.PaketServis3;
-using TalteTia.PaymentClasses;
-using TalteTia.PaymentClasses.Blokeli;
 using TalteTia.Properties;
 using TalteTia.Restaurant.Yeni.YeniController;
 using MineTra;
 using MineTra.Genel;
 using MineTra.Pos;
 using Newtonsoft.Json;
-using OrtakAPI.smsServis;
-using OrtakIslemler.PaketServis;
-using OrtakIslemler.Urun;
-using PresentationControls;
 using Remote;
-using RestaurantMenu;
-using RestaurantMenu.OrtakIslemler;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
@@ -42,9 +29,7 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using static TalteTia.FrmKolayTahsilat;
 using static TalteTia.Restaurant.Yeni.FrmRestaurant;
-using static OrtakAPI.smsServis.gnlClass;
 using TextBox = System.Windows.Forms.TextBox;
 
 namespace TalteTia.Restaurant.Yeni
@@ -76,7 +61,8 @@ namespace TalteTia.Restaurant.Yeni
 
         private DataTable Personeller = null;
         private DataTable dtTumMasalar = new DataTable();
-        private System.Windows.Forms.Integration.ElementHost host = null;
+        // dynamic (an ElementHost): Mono has no WindowsFormsIntegration and can not load a class with a field of that type.
+        private dynamic host = null;
         public bool otomatikdiz = true;
 
         private bool UrunSurukle = false;

@@ -7,13 +7,10 @@ using System.Management;
 using System.Reflection;
 using System.Windows.Forms;
 using CalraBex;
-using TalteTia.SolsanixResorantEMenu;
 using TalteTia.Restaurant.Yeni.YeniController;
 using MineTra;
 using MineTra.Hata;
 using Newtonsoft.Json;
-using RawInput;
-using WebSocketSharp;
 
 namespace TalteTia.Restaurant.Yeni
 {

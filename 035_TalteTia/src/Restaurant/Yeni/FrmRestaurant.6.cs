@@ -11,13 +11,8 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using System.Windows.Media;
-using TalteTia.Presentation.ControlLib;
-using TalteTia.Presentation.ControlLib.Models.ButtonGrid;
 using BRIRODOR;
-using TalteTia.Models;
-using TalteTia.Restaurant.MusteriEkrani;
 using DevExpress.XtraTab;
-using TalteTia.Models.SelfService;
 using MineTra.Genel;
 using MineTra.Hata;
 using Application = System.Windows.Forms.Application;
@@ -25,8 +20,6 @@ using MessageBox = System.Windows.MessageBox;
 using MineTra.Pos;
 using OrtakIslemler;
 using MineTra;
-using OrtakIslemler.ProductReport.Category;
-using OrtakIslemler.ProductReport.Category.Informational;
 
 namespace TalteTia.Restaurant.Yeni
 {

@@ -10,18 +10,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DragNDrop;
-using TalteTia.Coktan2019.IDRestaurant;
-using TalteTia.Coktan2019.IDRestaurant.KuryeServisi;
-using TalteTia.Restaurant.Yeni.Dialoglar;
 using TalteTia.Restaurant.Yeni.YeniController;
-using TalteTia.PrinterHelperFunctions;
 using MineTra;
-using MineTra.Bilgi;
-using MineTra.Enumlar;
 using MineTra.Genel;
 using MineTra.Hata;
-using MineTra.Hesaplamalar;
 using MineTra.Pos;
 
 namespace TalteTia.Restaurant.Yeni

@@ -13,16 +13,10 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using BRIRODOR;
-using BRIRODOR.Dataprovider;
-using BRIRODOR.RemoteIngenico;
+using static BRIRODOR.RemoteIngenico;
 using BRIRODOR.Yazarkasa;
-using BRIRODOR.Yazarkasa.RemoteHugin;
-using IDPeriodicTasks.Restaurant;
-using TalteTia.Restaurant.Restaurant;
-using TalteTia.Restaurant.Restaurant.YemekSepeti;
-using TalteTia.Restaurant.Restaurant.YemekSepeti.Models;
+using static BRIRODOR.Yazarkasa.RemoteHugin;
 using TalteTia.Restaurant.Yeni.YeniController;
-using TalteTia.SatisForm;
 using MineTra;
 using MineTra.Genel;
 using MineTra.Pos;
@@ -52,7 +46,8 @@ namespace TalteTia.Restaurant.Yeni
         private TSMServiceHost TsmFrm;
 
         private SqlDependency dependency;
-        public RestraurantMasalarWPF uc;
+        // dynamic (a RestraurantMasalarWPF): Mono has no WPF and can not load a class with a field of a WPF type.
+        public dynamic uc;
         private int savedKategoriId;
         private MasaTipiSecimi savedTip;
         private string savedOzelMod;

@@ -303,11 +303,11 @@ namespace TalteTia.Restaurant.Yeni
                 else
                 {
                     decimal YazdirilanMiktarKontrol = Convert.ToDecimal(gvAdisyonKalemler.GetRowCellValue(gvAdisyonKalemler.FocusedRowHandle, "YazdirilanMiktar"));
-                    decimal MiktarKontrol = Convert.ToDecimal(gvAdisyonKalemler.GetRowCellValue(gvAdisyonKalemler.FocusedRowHandle, "Miktar"));
+                    decimal MiktarKontrolDegeri = Convert.ToDecimal(gvAdisyonKalemler.GetRowCellValue(gvAdisyonKalemler.FocusedRowHandle, "Miktar"));
                     decimal OdenenMiktarKontrol = Convert.ToDecimal(gvAdisyonKalemler.GetRowCellValue(gvAdisyonKalemler.FocusedRowHandle, "OdenenMiktar"));
                     // Only the unpaid part can move. Example: Miktar 5 with OdenenMiktar 2 allows
                     // at most 3; entering 4 shows the paid-items message.
-                    decimal ToplamGecebilecekMiktar = MiktarKontrol - OdenenMiktarKontrol;
+                    decimal ToplamGecebilecekMiktar = MiktarKontrolDegeri - OdenenMiktarKontrol;
                     if (Convert.ToDecimal(txtMiktar.Text) <= ToplamGecebilecekMiktar)
                     {
                         // The first move of a line creates its destination row. Later moves of the

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using TalteTia.Restaurant.Yeni;
 using TalteTia.Restaurant.Yeni.Ayarlar;
-using TalteTia.Restaurant.Yeni.Kategoriler.Forms;
+
 using MineTra;
 using MineTra.Genel;
 using DevExpress.XtraBars.Alerter;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using MineTra;
+using Hata = MineTra.Hata;
 using Newtonsoft.Json;
 
 namespace TalteTia.Restaurant.Yeni.Ayarlar

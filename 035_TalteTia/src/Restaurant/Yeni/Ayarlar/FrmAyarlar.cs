@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using MineTra;
+using Genel = MineTra.Genel;
 using System;
 using System.Data;
 using System.Data.SqlClient;

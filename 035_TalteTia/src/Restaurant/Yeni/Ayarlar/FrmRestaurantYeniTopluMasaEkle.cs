@@ -87,7 +87,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             }
             catch (Exception ex)
             {
-                MineTra.Hata.YKHata.Kaydet((object)this.Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                MineTra.Hata.YKHata.Kaydet(this.Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
             }
         }
 
@@ -143,7 +143,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             {
                 // Each table is a separate call with no transaction. Tables saved before a failing
                 // pass stay saved, and the failure only goes to the log.
-                MineTra.Hata.YKHata.Kaydet((object)this.Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                MineTra.Hata.YKHata.Kaydet(this.Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
             }
         }
 

@@ -6,7 +6,6 @@ using DevExpress.XtraTab;
 using System.Reflection;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Drawing;
 using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;

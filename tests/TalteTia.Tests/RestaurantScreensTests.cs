@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using TalteTia.Restaurant.Yeni;
+using TalteTia.Restaurant.Yeni.Ayarlar;
+using Xunit;
+
+namespace TalteTia.Tests
+{
+    /// <summary>
+    /// Restaurant sub-screens as the restaurant screen opens them, against SQL Server on this
+    /// machine at a port where none listens, and the ECR payment service over WebHttp.
+    /// </summary>
+    public class RestaurantScreensTests
+    {
+        const string Baglanti = "Data Source=127.0.0.1,1;Initial Catalog=GALBELIX;User ID=sa;Password=x;Connect Timeout=1";
+
+        static SqlCommand Sorgu() { return new SqlCommand("", new SqlConnection(Baglanti)); }
+
+        /// <summary>The restaurant screen the sub-screens are opened from (constructed, not shown).</summary>
+        static FrmRestaurant Restoran(SqlCommand sorgu)
+        {
+            return new FrmRestaurant(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki { Lisans = new MineTra.LisansYetki() });
+        }
+
+        static MineTra.Genel.SirketBilgileri Sirket()
+        {
+            return new MineTra.Genel.SirketBilgileri { KullaniciAdi = "test", SirketKodu = "GALBELIX", BaglantiCumlesi = Baglanti };
+        }
+
+        /// <summary>
+        /// Shows the form modally while a timer closes every modal window that opens on top of it,
+        /// noting the error dialog's method (Hata.txtModul); returns those method names.
+        /// </summary>
+        static List<string> HataModulleri(Form form, Form owner) { Exception kapanis; return HataModulleri(form, owner, out kapanis, false); }
+
+        /// <summary>As above; an exception out of the modal loop (the screen's closing) is handed back.</summary>
+        static List<string> HataModulleri(Form form, Form owner, out Exception kapanis, bool yakala)
+        {
+            kapanis = null;
+            var moduller = new List<string>();
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                    if (f == null) return;
+                    if (f is MineTra.Hata.Hata h) { moduller.Add(h.txtModul.Text); h.Close(); }
+                    else f.Close();
+                };
+                t.Start();
+                form.Owner = owner;
+                if (!yakala) form.ShowDialog();
+                else try { form.ShowDialog(); } catch (Exception ex) { kapanis = ex; }
+            }
+            return moduller;
+        }
+
+        [Fact]
+        public void Ayarlar_OpenedFromRestaurantScreen_FailsAtFirstReadThroughItsErrorDialog()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = new FrmAyarlar(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()))
+            {
+                Assert.Equal(new[] { "FrmAyarlar_Load" }, HataModulleri(frm, restaurant));
+            }
+        }
+
+        [Fact]
+        public void OdemeAl_OpenedOverTheCheck_FailsAtFirstReadThroughItsErrorDialog()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = new TalteTia.Restaurant.Yeni.FrmOdemeAl(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()))
+            {
+                Assert.Equal(new[] { "FrmOdemeAl_Load" }, HataModulleri(frm, restaurant));
+            }
+        }
+
+        /// <summary>
+        /// The table-transfer screen, as the restaurant screen opens it (its button images come
+        /// from its own resources), fails at its first read through its error dialog; closing then
+        /// saves the grid layout, which needs the server too.
+        /// </summary>
+        [Fact]
+        public void MasaAktar_FailsAtFirstReadThroughItsErrorDialog()
+        {
+            SqlCommand sorgu = Sorgu();
+            DataTable kalemler = new DataTable();
+            kalemler.Columns.Add("ID");
+            using (var restaurant = Restoran(sorgu))
+            using (Form frm = new FrmRestaurantMasaAktar(1, "A-1", kalemler, sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki(), false, new MineTra.Pos.RestaurantParametre(), restaurant))
+            {
+                Exception kapanis;
+                Assert.Equal(new[] { "FrmRestaurantMasaAktar_Load" }, HataModulleri(frm, restaurant, out kapanis, true));
+                Assert.IsType<InvalidOperationException>(kapanis);
+                Assert.Contains("GridAyarKaydet", kapanis.StackTrace);
+            }
+        }
+
+        [Theory]
+        [InlineData("GetAdisyonSummary", "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"yanlis\"},\"AdisyonNo\":\"0\"}", 3)]
+        [InlineData("SetStatus", "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"yanlis\"},\"AdisyonId\":5,\"Status\":2}", 3)]
+        [InlineData("GetAdisyonSummary", "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"gizli\"},\"AdisyonNo\":\"0\"}", 1)]
+        [InlineData("SendAdisyonPayment", "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"gizli\"},\"AdisyonId\":5}", 1)]
+        public void RestaurantPayment_AnswersOnLoopback_CheckingCredentialsBeforeTheDatabase(string islem, string govde, int sonucKodu)
+        {
+            RestaurantPayment.Sorgu = Sorgu();
+            RestaurantPayment.KullaniciAdi = "tsm";
+            RestaurantPayment.KullaniciSifre = "gizli";
+            var adres = new Uri("http://127.0.0.1:18765/");
+            // WebServiceHost, as TSMServiceHost hosts the service (its default endpoint is WebHttp).
+            Type hostTipi = Type.GetType("System.ServiceModel.Web.WebServiceHost, System.ServiceModel.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35", true);
+            object host = Activator.CreateInstance(hostTipi, typeof(RestaurantPayment), new[] { adres });
+            hostTipi.GetMethod("Open", Type.EmptyTypes).Invoke(host, null);
+            try
+            {
+                using (var istemci = new WebClient { Encoding = Encoding.UTF8 })
+                {
+                    istemci.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    var json = Newtonsoft.Json.Linq.JObject.Parse(istemci.UploadString(new Uri(adres, islem), govde));
+                    Assert.Equal(sonucKodu, (int)json["ResultCode"]);
+                    Assert.Equal(CommonMethods.strGetDescription((ResultCodeType)sonucKodu), (string)json["ResultMessage"]);
+                }
+            }
+            finally { ((IDisposable)host).Dispose(); }
+        }
+    }
+}

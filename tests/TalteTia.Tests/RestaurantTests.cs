@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MineTra;
+using MineTra.Genel;
+using TalteTia.Restaurant.Yeni;
+using Xunit;
+
+// The tests open Windows Forms windows, which must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TalteTia.Tests
+{
+    /// <summary>The restaurant POS (Restaurant.Yeni.FrmRestaurant) as 007 opens it.</summary>
+    public class RestaurantTests
+    {
+        const BindingFlags Gizli = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        const string BaglantiCumlesi = "Data Source=127.0.0.1,1;Initial Catalog=GALBELIX;User ID=sa;Password=x;Connect Timeout=1";
+
+        /// <summary>SQL Server on this machine at a port where none listens; the connection stays closed.</summary>
+        static SqlConnection Baglanti() => new SqlConnection(BaglantiCumlesi);
+
+        static FrmRestaurant Restoran() =>
+            new FrmRestaurant(new SqlCommand("", Baglanti()), Baglanti(),
+                new SirketBilgileri { KullaniciAdi = "test", BaglantiCumlesi = BaglantiCumlesi },
+                new Yetki { Lisans = new LisansYetki() });
+
+        /// <summary>
+        /// Runs the action while a timer closes each error window of YKHata.Kaydet ("modul: hata") and
+        /// message box (its text); returns them in order.
+        /// </summary>
+        static List<string> Pencereler(Action islem, Func<bool> bitti = null)
+        {
+            var goruldu = new List<string>();
+            using (var t = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        if (f is MineTra.Hata.Hata h) goruldu.Add(h.txtModul.Text + ": " + h.txtHata.Text);
+                        else if (f.GetType().Name == "MessageBoxForm")
+                            goruldu.Add((string)f.GetType().GetField("msgbox_text", Gizli).GetValue(f));
+                        else continue;
+                        f.Close();
+                    }
+                };
+                t.Start();
+                islem();
+                var son = DateTime.Now.AddSeconds(20);
+                do Application.DoEvents(); while (bitti != null && !bitti() && DateTime.Now < son);
+                Application.DoEvents();
+            }
+            return goruldu;
+        }
+
+        // Job: 007 opens the restaurant screen with its shared command; Load runs its first procedure
+        // (p_SqlDependencyTemizle) up to SQL Server, logs the failure through its own error window and
+        // the screen is open. (Its Shown handler then fails on the table group Load never read; see the
+        // README.)
+        [Fact]
+        public void Restoran_007GibiAcilir()
+        {
+            var frm = Restoran();
+            var pencereler = Pencereler(() => Record.Exception(() => frm.Show()));
+            try
+            {
+                Assert.Contains(pencereler, p => p.StartsWith("FrmRestaurant_Load: "));
+                Assert.Same(frm, Application.OpenForms["FrmRestaurant"]);
+            }
+            finally { frm.Dispose(); }
+        }
+
+        // Job: the caller-ID listener answers a call over the Remote.cTransfer contract on tcp 5005 and
+        // the incoming number is looked up in Cariler up to SQL Server on the screen's own connection.
+        [Fact]
+        public void CallerID_Remoting5005UzerindenAramaAlir()
+        {
+            var frm = Restoran();
+            frm.CreateControl();
+            var h = frm.Handle;
+            frm.StartListen();
+            try
+            {
+                Remote.kResponse cevap = default(Remote.kResponse);
+                bool bitti = false;
+                var pencereler = Pencereler(() => new Thread(() =>
+                {
+                    var uzak = (Remote.cTransfer)Activator.GetObject(typeof(Remote.cTransfer), "tcp://localhost:5005/TestService");
+                    cevap = uzak.CallSlave(new Remote.kAction { s_Command = "5551234" });
+                    bitti = true;
+                }).Start(), () => bitti);
+                Assert.Equal("ok", cevap.s_Result);
+                Assert.Contains(pencereler, p => p.StartsWith("CallerIDAramaEkle: "));
+            }
+            finally
+            {
+                frm.StopListen();
+                frm.Dispose();
+            }
+        }
+
+        // A register step with no Ingenico bridge listening on 5010 answers null, which the payment
+        // takes as a refused receipt.
+        [Fact]
+        public void Ingenico_KoprüYokkenNullDoner()
+        {
+            var frm = Restoran();
+            try
+            {
+                Assert.Null(frm.IngenicoMesajGonder(new BRIRODOR.RemoteIngenico.kAction { s_Islem = "Load" }));
+            }
+            finally { frm.Dispose(); }
+        }
+    }
+}
