@@ -13,6 +13,13 @@ namespace DevExpress.XtraBars.FluentDesignSystem
     {
         public FluentDesignFormControl FluentDesignFormControl { get; set; }
         public AccordionControl NavigationControl { get; set; }
+        /// <summary>Whether the navigation collapses on a narrow window; kept as a value.</summary>
+        public FluentDesignFormOptionsAdaptiveLayout OptionsAdaptiveLayout { get; } = new FluentDesignFormOptionsAdaptiveLayout();
+    }
+
+    public class FluentDesignFormOptionsAdaptiveLayout
+    {
+        public bool AdaptiveLayout { get; set; } = true;
     }
 
     public class FluentDesignFormControl : Control, ISupportInitialize
