@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace LanriTia
 {
-    public class GetirIslemler
+    public partial class GetirIslemler
     {
         public static bool OrtalamaHazirlamaSuresiGuncelle(string Sure)
         {

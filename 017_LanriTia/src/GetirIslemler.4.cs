@@ -12,7 +12,7 @@ using MineTra.Hata;
 
 namespace LanriTia
 {
-    public class GetirIslemler
+    public partial class GetirIslemler
     {
         public static bool KuryeDurumunuAktifEt()
         {

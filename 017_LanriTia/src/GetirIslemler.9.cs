@@ -12,7 +12,7 @@ namespace LanriTia
     /// type and text again before it runs, because otherwise values from the step before would
     /// carry over.
     /// </summary>
-    public class GetirIslemler
+    public partial class GetirIslemler
     {
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using MineTra;
 using MineTra.Hata;
 using System.IO;
-using MineTra.Loglama;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;

@@ -380,8 +380,10 @@ namespace GalviVan
             {
                 WebClient wc = new WebClient();
                 // Takes the first dotted-quad match from the response page. If nothing matches,
-                // Value is an empty string and the host part of the string ends up empty.
-                string externalIP = new Regex(@"\b\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}\b").Match(wc.DownloadString("http://checkip.dyndns.org")).Value;
+                // Value is an empty string and the host part of the string ends up empty. The
+                // IP-check page's address is the program's appSettings key "CheckIpUrl"; here it
+                // points at this machine.
+                string externalIP = new Regex(@"\b\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}\b").Match(wc.DownloadString(System.Configuration.ConfigurationManager.AppSettings["CheckIpUrl"])).Value;
                 wc.Dispose();
                 // Removing the workstation id keeps only what follows the machine name, such as
                 // the "\SQLEXPRESS" instance part. If the data source does not contain the machine

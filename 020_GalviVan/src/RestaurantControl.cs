@@ -3,11 +3,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
 using GalviVan.Entities;
 using GalviVan.Enum;
-using GalviVan.Form;
 using GalviVan.Services;
 using MineTra;
 using MineTra.Hata;
-using MineTra.RestApi;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Serilog;
@@ -17,7 +15,6 @@ using System.Drawing;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Reflection;
-using System.Windows;
 using System.Windows.Forms;
 
 namespace GalviVan

@@ -32,7 +32,11 @@ namespace GalviVan.Services
         /// </summary>
         private readonly HttpClient client;
         public Logger log;
-        private readonly string ApiUrl = "https://food-external-api-gateway.development.getirapi.com";
+        /// <summary>
+        /// The API's base address is the program's appSettings key "GetirApiUrl"; here it points
+        /// at this machine.
+        /// </summary>
+        private readonly string ApiUrl = System.Configuration.ConfigurationManager.AppSettings["GetirApiUrl"];
         private readonly string Platform = "GETİR YEMEK";
 
         #endregion
@@ -86,9 +90,9 @@ namespace GalviVan.Services
             var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
             using (var client = new HttpClient())
             {
-                // The address is written out in full because a static method cannot read the
-                // instance field ApiUrl. Keep it equal to ApiUrl.
-                var response = client.PostAsync(string.Format("{0}/auth/login", "https://food-external-api-gateway.development.getirapi.com"), content).Result;
+                // A static method cannot read the instance field ApiUrl, so the address is read
+                // from the same setting.
+                var response = client.PostAsync(string.Format("{0}/auth/login", System.Configuration.ConfigurationManager.AppSettings["GetirApiUrl"]), content).Result;
                 if (response.StatusCode == HttpStatusCode.OK)
                     sonuc = true;
             }

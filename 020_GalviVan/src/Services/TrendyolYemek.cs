@@ -36,9 +36,10 @@ namespace GalviVan.Services
             client?.Dispose();
         }
         /// <summary>
-        /// ApiTest repeats this base address as a literal, so a change here must be made there too.
+        /// The supplier API's base address (".../mealgw/suppliers") is the program's appSettings
+        /// key "TrendyolApiUrl"; here it points at this machine. ApiTest reads the same setting.
         /// </summary>
-        private readonly string ApiUrl = "https://stageapi.trendyol.com/mealgw/suppliers"; //##Trendyol Yemek##//
+        private readonly string ApiUrl = System.Configuration.ConfigurationManager.AppSettings["TrendyolApiUrl"]; //##Trendyol Yemek##//
         private readonly string Platform = "TRENDYOL YEMEK"; //##Trendyol Yemek##//
 
         public TrendyolYemek()
@@ -48,7 +49,8 @@ namespace GalviVan.Services
             // mail in TParametreler take effect only in a new instance.
             client.DefaultRequestHeaders.Add("Authorization", Base64Encode());
             client.DefaultRequestHeaders.Add("accept", "application/json");
-            client.DefaultRequestHeaders.Add("x-agentname", "Contoso Yazılım");
+            // Header values must be ASCII: an HttpClient on Mono refuses to send any other.
+            client.DefaultRequestHeaders.Add("x-agentname", "Contoso Yazilim");
             client.DefaultRequestHeaders.Add("x-executor-user", TParametreler.Mail);
         }
                 
@@ -79,7 +81,7 @@ namespace GalviVan.Services
             {
                 _client.DefaultRequestHeaders.Add("accept", "application/json");
                 _client.DefaultRequestHeaders.Add("Authorization", Key);
-                HttpResponseMessage response = _client.GetAsync(string.Format("{0}/{1}/restaurants", "https://stageapi.trendyol.com/mealgw/suppliers", SaticiID)).Result;
+                HttpResponseMessage response = _client.GetAsync(string.Format("{0}/{1}/restaurants", System.Configuration.ConfigurationManager.AppSettings["TrendyolApiUrl"], SaticiID)).Result;
                 // Only 200 counts as success. Network failures are not caught and come out of
                 // .Result as an AggregateException.
                 if (response.StatusCode == HttpStatusCode.OK)
@@ -395,7 +397,8 @@ namespace GalviVan.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Add("Authorization", Base64Encode());
-                client.DefaultRequestHeaders.Add("x-agentname", "Contoso Yazılım");
+                // Header values must be ASCII: an HttpClient on Mono refuses to send any other.
+            client.DefaultRequestHeaders.Add("x-agentname", "Contoso Yazilim");
                 client.DefaultRequestHeaders.Add("x-executor-user", TParametreler.Mail);
 
                 var Date = new DateTimeOffset(Convert.ToDateTime(DateTime.Now.ToShortDateString())).ToUnixTimeMilliseconds();
@@ -411,7 +414,8 @@ namespace GalviVan.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Add("Authorization", Base64Encode());
-                client.DefaultRequestHeaders.Add("x-agentname", "Contoso Yazılım");
+                // Header values must be ASCII: an HttpClient on Mono refuses to send any other.
+            client.DefaultRequestHeaders.Add("x-agentname", "Contoso Yazilim");
                 client.DefaultRequestHeaders.Add("x-executor-user", TParametreler.Mail);
                 HttpResponseMessage response = client.GetAsync(string.Format("{0}/{1}/packages/{2}", ApiUrl, TParametreler.SaticiID, PackageID)).Result;
                 return response;

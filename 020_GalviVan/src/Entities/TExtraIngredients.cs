@@ -1,0 +1,10 @@
+namespace GalviVan.Entities
+{
+    /// <summary>
+    /// An ingredient added to a Trendyol package line.
+    /// </summary>
+    public class TExtraIngredients
+    {
+        public string name { get; set; }
+    }
+}
