@@ -1,6 +1,4 @@
-using DevExpress.Data.Mask;
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Helpers;

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 
-using System.Windows;
 using IDAyarlar;
 using DrameRex;
 using QuaroVik;
@@ -26,7 +25,6 @@ using System.Xml;
 using MineTra.DrameRel;
 using System.IO;
 using System.Runtime.Remoting;
-using YK.Extensions;
 using FenroTro;
 using BRIRODOR;
 using QuanoTia;
@@ -61,9 +59,9 @@ namespace IXDENIA
                 }
                 // The server, user name and password are stored encrypted and are decrypted one by
                 // one. The company name is used as-is as the initial catalog, so switching
-                // companies means switching databases. Asynchronous Processing=True is what lets
-                // SqlCommand's Begin* methods work on .NET Framework.
-                BaglantiCumlesi = string.Format("Data Source={0};initial catalog={1};User ID={2};Password={3};Asynchronous Processing=True;", MineTra.DrameRel.Crypto.SifreyiCozAES(cyk.Attributes["Server"].Value, "<AES_KEY>"), sirketIsmi, MineTra.DrameRel.Crypto.SifreyiCozAES(cyk.Attributes["UserName"].Value, "<AES_KEY>"), MineTra.DrameRel.Crypto.SifreyiCozAES(cyk.Attributes["Password"].Value, "<AES_KEY>"));
+                // companies means switching databases. Mono's SqlClient rejects the keyword
+                // Asynchronous Processing, so the string leaves it out.
+                BaglantiCumlesi = string.Format("Data Source={0};initial catalog={1};User ID={2};Password={3};", MineTra.DrameRel.Crypto.SifreyiCozAES(cyk.Attributes["Server"].Value, "<AES_KEY>"), sirketIsmi, MineTra.DrameRel.Crypto.SifreyiCozAES(cyk.Attributes["UserName"].Value, "<AES_KEY>"), MineTra.DrameRel.Crypto.SifreyiCozAES(cyk.Attributes["Password"].Value, "<AES_KEY>"));
                 // SqlConnection throws InvalidOperationException if ConnectionString is set while
                 // the connection is open, so it is closed first. The caller has to reopen it.
                 if (Baglanti.State == System.Data.ConnectionState.Open)
@@ -111,63 +109,63 @@ namespace IXDENIA
 
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.CariEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.MusteriKartiEkle);
         }
 
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.StokEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.CariListesi);
         }
 
         private void barButtonItem6_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.MakbuzKasayaGiris);
+            FormAcTab(MineTra.Genel.MenuIslem.CariHareketleri);
         }
 
         private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.SirketAyarlari);
+            FormAc(MineTra.Genel.MenuIslem.frmPlasiyerKayit);
         }
 
         private void barButtonItem9_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.CariListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.StokEkleme);
         }
 
         private void barButtonItem17_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.StokKartListesi);
+            FormAc(MineTra.Genel.MenuIslem.frmHareketEkle);
         }
 
         private void barButtonItem21_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.StokParamEkleme);
+            FormAc(MineTra.Genel.MenuIslem.frmDepo);
         }
 
         private void barButtonItem24_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.BankaIslemEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.KasaTanimlama);
         }
 
         private void barButtonItem25_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.KasaIslemEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.KasaHareketleri);
         }
 
         private void barButtonItem26_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             
-            FormAc(MineTra.Genel.MenuIslem.DovizKuruEkle);
+            FormAc(MineTra.Genel.MenuIslem.frmKasaTransferi);
         }
 
         private void barButtonItem23_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.KullaniciEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.CekSenetGirisi);
         }
 
         private void barButtonItem28_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.GrupKullanici);
+            FormAcTab(MineTra.Genel.MenuIslem.Satislar);
         }
 
         private void barButtonItem46_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -175,7 +173,7 @@ namespace IXDENIA
             // Pending migrations run on m_Sorgu's connection before the parameter screen opens, so
             // the screen sees an up-to-date schema.
             DravaLor.Migrations.MigrationManager.Execute(m_Sorgu.Connection);
-            FormAc(MineTra.Genel.MenuIslem.CariParam);
+            FormAc(MineTra.Genel.MenuIslem.frmServisListesiServisKaydi);
         }
 
         private void barButtonItem47_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -186,32 +184,32 @@ namespace IXDENIA
 
         private void barButtonItem48_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.PosParam);
+            FormAc(MineTra.Genel.MenuIslem.frmServisListesiRandevuListe);
         }
 
         private void barButtonItem40_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.KasaTahsilatOdeme);
+            FormAcTab(MineTra.Genel.MenuIslem.BankaListesi);
         }
 
         private void barButtonItem38_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.TepeTarihiHesapla);
+            FormAc(MineTra.Genel.MenuIslem.frmDoviz);
         }
 
         private void barButtonItem39_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.DovizKuruGuncelle);
+            FormAc(MineTra.Genel.MenuIslem.frmDovizKur);
         }
 
         private void barButtonItem37_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.HomeYaz);
+            FormAc(MineTra.Genel.MenuIslem.frmAyarlar);
         }
 
         private void barButtonItem10_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.StokListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.FiyatesimleriRaporu);
         }
 
         private void barButtonItem53_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -221,50 +219,50 @@ namespace IXDENIA
 
         private void btnAlisFaturasi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.AlisFaturasiEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.Alislar);
         }
 
         private void HizmetKaydi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.HizmetKaydi);
+            FormAcTab(MineTra.Genel.MenuIslem.Hizmetler);
         }
 
         #endregion
 
         private void barButtonItem7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.KasaListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.CariHareketListesi);
         }
 
 
         private void btnCariVirman_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.CariVirmanEkle);
+            FormAc(MineTra.Genel.MenuIslem.frmCariVirman);
         }
 
         private void btnStokBirlestirme_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.StokBirlestirmeEkle);
+            FormAc(MineTra.Genel.MenuIslem.frmBirlestirme);
         }
 
         private void btnStokSayim_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.StokSayimEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.StokSayim);
         }
 
         private void btnMasrafFisi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.MasrafFisiEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.MasrafFisi);
         }
 
         private void btnMasrafFisListesi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.MasrafFisiListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.Masraf);
         }
 
         private void btnStokEtiketBasimi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.StokEtiketBasimi);
+            WindowManager.Context.Show(new MelraDor.Listeler.FrmStokListe(MineTra.Stok.StokListesiIslem.BarkodEtiket, m_Sorgu, Baglanti, m_Sirket, Yetki));
         }
 
         private void btnOturumuKapat_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -278,18 +276,18 @@ namespace IXDENIA
 
         private void btnOzelAlan_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.StokTipOzelAlan);
+            FormAc(MineTra.Genel.MenuIslem.frmOzelAlanTanim);
         }
 
 
         private void barButtonItem42_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.EFaturaParamListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.BankaHareketi);
         }
 
         private void barButtonItem43_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.EFaturaIslemleri);
+            FormAcTab(MineTra.Genel.MenuIslem.BankaHavale);
         }
 
         private void barButtonItem29_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -328,23 +326,23 @@ namespace IXDENIA
 
         private void btnBankaListesi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.BankaIslemListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.BankaHesapListesi);
         }
 
         private void btnFaturaListesi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.FaturaListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.IrsaliyeFaturaListesi);
         }
 
         private void btnStokHareketListesi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.StokHareketListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.StokHareketleri);
         }
 
 
         private void barButtonItem7_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.OdemeTahsilatEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.MusteriHareketleri);
         }
 
         private void timerKullaniciKontrol_Tick(object sender, EventArgs e)
@@ -386,11 +384,11 @@ namespace IXDENIA
 
         private void btnRandevuListesi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.RandevuKitabi);
+            FormAc(MineTra.Genel.MenuIslem.frmServisListesiRandevuListe1);
         }
         private void barButtonItem16_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.Etkinlik);
+            FormAc(MineTra.Genel.MenuIslem.frmServisListesi);
         }
 
         private void barButtonItem29_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -405,12 +403,12 @@ namespace IXDENIA
 
         private void btnKisayolBelirle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.Kisayollar);
+            FormAc(MineTra.Genel.MenuIslem.frmKisayol);
         }
 
         private void barButtonItem2_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.YapilanIslemler);
+            FormAc(MineTra.Genel.MenuIslem.rprtSeriBakiye);
         }
 
         private void barButtonItem3_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -420,7 +418,7 @@ namespace IXDENIA
 
         private void btnStokListeFiyatlari_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.StokDegerListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.StokKartListesi);
         }
 
         private void btnCekSenetListesi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -430,19 +428,19 @@ namespace IXDENIA
 
         private void btnHizliSatis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.HizliSatis);
+            FormAc(MineTra.Genel.MenuIslem.frmBarKodSatis);
         }
 
 
 
         private void btnMusteriSiparisi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.MusteriSiparisi);
+            WindowManager.Context.Show(new DrameRex.FrmFatura(MineTra.Fatura.FatIslem.AlinanSiparis, m_Sorgu, Baglanti, m_Sirket, Yetki));
         }
 
         private void btnSaticiSiparisi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.SaticiSiparisi);
+            FormAcTab(MineTra.Genel.MenuIslem.Siparis);
         }
 
         private void btnSiparisListesi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -484,7 +482,7 @@ namespace IXDENIA
                                 // The update screen opens only when no rate row exists for today.
                                 if (result2 == 0)
                                 {
-                                    FormAc(MineTra.Genel.MenuIslem.DovizKuruGuncelle);
+                                    FormAc(MineTra.Genel.MenuIslem.frmDovizKur);
                                 }
                             }
                         }
@@ -519,32 +517,32 @@ namespace IXDENIA
 
         private void barButtonItem31_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.YKProjeEkle);
+            FormAcTab(MineTra.Genel.MenuIslem.AmbarGirisi);
         }
 
         private void barButtonItem32_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.YKProjeListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.AmbarCikisi);
         }
 
         private void barButtonItem33_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.YKGorevListesi);
+            FormAcTab(MineTra.Genel.MenuIslem.AmbarListesi);
         }
 
         private void barButtonItem15_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.EtiketYazdirmaAyarlari);
+            FormAc(MineTra.Genel.MenuIslem.rprtHizliSatis);
         }
 
         private void barButtonItem7_ItemClick_2(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.SadakatOdemeyeEkle);
+            FormAc(MineTra.Genel.MenuIslem.rprtKasaDurum);
         }
 
         private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.TablofistanBilgi);
+            FormAc(MineTra.Genel.MenuIslem.rprtKdvDurum);
         }
 
         /// <summary>
@@ -584,12 +582,12 @@ namespace IXDENIA
         private void barButtonItem12_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             
-            FormAc(MineTra.Genel.MenuIslem.StokIskonto);
+            FormAc(MineTra.Genel.MenuIslem.rprtStokFiyatKontrol);
         }
 
         private void barButtonItem16_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.HatalarGunlugu);
+            FormAc(MineTra.Genel.MenuIslem.rprtDetayliSiparisTeslim);
         }
 
         private void barButtonItem17_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -611,7 +609,7 @@ namespace IXDENIA
 
         private void barButtonItem27_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.GorselTablolar);
+            FormAc(MineTra.Genel.MenuIslem.rprtYaslandirma);
         }
 
         private void barButtonItem34_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -631,27 +629,27 @@ namespace IXDENIA
 
         private void barButtonItem40_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.MusteriSiparisListesi);
+            FormAc(MineTra.Genel.MenuIslem.rprtStokEnvanter);
         }
 
         private void barButtonItem22_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAcTab(MineTra.Genel.MenuIslem.StokTalepFormlari);
+            FormAcTab(MineTra.Genel.MenuIslem.DepoTransferi);
         }
 
         private void btnSerbestUretimSonuKaydi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.SerbestHamaddeUretimSonuKaydet);
+            FormAc(MineTra.Genel.MenuIslem.frmSerbestUretim);
         }
 
         private void barButtonItem41_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.SiparisKonusuListesi);
+            FormAc(MineTra.Genel.MenuIslem.rprtCariBABS);
         }
 
         private void btnKullaniciAyarlari_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.Ayarlar);
+            FormAc(MineTra.Genel.MenuIslem.frmKullanicilat);
         }
 
         private void btnUzaktanYardim_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -671,12 +669,12 @@ namespace IXDENIA
 
         private void btnReceteKaydi_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.ReceteKaydi);
+            FormAc(MineTra.Genel.MenuIslem.frmReceteKar);
         }
 
         private void barButtonItem42_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.SerbestHamaddeUretimSonuIptalKaydet);
+            FormAc(MineTra.Genel.MenuIslem.frmReceteListe);
         }
     }
 }

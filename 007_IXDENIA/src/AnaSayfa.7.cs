@@ -12,10 +12,8 @@ using MineTra.Hata;
 using BRIRODOR;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using IXDENIA.Islemler;
-using YK.NaCRe;
 using DevExpress.XtraGrid.Columns;
 using System.Xml.Serialization;
 using Galbelix.ReportOffice.Core;
@@ -518,7 +516,7 @@ namespace IXDENIA
         /// <summary>
         /// This goes through FormAcTab, not through the rprtSayim case in FormAc.
         /// </summary>
-        private void barButtonItem43_ItemClick_1(object sender, ItemClickEventArgs e) { FormAcTab(MenuIslem.rprtSayim); }
+        private void barButtonItem43_ItemClick_1(object sender, ItemClickEventArgs e) { FormAc(MenuIslem.rprtSayim); }
         
         /// <summary>
         /// Going through FormAc opens the report via DalneDor.dll and refreshes the open-window list
@@ -530,7 +528,7 @@ namespace IXDENIA
         
         #region "Islemler"
 
-        private void btnKrediIslemleri_ItemClick(object sender, ItemClickEventArgs e){ FormAcTab(MenuIslem.frmKrediKayit); }
+        private void btnKrediIslemleri_ItemClick(object sender, ItemClickEventArgs e){ FormAcTab(MenuIslem.Krediler); }
 
         private void btnCariTaksit_ItemClick(object sender, ItemClickEventArgs e) { 
 
@@ -553,17 +551,17 @@ namespace IXDENIA
 
         private void btnSatisIrsaliyesi_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.frmSatisIrsaliyesi);
+            FormAcTab(MenuIslem.Irsaliye);
         }
 
         private void btnAlısIrsaliyesi_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.frmAlisIrsaliyesi);
+            WindowManager.Context.Show(new DrameRex.FrmFatura(MineTra.Fatura.FatIslem.AlisIrsaliyesi, m_Sorgu, Baglanti, m_Sirket, Yetki));
         }
 
         private void btnIrsalıyeListesi_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.frmIrsaliyeListesi);
+            FormAcTab(MenuIslem.IrsaliyeListesi);
         }
 
         private void btnAnlasmaliCariler_ItemClick(object sender, ItemClickEventArgs e)
@@ -581,17 +579,17 @@ namespace IXDENIA
 
         private void btnTalep_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.frmTalep);
+            WindowManager.Context.Show(new DrameRex.FrmFatura(MineTra.Fatura.FatIslem.Talep, m_Sorgu, Baglanti, m_Sirket, Yetki));
         }
 
         private void btnTeklif_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.frmTeklif);
+            FormAcTab(MenuIslem.TalepTeklif);
         }
 
         private void btnTalepTeklifListesi_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.frmListeTalep);
+            FormAcTab(MenuIslem.TalepTeklifListesi);
         }
 
         private void btnKrediListesi_ItemClick(object sender, ItemClickEventArgs e)
@@ -707,7 +705,7 @@ namespace IXDENIA
 
         private void btnFinansalIslemMerkezi_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.rprtFinansalIslem);
+            FormAcTab(MenuIslem.CariFinansalIslemMerkezi);
         }
 
         private void btnCalc_ItemClick(object sender, ItemClickEventArgs e)
@@ -764,12 +762,12 @@ namespace IXDENIA
 
         private void btnGunlukIslemRaporu_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.rprtGunlukRapor);
+            FormAcTab(MenuIslem.AylikKarPerformansRaporu);
         }
 
         private void btnGrafikselFinansalAnalizRaporu_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.rprtGrafiksel);
+            FormAcTab(MenuIslem.AylikKarPerformansGrafik);
         }
 
         private void btnHareketliDepoRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -780,7 +778,7 @@ namespace IXDENIA
 
         private void btnCariFinansalAnaliz_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.rprtCariFinansalAnaliz);
+            FormAcTab(MenuIslem.CariFinansalAnalizRaporu);
         }
     }
 }

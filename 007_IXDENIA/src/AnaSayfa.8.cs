@@ -31,7 +31,7 @@ namespace IXDENIA
 	{
 		private void btnStokFinansalAnaliz_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.FinansalAnaliz);
+			FormAcTab(MenuIslem.StokAnalizRaporu);
 		}
 
 		private void btnSMSAyarlari_ItemClick(object sender, ItemClickEventArgs e)
@@ -61,52 +61,52 @@ namespace IXDENIA
 
 		private void btnCariNot_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.CariNot);
+			FormAcTab(MenuIslem.CariNotlar);
 		}
 
 		private void btnAylikHaftalikStokRaporu_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.DepolarArasiMalTransferi);
+			FormAcTab(MenuIslem.StokAylikHaftalikRaporu);
 		}
 
 		private void btnTopluIrsaliyeFaturalastirma_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.TopluIrsaliyeFaturalastirma);
+			FormAcTab(MenuIslem.TopluIrsaliyeFaturalastir);
 		}
 
 		private void btnMusteriListesi_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.Cari);
+			FormAcTab(MenuIslem.Musteriler);
 		}
 
 		private void btnTaksitliSatis_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.FormTaksit_TaksitliSatis);
+			FormAcTab(MenuIslem.Taksitler);
 		}
 
 		private void btnTaksitAlacakRaporu_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.FormTaksit_TaksitliSatis_Alacaklar);
+			FormAcTab(MenuIslem.GecisTaksitAlacakRaporu);
 		}
 
 		private void btnTaksitBorcuGecikenler_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.FormTaksit_TaksitliSatis_Geciken);
+			FormAcTab(MenuIslem.GecisTaksitBorcRaporu);
 		}
 
 		private void btnBoyutListesi_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.StokBoyut);
+			FormAcTab(MenuIslem.RenkBedenBoyut);
 		}
 
 		private void btnModelKarti_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.StokModel);
+			FormAcTab(MenuIslem.Model);
 		}
 
 		private void btnModelListesi_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.StokModelListesi);
+			WindowManager.Context.Show(new FrmStokListe(StokListesiIslem.ListeleModel, AnaSayfa.m_Sorgu, AnaSayfa.Baglanti, AnaSayfa.m_Sirket, AnaSayfa.Yetki));
 		}
 
 		/// <summary>
@@ -134,7 +134,7 @@ namespace IXDENIA
 
 		private void btnStokFiyatDegisenler_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.StokFiyatDegisenler);
+			FormAcTab(MenuIslem.StokDesigimi);
 		}
 
 		private void btnStokKarZararRaporu_ItemClick(object sender, ItemClickEventArgs e)
@@ -143,17 +143,17 @@ namespace IXDENIA
 
 		private void btnSMSListesi_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.FormSmsListesi);
+			FormAcTab(MenuIslem.SmsListesi);
 		}
 
 		private void btnFaturaAktarim_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.FormFaturaAktarim);
+			FormAcTab(MenuIslem.SubeFaturaCekmeAyarlari);
 		}
 
 		private void btnSubedenVeriAktar_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			FormAcTab(MenuIslem.FormSubeAktarim);
+			FormAcTab(MenuIslem.SubeFaturaCek);
 		}
 
 		/// <summary>

@@ -21,14 +21,7 @@ using MineTra.Genel;
 using System.Management;
 using Yedekleme;
 using FaturaAktarim;
-using DravaLor.Katalog;
-using DortaLix.Acme.Connect;
-using DordeNix.Sms;
-using DordeNix.Helper;
 using DevExpress.XtraBars;
-using DravaLor.Eticaret;
-using MineTra.Screenshot;
-using DravaLor.VeriTabani;
 
 namespace IXDENIA
 {

@@ -3,6 +3,7 @@ namespace IXDENIA.Islemler
     using DevExpress.XtraBars;
     using DragNDrop;
     using MineTra;
+    using Genel = MineTra.Genel;
     using MineTra.Hata;
     using System;
     using System.Collections.Generic;
@@ -65,24 +66,24 @@ namespace IXDENIA.Islemler
                 if (AnaSayfa.LisansYetki.Cari)
                 {
                     if (AnaSayfa.Yetki.CariKartGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Kayıt", Convert.ToString((int)Genel.MenuIslem.CariKart)}));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Kayıt", "CariKarti"}));
 
                     if (AnaSayfa.Yetki.CariKartGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Listesi", Convert.ToString((int)Genel.MenuIslem.CariListesi)}));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Listesi", "CariListesi"}));
 
                     if (AnaSayfa.Yetki.CariHareketGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Hareket", Convert.ToString((int)Genel.MenuIslem.CariHareket) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Hareket", "CariHareketleri" }));
 
                     if (AnaSayfa.Yetki.CariHareketGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Hareket Listesi", Convert.ToString((int)Genel.MenuIslem.CariHareketTakip) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Hareket Listesi", "CariHareketListesi" }));
 
                     if (AnaSayfa.Yetki.CariVirman)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Virman", Convert.ToString((int)Genel.MenuIslem.CariVirman) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Virman", "CariVirman" }));
 
                     if (AnaSayfa.Yetki.CariRapor)
                     {
-                        // These entries have no MenuIslem value. The caption is used as the module
-                        // code and is what gets stored in Modul.
+                        // For these entries the caption is used as the module code and is what gets
+                        // stored in Modul.
                         this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Cari Yaşlandırma Raporu", "Cari Yaşlandırma Raporu" }));
                         this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "BABS Raporu", "BABS Raporu" }));
                     }
@@ -91,34 +92,34 @@ namespace IXDENIA.Islemler
                 if (AnaSayfa.LisansYetki.Stok)
                 {
                     if (AnaSayfa.Yetki.StokStokKartiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Kayıt", Convert.ToString((int)Genel.MenuIslem.StokKart) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Kayıt", "StokKarti" }));
 
 
                     if (AnaSayfa.Yetki.StokStokKartiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Listesi", Convert.ToString((int)Genel.MenuIslem.StokListesi) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Listesi", "StokListesi" }));
 
 
                     if (AnaSayfa.Yetki.StokStokEtiketBasimi)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Etiket Basımı", Convert.ToString((int)Genel.MenuIslem.StokEtiketBasi) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Etiket Basımı", "StokEtiketBasimi" }));
 
 
                     if (AnaSayfa.Yetki.StokStokHareketiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Hareketleri", Convert.ToString((int)Genel.MenuIslem.StokHareket) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Hareketleri", "StokHareketi" }));
 
                     if (AnaSayfa.Yetki.StokStokHareketi)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Hareket Listesi", Convert.ToString((int)Genel.MenuIslem.StokHareketTakip) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Hareket Listesi", "StokHareketListesi" }));
 
 
                     if (AnaSayfa.Yetki.StokStokBirlestirme)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Birleştirme", Convert.ToString((int)Genel.MenuIslem.StokBirlestirme) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Birleştirme", "StokBirlestirme" }));
 
 
                     if (AnaSayfa.Yetki.StokStokSayim)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Sayım", Convert.ToString((int)Genel.MenuIslem.StokSayim)}));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Stok Sayım", "StokSayim"}));
                     
 
                     if (AnaSayfa.Yetki.StokHizmetKartiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Hizmet Kaydı", Convert.ToString((int)Genel.MenuIslem.HizmetKart) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Hizmet Kaydı", "HizmetKaydi" }));
 
 
                     if (AnaSayfa.Yetki.StokHizmetKartiGor)
@@ -158,18 +159,18 @@ namespace IXDENIA.Islemler
                 if (AnaSayfa.LisansYetki.Kasa)
                 {
                     if (AnaSayfa.Yetki.KasaTanimlamaGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Tanımlama", Convert.ToString((int)Genel.MenuIslem.KasaIslem)}));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Tanımlama", "KasaTanimlama"}));
 
 
                     if (AnaSayfa.Yetki.KasaHareketiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Hareketleri", Convert.ToString((int)Genel.MenuIslem.KasaHareket) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Hareketleri", "KasaHareketleri" }));
 
                     if (AnaSayfa.Yetki.KasaHareketiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Hareket Listesi", Convert.ToString((int)Genel.MenuIslem.KasaHareketTablosu) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Hareket Listesi", "KasaHareketListesi" }));
 
 
                     if (AnaSayfa.Yetki.KasaTransferiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Transferi", Convert.ToString((int)Genel.MenuIslem.KasaTransfer) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Kasa Transferi", "KasaTransferi" }));
 
                     if (AnaSayfa.Yetki.KasaTanimlamaGor)
                     {
@@ -191,22 +192,22 @@ namespace IXDENIA.Islemler
                 if (AnaSayfa.LisansYetki.Fatura)
                 {
                     if (AnaSayfa.Yetki.SatisFaturasiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Satış Faturası", Convert.ToString((int)Genel.MenuIslem.SatisFatura) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Satış Faturası", "SatisFaturasi" }));
 
 
                     if (AnaSayfa.Yetki.AlisFaturasiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Alış Faturası", Convert.ToString((int)Genel.MenuIslem.AlisFatura) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Alış Faturası", "AlisFaturasi" }));
 
                     // The invoice list uses the general Fatura permission rather than a view flag.
                     if (AnaSayfa.Yetki.Fatura)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Faturalar Listesi", Convert.ToString((int)Genel.MenuIslem.FaturaTakip) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Faturalar Listesi", "FaturaListesi" }));
 
 
                     if (AnaSayfa.Yetki.MasrafFisiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Masraf Fiş Kaydı", Convert.ToString((int)Genel.MenuIslem.MasrafFisi) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Masraf Fiş Kaydı", "MasrafFisi" }));
 
                     if (AnaSayfa.Yetki.MasrafFisiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Masraf Fişleri", Convert.ToString((int)Genel.MenuIslem.MasrafFisiTakip) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Masraf Fişleri", "MasrafFisListesi" }));
 
 
                     if (AnaSayfa.Yetki.FaturaRapor)
@@ -221,28 +222,28 @@ namespace IXDENIA.Islemler
                 if (AnaSayfa.LisansYetki.Irsaliye)
                 {
                     if (AnaSayfa.Yetki.SatisIrsaliyesiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Satış İrsaliyesi", Convert.ToString((int)Genel.MenuIslem.SatisSevki) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Satış İrsaliyesi", "SatisIrsaliyesi" }));
 
 
                     if (AnaSayfa.Yetki.AlisIrsaliyesiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Alış İrsaliyesi", Convert.ToString((int)Genel.MenuIslem.AlisSevki) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Alış İrsaliyesi", "AlisIrsaliyesi" }));
 
 
                     if (AnaSayfa.Yetki.Fatura)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "İrsaliyeler Listesi", Convert.ToString((int)Genel.MenuIslem.SevkTakip) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "İrsaliyeler Listesi", "IrsaliyeListesi" }));
 
                 }
 
                 if (AnaSayfa.LisansYetki.Siparis)
                 {
                     if (AnaSayfa.Yetki.SiparisGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Alınan Sipariş", Convert.ToString((int)Genel.MenuIslem.AlinanSiparis) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Alınan Sipariş", "MusteriSiparisi" }));
 
                     if (AnaSayfa.Yetki.SiparisGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Verilen Sipariş", Convert.ToString((int)Genel.MenuIslem.VerilenSiparis) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Verilen Sipariş", "SaticiSiparisi" }));
 
                     if (AnaSayfa.Yetki.SiparisGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Sipariş Listesi", Convert.ToString((int)Genel.MenuIslem.SiparisTakip) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Sipariş Listesi", "SiparisListesi" }));
 
                     // The sipariş report entry is stored by caption, unlike the other sipariş
                     // entries.
@@ -253,17 +254,17 @@ namespace IXDENIA.Islemler
                 if (AnaSayfa.LisansYetki.HizliSatis)
                 {
                     if (AnaSayfa.Yetki.HizliSatis)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Hızlı Satış", Convert.ToString((int)Genel.MenuIslem.HizliSatis) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Hızlı Satış", "HizliSatis" }));
 
 
                     if (AnaSayfa.Yetki.HizliSatis)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Hızlı Satış Gün Sonu", Convert.ToString((int)Genel.MenuIslem.HizliSatisGunSonu)}));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Hızlı Satış Gün Sonu", "GunSonuRaporu"}));
                 }
 
                 if (AnaSayfa.LisansYetki.Restaurant)
                 {
-                    // Restaurant and YemekSepeti entries are stored by caption. The gün sonu entry
-                    // is stored by its MenuIslem value.
+                    // Restaurant and YemekSepeti entries are stored by caption, the gün sonu entry
+                    // by the name the main window's shortcut click matches.
                     if (AnaSayfa.Yetki.Restaurant)
                         this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Restaurant", "Restaurant"}));
 
@@ -271,38 +272,38 @@ namespace IXDENIA.Islemler
                         this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "YemekSepeti", "YemekSepeti" }));
 
                     if (AnaSayfa.Yetki.Restaurant)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Restaurant Gün Sonu", Convert.ToString((int)Genel.MenuIslem.RestoranGunSonu)}));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Restaurant Gün Sonu", "Gün Sonu Raporu2"}));
                 }
 
                 if (AnaSayfa.LisansYetki.Servis)
                 {
                     if (AnaSayfa.Yetki.ServisGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Servis Kayıt", Convert.ToString((int)Genel.MenuIslem.ServisKart) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Servis Kayıt", "ServisKayit1" }));
 
                     if (AnaSayfa.Yetki.ServisGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Servis Listesi", Convert.ToString((int)Genel.MenuIslem.ServisListesi) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Servis Listesi", "ServisFisiListesi" }));
 
                     if (AnaSayfa.Yetki.RandevuGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Randevu Kayıt", Convert.ToString((int)Genel.MenuIslem.ServisRandevu) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Randevu Kayıt", "ServisRandevuKaydi" }));
 
                     if (AnaSayfa.Yetki.RandevuGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Randevu Listesi", Convert.ToString((int)Genel.MenuIslem.RandevuListesi) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Randevu Listesi", "ServisRandevuListesi" }));
                 }
 
                 if (AnaSayfa.LisansYetki.Banka)
                 {
                     if (AnaSayfa.Yetki.BankaTanimlamaGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Banka Tanımlama", Convert.ToString((int)Genel.MenuIslem.BankaIslem) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Banka Tanımlama", "BankaTanimlama" }));
 
                     if (AnaSayfa.Yetki.BankaTanimlamaGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Banka Listesi", Convert.ToString((int)Genel.MenuIslem.BankaListesi) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Banka Listesi", "HesapListesi" }));
 
 
                     if (AnaSayfa.Yetki.BankaHareketiGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Banka Hareketi", Convert.ToString((int)Genel.MenuIslem.BankaHareket) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Banka Hareketi", "BankaHareketi" }));
 
                     if (AnaSayfa.Yetki.BankaHavaleEftGor)
-                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Havale/Eft İşlemleri", Convert.ToString((int)Genel.MenuIslem.BankaHavaleEft) }));
+                        this.DragAndDropListView1.Items.Add(new ListViewItem(new string[] { "", "Havale/Eft İşlemleri", "BankaHavale" }));
 
                     // The hareket dökümü report uses the tanımlama permission and is stored by
                     // caption.
@@ -352,9 +353,9 @@ namespace IXDENIA.Islemler
                 {
                     for (int k = 0; k < this.DragAndDropListView1.Items.Count; k++)
                     {
-                        // For entries added without a MenuIslem value, the code is the caption
-                        // text itself. Changing such a caption, or the numeric value of a
-                        // MenuIslem member, stops saved rows from matching the available entries.
+                        // The code is the name the main window's shortcut click matches, or the
+                        // caption text itself. Changing either stops saved rows from matching the
+                        // available entries.
                         if (this.DragAndDropListView2.Items[i].SubItems[2].Text == this.DragAndDropListView1.Items[k].SubItems[2].Text)
                         {
                             this.DragAndDropListView1.Items.Remove(this.DragAndDropListView1.Items[k]);
