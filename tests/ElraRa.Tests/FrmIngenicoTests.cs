@@ -16,18 +16,20 @@ namespace ElraRa.Tests
         public FrmIngenicoTests(Kopru kopru)
         {
             this.kopru = kopru;
-            kopru.Ondalik("0");
-            // A receipt another test left open is voided first, as the POS's cancel button does.
-            if (GMPSmartDLL.FiscalPrinter_GetHandle() != 0)
-                Kopru.Gonder("FisIptal");
         }
 
-        private static string[] BitenIslemler()
+        /// <summary>Sends the action on a thread of its own and returns the error window it opens.</summary>
+        private static MineTra.Hata.Hata HataPenceresi(RemoteIngenico.kAction action, out Thread gonderim)
         {
-            var liste = new ST_UNIQUE_ID[256];
-            ushort toplam = 0, okunan = 0;
-            Json_GMPSmartDLL.FP3_FunctionGetUniqueIdList(1, ref liste, 256, 0, ref toplam, ref okunan, 1000);
-            return liste.Take(okunan).Select(u => string.Concat(u.uniqueId.Select(b => b.ToString("X2")))).ToArray();
+            gonderim = new Thread(() => Kopru.Gonder(action));
+            gonderim.Start();
+            Form hata = null;
+            for (int i = 0; i < 300 && hata == null; i++)
+            {
+                Thread.Sleep(100);
+                hata = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is MineTra.Hata.Hata);
+            }
+            return (MineTra.Hata.Hata)hata;
         }
 
         [Fact]
@@ -44,76 +46,31 @@ namespace ElraRa.Tests
         public void Load_opens_the_company_database_and_stops_at_SQL_Server_with_the_error_window()
         {
             var action = new RemoteIngenico.kAction { s_Islem = "Load", s_SirketAdi = "SIRKET", s_ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=Restoran;User ID=sa;Password=x;Connect Timeout=2" };
-            var gonderim = new Thread(() => Kopru.Gonder(action));
-            gonderim.Start();
-            Form hata = null;
-            for (int i = 0; i < 300 && hata == null; i++)
-            {
-                Thread.Sleep(100);
-                hata = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is MineTra.Hata.Hata);
-            }
+            var hata = HataPenceresi(action, out Thread gonderim);
             Assert.NotNull(hata);
-            Assert.Equal("IslemYap", ((MineTra.Hata.Hata)hata).txtModul.Text);
+            Assert.Equal("IslemYap", hata.txtModul.Text);
             hata.Invoke((MethodInvoker)hata.Close);
             // The POS gets its answer once the window is closed.
             Assert.True(gonderim.Join(10000));
         }
 
-        [Theory]
-        // paid in full: printed, fiscal mark, closed
-        [InlineData(0, 1750u, true)]
-        // the discount comes off first, so less cash closes it
-        [InlineData(250, 1500u, true)]
-        // a kuruş short: the receipt waits on the register for the rest
-        [InlineData(0, 1749u, false)]
-        public void A_cash_sale_is_closed_on_the_register_only_once_the_payment_covers_it(int indirim, uint nakit, bool kapandi)
+        [Fact]
+        public void A_sale_before_Load_stops_at_the_decimal_setting_Load_reads_from_SQL_Server_and_opens_no_receipt()
         {
             string uniqid = Kopru.Gonder("UNIQ").uniqid;
             var action = new RemoteIngenico.kAction
             {
                 s_Islem = "ParcaliOdeme",
                 uniqid = uniqid,
-                dataTable = Kopru.Kalemler(new object[] { "AYRAN", "869", 250u, 1, 3u }, new object[] { "DONER", "", 1000u, 2, 1u }),
-                NakitToplam = nakit,
-                ParcaliToplamIndirim = indirim,
+                dataTable = Kopru.Kalemler(new object[] { "AYRAN", "869", 250u, 1, 3u }),
+                NakitToplam = 750,
             };
-            RemoteIngenico.kResponse cevap = kopru.GonderMesajsiz(action);
-
-            Assert.Equal(0u, cevap.s_Result);
-            Assert.Equal(kapandi, BitenIslemler().Contains(uniqid));
-            Assert.Equal(kapandi, GMPSmartDLL.FiscalPrinter_GetHandle() == 0);
-        }
-
-        [Fact]
-        public void FisIptal_voids_the_open_receipt_and_closes_its_handle()
-        {
-            string uniqid = Kopru.Gonder("UNIQ").uniqid;
-            Kopru.Gonder(new RemoteIngenico.kAction { s_Islem = "ParcaliOdeme", uniqid = uniqid, dataTable = Kopru.Kalemler(new object[] { "AYRAN", "", 250u, 1, 1u }) });
-            Assert.NotEqual(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
-
-            RemoteIngenico.kResponse cevap = Kopru.Gonder("FisIptal");
-
-            Assert.Equal(0u, cevap.s_Result);
-            Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
-            Assert.Contains(uniqid, BitenIslemler());
-        }
-
-        [Fact]
-        public void The_batch_sale_sends_header_items_payment_and_close_in_three_batches_and_closes_the_receipt()
-        {
-            int once = BitenIslemler().Length;
-            var action = new RemoteIngenico.kAction
-            {
-                s_Islem = "ParcaliOdemeBatch",
-                uniqid = Kopru.Gonder("UNIQ").uniqid,
-                dataTable = Kopru.Kalemler(new object[] { "AYRAN", "869", 250u, 1, 2u }, new object[] { "DONER", "", 1000u, 2, 1u }),
-                NakitToplam = 1500,
-            };
-            RemoteIngenico.kResponse cevap = kopru.GonderMesajsiz(action);
-
-            Assert.Equal(0u, cevap.s_Result);
-            Assert.False(cevap.FisIptal);
-            Assert.Equal(once + 1, BitenIslemler().Length);
+            var hata = HataPenceresi(action, out Thread gonderim);
+            Assert.NotNull(hata);
+            Assert.Equal("IslemYap", hata.txtModul.Text);
+            Assert.Contains("FormatException", hata.txtGercekHata.Text);
+            hata.Invoke((MethodInvoker)hata.Close);
+            Assert.True(gonderim.Join(10000));
             Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
         }
     }

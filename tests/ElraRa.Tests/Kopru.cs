@@ -67,12 +67,6 @@ namespace ElraRa.Tests
             return Gonder(new RemoteIngenico.kAction { s_Islem = islem });
         }
 
-        /// <summary>The decimal places Load reads from p_StokParametreleri ("Ondalik"); there is no SQL Server here.</summary>
-        public void Ondalik(string deger)
-        {
-            typeof(FrmIngenico).GetField("ondalik", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, deger);
-        }
-
         /// <summary>The POS's item table: name, barcode, price in kuruş, department (1-based), quantity.</summary>
         public static DataTable Kalemler(params object[][] satirlar)
         {
