@@ -39,7 +39,7 @@ namespace BelneNor
             {
                 System.Net.IPHostEntry host = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
                 System.Net.IPAddress[] ip = host.AddressList;
-                return ip[1].ToString();
+                return Array.Find(ip, a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork).ToString();
             }
         }
 

@@ -33,6 +33,14 @@ namespace EMenu
         string onayMekanizmali = "H";
         int sonAdisyonNo;
 
+        /// <summary>Start: EMenu.exe baseUrl, e.g. http://127.0.0.1:8096/.</summary>
+        static void Main(string[] args)
+        {
+            new EMenuServer(args[0]).Start();
+            Console.WriteLine("E-Menü service at " + args[0]);
+            Thread.Sleep(Timeout.Infinite);
+        }
+
         /// <summary>baseUrl is what the clients are given as their base address: http://127.0.0.1:PORT/ .</summary>
         public EMenuServer(string baseUrl)
         {

@@ -1,14 +1,20 @@
 // Stands in for the external licence and log WCF service: hosts IService1 over basicHttpBinding at
 // the 127.0.0.1 address it is given. System-info logs are accepted and kept; every licence request
 // (and the dealer-only news list) is refused with a SOAP fault, so it never grants a licence.
+// It also stands in for the public-IP page (BelneNor's DisIpAdresi): each further address it is
+// given answers a GET with the caller's IP address as plain text.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
+using System.Linq;
+using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
+using System.Text;
+using System.Threading;
 
 namespace LicenceServer
 {
@@ -21,13 +27,27 @@ namespace LicenceServer
         readonly object kilit = new object();
         readonly List<string> loglar = new List<string>();
         readonly ServiceHost host;
+        readonly HttpListener ipSayfasi = new HttpListener();
 
-        /// <summary>address: the service address the client is set to, e.g. http://127.0.0.1:8733/Service1.svc.</summary>
-        public LicenceServerHost(string address)
+        /// <summary>Start: LicenceServer.exe address [ipPageAddress ...].</summary>
+        static void Main(string[] args)
+        {
+            new LicenceServerHost(args[0], args.Skip(1).ToArray()).Start();
+            Console.WriteLine("Licence server at " + string.Join(" ", args));
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        /// <summary>
+        /// address: the service address the client is set to, e.g. http://127.0.0.1:8733/Service1.svc;
+        /// ipAddresses: public-IP page addresses, e.g. http://127.0.0.1:8735/.
+        /// </summary>
+        public LicenceServerHost(string address, params string[] ipAddresses)
         {
             host = new ServiceHost(this);
             host.AddServiceEndpoint(typeof(IService1), new BasicHttpBinding(), new Uri(address));
             host.Description.Behaviors.Add(new RetiGonder());
+            foreach (string ipAdresi in ipAddresses)
+                ipSayfasi.Prefixes.Add(ipAdresi);
         }
 
         /// <summary>Computer names of the system-info logs received, in order.</summary>
@@ -39,11 +59,34 @@ namespace LicenceServer
         public void Start()
         {
             host.Open();
+            if (ipSayfasi.Prefixes.Count == 0) return;
+            ipSayfasi.Start();
+            new Thread(IpCevapla) { IsBackground = true }.Start();
         }
 
         public void Stop()
         {
             host.Close();
+            ipSayfasi.Close();
+        }
+
+        /// <summary>Answers each request on the public-IP page with the caller's address.</summary>
+        void IpCevapla()
+        {
+            while (true)
+            {
+                HttpListenerContext baglam;
+                try { baglam = ipSayfasi.GetContext(); }
+                catch (Exception) { return; }
+                try
+                {
+                    byte[] govde = Encoding.ASCII.GetBytes(baglam.Request.RemoteEndPoint.Address.ToString());
+                    baglam.Response.ContentType = "text/plain";
+                    baglam.Response.OutputStream.Write(govde, 0, govde.Length);
+                    baglam.Response.Close();
+                }
+                catch (Exception) { }
+            }
         }
 
         /// <summary>A refusal: a fault with the sender (the client's request) at fault.</summary>

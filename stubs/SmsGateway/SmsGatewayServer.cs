@@ -23,6 +23,14 @@ namespace SmsGateway
         int sonMesajNo;
         Thread dongu;
 
+        /// <summary>Start: SmsGateway.exe apiUrl apiKey balance senderId [senderId ...].</summary>
+        static void Main(string[] args)
+        {
+            new SmsGatewayServer(args[0], args[1], args.Skip(3), decimal.Parse(args[2], CultureInfo.InvariantCulture)).Start();
+            Console.WriteLine("SMS gateway at " + args[0]);
+            Thread.Sleep(Timeout.Infinite);
+        }
+
         /// <summary>
         /// apiUrl is the address the client is given as ApiUrl (http://127.0.0.1:PORT/path); the
         /// gateway answers at apiUrl itself and at apiUrl + "/sender-id".

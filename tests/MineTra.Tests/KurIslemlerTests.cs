@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.Net;
-using System.Text;
-using System.Threading.Tasks;
+using ExchangeRates;
 using Xunit;
 
 namespace MineTra.Tests
@@ -10,50 +8,32 @@ namespace MineTra.Tests
     public class KurIslemlerTests
     {
         /// <summary>
-        /// The rate file for a past day is read from its dated path (month and day padded), today's
-        /// from today.xml, both under the KurAdresi setting (here a listener on this machine).
-        /// Every currency becomes a row; an empty rate becomes "0".
+        /// The rate file for a past day is read from its dated path, today's from today.xml, both
+        /// under the KurAdresi setting, where the rate-feed stand-in serves each day's rates. Every
+        /// currency of the feed becomes a row; a currency with no rate that day reads "0".
         /// </summary>
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void KurlariCek_DosyayiOkurVeSatirlaraCevirir(bool bugun)
+        public void KurlariCek_GununDosyasiniOkurVeSatirlaraCevirir(bool bugun)
         {
             DateTime tarih = bugun ? DateTime.Now : new DateTime(2024, 3, 5);
-            string beklenenYol = bugun ? "/kurlar/today.xml" : "/kurlar/202403/05032024.xml";
-            string istenenYol = null;
-
-            using (HttpListener dinleyici = new HttpListener())
+            string gun = tarih.ToString("yyyy-MM-dd");
+            ExchangeRatesServer sunucu = new ExchangeRatesServer("http://127.0.0.1:48217/kurlar/");
+            sunucu.Yukle(new[] { gun + " USD 31.9 31.96 31.88 31.99", gun + " EUR 34.6 34.7", "2024-03-04 USD 1 2 3 4" });
+            sunucu.Start();
+            try
             {
-                dinleyici.Prefixes.Add("http://127.0.0.1:48217/kurlar/");
-                dinleyici.Start();
-                Task sunucu = Task.Run(() =>
-                {
-                    HttpListenerContext c = dinleyici.GetContext();
-                    istenenYol = c.Request.Url.AbsolutePath;
-                    byte[] govde = Encoding.UTF8.GetBytes(KurDosyasi());
-                    c.Response.ContentType = "text/xml";
-                    c.Response.OutputStream.Write(govde, 0, govde.Length);
-                    c.Response.Close();
-                });
-
                 DataTable kurlar = KurIslemler.KurlariCek(tarih);
-                sunucu.Wait(5000);
 
-                Assert.Equal(beklenenYol, istenenYol);
                 Assert.Equal(19, kurlar.Rows.Count);
                 Assert.Equal(new object[] { "ABD DOLARI", "USD", "31.9", "31.96", "31.88", "31.99" }, kurlar.Rows[0].ItemArray);
-                Assert.Equal(new object[] { "KUR 18", "K18", "1.18", "1.28", "0", "0" }, kurlar.Rows[18].ItemArray);
+                Assert.Equal(new object[] { "EURO", "EUR", "34.6", "34.7", "0", "0" }, kurlar.Rows[3].ItemArray);
             }
-        }
-
-        private static string KurDosyasi()
-        {
-            StringBuilder sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><Tarih_Date Tarih=\"05.03.2024\" Date=\"03/05/2024\" Bulten_No=\"2024/45\">");
-            sb.Append("<Currency CrossOrder=\"0\" Kod=\"USD\" CurrencyCode=\"USD\"><Unit>1</Unit><Isim>ABD DOLARI</Isim><CurrencyName>US DOLLAR</CurrencyName><ForexBuying>31.9</ForexBuying><ForexSelling>31.96</ForexSelling><BanknoteBuying>31.88</BanknoteBuying><BanknoteSelling>31.99</BanknoteSelling></Currency>");
-            for (int i = 1; i < 19; i++)
-                sb.AppendFormat("<Currency CrossOrder=\"{0}\" Kod=\"K{0}\" CurrencyCode=\"K{0}\"><Unit>1</Unit><Isim>KUR {0}</Isim><CurrencyName>RATE {0}</CurrencyName><ForexBuying>1.{0}</ForexBuying><ForexSelling>1.{1}</ForexSelling><BanknoteBuying></BanknoteBuying><BanknoteSelling></BanknoteSelling></Currency>", i, i + 10);
-            return sb.Append("</Tarih_Date>").ToString();
+            finally
+            {
+                sunucu.Stop();
+            }
         }
     }
 }
