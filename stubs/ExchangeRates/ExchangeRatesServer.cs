@@ -117,6 +117,7 @@ namespace ExchangeRates
             baglam.Response.ContentLength64 = govde.Length;
             baglam.Response.OutputStream.Write(govde, 0, govde.Length);
             baglam.Response.Close();
+            Console.WriteLine(baglam.Request.Url.AbsolutePath + " " + baglam.Response.StatusCode);
         }
 
         /// <summary>The day's document: every currency of the feed, with its rates or empty ones.</summary>

@@ -92,6 +92,7 @@ namespace LicenceServer
         /// <summary>A refusal: a fault with the sender (the client's request) at fault.</summary>
         static FaultException Ret()
         {
+            Console.WriteLine(RetNedeni);
             return new FaultException(new FaultReason(RetNedeni), FaultCode.CreateSenderFaultCode(null));
         }
 
@@ -123,6 +124,7 @@ namespace LicenceServer
         public void LogKaydet(string Dizin, string version, DateTime ExeTarihi, string BilgisayarAdi, string LocalIP, string DisIP, string BaglantiCumlesi, string SirketKodu, string SirketIsmi, string LisansKodu)
         {
             lock (kilit) loglar.Add(BilgisayarAdi);
+            Console.WriteLine("Log: " + BilgisayarAdi + " " + LocalIP + " " + DisIP + " " + LisansKodu);
         }
     }
 
