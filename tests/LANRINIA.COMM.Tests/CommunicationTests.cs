@@ -15,9 +15,12 @@ namespace LANRINIA.COMM.Tests
     // The controllers are static, so the client service runs in its own AppDomain, as it would in its own process.
     public class ClientService : MarshalByRefObject
     {
+        static int dirListRuns;
+        public int DirListRuns => dirListRuns;
+
         public void Start(string clientKey)
         {
-            WindowsServiceController.DirListRunEvent += c => "dirs of " + c.Data;
+            WindowsServiceController.DirListRunEvent += c => { System.Threading.Interlocked.Increment(ref dirListRuns); return "dirs of " + c.Data; };
             WindowsServiceController.SQLListRunEvent += c => throw new InvalidOperationException("no server");
             CommunicationController.Start(SystemTypes.ClientService, clientKey, "127.0.0.1", 6379, "");
         }
@@ -30,7 +33,7 @@ namespace LANRINIA.COMM.Tests
         public const string Client = "CLIENT-1";
         public readonly string LicenceFile = Path.GetTempFileName();
         readonly AppDomain domain;
-        readonly ClientService client;
+        internal readonly ClientService client;
 
         public BusFixture()
         {
@@ -56,12 +59,19 @@ namespace LANRINIA.COMM.Tests
         public CommunicationTests(BusFixture bus) { this.bus = bus; }
 
         [Fact]
-        public void Server_and_client_exchange_a_command_and_its_result()
+        public void Server_and_client_exchange_a_command_and_its_result_once()
         {
-            var result = CommandController.CommandCall<string>(BusFixture.Client, CommandTypes.Get_Dir_List, @"C:\Yedek").Result;
+            var before = bus.client.DirListRuns;
+            for (int n = 0; n < 5; n++)
+            {
+                var result = CommandController.CommandCall<string>(BusFixture.Client, CommandTypes.Get_Dir_List, @"C:\Yedek" + n).Result;
 
-            Assert.True(result.Success, result.Message);
-            Assert.Equal(@"dirs of C:\Yedek", result.Data);
+                Assert.True(result.Success, result.Message);
+                Assert.Equal(@"dirs of C:\Yedek" + n, result.Data);
+            }
+            System.Threading.Thread.Sleep(1000);
+
+            Assert.Equal(before + 5, bus.client.DirListRuns);
         }
 
         [Fact]

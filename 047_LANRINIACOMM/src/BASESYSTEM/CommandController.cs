@@ -153,11 +153,11 @@ namespace LANRINIA.COMM.BASESYSTEM
                         Task.Delay(500).Wait();
                     }
 
+                    CompletedCommands.Add(cc_.CommandKey);
+                    IncomingCommands.Remove(cc_);
                     var th = new Thread(() =>
 
                                         {
-                                            CompletedCommands.Add(cc_.CommandKey);
-                                            IncomingCommands.Remove(cc_);
                                             Processor(cc_);
                                         });
                     th.Start();
