@@ -1,0 +1,1 @@
+Create Table [Birimler] ( [BirimID] int IDENTITY(1,1) NOT NULL ,   [BirimAdi] nvarchar(50)  NULL ,   [BirimKodu] nvarchar(50)  NULL , )ALTER TABLE Birimler ADD CONSTRAINT PK_Birimler PRIMARY KEY  ([BirimID])

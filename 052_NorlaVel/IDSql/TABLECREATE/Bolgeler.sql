@@ -1,0 +1,1 @@
+Create Table [Bolgeler] ( [ID] int IDENTITY(1,1) NOT NULL ,   [Bolge] nvarchar(100)  NULL , )ALTER TABLE Bolgeler ADD CONSTRAINT PK_Bolgeler PRIMARY KEY  ([ID])

@@ -1,0 +1,1 @@
+Create Table [DinamikKayitlar] (  [ID] int IDENTITY(1,1) NOT NULL ,   [ModulID] int  NULL ,   [KontrolID] int  NOT NULL ,   [Deger] nvarchar(MAX)  NULL ,   [Modul] nvarchar(100)  NOT NULL DEFAULT (NULL), )ALTER TABLE DinamikKayitlar ADD CONSTRAINT PK_DinamikKayitlar PRIMARY KEY  ([ID])

@@ -1,0 +1,1 @@
+Create Table [Dovizler] ( [DovizID] int IDENTITY(1,1) NOT NULL ,   [DovizKod] nvarchar(50)  NULL ,   [DovizIsim] nvarchar(50)  NULL ,   [Sira] int  NULL ,   [Sec] bit  NULL DEFAULT ((0)),   [Silindi] int  NULL DEFAULT ((0)), )ALTER TABLE Dovizler ADD CONSTRAINT PK_Dovizler PRIMARY KEY  ([DovizID])

@@ -1,0 +1,1 @@
+Create Table [GrupKodlari] (  [GrupKodID] int IDENTITY(1,1) NOT NULL ,   [GrupKod] nvarchar(50)  NULL ,   [GrupIsim] nvarchar(250)  NULL ,   [Tur] nvarchar(50)  NULL ,   [KayitTarihi] datetime  NULL ,   [KayitYapanKullanici] nvarchar(100)  NULL , )ALTER TABLE GrupKodlari ADD CONSTRAINT PK_GrupKodlari PRIMARY KEY  ([GrupKodID])

@@ -1,0 +1,1 @@
+Create Table [Hatalar] ( [ID] int IDENTITY(1,1) NOT NULL ,   [Tarih] datetime  NULL ,   [Modul] nvarchar(100)  NULL ,   [Dosya] nvarchar(100)  NULL ,   [Hata] nvarchar(MAX)  NULL ,   [Hata2] nvarchar(MAX)  NULL ,   [Surum] nvarchar(50)  NULL , )ALTER TABLE Hatalar ADD CONSTRAINT PK_Hatalar PRIMARY KEY  ([ID])

@@ -1,0 +1,1 @@
+Create Table [Ilceler] ( [IlceID] int IDENTITY(1,1) NOT NULL ,   [SehirID] int  NULL ,   [UlkeKodu] nchar(10)  NULL ,   [IlceIsim] nvarchar(50)  NULL , )ALTER TABLE Ilceler ADD CONSTRAINT PK_Ilceler PRIMARY KEY  ([IlceID])

@@ -1,0 +1,1 @@
+Create Table [Kurlar] ( [KurID] int IDENTITY(1,1) NOT NULL ,   [DovizID] int  NULL ,   [Alis] decimal(18, 4)   NULL ,   [Satis] decimal(18, 4)   NULL ,   [EfektifAlis] decimal(18, 4)   NULL ,   [EfektifSatis] decimal(18, 4)   NULL ,   [Tarih] datetime  NULL , )ALTER TABLE Kurlar ADD CONSTRAINT PK_Kurlar PRIMARY KEY  ([KurID])

@@ -1,0 +1,1 @@
+Create Table [Parametreler] ( [ParametreID] int IDENTITY(1,1) NOT NULL ,   [ParametreAdi] nvarchar(100)  NULL ,   [Deger] nvarchar(MAX)  NULL ,   [Modul] nvarchar(50)  NULL ,   [KayitZamani] datetime  NULL DEFAULT (getdate()), )ALTER TABLE Parametreler ADD CONSTRAINT PK_Parametreler PRIMARY KEY  ([ParametreID])

@@ -1,0 +1,1 @@
+Create Table [Plasiyerler] ( [PlasiyerID] int IDENTITY(1,1) NOT NULL ,   [SubeID] int  NULL ,   [PlasiyerKod] nvarchar(50)  NULL ,   [PlasiyerIsim] nvarchar(50)  NULL ,   [GrupKoduID] int  NULL ,   [KayitTarihi] datetime  NULL ,   [KayitYapanKullanici] nvarchar(100)  NULL , )ALTER TABLE Plasiyerler ADD CONSTRAINT PK_Plasiyerler PRIMARY KEY  ([PlasiyerID])

@@ -1,0 +1,1 @@
+Create Table [Sayaclar] ( [SayacID] int IDENTITY(1,1) NOT NULL ,   [BELGENO] nvarchar(500)  NULL ,   [TIP] nvarchar(50)  NULL , )ALTER TABLE Sayaclar ADD CONSTRAINT PK_Sayaclar PRIMARY KEY  ([SayacID])

@@ -1,0 +1,1 @@
+Create Table [Sehirler] ( [SehirlerID] int IDENTITY(1,1) NOT NULL ,   [SehirKod] nvarchar(50)  NULL ,   [SehirIsim] nvarchar(100)  NULL ,   [TelefonKodu] nvarchar(50)  NULL ,   [UlkeKodu] nchar(10)  NULL , )ALTER TABLE Sehirler ADD CONSTRAINT PK_Sehirler PRIMARY KEY  ([SehirlerID])

@@ -1,0 +1,1 @@
+Create Table [ServisFisDurumlari] ( [ID] int IDENTITY(1,1) NOT NULL ,   [Kod] nvarchar(100)  NULL ,   [Isim] nvarchar(100)  NULL ,   [SmsGonder] bit  NULL DEFAULT ((0)),   [Renk] nvarchar(100)  NULL , )ALTER TABLE ServisFisDurumlari ADD CONSTRAINT PK_ServisFisDurumlari PRIMARY KEY  ([ID])

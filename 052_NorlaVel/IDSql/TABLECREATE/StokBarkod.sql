@@ -1,0 +1,1 @@
+Create Table [StokBarkod] ( [ID] int IDENTITY(1,1) NOT NULL ,   [StokID] int  NULL ,   [SatirAciklama] nvarchar(250)  NULL ,   [GenelAciklama] nvarchar(500)  NULL ,   [GuidID] nvarchar(250)  NULL , )ALTER TABLE StokBarkod ADD CONSTRAINT PK_StokBarkod PRIMARY KEY  ([ID])

@@ -1,0 +1,1 @@
+Create Table [StokDepo] ( [StokDepoID] int IDENTITY(1,1) NOT NULL ,   [StokID] int  NULL ,   [DepoID] int  NULL , )ALTER TABLE StokDepo ADD CONSTRAINT PK_StokDepo PRIMARY KEY  ([StokDepoID])

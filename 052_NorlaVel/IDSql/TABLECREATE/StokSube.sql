@@ -1,0 +1,1 @@
+Create Table [StokSube] ( [StokSubeID] int IDENTITY(1,1) NOT NULL ,   [StokID] int  NULL ,   [SubeID] int  NULL , )ALTER TABLE StokSube ADD CONSTRAINT PK_StokSube PRIMARY KEY  ([StokSubeID])

@@ -1,0 +1,1 @@
+Create Table [StokTedarikci] ( [StokTedarikciID] int IDENTITY(1,1) NOT NULL ,   [StokID] int  NULL ,   [CariID] int  NULL ,   [TedarikGunu] int  NULL , )ALTER TABLE StokTedarikci ADD CONSTRAINT PK_StokTedatikci PRIMARY KEY  ([StokTedarikciID])

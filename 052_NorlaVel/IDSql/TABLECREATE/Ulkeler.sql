@@ -1,0 +1,1 @@
+Create Table [Ulkeler] ( [UlkelerID] int IDENTITY(1,1) NOT NULL ,   [UlkeKod] nchar(10)  NULL ,   [UlkeIsim] nvarchar(50)  NULL ,   [TelefonKodu] nvarchar(50)  NULL , )ALTER TABLE Ulkeler ADD CONSTRAINT PK_Ulkeler PRIMARY KEY  ([UlkelerID])

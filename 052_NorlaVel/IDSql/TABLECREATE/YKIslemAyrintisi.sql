@@ -1,0 +1,1 @@
+Create Table [YKIslemAyrintisi] ( [ID] int IDENTITY(1,1) NOT NULL ,   [IslemID] int  NULL ,   [Baslik] nvarchar(MAX)  NULL ,   [Aciklama] nvarchar(MAX)  NULL ,   [KayitTarihi] datetime  NULL DEFAULT (getdate()),   [KayitYapanKullanici] nvarchar(MAX)  NULL , )ALTER TABLE YKIslemAyrintisi ADD CONSTRAINT PK_YKIslemAyrintisi PRIMARY KEY  ([ID])

@@ -1,0 +1,1 @@
+Create Table [YKIslemler] ( [ID] int IDENTITY(1,1) NOT NULL ,   [Baslik] nvarchar(MAX)  NULL ,   [Aciklama] nvarchar(MAX)  NULL ,   [Tamamlandi] bit  NULL DEFAULT ((0)),   [KayitTarihi] datetime  NULL DEFAULT (getdate()),   [KayitYapanKullanici] nvarchar(100)  NULL ,   [Ertelendi] bit  NULL DEFAULT ((0)), )ALTER TABLE YKIslemler ADD CONSTRAINT PK_YKIslemler PRIMARY KEY  ([ID])

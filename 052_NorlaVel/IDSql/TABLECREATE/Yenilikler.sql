@@ -1,0 +1,1 @@
+Create Table [Yenilikler] ( [ID] int IDENTITY(1,1) NOT NULL ,   [Tarih] datetime  NULL DEFAULT (getdate()),   [Yenilik] nvarchar(MAX)  NULL , )ALTER TABLE Yenilikler ADD CONSTRAINT PK_Yenilikler PRIMARY KEY  ([ID])
