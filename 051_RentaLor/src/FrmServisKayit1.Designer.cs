@@ -6,6 +6,7 @@ namespace RentaLor
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.ykIslem = new MineTra.YKControlIslem();
             this.grpCari = new DevExpress.XtraEditors.GroupControl();
             this.grpUrun = new DevExpress.XtraEditors.GroupControl();
             this.grpNot = new DevExpress.XtraEditors.GroupControl();
@@ -66,7 +67,11 @@ namespace RentaLor
             this.lbGenelToplam = new DevExpress.XtraEditors.LabelControl();
             this.txtGenelToplam = new DevExpress.XtraEditors.TextEdit();
             this.SuspendLayout();
-            this.grpCari.Location = new System.Drawing.Point(10, 10);
+            // ykIslem: the new, save and delete buttons; the form wires them on Load.
+            this.ykIslem.Location = new System.Drawing.Point(10, 10);
+            this.ykIslem.Name = "ykIslem";
+            this.ykIslem.Size = new System.Drawing.Size(546, 68);
+            this.grpCari.Location = new System.Drawing.Point(10, 85);
             this.grpCari.Name = "grpCari";
             this.grpCari.Size = new System.Drawing.Size(440, 320);
             this.grpCari.Text = "Cari Bilgileri";
@@ -169,7 +174,7 @@ namespace RentaLor
             this.txtVergiNumarasi.Location = new System.Drawing.Point(140, 288);
             this.txtVergiNumarasi.Name = "txtVergiNumarasi";
             this.txtVergiNumarasi.Size = new System.Drawing.Size(290, 20);
-            this.grpUrun.Location = new System.Drawing.Point(460, 10);
+            this.grpUrun.Location = new System.Drawing.Point(460, 85);
             this.grpUrun.Name = "grpUrun";
             this.grpUrun.Size = new System.Drawing.Size(440, 320);
             this.grpUrun.Text = "Ürün Bilgileri";
@@ -263,7 +268,7 @@ namespace RentaLor
             this.txtGarantiHariciDurumu.Location = new System.Drawing.Point(140, 262);
             this.txtGarantiHariciDurumu.Name = "txtGarantiHariciDurumu";
             this.txtGarantiHariciDurumu.Size = new System.Drawing.Size(290, 20);
-            this.grpNot.Location = new System.Drawing.Point(910, 10);
+            this.grpNot.Location = new System.Drawing.Point(910, 85);
             this.grpNot.Name = "grpNot";
             this.grpNot.Size = new System.Drawing.Size(440, 320);
             this.grpNot.Text = "Notlar";
@@ -294,7 +299,6 @@ namespace RentaLor
             this.txtUrunPersonelGorusu.Location = new System.Drawing.Point(140, 208);
             this.txtUrunPersonelGorusu.Name = "txtUrunPersonelGorusu";
             this.txtUrunPersonelGorusu.Size = new System.Drawing.Size(290, 60);
-            this.txtFisNumarasi.Properties.ReadOnly = true;
             this.txtCariKodu.Tag = -1;
             this.txtUrunMarkasi.Properties.DisplayMember = "GrupKod";
             this.txtUrunMarkasi.Properties.ValueMember = "GrupKodID";
@@ -318,28 +322,29 @@ namespace RentaLor
             this.txtGarantiHariciDurumu.Tag = "GarantiHariciDurumu";
             this.txtGarantiDurumu.Properties.Items.AddRange(new object[] { "Garantili", "Garanti Dışı" });
             this.txtTekrarliTamir.Properties.Items.AddRange(new object[] { "Evet", "Hayır" });
-            // grKalemler: the ticket's lines (stock movements of type SR)
-            this.grKalemler.Location = new System.Drawing.Point(10, 340);
+            // grKalemler: the ticket's lines (stock movements of type SR); new lines are typed in the row at the bottom
+            this.grKalemler.Location = new System.Drawing.Point(10, 415);
             this.grKalemler.MainView = this.gvKalemler;
             this.grKalemler.Name = "grKalemler";
             this.grKalemler.Size = new System.Drawing.Size(1340, 250);
             this.grKalemler.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvKalemler });
             this.gvKalemler.GridControl = this.grKalemler;
             this.gvKalemler.Name = "gvKalemler";
-            this.gvKalemler.OptionsBehavior.Editable = false;
+            this.gvKalemler.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.gvKalemler.OptionsView.ShowGroupPanel = false;
             this.Controls.Add(this.lbGenelToplam);
-            this.lbGenelToplam.Location = new System.Drawing.Point(1100, 603);
+            this.lbGenelToplam.Location = new System.Drawing.Point(1100, 678);
             this.lbGenelToplam.Name = "lbGenelToplam";
             this.lbGenelToplam.Text = "Genel Toplam";
             this.Controls.Add(this.txtGenelToplam);
-            this.txtGenelToplam.Location = new System.Drawing.Point(1200, 600);
+            this.txtGenelToplam.Location = new System.Drawing.Point(1200, 675);
             this.txtGenelToplam.Name = "txtGenelToplam";
             this.txtGenelToplam.Properties.ReadOnly = true;
             this.txtGenelToplam.Size = new System.Drawing.Size(150, 20);
             // FrmServisKayit1
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1360, 640);
+            this.ClientSize = new System.Drawing.Size(1360, 715);
+            this.Controls.Add(this.ykIslem);
             this.Controls.Add(this.grKalemler);
             this.Controls.Add(this.grpNot);
             this.Controls.Add(this.grpUrun);
@@ -350,6 +355,7 @@ namespace RentaLor
             this.ResumeLayout(false);
         }
 
+        private MineTra.YKControlIslem ykIslem;
         private DevExpress.XtraEditors.GroupControl grpCari;
         private DevExpress.XtraEditors.GroupControl grpUrun;
         private DevExpress.XtraEditors.GroupControl grpNot;

@@ -13,7 +13,8 @@ namespace RentaLor
     /// (032 DalneDor.Servis, FrmServisRandevuKaydi.btnServiseAktar, ServisFisiListesi,
     /// FrmServisFisNoDegisikligi): it opens with the four shared arguments, clears itself, loads a
     /// customer, loads a ticket of ServisKayitlari by ID with its lines (stock movements of type SR)
-    /// and totals them. The fields the callers copy an appointment into are public.
+    /// and totals them; its toolbar saves the ticket with its lines and deletes it. The fields the
+    /// callers copy an appointment into are public.
     /// </summary>
     public partial class FrmServisKayit1 : Form
     {
@@ -32,11 +33,18 @@ namespace RentaLor
             Baglanti = baglanti;
             _Sirket = _sirket;
             this.yetki = yetki;
-            Tag = -1;
+            Temizle();
         }
 
         private void FrmServisKayit1_Load(object sender, EventArgs e)
         {
+            ykIslem.btnIleri.Visible = false;
+            ykIslem.btnGeri.Visible = false;
+            ykIslem.btnYenile.Visible = false;
+            ykIslem.btnVazgec.Visible = false;
+            ykIslem.btnKaydet.Click += btnKaydet_Click;
+            ykIslem.btnEkle.Click += btnEkle_Click;
+            ykIslem.btnSil.Click += btnSil_Click;
             try
             {
                 // The product lookups list the group codes of the kind their Tag names.
@@ -70,7 +78,11 @@ namespace RentaLor
             txtUrunSeriNumarasi.Text = txtUrunIMEI.Text = txtUrunSatilAlmaTarihi.Text = txtBitisTarihi.Text = "";
             txtGarantiDurumu.Text = txtTekrarliTamir.Text = "";
             txtUrunBilgisi.Text = txtUrunMusteriSikayeti.Text = txtUrunPersonelGorusu.Text = "";
-            grKalemler.DataSource = null;
+            // An empty line list with the columns FisGetir reads, so new lines can be typed in.
+            DataTable kalemler = new DataTable();
+            foreach (string kolon in new[] { "StokIsim", "Miktar", "Birim", "Fiyat", "Kdv", "KdvTutari", "KdvliTutar" })
+                kalemler.Columns.Add(kolon, kolon == "StokIsim" || kolon == "Birim" ? typeof(string) : typeof(decimal));
+            grKalemler.DataSource = kalemler;
             txtGenelToplam.Text = "0";
         }
 
@@ -154,6 +166,164 @@ namespace RentaLor
                 DataTable kalemler = new DataTable();
                 new SqlDataAdapter(Sorgu).Fill(kalemler);
                 grKalemler.DataSource = kalemler;
+            }
+            catch (Exception Hata)
+            {
+                MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, Hata.Message, Hata.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Saves the ticket shown into ServisKayitlari (a new one when Tag is -1) and replaces its
+        /// lines with the grid's, as stock movements of type SR under the ticket's ID, in one
+        /// transaction.
+        /// </summary>
+        private void btnKaydet_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!yetki.ServisKaydet) throw new Exception("Yetki kısıtı, işlem yapamazsınız.");
+                if (Convert.ToInt32(txtCariKodu.Tag) < 0)
+                    throw new Exception("Cari seçmelisiniz. \n Lütfen cari rehberinden bir cari seçiniz.");
+                if (txtFisNumarasi.Text.Trim().Length == 0)
+                {
+                    txtFisNumarasi.Focus();
+                    throw new Exception("Fiş numarası yazmalısınız.");
+                }
+                gvKalemler.CloseEditor();
+
+                int ID = Convert.ToInt32(Tag);
+                Sorgu.Parameters.Clear();
+                Sorgu.CommandType = CommandType.Text;
+                if (ID == -1)
+                    Sorgu.CommandText = "Insert Into ServisKayitlari (FisNumarasi, FisiKaydeden, KayitTarihi, CariID, CariIsim, CariGsm, CariTelefon1, CariEMail, CariAdres, CariIl, CariIlce, CariVergiDairesi, CariVergiNo, " +
+                                        "UrunMarkaID, UrunModelID, UrunSeriNo, UrunIMEINo, UrunSatinAlmaTarihi, UrunBitisTarihi, GarantiDurumu, GarantiKapsamiID, TekrarliTamir, GarantiHariciDurumuID, UrunBilgisi, MusteriSikayeti, TeknisyenGorusu, KayitYapanKullanici, Silindi) " +
+                                        "Values (@FisNumarasi, @FisiKaydeden, getdate(), @CariID, @CariIsim, @CariGsm, @CariTelefon1, @CariEMail, @CariAdres, @CariIl, @CariIlce, @CariVergiDairesi, @CariVergiNo, " +
+                                        "@UrunMarkaID, @UrunModelID, @UrunSeriNo, @UrunIMEINo, @UrunSatinAlmaTarihi, @UrunBitisTarihi, @GarantiDurumu, @GarantiKapsamiID, @TekrarliTamir, @GarantiHariciDurumuID, @UrunBilgisi, @MusteriSikayeti, @TeknisyenGorusu, @Kullanici, 0); Select SCOPE_IDENTITY()";
+                else
+                    Sorgu.CommandText = "Update ServisKayitlari Set FisNumarasi = @FisNumarasi, CariID = @CariID, CariIsim = @CariIsim, CariGsm = @CariGsm, CariTelefon1 = @CariTelefon1, CariEMail = @CariEMail, CariAdres = @CariAdres, CariIl = @CariIl, CariIlce = @CariIlce, " +
+                                        "CariVergiDairesi = @CariVergiDairesi, CariVergiNo = @CariVergiNo, UrunMarkaID = @UrunMarkaID, UrunModelID = @UrunModelID, UrunSeriNo = @UrunSeriNo, UrunIMEINo = @UrunIMEINo, UrunSatinAlmaTarihi = @UrunSatinAlmaTarihi, " +
+                                        "UrunBitisTarihi = @UrunBitisTarihi, GarantiDurumu = @GarantiDurumu, GarantiKapsamiID = @GarantiKapsamiID, TekrarliTamir = @TekrarliTamir, GarantiHariciDurumuID = @GarantiHariciDurumuID, UrunBilgisi = @UrunBilgisi, " +
+                                        "MusteriSikayeti = @MusteriSikayeti, TeknisyenGorusu = @TeknisyenGorusu, DuzenlemeTarihi = getdate(), DuzenlemeYapanKullanici = @Kullanici Where ID = @ID; Select @ID";
+                Sorgu.Parameters.AddWithValue("@ID", ID);
+                Sorgu.Parameters.AddWithValue("@FisNumarasi", txtFisNumarasi.Text);
+                Sorgu.Parameters.AddWithValue("@FisiKaydeden", _Sirket.Ad + " " + _Sirket.Soyad);
+                Sorgu.Parameters.AddWithValue("@CariID", Convert.ToInt32(txtCariKodu.Tag));
+                Sorgu.Parameters.AddWithValue("@CariIsim", txtCariIsmi.Text);
+                Sorgu.Parameters.AddWithValue("@CariGsm", txtCepTelefonu.Text);
+                Sorgu.Parameters.AddWithValue("@CariTelefon1", txtTelefon1.Text);
+                Sorgu.Parameters.AddWithValue("@CariEMail", txtEmail.Text);
+                Sorgu.Parameters.AddWithValue("@CariAdres", txtAdres.Text);
+                Sorgu.Parameters.AddWithValue("@CariIl", txtIl.Text);
+                Sorgu.Parameters.AddWithValue("@CariIlce", txtIlce.Text);
+                Sorgu.Parameters.AddWithValue("@CariVergiDairesi", txtVergiDairesi.Text);
+                Sorgu.Parameters.AddWithValue("@CariVergiNo", txtVergiNumarasi.Text);
+                Sorgu.Parameters.AddWithValue("@UrunMarkaID", txtUrunMarkasi.EditValue ?? DBNull.Value);
+                Sorgu.Parameters.AddWithValue("@UrunModelID", txtUrunModeli.EditValue ?? DBNull.Value);
+                Sorgu.Parameters.AddWithValue("@UrunSeriNo", txtUrunSeriNumarasi.Text);
+                Sorgu.Parameters.AddWithValue("@UrunIMEINo", txtUrunIMEI.Text);
+                // An empty date editor is saved as no date.
+                Sorgu.Parameters.AddWithValue("@UrunSatinAlmaTarihi", txtUrunSatilAlmaTarihi.DateTime == DateTime.MinValue ? (object)DBNull.Value : txtUrunSatilAlmaTarihi.DateTime);
+                Sorgu.Parameters.AddWithValue("@UrunBitisTarihi", txtBitisTarihi.DateTime == DateTime.MinValue ? (object)DBNull.Value : txtBitisTarihi.DateTime);
+                Sorgu.Parameters.AddWithValue("@GarantiDurumu", txtGarantiDurumu.Text);
+                Sorgu.Parameters.AddWithValue("@GarantiKapsamiID", txtGarantiKapsami.EditValue ?? DBNull.Value);
+                Sorgu.Parameters.AddWithValue("@TekrarliTamir", txtTekrarliTamir.Text);
+                Sorgu.Parameters.AddWithValue("@GarantiHariciDurumuID", txtGarantiHariciDurumu.EditValue ?? DBNull.Value);
+                Sorgu.Parameters.AddWithValue("@UrunBilgisi", txtUrunBilgisi.Text);
+                Sorgu.Parameters.AddWithValue("@MusteriSikayeti", txtUrunMusteriSikayeti.Text);
+                Sorgu.Parameters.AddWithValue("@TeknisyenGorusu", txtUrunPersonelGorusu.Text);
+                Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
+
+                using (SqlTransaction k = Baglanti.BeginTransaction())
+                {
+                    Sorgu.Transaction = k;
+                    try
+                    {
+                        ID = Convert.ToInt32(Sorgu.ExecuteScalar());
+
+                        // The lines are written again as the grid holds them.
+                        Sorgu.Parameters.Clear();
+                        Sorgu.CommandText = "Delete From StokHareketleri Where Silindi = 0 and Tip = 'SR' and UstID = @UstID";
+                        Sorgu.Parameters.AddWithValue("@UstID", ID);
+                        Sorgu.ExecuteNonQuery();
+                        foreach (DataRow r in ((DataTable)grKalemler.DataSource).Rows)
+                        {
+                            if (r.RowState == DataRowState.Deleted) continue;
+                            Sorgu.Parameters.Clear();
+                            Sorgu.CommandText = "Insert Into StokHareketleri (Tip, UstID, StokIsim, Miktar, TemelMiktar, Birim, Fiyat, Kdv, KdvTutari, KdvliTutar, KayitTarihi, KayitYapanKullanici, Silindi) " +
+                                                "Values ('SR', @UstID, @StokIsim, @Miktar, @Miktar, @Birim, @Fiyat, @Kdv, @KdvTutari, @KdvliTutar, getdate(), @Kullanici, 0)";
+                            Sorgu.Parameters.AddWithValue("@UstID", ID);
+                            foreach (string kolon in new[] { "StokIsim", "Miktar", "Birim", "Fiyat", "Kdv", "KdvTutari", "KdvliTutar" })
+                                Sorgu.Parameters.AddWithValue("@" + kolon, r[kolon]);
+                            Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
+                            Sorgu.ExecuteNonQuery();
+                        }
+                        k.Commit();
+                    }
+                    catch
+                    {
+                        k.Rollback();
+                        throw;
+                    }
+                    finally
+                    {
+                        Sorgu.Transaction = null;
+                    }
+                }
+                Tag = ID;
+                new FrmTamam("Servis kaydı kaydedildi.").ShowDialog();
+            }
+            catch (Exception Hata)
+            {
+                MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, Hata.Message, Hata.ToString());
+            }
+        }
+
+        private void btnEkle_Click(object sender, EventArgs e)
+        {
+            Temizle();
+        }
+
+        /// <summary>Deletes the ticket shown and its lines by setting Silindi, with the time and user.</summary>
+        private void btnSil_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Convert.ToInt32(Tag) < 0)
+                {
+                    MessageBox.Show("Lütfen bir kayıt seçiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                if (!yetki.ServisSil) throw new Exception("Yetki kısıtı, işlem yapamazsınız.");
+                if (MessageBox.Show("Kaydı silmek istediğinizden emin misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return;
+
+                Sorgu.Parameters.Clear();
+                Sorgu.CommandType = CommandType.Text;
+                Sorgu.CommandText = "Update ServisKayitlari Set Silindi = 1, SilinenTarih = GETDATE(), SilenKullanici = @SilenKullanici Where ID = @ID; " +
+                                    "Update StokHareketleri Set Silindi = 1, SilinenTarih = GETDATE(), SilenKullanici = @SilenKullanici Where Silindi = 0 and Tip = 'SR' and UstID = @ID";
+                Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(Tag));
+                Sorgu.Parameters.AddWithValue("@SilenKullanici", _Sirket.KullaniciAdi);
+                using (SqlTransaction k = Baglanti.BeginTransaction())
+                {
+                    Sorgu.Transaction = k;
+                    try
+                    {
+                        Sorgu.ExecuteNonQuery();
+                        k.Commit();
+                    }
+                    catch
+                    {
+                        k.Rollback();
+                        throw;
+                    }
+                    finally
+                    {
+                        Sorgu.Transaction = null;
+                    }
+                }
+                new FrmTamam("Servis kaydı silindi.").ShowDialog();
+                Temizle();
             }
             catch (Exception Hata)
             {

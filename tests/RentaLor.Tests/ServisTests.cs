@@ -59,6 +59,61 @@ namespace RentaLor.Tests
             }
         }
 
+        // Job: a ticket typed into the screen is saved with its lines by the toolbar's Kaydet; the
+        // customer is checked first, then the ticket goes to ServisKayitlari up to SQL Server.
+        [Theory]
+        [InlineData(-1, "btnKaydet_Click: Cari seçmelisiniz. \n Lütfen cari rehberinden bir cari seçiniz.", "")]
+        [InlineData(12, "btnKaydet_Click: ", "Insert Into ServisKayitlari")]
+        public void Kayit_KaydetFisiSunucuyaVerir(int cariID, string pencere, string sorgu)
+        {
+            var k = Ortak.Sorgu();
+            using (var frm = new FrmServisKayit1(k, new SqlConnection(), Sirket(), new Yetki { ServisKaydet = true }))
+            {
+                Ortak.Pencereler(() => frm.Show());
+                k.CommandText = "";
+                frm.txtFisNumarasi.Text = "S-2024-7";
+                frm.txtCariKodu.Tag = cariID;
+                frm.txtCariIsmi.Text = "Ayşe Kaya";
+                frm.txtUrunSeriNumarasi.Text = "SN-55";
+                frm.txtUrunSatilAlmaTarihi.DateTime = new DateTime(2023, 3, 4);
+                var pencereler = Ortak.Pencereler(() => Ortak.Alan<YKControlIslem>(frm, "ykIslem").btnKaydet.PerformClick());
+                Assert.Single(pencereler);
+                Assert.StartsWith(pencere, pencereler[0]);
+                Assert.StartsWith(sorgu, k.CommandText);
+                if (sorgu.Length > 0)
+                {
+                    Assert.Equal("S-2024-7", k.Parameters["@FisNumarasi"].Value);
+                    Assert.Equal(12, k.Parameters["@CariID"].Value);
+                    Assert.Equal("Ayşe Kaya", k.Parameters["@CariIsim"].Value);
+                    Assert.Equal("SN-55", k.Parameters["@UrunSeriNo"].Value);
+                    Assert.Equal(new DateTime(2023, 3, 4), k.Parameters["@UrunSatinAlmaTarihi"].Value);
+                    Assert.Equal(DBNull.Value, k.Parameters["@UrunBitisTarihi"].Value);
+                }
+                Assert.Equal(-1, Convert.ToInt32(frm.Tag));
+            }
+        }
+
+        // Job: Sil deletes the ticket shown by setting Silindi on it and its lines; a ticket not yet
+        // saved is refused before SQL Server.
+        [Theory]
+        [InlineData(-1, "Lütfen bir kayıt seçiniz.", "")]
+        [InlineData(7, "btnSil_Click: ", "Update ServisKayitlari Set Silindi = 1, SilinenTarih = GETDATE(), SilenKullanici = @SilenKullanici Where ID = @ID; ")]
+        public void Kayit_SilSilindiIsaretler(int ID, string pencere, string sorgu)
+        {
+            var k = Ortak.Sorgu();
+            using (var frm = new FrmServisKayit1(k, new SqlConnection(), Sirket(), new Yetki { ServisSil = true }))
+            {
+                Ortak.Pencereler(() => frm.Show());
+                k.CommandText = "";
+                frm.Tag = ID;
+                var pencereler = Ortak.Pencereler(() => Ortak.Alan<YKControlIslem>(frm, "ykIslem").btnSil.PerformClick(), DialogResult.Yes);
+                Assert.StartsWith(pencere, pencereler[pencereler.Count - 1]);
+                Assert.StartsWith(sorgu, k.CommandText);
+                if (sorgu.Length > 0) Assert.Equal(7, k.Parameters["@ID"].Value);
+                Assert.Equal(ID, Convert.ToInt32(frm.Tag));
+            }
+        }
+
         // The ticket number change refuses an empty number, and checks a new one against
         // ServisKayitlari up to SQL Server; the owner's number stays until the check passes.
         [Theory]
