@@ -4,7 +4,7 @@
 // (parameter EMenuApiBaseUrl), 035 closes a table's bill (api/EMenuMasaKapat on the same
 // parameter). It answers at the 127.0.0.1 URL it is given, from its own state; the guests' side
 // of the QR menu (ordering from a table, calling a waiter, asking for the bill) is the methods
-// below.
+// below, and the routes misafir/... for a guest outside this process.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -414,6 +414,25 @@ namespace EMenu
                                 a.IslemTarihi = simdi;
                             }
                         }
+                        return Tamam();
+                    }
+
+                // A guest outside this process: misafir/masa {SubeID, MasaID, MasaAdi}, misafir/siparis
+                // {SubeID, MasaID, StokKodu, Miktar, Birim, Aciklama}, misafir/garson and misafir/hesap {SubeID, MasaID}.
+                case "misafir/masa":
+                case "misafir/siparis":
+                case "misafir/garson":
+                case "misafir/hesap":
+                    {
+                        var m = JsonConvert.DeserializeObject<MisafirIstegi>(govde);
+                        try
+                        {
+                            if (yol == "misafir/masa") MasaTanimla(m.SubeID, m.MasaID, m.MasaAdi);
+                            else if (yol == "misafir/siparis") return Json(SiparisVer(m.SubeID, m.MasaID, m.StokKodu, m.Miktar, m.Birim, m.Aciklama));
+                            else if (yol == "misafir/garson") GarsonCagir(m.SubeID, m.MasaID);
+                            else HesapIste(m.SubeID, m.MasaID);
+                        }
+                        catch (InvalidOperationException e) { return new Cevap(400, "text/plain", e.Message); }
                         return Tamam();
                     }
 

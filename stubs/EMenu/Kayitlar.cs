@@ -125,6 +125,18 @@ namespace EMenu
         public string SiraliGuids { get; set; }
     }
 
+    /// <summary>The body of the guests' routes misafir/...</summary>
+    class MisafirIstegi
+    {
+        public string SubeID { get; set; }
+        public int MasaID { get; set; }
+        public string MasaAdi { get; set; }
+        public string StokKodu { get; set; }
+        public decimal Miktar { get; set; }
+        public string Birim { get; set; }
+        public string Aciklama { get; set; }
+    }
+
     /// <summary>The body of api/Parametreler/addorupdate.</summary>
     class Parametreler
     {
