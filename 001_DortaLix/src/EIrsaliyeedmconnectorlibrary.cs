@@ -62,7 +62,7 @@ namespace DortaLix
         #region Constructors
 
         /// <summary>
-        /// Builds a SOAP client over HTTPS for the given endpoint URL. The request header built
+        /// Builds a SOAP client for the given endpoint URL (over HTTPS for an https URL). The request header built
         /// here is shared by every call this instance makes.
         /// </summary>
         public EIrsaliyeEDMConnectorLibrary(string url)
@@ -88,10 +88,12 @@ namespace DortaLix
             myBinding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             myBinding.ReaderQuotas.MaxBytesPerRead = 4096;
             myBinding.ReaderQuotas.MaxNameTableCharCount = int.MaxValue;
-            // Transport mode means the URL must be https. The message credential settings below
-            // have no effect in this mode.
-            myBinding.Security.Mode = BasicHttpSecurityMode.Transport;
-            myBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Windows;
+            // Transport mode needs an https URL, so a plain http address goes without transport
+            // security and without Windows credentials. The message credential settings below have
+            // no effect in either mode.
+            bool https = new Uri(url).Scheme == Uri.UriSchemeHttps;
+            myBinding.Security.Mode = https ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None;
+            myBinding.Security.Transport.ClientCredentialType = https ? HttpClientCredentialType.Windows : HttpClientCredentialType.None;
             myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
             myBinding.Security.Transport.Realm = "";
             myBinding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.Certificate;

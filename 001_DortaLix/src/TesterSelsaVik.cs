@@ -64,8 +64,13 @@ namespace DortaLix
             _requestHeader.COMPRESSED = "N";
 
             FormValues.sessionID = _requestHeader.SESSION_ID;
-            
-            
+
+            // The e-despatch port stands beside the e-invoice one (…/EIrsaliyeEDM.svc), on the same binding; its
+            // header carries the same values and gets the session at login.
+            _service2 = new EdmIrsaliyeServicee.EIrsaliyeEDMPortClient(_service.Endpoint.Binding, new EndpointAddress(new Uri(new Uri(endpointname), "EIrsaliyeEDM.svc")));
+            _requestHeader2 = new EdmIrsaliyeServicee.REQUEST_HEADERType { SESSION_ID = _requestHeader.SESSION_ID, CLIENT_TXN_ID = _requestHeader.CLIENT_TXN_ID,
+                APPLICATION_NAME = _requestHeader.APPLICATION_NAME, CHANNEL_NAME = _requestHeader.CHANNEL_NAME, HOSTNAME = _requestHeader.HOSTNAME,
+                ACTION_DATE = _requestHeader.ACTION_DATE, ACTION_DATESpecified = true, REASON = _requestHeader.REASON, COMPRESSED = _requestHeader.COMPRESSED };
         }
 
         public List<FormParameters> Current_Login()
@@ -108,6 +113,7 @@ namespace DortaLix
                     // Writing the session into the shared header means every later call that
                     // reuses _requestHeader (CheckUser, SendInvoice, Logout) carries this session.
                     _requestHeader.SESSION_ID = loginResponse.SESSION_ID;
+                    _requestHeader2.SESSION_ID = loginResponse.SESSION_ID;
                     param.sessionID = loginResponse.SESSION_ID;
                     param.actionDate = DateTime.Now.ToShortDateString().ToString();
                     param.applicationName = loginRequest.REQUEST_HEADER.APPLICATION_NAME;
@@ -504,8 +510,8 @@ string receiverVKNTCKN = "3230512384", string senderVKNTCKN = "3230512384", stri
 
                 EdmIrsaliyeServicee.SendDespatchRequest sendRequest = new EdmIrsaliyeServicee.SendDespatchRequest();
 
-                // _requestHeader2 and _service2 are never assigned in this class. They are used
-                // here as they stand.
+                // _requestHeader2 and _service2 are the e-despatch header and client the constructor
+                // builds; the header carries the session of Current_Login.
                 sendRequest.REQUEST_HEADER = _requestHeader2;
 
                 sendRequest.RECEIVER = new EdmIrsaliyeServicee.SendDespatchRequestRECEIVER()
