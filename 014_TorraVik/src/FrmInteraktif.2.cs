@@ -40,6 +40,26 @@ namespace TorraVik
             try
             {
                 ParametreOku();
+                // The session every list and download of the screen carries, opened with the stored user.
+                var oturum = ınteraktifService.OturumAc(txtAyarlar_KullaniciAdi.Text, txtAyarlar_KullaniciSifre.Text);
+                if (!oturum.IslemDurum)
+                    genelService.Hata(this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, oturum.ifHaveError.Message, oturum.ifHaveErrorDetail);
+            }
+            catch (Exception ex)
+            {
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Lists the drafts of the chosen dates (p_InteraktifTaslakListesi) in the drafts grid, whose selected rows
+        /// btnXmlKaydet saves.
+        /// </summary>
+        private void btnTaslakListele_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                grTaslak.DataSource = new TaslakListesiService().TaslakListesi(Sorgu, Convert.ToDateTime(txtTaslakBaslangicTarihi.EditValue), Convert.ToDateTime(txtTaslakBitisTarihi.EditValue));
             }
             catch (Exception ex)
             {

@@ -111,6 +111,11 @@ namespace TorraVik
             this.grGelenArsiv = new DevExpress.XtraGrid.GridControl();
             this.gvGelenArsiv = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabTaslak = new DevExpress.XtraTab.XtraTabPage();
+            this.lblTaslakBaslangic = new DevExpress.XtraEditors.LabelControl();
+            this.txtTaslakBaslangicTarihi = new DevExpress.XtraEditors.DateEdit();
+            this.lblTaslakBitis = new DevExpress.XtraEditors.LabelControl();
+            this.txtTaslakBitisTarihi = new DevExpress.XtraEditors.DateEdit();
+            this.btnTaslakListele = new DevExpress.XtraEditors.SimpleButton();
             this.btnXmlKaydet = new DevExpress.XtraEditors.SimpleButton();
             this.colTaslakFaturaID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colTaslakFaturaNo = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -187,6 +192,8 @@ namespace TorraVik
             ((System.ComponentModel.ISupportInitialize)(this.txtGelenArsivIptalBitisTarihi.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grGelenArsiv)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGelenArsiv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTaslakBaslangicTarihi.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTaslakBitisTarihi.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grTaslak)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvTaslak)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAyarlar_KullaniciAdi.Properties)).BeginInit();
@@ -1080,9 +1087,47 @@ namespace TorraVik
             this.tabTaslak.Size = new System.Drawing.Size(1000, 560);
             this.tabTaslak.Text = "Taslaklar";
             // 
+            // lblTaslakBaslangic
+            // 
+            this.lblTaslakBaslangic.Location = new System.Drawing.Point(10, 13);
+            this.lblTaslakBaslangic.Name = "lblTaslakBaslangic";
+            this.lblTaslakBaslangic.Text = "Başlangıç Tarihi";
+            // 
+            // txtTaslakBaslangicTarihi
+            // 
+            this.txtTaslakBaslangicTarihi.EditValue = null;
+            this.txtTaslakBaslangicTarihi.Location = new System.Drawing.Point(100, 10);
+            this.txtTaslakBaslangicTarihi.Name = "txtTaslakBaslangicTarihi";
+            this.txtTaslakBaslangicTarihi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.txtTaslakBaslangicTarihi.Size = new System.Drawing.Size(120, 20);
+            // 
+            // lblTaslakBitis
+            // 
+            this.lblTaslakBitis.Location = new System.Drawing.Point(230, 13);
+            this.lblTaslakBitis.Name = "lblTaslakBitis";
+            this.lblTaslakBitis.Text = "Bitiş Tarihi";
+            // 
+            // txtTaslakBitisTarihi
+            // 
+            this.txtTaslakBitisTarihi.EditValue = null;
+            this.txtTaslakBitisTarihi.Location = new System.Drawing.Point(300, 10);
+            this.txtTaslakBitisTarihi.Name = "txtTaslakBitisTarihi";
+            this.txtTaslakBitisTarihi.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.txtTaslakBitisTarihi.Size = new System.Drawing.Size(120, 20);
+            // 
+            // btnTaslakListele
+            // 
+            this.btnTaslakListele.Location = new System.Drawing.Point(430, 8);
+            this.btnTaslakListele.Name = "btnTaslakListele";
+            this.btnTaslakListele.Size = new System.Drawing.Size(120, 23);
+            this.btnTaslakListele.Text = "Listele";
+            this.btnTaslakListele.Click += new System.EventHandler(this.btnTaslakListele_Click);
+            // 
             // btnXmlKaydet
             // 
-            this.btnXmlKaydet.Location = new System.Drawing.Point(10, 8);
+            this.btnXmlKaydet.Location = new System.Drawing.Point(560, 8);
             this.btnXmlKaydet.Name = "btnXmlKaydet";
             this.btnXmlKaydet.Size = new System.Drawing.Size(140, 23);
             this.btnXmlKaydet.Text = "Xml Olarak Kaydet";
@@ -1427,6 +1472,11 @@ namespace TorraVik
             // 
             // tabTaslak controls
             // 
+            this.tabTaslak.Controls.Add(this.lblTaslakBaslangic);
+            this.tabTaslak.Controls.Add(this.txtTaslakBaslangicTarihi);
+            this.tabTaslak.Controls.Add(this.lblTaslakBitis);
+            this.tabTaslak.Controls.Add(this.txtTaslakBitisTarihi);
+            this.tabTaslak.Controls.Add(this.btnTaslakListele);
             this.tabTaslak.Controls.Add(this.btnXmlKaydet);
             this.tabTaslak.Controls.Add(this.grTaslak);
             // 
@@ -1503,6 +1553,8 @@ namespace TorraVik
             ((System.ComponentModel.ISupportInitialize)(this.txtGelenArsivIptalBitisTarihi.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grGelenArsiv)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGelenArsiv)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTaslakBaslangicTarihi.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTaslakBitisTarihi.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grTaslak)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvTaslak)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtAyarlar_KullaniciAdi.Properties)).EndInit();
@@ -1643,6 +1695,11 @@ namespace TorraVik
         protected DevExpress.XtraGrid.GridControl grGelenArsiv;
         private DevExpress.XtraGrid.Views.Grid.GridView gvGelenArsiv;
         private DevExpress.XtraTab.XtraTabPage tabTaslak;
+        private DevExpress.XtraEditors.LabelControl lblTaslakBaslangic;
+        private DevExpress.XtraEditors.DateEdit txtTaslakBaslangicTarihi;
+        private DevExpress.XtraEditors.LabelControl lblTaslakBitis;
+        private DevExpress.XtraEditors.DateEdit txtTaslakBitisTarihi;
+        private DevExpress.XtraEditors.SimpleButton btnTaslakListele;
         private DevExpress.XtraEditors.SimpleButton btnXmlKaydet;
         private DevExpress.XtraGrid.Columns.GridColumn colTaslakFaturaID;
         private DevExpress.XtraGrid.Columns.GridColumn colTaslakFaturaNo;
