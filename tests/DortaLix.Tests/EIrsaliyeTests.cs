@@ -1,3 +1,4 @@
+using System;
 using DortaLix;
 using DortaLix.Entities;
 using Xunit;
@@ -5,19 +6,27 @@ using Xunit;
 [Collection("FormValues")]
 public class EIrsaliyeTests
 {
-    static string Nowhere() => "https://127.0.0.1:" + SoapStub.FreePort() + "/EIrsaliyeEDM.svc";
+    static EIrsaliyeEDMConnectorLibrary Client(EdmService.EdmServer edm, string password) =>
+        new EIrsaliyeEDMConnectorLibrary(edm.Adres + "EFaturaEDM21ea/EIrsaliyeEDM.svc") { EDMLogin = "kullanici", EDMPassw = password };
 
+    // An http address goes without transport security: the session opens and closes; a wrong password
+    // gives the fault text in place of a session.
     [Fact]
-    public void Session_with_nothing_listening_gives_the_error_text_and_no_session()
+    public void Session_over_http_opens_and_closes_and_a_wrong_password_gives_the_fault_text()
     {
-        var edm = new EIrsaliyeEDMConnectorLibrary(Nowhere()) { EDMLogin = "kullanici", EDMPassw = "sifre" };
-        var answer = edm.EDMGetSession();
-        Assert.False(string.IsNullOrEmpty(answer));
-        Assert.Equal(1, edm.EDMCloseSession());
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var client = Client(edm, "sifre");
+            Assert.True(Guid.TryParse(client.EDMGetSession(), out _));
+            Assert.Equal(0, client.EDMCloseSession());
+            Assert.Equal("Kullanıcı adı veya şifre hatalı", Client(edm, "yanlis").EDMGetSession());
+        }
+        finally { edm.Stop(); }
     }
 
     [Fact]
-    public void Despatch_built_from_IrsaliyeBilgisi_goes_to_the_send_and_fails_there_when_nothing_listens()
+    public void Despatch_built_from_IrsaliyeBilgisi_is_sent_and_listed()
     {
         IrsaliyeBilgisi.IrsaliyeTipi = "TEMELIRSALIYE"; IrsaliyeBilgisi.IrsaliyeTuru = "SEVK"; IrsaliyeBilgisi.Yil = "2024";
         IrsaliyeBilgisi.Tarih = "2024-03-05"; IrsaliyeBilgisi.Saat = "10:00:00"; IrsaliyeBilgisi.SiparisNo = ""; IrsaliyeBilgisi.SiparisTarihi = "";
@@ -31,12 +40,21 @@ public class EIrsaliyeTests
         IrsaliyeBilgisi.Fiyat.Clear(); IrsaliyeBilgisi.Fiyat.Add(20); IrsaliyeBilgisi.StokAciklama.Clear(); IrsaliyeBilgisi.StokAciklama.Add("");
         FormValues.sendInvoiceEnter = null;
 
-        var despatch = Assert.Single(new EIrsaliyeEDMConnectorLibrary(Nowhere()).CreateDespatchAdviceTypeTestObject("IRS", 1, 0));
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var client = Client(edm, "sifre");
+            client.EDMGetSession();
+            var despatch = Assert.Single(client.CreateDespatchAdviceTypeTestObject("IRS", 1, 0));
 
-        Assert.Equal("IRS2024000000001", despatch.ID.Value);
-        Assert.Equal(5m, despatch.DespatchLine[0].DeliveredQuantity.Value);
-        Assert.Equal("İrsaliye Gönderilemedi", FormValues.sendInvoiceEnter);
-        // The first service call of the send (CheckUser) is where it stops.
-        Assert.Contains("CheckUser", FormValues.ifHaveError.StackTrace);
+            Assert.Equal("IRS2024000000001", despatch.ID.Value);
+            Assert.Equal(5m, despatch.DespatchLine[0].DeliveredQuantity.Value);
+            Assert.Equal("İrsaliye Gönderildi", FormValues.sendInvoiceEnter);
+            Assert.Equal("IRS2024000000001", FormValues.GibBelgeNo);
+            var kept = Assert.Single(client.Test_GetDespatch());
+            Assert.Equal("2222222222", kept.HEADER.RECEIVER);
+            Assert.Equal("urn:mail:defaultpk@alici.example", kept.HEADER.TO);
+        }
+        finally { edm.Stop(); }
     }
 }

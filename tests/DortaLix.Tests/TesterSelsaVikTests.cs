@@ -15,89 +15,118 @@ using Xunit;
 [Collection("FormValues")] // the part keeps its results in static state
 public class TesterSelsaVikTests
 {
-    static readonly XNamespace T = SoapStub.Ns;
-
-    static string LoginAnswer(string session) => "<LoginResponse xmlns=\"" + SoapStub.Ns + "\"><SESSION_ID>" + session + "</SESSION_ID></LoginResponse>";
-
-    static string Invoice(string id, string supplier, string customer) => new InvoiceType
+    static string Invoice(string id, DateTime issued, decimal amount) => new InvoiceType
     {
         ID = new IDType { Value = id },
-        UUID = new UUIDType { Value = "5d1f3a6e-0c2b-4c38-9a55-0d2f1e7b6c11" },
+        UUID = new UUIDType { Value = Guid.NewGuid().ToString() },
+        IssueDate = new IssueDateType { Value = issued },
         IssueTime = new IssueTimeType { Value = new DateTime(2024, 3, 5, 14, 30, 0) },
-        AccountingSupplierParty = new SupplierPartyType { Party = new PartyType { PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = supplier } } } } },
-        AccountingCustomerParty = new CustomerPartyType { Party = new PartyType { PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "MERSISNO", Value = "0" } }, new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = customer } } } } }
+        AccountingSupplierParty = new SupplierPartyType { Party = new PartyType { PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = "1111111111" } } } } },
+        AccountingCustomerParty = new CustomerPartyType { Party = new PartyType { PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "MERSISNO", Value = "0" } }, new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = "2222222222" } } }, PartyName = new PartyNameType { Name = new NameType1 { Value = "Alıcı Ltd." } } } },
+        LegalMonetaryTotal = new MonetaryTotalType { PayableAmount = new PayableAmountType { currencyID = "TRY", Value = amount } }
     }.Serialize();
 
-    [Fact]
-    public void Login_then_invoice_send_carries_the_session_and_the_invoice()
+    static TesterSelsaVik LoggedIn(EdmService.EdmServer edm)
     {
-        using (var stub = new SoapStub(new Dictionary<string, string>
-        {
-            ["LoginRequest"] = LoginAnswer("S-42"),
-            ["CheckUserRequest"] = "<CheckUserResponse xmlns=\"" + SoapStub.Ns + "\"><USER><IDENTIFIER>2222222222</IDENTIFIER></USER></CheckUserResponse>",
-            ["SendInvoiceRequest"] = "<SendInvoiceResponse xmlns=\"" + SoapStub.Ns + "\"><REQUEST_RETURN><INTL_TXN_ID>77</INTL_TXN_ID></REQUEST_RETURN></SendInvoiceResponse>",
-        }))
-        {
-            var tester = new TesterSelsaVik("kullanici", "sifre", stub.Url);
-            var login = Assert.Single(tester.Current_Login());
-            Assert.True(login.loginEnter, "" + login.ifHaveError);
-            Assert.Equal("S-42", login.sessionID);
-
-            var sent = Assert.Single(tester.Current_SendInvoiceMultiTest(Invoice("ABC2024000000001", "1111111111", "2222222222"), 1, false, null, "urn:mail:defaultpk@alici.example", "defaultgb@satici.example"));
-            Assert.Equal("SendInvoice", sent.ActionName);
-            Assert.Equal("Fatura Gönderildi", FormValues.sendInvoiceEnter);
-            Assert.Equal("ABC2024000000001", FormValues.GibBelgeNo);
-
-            var request = XDocument.Parse(stub.Requests["SendInvoiceRequest"]).Descendants(T + "SendInvoiceRequest").Single();
-            Assert.Equal("S-42", (string)request.Element(T + "REQUEST_HEADER").Element(T + "SESSION_ID"));
-            Assert.Equal("2222222222", (string)request.Element(T + "RECEIVER").Attribute("vkn"));
-            var invoice = request.Element(T + "INVOICE");
-            Assert.Equal("1111111111", (string)invoice.Element(T + "HEADER").Element(T + "SENDER"));
-            Assert.Equal("urn:mail:defaultgb@satici.example", (string)invoice.Element(T + "HEADER").Element(T + "FROM"));
-            // The UBL travels as base64, its times stripped of the time zone part.
-            var ubl = InvoiceType.DeserializeF(Encoding.UTF8.GetString(Convert.FromBase64String((string)invoice.Element(T + "CONTENT"))));
-            Assert.Equal("ABC2024000000001", ubl.ID.Value);
-            Assert.Contains("<cbc:IssueTime>14:30:00</cbc:IssueTime>", Encoding.UTF8.GetString(Convert.FromBase64String((string)invoice.Element(T + "CONTENT"))));
-            Assert.Contains("<IDENTIFIER>2222222222</IDENTIFIER>", stub.Requests["CheckUserRequest"]);
-        }
-    }
-
-    [Fact]
-    public void Login_with_nothing_listening_is_recorded_as_an_error()
-    {
-        var tester = new TesterSelsaVik("kullanici", "sifre", "http://127.0.0.1:" + SoapStub.FreePort() + "/EFaturaEDM21ea/EFaturaEDM.svc");
+        var tester = new TesterSelsaVik("kullanici", "sifre", edm.Adres + "EFaturaEDM21ea/EFaturaEDM.svc");
         var login = Assert.Single(tester.Current_Login());
-        Assert.False(login.loginEnter);
-        Assert.IsAssignableFrom<CommunicationException>(login.ifHaveError);
-        var last = XDocument.Load("Hata Kayıtları.xml").Root.Elements("Hata").Last();
-        Assert.Equal("Current_Login", (string)last.Element("Aciklama"));
+        Assert.True(login.loginEnter, "" + login.ifHaveError);
+        return tester;
+    }
+
+    static void Send(TesterSelsaVik tester, string id, DateTime issued, decimal amount)
+    {
+        FormValues.ifHaveError = null;
+        var sent = Assert.Single(tester.Current_SendInvoiceMultiTest(Invoice(id, issued, amount), 1, false, null, "urn:mail:defaultpk@alici.example", "defaultgb@satici.example"));
+        Assert.Null(FormValues.ifHaveError);
+        Assert.Equal("SendInvoice", sent.ActionName);
+        Assert.Equal("Fatura Gönderildi", FormValues.sendInvoiceEnter);
+    }
+
+    // Job: log in, send two invoices, list them with their status and ask the status of one.
+    [Fact]
+    public void Sent_invoices_show_in_the_list_and_the_status_call()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var tester = LoggedIn(edm);
+            Send(tester, "ABC2024000000001", new DateTime(2024, 3, 5), 118m);
+            Send(tester, "ABC2024000000002", new DateTime(2024, 3, 6), 236.5m);
+
+            Assert.Single(tester.Current_GetInvoice());
+            Assert.Equal(new[] { "ABC2024000000001|SEND - SUCCEED|E-Posta Gönderildi|118", "ABC2024000000002|SEND - SUCCEED|E-Posta Gönderildi|236.5" },
+                tester.FaturaListesi.Rows.Cast<System.Data.DataRow>().Select(r => r["FaturaNo"] + "|" + r["Durumu"] + "|" + r["FaturaDurumu"] + "|" + r["Tutar"]));
+
+            tester.Current_GetInvoiceStatus("ABC2024000000002");
+            Assert.Equal("SEND - SUCCEED", FormValues.invoiceStatusElements[1]);
+            tester.Current_CheckCounter();
+            Assert.Equal("98", tester.KontorBilgisi);
+            // The UBL travelled as sent, its times stripped of the time zone part.
+            Assert.Contains("<cbc:IssueTime>14:30:00</cbc:IssueTime>", tester.DosyaIndirme(faturano: "ABC2024000000001", DosyaYolu: "PdfGoruntule"));
+        }
+        finally { edm.Stop(); }
     }
 
     [Fact]
-    public void Invoice_list_filters_by_receiver_and_day_and_explains_each_status()
+    public void A_wrong_password_and_a_call_without_a_session_are_refused()
     {
-        string Row(string id, string status) => "<INVOICE ID=\"" + id + "\" UUID=\"u-" + id + "\"><HEADER><SENDER>1111111111</SENDER><RECEIVER>2222222222</RECEIVER>" +
-            "<PAYABLE_AMOUNT>118</PAYABLE_AMOUNT><STATUS>" + status + "</STATUS><CDATE>2024-03-05T10:00:00</CDATE></HEADER></INVOICE>";
-        using (var stub = new SoapStub(new Dictionary<string, string>
+        var edm = EdmSunucu.Baslat();
+        try
         {
-            ["GetInvoiceRequest"] = "<GetInvoiceResponse xmlns=\"" + SoapStub.Ns + "\">" + Row("EDM1", "SEND - SUCCEED") + Row("EDM2", "YENI - DURUM") + "</GetInvoiceResponse>",
-        }))
-        {
-            var tester = new TesterSelsaVik("kullanici", "sifre", stub.Url);
-            var result = Assert.Single(tester.Current_GetInvoice(direction: "IN", VknNo: "1111111111", FaturaBaslangicTarihi: "2024-03-01", FaturaBitisTarihi: "2024-03-10", FaturaDurumuFiltre: "IN"));
-            Assert.Equal("GetInvoice", result.ActionName);
+            var tester = new TesterSelsaVik("kullanici", "yanlis", edm.Adres + "EFaturaEDM21ea/EFaturaEDM.svc");
+            var login = Assert.Single(tester.Current_Login());
+            Assert.False(login.loginEnter);
+            Assert.Equal("Kullanıcı adı veya şifre hatalı", Assert.IsAssignableFrom<FaultException>(login.ifHaveError).Message);
+            var last = XDocument.Load("Hata Kayıtları.xml").Root.Elements("Hata").Last();
+            Assert.Equal("Current_Login", (string)last.Element("Aciklama"));
 
-            var key = XDocument.Parse(stub.Requests["GetInvoiceRequest"]).Descendants(T + "INVOICE_SEARCH_KEY").Single();
-            Assert.Equal("1111111111", (string)key.Element(T + "RECEIVER"));
-            Assert.Null(key.Element(T + "SENDER"));
-            Assert.Null(key.Element(T + "CR_START_DATE"));
-            Assert.Equal("2024-03-01", (string)key.Element(T + "START_DATE"));
-            Assert.Equal("2024-03-11", (string)key.Element(T + "END_DATE"));
-
-            // The explanation is the 33rd value of the row, so it lands in the FaturaDurumu column.
-            Assert.Equal(new[] { "E-Posta Gönderildi", "" }, tester.FaturaListesi.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["FaturaDurumu"]));
-            Assert.Equal("118", tester.FaturaListesi.Rows[0]["Tutar"]);
+            tester.Current_SendInvoiceMultiTest(Invoice("ABC2024000000001", new DateTime(2024, 3, 5), 118m), 1, false, null, "urn:mail:defaultpk@alici.example", "defaultgb@satici.example");
+            Assert.Equal("Fatura Gönderilemedi", FormValues.sendInvoiceEnter);
+            Assert.Equal("Aktif Session bulunamadi", FormValues.ifHaveError.Message);
         }
+        finally { edm.Stop(); }
+    }
+
+    [Fact]
+    public void Invoice_list_filters_by_sender_and_issue_day_and_explains_a_cancel()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var tester = LoggedIn(edm);
+            Send(tester, "ABC2024000000001", new DateTime(2024, 3, 5), 118m);
+            Send(tester, "ABC2024000000002", new DateTime(2024, 3, 10), 50m);
+            Send(tester, "ABC2024000000003", new DateTime(2024, 3, 11), 60m);
+            tester.Current_CancelEarchieveInvoice("ABC2024000000002");
+
+            // The end day is included; the sender is the number given.
+            Assert.Single(tester.Current_GetInvoice(VknNo: "1111111111", FaturaBaslangicTarihi: "2024-03-01", FaturaBitisTarihi: "2024-03-10"));
+            Assert.Equal(new[] { "ABC2024000000001 E-Posta Gönderildi", "ABC2024000000002 İptal Edildi" },
+                tester.FaturaListesi.Rows.Cast<System.Data.DataRow>().Select(r => r["FaturaNo"] + " " + r["FaturaDurumu"]));
+            tester.Current_GetInvoice(VknNo: "2222222222");
+            Assert.Equal(0, tester.FaturaListesi.Rows.Count);
+        }
+        finally { edm.Stop(); }
+    }
+
+    // Job: the despatch send builds a despatch advice and sends it through the e-despatch port beside the
+    // e-invoice one, in the session of the login.
+    [Fact]
+    public void Despatch_is_sent_through_the_despatch_port_in_the_login_session()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var despatch = Assert.Single(LoggedIn(edm).CreateDespatchAdviceTypeTestObject("IRS", 1, 0));
+
+            var irsaliye = new EIrsaliyeEDMConnectorLibrary(edm.Adres + "EFaturaEDM21ea/EIrsaliyeEDM.svc") { EDMLogin = "kullanici", EDMPassw = "sifre" };
+            irsaliye.EDMGetSession();
+            var kept = Assert.Single(irsaliye.Test_GetDespatch());
+            Assert.Equal(despatch.ID.Value, kept.ID);
+            Assert.Equal("SEND - SUCCEED", kept.HEADER.STATUS);
+        }
+        finally { edm.Stop(); }
     }
 
     // Two lines with the same withholding code and rate; the second VAT group is exempt.
@@ -132,7 +161,7 @@ public class TesterSelsaVikTests
         TwoLineInvoice();
         var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        var tester = new TesterSelsaVik("kullanici", "sifre", "http://127.0.0.1:" + SoapStub.FreePort() + "/EFaturaEDM.svc");
+        var tester = new TesterSelsaVik("kullanici", "sifre", "http://127.0.0.1:1/EFaturaEDM.svc");
 
         Assert.Single(tester.CreateInvoiceTypeTestObject("TST2024000000001", "TST", 1, 1, "XmlKaydet", dir));
         var inv = InvoiceType.Deserialize(File.ReadAllText(Path.Combine(dir, "TST2024000000001.xml")));

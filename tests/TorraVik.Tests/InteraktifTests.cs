@@ -8,8 +8,11 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using hm.common.Ubltr.Invoice21;
 using MineTra.Genel;
 using TorraVik.Persistence.Models;
+using TorraVik.Persistence.Properties;
+using TorraVik.Persistence.Services;
 using Xunit;
 
 namespace TorraVik.Tests
@@ -17,9 +20,17 @@ namespace TorraVik.Tests
     public class InteraktifTests : IDisposable
     {
         readonly SqlCommand sorgu = new SqlCommand("", new SqlConnection(Ekran.SunucuYok));
+        readonly EdmService.EdmServer edm = EdmSunucu.Baslat();
+
+        // The screen's service goes to the integrator stand-in.
+        public InteraktifTests()
+        {
+            Settings.Default["EFaturaEDMAdres"] = edm.Adres + "EFaturaEDM/EFaturaEDM.svc";
+        }
 
         public void Dispose()
         {
+            edm.Stop();
             sorgu.Connection.Dispose();
             sorgu.Dispose();
         }
@@ -44,9 +55,10 @@ namespace TorraVik.Tests
             }
         }
 
-        // Job: the invoice lists and the PDF view ask the e-invoice service (its address points at
-        // this machine, where none answers); the service's failure comes back in the result and is
-        // shown by GenelService.Hata under the handler's name, and the grid stays unfilled.
+        // The invoice lists and the PDF view ask the e-invoice service. The login of Load comes after
+        // the settings, which stop at SQL Server, so they go without a session: the service refuses,
+        // the refusal comes back in the result and is shown by GenelService.Hata under the handler's
+        // name, and the grid stays unfilled.
         [Theory]
         [InlineData("btnGelenListele_Click", "grGelen")]
         [InlineData("btnGidenListele_Click", "grGiden")]
@@ -67,9 +79,79 @@ namespace TorraVik.Tests
                     kaynak = Ekran.Alan<GridControl>(f, grid).DataSource;
                 });
                                 Assert.Equal(new[] { "FrmInteraktif_Load", pdf ? "GidenPdfGoruntuleme" : isleyici }, acilanlar.Select(a => a.Substring(0, a.IndexOf(':'))));
-                // The service client failed (its own stack in the detail), nothing threw in the form.
-                Assert.Contains("System.ServiceModel", acilanlar[1]);
+                // The service refused, nothing threw in the form.
+                Assert.Contains("Aktif Session bulunamadi", acilanlar[1]);
                 if (!pdf) Assert.Null(kaynak);
+            }
+        }
+
+        static void Gonder(InteraktifService servis, string gonderici, string alici, DateTime tarih)
+        {
+            string xml = new InvoiceType
+            {
+                ID = new IDType { Value = "ABC2009123456789" },
+                UUID = new UUIDType { Value = Guid.NewGuid().ToString() },
+                IssueDate = new IssueDateType { Value = tarih },
+                AccountingSupplierParty = new SupplierPartyType { Party = new PartyType { PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = gonderici } } } } },
+                AccountingCustomerParty = new CustomerPartyType { Party = new PartyType { PartyIdentification = new[] { new PartyIdentificationType { ID = new IDType { schemeID = "VKN", Value = alici } } } } },
+                LegalMonetaryTotal = new MonetaryTotalType { PayableAmount = new PayableAmountType { currencyID = "TRY", Value = 118m } }
+            }.Serialize();
+            var taslak = servis.FaturaTaslakYukleme(xml, "pk@alici.example", "gb@satici.example");
+            Assert.True(servis.FaturaGonder(taslak.FaturaNo, taslak.ETTN, gonderici, "gb@satici.example", alici, "pk@alici.example").IslemDurum);
+        }
+
+        // Job: with the session Load opens for the stored user, the incoming and outgoing lists show
+        // what was sent to and by that user in the chosen dates.
+        [Fact]
+        public void Oturumla_GelenVeGidenListelerGonderileniGosterir()
+        {
+            var kullanici = new InteraktifService();
+            Assert.True(kullanici.OturumAc("kullanici", "sifre").IslemDurum);
+            Gonder(kullanici, "1111111111", "2222222222", new DateTime(2024, 3, 5));
+            Gonder(kullanici, "1111111111", "2222222222", new DateTime(2024, 3, 6));
+            var alici = new InteraktifService();
+            Assert.True(alici.OturumAc("alici", "sifre").IslemDurum);
+            Gonder(alici, "2222222222", "1111111111", new DateTime(2024, 3, 7));
+
+            using (var frm = new FrmInteraktif(sorgu))
+            {
+                List<TaslakListesi> gelen = null, giden = null;
+                var acilanlar = Ekran.Goster(frm, f =>
+                {
+                    Assert.True(Ekran.Alan<InteraktifService>(f, "ınteraktifService").OturumAc("kullanici", "sifre").IslemDurum);
+                    foreach (var tarih in new[] { "txtGelenBaslangicTarihi", "txtGidenBaslangicTarih" }) Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, tarih).EditValue = new DateTime(2024, 3, 1);
+                    foreach (var tarih in new[] { "txtGelenBitisTarihi", "txtGidenBitisTarih" }) Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, tarih).EditValue = new DateTime(2024, 3, 31);
+                    Ekran.Calistir(f, "btnGelenListele_Click", f, EventArgs.Empty);
+                    Ekran.Calistir(f, "btnGidenListele_Click", f, EventArgs.Empty);
+                    gelen = (List<TaslakListesi>)Ekran.Alan<GridControl>(f, "grGelen").DataSource;
+                    giden = (List<TaslakListesi>)Ekran.Alan<GridControl>(f, "grGiden").DataSource;
+                });
+                Assert.Equal(new[] { "FrmInteraktif_Load" }, acilanlar.Select(a => a.Substring(0, a.IndexOf(':'))));
+                Assert.Equal("1111111111 2024-03-07 E-Posta Gönderildi", gelen.Select(r => r.CariVergiNumarasi + " " + r.FaturaTarihi.ToString("yyyy-MM-dd") + " " + r.Aciklama1).Single());
+                Assert.Equal(new[] { new DateTime(2024, 3, 5), new DateTime(2024, 3, 6) }, giden.Select(r => r.FaturaTarihi));
+                Assert.All(giden, r => Assert.Equal("E-Posta Gönderildi", r.Aciklama1));
+            }
+        }
+
+        // Job: the drafts tab lists the drafts of the chosen dates from SQL Server
+        // (p_InteraktifTaslakListesi); here it stops there and the grid stays unfilled.
+        [Fact]
+        public void Taslaklar_SunucudanListelenir()
+        {
+            using (var frm = new FrmInteraktif(sorgu))
+            {
+                object kaynak = "";
+                var acilanlar = Ekran.Goster(frm, f =>
+                {
+                    Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, "txtTaslakBaslangicTarihi").EditValue = new DateTime(2024, 3, 1);
+                    Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, "txtTaslakBitisTarihi").EditValue = new DateTime(2024, 3, 31);
+                    Ekran.Calistir(f, "btnTaslakListele_Click", f, EventArgs.Empty);
+                    kaynak = Ekran.Alan<GridControl>(f, "grTaslak").DataSource;
+                });
+                Assert.Equal(new[] { "FrmInteraktif_Load", "btnTaslakListele_Click" }, acilanlar.Select(a => a.Substring(0, a.IndexOf(':'))));
+                Assert.Contains("SqlException", acilanlar[1]);
+                Assert.Contains("TaslakListesiService.TaslakListesi", acilanlar[1]);
+                Assert.Null(kaynak);
             }
         }
 
