@@ -22,8 +22,10 @@ namespace GalviVan.Tests
         [InlineData(false)]
         public void Acilista_lisansli_platformlarin_restoran_ve_siparislerini_gosterir(bool lisans)
         {
-            using (var sunucu = new PlatformSunucu())
+            using (var getir = Ortak.Getir())
+            using (var trendyol = Ortak.Trendyol())
             {
+                string g = Ortak.GetirSiparisi(getir), t = Ortak.TrendyolPaketi(trendyol);
                 var frm = Ac(lisans, out var pencereler);
                 try
                 {
@@ -34,19 +36,18 @@ namespace GalviVan.Tests
                     if (lisans)
                     {
                         Assert.Equal(new[] { "GETİR YEMEK R1 True", "TRENDYOL YEMEK TR1 True" }, kartlar);
-                        Assert.Equal(new[] { "G100 GETİR YEMEK Sipariş Var", "TP1 TRENDYOL YEMEK Sipariş Var" }, siparisler.Select(s => s.ID + " " + s.Platform + " " + s.Durum));
+                        Assert.Equal(new[] { g + " GETİR YEMEK Sipariş Var", t + " TRENDYOL YEMEK Sipariş Var" }, siparisler.Select(s => s.ID + " " + s.Platform + " " + s.Durum));
                         // Saving the orders stops at the database as well.
                         Assert.StartsWith("SiparisleriGetir: ", pencereler[1]);
                         Assert.Equal(2, pencereler.Count);
                         // The lines of the focused (first) order.
                         var kalem = Ortak.Alan<FlowLayoutPanel>(frm, "pnlKalemler").Controls.Cast<RestaurantKalemControl>().Single();
-                        Assert.Equal("Köfte 2 86.00", kalem.lblUrunAdi.Text + " " + kalem.lblMiktar.Text + " " + kalem.lblFiyat.Text);
+                        Assert.Equal("Köfte 2 96.00", kalem.lblUrunAdi.Text + " " + kalem.lblMiktar.Text + " " + kalem.lblFiyat.Text);
                     }
                     else
                     {
                         Assert.Empty(kartlar);
                         Assert.Empty(siparisler);
-                        Assert.Empty(sunucu.Istekler);
                         Assert.Single(pencereler);
                     }
                 }
@@ -58,12 +59,14 @@ namespace GalviVan.Tests
         }
 
         [Theory]
-        [InlineData(0, "500 Onaylandı|700 Sipariş Yolda|800 |900 Teslim Edildi", "POST /getir/food-orders/G100/verify|POST /getir/food-orders/G100/prepare|POST /getir/food-orders/G100/handover|POST /getir/food-orders/G100/deliver")]
-        [InlineData(1, "Picking Onaylandı|Invoiced Sipariş Hazır|Shipped Sipariş Yolda|Delivered Teslim Edildi", "PUT /mealgw/suppliers/S1/packages/picked {\"packageId\":\"TP1\",\"itemIdList\":null,\"reasonId\":null,\"preparationTime\":\"20\"}|PUT /mealgw/suppliers/S1/packages/invoiced {\"packageId\":\"TP1\",\"itemIdList\":null,\"reasonId\":null,\"preparationTime\":null}|PUT /mealgw/suppliers/S1/packages/TP1/manual-shipped {\"packageId\":\"TP1\",\"itemIdList\":null,\"reasonId\":null,\"preparationTime\":null}|PUT /mealgw/suppliers/S1/packages/TP1/manual-delivered {\"packageId\":\"TP1\",\"itemIdList\":null,\"reasonId\":null,\"preparationTime\":null}")]
-        public void Siparis_onaylanir_hazirlanir_gonderilir_ve_teslim_edilir(int satir, string durumlar, string istekler)
+        [InlineData(0, "500 Onaylandı|700 Sipariş Yolda|800 |900 Teslim Edildi")]
+        [InlineData(1, "Picking Onaylandı|Invoiced Sipariş Hazır|Shipped Sipariş Yolda|Delivered Teslim Edildi")]
+        public void Siparis_onaylanir_hazirlanir_gonderilir_ve_teslim_edilir(int satir, string durumlar)
         {
-            using (var sunucu = new PlatformSunucu())
+            using (var getir = Ortak.Getir())
+            using (var trendyol = Ortak.Trendyol())
             {
+                string g = Ortak.GetirSiparisi(getir), t = Ortak.TrendyolPaketi(trendyol);
                 var frm = Ac(true, out _);
                 try
                 {
@@ -71,7 +74,6 @@ namespace GalviVan.Tests
                     gv.FocusedRowHandle = satir;
                     var siparis = (OrderInformation)gv.GetFocusedRow();
                     Assert.Equal(satir == 0 ? "Köfte" : "Lahmacun", Ortak.Alan<FlowLayoutPanel>(frm, "pnlKalemler").Controls.Cast<RestaurantKalemControl>().Single().lblUrunAdi.Text);
-                    int once = sunucu.Istekler.Count;
                     var goruldu = new List<string>();
                     foreach (string dugme in new[] { "btnOnayla_Click", "btnHazirla_Click", "btnYolaCikar_Click", "btnTeslimEt_Click" })
                     {
@@ -79,10 +81,11 @@ namespace GalviVan.Tests
                         Assert.Equal(siparis.Platform + ": İşlem Başarılı", pencereler[0]);
                         // The new state is stored in the database, which is not here.
                         Assert.StartsWith("Islem: ", pencereler[1]);
-                        goruldu.Add((satir == 0 ? sunucu.GetirDurumu : sunucu.PaketDurumu) + " " + siparis.Durum);
+                        goruldu.Add((satir == 0 ? (string)getir.Siparis(g)["status"] : (string)trendyol.Paket(t)["packageStatus"]) + " " + siparis.Durum);
                     }
                     Assert.Equal(durumlar.Split('|'), goruldu);
-                    Assert.Equal(istekler.Split('|'), sunucu.Istekler.Skip(once).Where(i => i.StartsWith("PUT ") || i.StartsWith("POST /getir/food-orders/G100/")));
+                    if (satir == 1)
+                        Assert.Equal("20", (string)trendyol.Paket(t)["preparationTime"]);
                 }
                 finally
                 {
@@ -94,20 +97,17 @@ namespace GalviVan.Tests
         [Fact]
         public void Ayarlar_dugmesi_ayarlar_penceresini_acar()
         {
-            using (new PlatformSunucu())
+            var frm = Ac(false, out _);
+            try
             {
-                var frm = Ac(false, out _);
-                try
-                {
-                    var pencereler = Ortak.Pencereler(() => Ortak.Tikla(frm, "btnAyarlar_Click"));
-                    Assert.Contains("FrmAyarlar", pencereler);
-                    // Its settings are read from the database, which is not here.
-                    Assert.Contains(pencereler, p => p.StartsWith("FrmAyarlar_Load: "));
-                }
-                finally
-                {
-                    frm.Close();
-                }
+                var pencereler = Ortak.Pencereler(() => Ortak.Tikla(frm, "btnAyarlar_Click"));
+                Assert.Contains("FrmAyarlar", pencereler);
+                // Its settings are read from the database, which is not here.
+                Assert.Contains(pencereler, p => p.StartsWith("FrmAyarlar_Load: "));
+            }
+            finally
+            {
+                frm.Close();
             }
         }
     }

@@ -17,24 +17,24 @@ namespace LanriTia.Tests
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void Acilista_oturum_acar_ve_ana_ekrani_gosterir(bool girisKabul)
+        public void Acilista_oturum_acar_ve_ana_ekrani_gosterir(bool dogruAnahtar)
         {
-            using (var sunucu = new GetirSunucu { GirisKabul = girisKabul })
+            using (Ortak.Getir())
             {
                 var sorgu = Ortak.Hazirla();
+                if (!dogruAnahtar)
+                    Ortak.Parametre("ApiSecretKey", "yanlis");
                 var frm = Ac(sorgu, out var pencereler);
                 try
                 {
                     // The settings and the dashboard come from the database, which is not here.
                     Assert.StartsWith("ParametreOku: ", pencereler[0]);
                     Assert.StartsWith("GostergePaneliRapor: ", pencereler[1]);
-                    Assert.Equal("POST /auth/login {\"appSecretKey\" : \"app-key\",\"restaurantSecretKey\" : \"rest-key\"}", sunucu.Istekler[0].Replace("{ ", "{"));
-                    Assert.Equal(girisKabul ? "BAŞARILI" : "BAŞARISIZ", Ortak.Alan<DevExpress.XtraBars.BarStaticItem>(frm, "lblBaglantiDurumu").Caption);
-                    Assert.Equal(girisKabul, Ortak.Alan<DevExpress.XtraBars.Navigation.AccordionControlElement>(frm, "btnAktifSiparisler").Enabled);
-                    Assert.Equal(girisKabul, Ortak.Alan<Timer>(frm, "timer1").Enabled);
-                    if (girisKabul)
+                    Assert.Equal(dogruAnahtar ? "BAŞARILI" : "BAŞARISIZ", Ortak.Alan<DevExpress.XtraBars.BarStaticItem>(frm, "lblBaglantiDurumu").Caption);
+                    Assert.Equal(dogruAnahtar, Ortak.Alan<DevExpress.XtraBars.Navigation.AccordionControlElement>(frm, "btnAktifSiparisler").Enabled);
+                    Assert.Equal(dogruAnahtar, Ortak.Alan<Timer>(frm, "timer1").Enabled);
+                    if (dogruAnahtar)
                     {
-                        Assert.Equal(new[] { "GET /restaurants" }, sunucu.Istekler.Skip(1));
                         Assert.Equal("Merkez Şube", RestaurantBilgiler.RestaurantAdi);
                         Assert.True(RestaurantBilgiler.RestaurantDurum);
                         Assert.True(Ortak.Alan<DevExpress.XtraEditors.ToggleSwitch>(frm, "txtKurye").IsOn);
@@ -44,7 +44,6 @@ namespace LanriTia.Tests
                     {
                         Assert.StartsWith("OturumAc: ", pencereler[2]);
                         Assert.Equal("", Ortak.Parametre("Token"));
-                        Assert.Single(sunucu.Istekler);
                     }
                     Assert.Equal("FrmMain", Ortak.Alan<Control>(frm, "pnlMain").Controls.Cast<Form>().Single().Name);
                 }
@@ -64,11 +63,9 @@ namespace LanriTia.Tests
         [InlineData("btnUrunEslestirme_Click", "FrmUrunEslestirme")]
         public void Dugmeler_ekranini_panelde_acar(string dugme, string ekran)
         {
-            using (new GetirSunucu())
+            using (Ortak.Getir())
             {
                 var sorgu = Ortak.Hazirla();
-                Ortak.Parametre("ApiSecretKey", "");
-                Ortak.Parametre("RestaurantSecretKey", "");
                 var frm = Ac(sorgu, out _);
                 try
                 {
@@ -87,7 +84,7 @@ namespace LanriTia.Tests
         [Fact]
         public void Urun_eslestirme_menunun_urunlerini_listeler()
         {
-            using (new GetirSunucu())
+            using (Ortak.Getir())
             {
                 var sorgu = Ortak.Hazirla();
                 var frm = Ac(sorgu, out _);
@@ -107,30 +104,31 @@ namespace LanriTia.Tests
             }
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void Restoran_ve_kurye_dugmesi_platformda_durumu_degistirir(bool acik)
+        [Fact]
+        public void Restoran_ve_kurye_dugmesi_platformda_durumu_degistirir()
         {
-            using (var sunucu = new GetirSunucu { RestoranDurumu = acik ? 100 : 200, Kurye = acik })
+            using (Ortak.Getir())
             {
                 var sorgu = Ortak.Hazirla();
                 var frm = Ac(sorgu, out _);
                 try
                 {
-                    int once = sunucu.Istekler.Count;
-                    var pencereler = Ortak.Pencereler(() =>
+                    foreach (bool acik in new[] { true, false })
                     {
-                        Ortak.Alan<DevExpress.XtraEditors.ToggleSwitch>(frm, "txtRestaurantDurum").IsOn = !acik;
-                        Ortak.Alan<DevExpress.XtraEditors.ToggleSwitch>(frm, "txtKurye").IsOn = !acik;
-                    });
-                    Assert.Equal(acik
-                        ? new[] { "Restaurant Durumu Kapatıldı...", "Kurye Durumu Kapatıldı..." }
-                        : new[] { "Restaurant Durumu Açıldı...", "Kurye Durumu Açıldı..." }, pencereler);
-                    Assert.Equal(new[] { acik ? "PUT /restaurants/status/close" : "PUT /restaurants/status/open", acik ? "POST /restaurants/courier/disable" : "POST /restaurants/courier/enable" }, sunucu.Istekler.Skip(once));
-                    Assert.Equal(!acik, RestaurantBilgiler.RestaurantDurum);
-                    Assert.Equal(!acik, RestaurantBilgiler.KuryeDurum);
-                    Assert.Equal(!acik, sunucu.RestoranDurumu == 100);
+                        var pencereler = Ortak.Pencereler(() =>
+                        {
+                            Ortak.Alan<DevExpress.XtraEditors.ToggleSwitch>(frm, "txtRestaurantDurum").IsOn = !acik;
+                            Ortak.Alan<DevExpress.XtraEditors.ToggleSwitch>(frm, "txtKurye").IsOn = !acik;
+                        });
+                        Assert.Equal(acik
+                            ? new[] { "Restaurant Durumu Kapatıldı...", "Kurye Durumu Kapatıldı..." }
+                            : new[] { "Restaurant Durumu Açıldı...", "Kurye Durumu Açıldı..." }, pencereler);
+                        // As the platform now tells it.
+                        RestaurantBilgiler.RestaurantDurum = RestaurantBilgiler.KuryeDurum = acik;
+                        GetirIslemler.RestaurantBilgileriGetir();
+                        Assert.Equal(!acik, RestaurantBilgiler.RestaurantDurum);
+                        Assert.Equal(!acik, RestaurantBilgiler.KuryeDurum);
+                    }
                 }
                 finally
                 {
@@ -143,14 +141,16 @@ namespace LanriTia.Tests
         [Fact]
         public void Pencere_kapaninca_acik_restoran_platformda_kapanir()
         {
-            using (var sunucu = new GetirSunucu())
+            using (Ortak.Getir())
             {
                 var sorgu = Ortak.Hazirla();
                 var frm = Ac(sorgu, out _);
                 Assert.True(RestaurantBilgiler.RestaurantDurum);
                 Ortak.Pencereler(() => frm.Close());
-                Assert.Equal("PUT /restaurants/status/close", sunucu.Istekler.Last());
-                Assert.Equal(200, sunucu.RestoranDurumu);
+                Assert.False(RestaurantBilgiler.RestaurantDurum);
+                // As the platform now tells it.
+                RestaurantBilgiler.RestaurantDurum = true;
+                GetirIslemler.RestaurantBilgileriGetir();
                 Assert.False(RestaurantBilgiler.RestaurantDurum);
             }
         }

@@ -15,6 +15,23 @@ namespace LanriTia.Tests
 {
     static class Ortak
     {
+        public const string Adres = "http://127.0.0.1:48241/getir";
+
+        /// <summary>A fresh Getir stand-in (stubs/GetirApi) with the records it ships with.</summary>
+        public static GetirApi.GetirSunucu Getir()
+        {
+            var getir = new GetirApi.GetirSunucu(Adres, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GetirApi.json"));
+            getir.Baslat();
+            return getir;
+        }
+
+        /// <summary>A customer orders two meatballs with ayran on the stand-in; returns the order's id.</summary>
+        public static string SiparisVer(GetirApi.GetirSunucu getir) => (string)getir.SiparisVer(Newtonsoft.Json.Linq.JObject.Parse(
+            "{client:{name:'Ayşe Yılmaz',clientPhoneNumber:'+90 532 123 45 67',contactPhoneNumber:'+90 850 000',deliveryAddress:{address:'Ata Cd.',aptNo:'5',floor:'2',doorNo:'7'," +
+            "district:'Kadıköy',city:'İstanbul',description:'Kapı yeşil'}},products:[{product:'P1',count:2,options:['Ayran'],note:'Acısız'}],paymentMethod:1}"))["id"];
+
+        public static string Durum(GetirApi.GetirSunucu getir, string id) => (string)getir.Siparis(id)["status"];
+
         /// <summary>SQL Server on this machine at a port where none listens; the connection stays closed.</summary>
         public static SqlCommand Sorgu() => new SqlCommand("", new SqlConnection("Data Source=127.0.0.1,1;Initial Catalog=GALBELIX;User ID=sa;Password=x;Connect Timeout=1"));
 
@@ -30,15 +47,15 @@ namespace LanriTia.Tests
         public static object Parametre(string ad) => typeof(GetirIslemler).Assembly.GetType("LanriTia.GetirParametreler").GetProperty(ad).GetValue(null);
 
         /// <summary>
-        /// Points the Getir settings at the stand-in with both keys filled, a closed database
+        /// Points the Getir settings at the stand-in with the keys of its records, a closed database
         /// command and no session; the restaurant state starts cleared.
         /// </summary>
         public static SqlCommand Hazirla()
         {
             SqlCommand sorgu = Sorgu();
-            Parametre("ApiUrl", GetirSunucu.Adres);
-            Parametre("ApiSecretKey", "app-key");
-            Parametre("RestaurantSecretKey", "rest-key");
+            Parametre("ApiUrl", Adres);
+            Parametre("ApiSecretKey", "getir-app-secret");
+            Parametre("RestaurantSecretKey", "getir-restaurant-secret");
             Parametre("Token", "");
             Parametre("Sorgu", sorgu);
             Parametre("_Sirket", new MineTra.Genel.SirketBilgileri { KullaniciAdi = "test", SirketKodu = "01", SubeID = 1 });
@@ -49,7 +66,7 @@ namespace LanriTia.Tests
             // Several calls of GetirIslemler never close their response, and each holds one of
             // the two connections a host gets by default until it is collected; the tests make
             // more calls in one process than that.
-            System.Net.ServicePointManager.FindServicePoint(new Uri(GetirSunucu.Adres)).ConnectionLimit = 1000;
+            System.Net.ServicePointManager.FindServicePoint(new Uri(Adres)).ConnectionLimit = 1000;
             return sorgu;
         }
 

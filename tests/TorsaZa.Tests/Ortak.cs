@@ -13,6 +13,14 @@ namespace TorsaZa.Tests
 {
     static class Ortak
     {
+        /// <summary>A fresh Trendyol stand-in (stubs/TrendyolApi) with its records, at TrendyolApiUrl.</summary>
+        public static TrendyolApi.TrendyolSunucu Trendyol()
+        {
+            var trendyol = new TrendyolApi.TrendyolSunucu(System.Configuration.ConfigurationManager.AppSettings["TrendyolApiUrl"], System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TrendyolApi.json"));
+            trendyol.Baslat();
+            return trendyol;
+        }
+
         /// <summary>SQL Server on this machine at a port where none listens; the connection stays closed.</summary>
         public static SqlCommand Sorgu() => new SqlCommand("", new SqlConnection("Data Source=127.0.0.1,1;Initial Catalog=GALBELIX;User ID=sa;Password=x;Connect Timeout=1"));
 

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Text;
+using System.Linq;
 using MineTra.Genel;
 using Newtonsoft.Json.Linq;
-using RestSharp;
 using TorsaZa.Controllers;
 using TorsaZa.Entities;
 using Xunit;
@@ -15,9 +14,9 @@ namespace TorsaZa.Tests
     {
         static void Ayarla()
         {
-            EntegrasyonBilgileri.SupplierID = "1234";
-            EntegrasyonBilgileri.ApiKey = "anahtar";
-            EntegrasyonBilgileri.ApiSecret = "gizli";
+            EntegrasyonBilgileri.SupplierID = "S1";
+            EntegrasyonBilgileri.ApiKey = "trendyol-api-key";
+            EntegrasyonBilgileri.ApiSecret = "trendyol-api-secret";
             EntegrasyonBilgileri.EMail = "kasa@ornek.com";
         }
 
@@ -41,35 +40,28 @@ namespace TorsaZa.Tests
         }
 
         /// <summary>
-        /// A package is listed, accepted, prepared and sent through the package calls; every call
-        /// carries the Basic authorization of the settings and the executing user.
+        /// A package a customer placed is listed, accepted, prepared, sent and delivered through the
+        /// package calls; a step out of turn is refused.
         /// </summary>
         [Fact]
         public void Paket_ListelenirOnaylanirHazirlanirGonderilir()
         {
             Ayarla();
             var paketler = new PackagesController();
-            using (var sunucu = new TrendyolSunucu())
+            using (var trendyol = Ortak.Trendyol())
             {
-                IRestResponse liste = paketler.GetAllPackage("R1");
-                Assert.Equal("Created", (string)JObject.Parse(liste.Content)["content"][0]["packageStatus"]);
+                string id = (string)trendyol.PaketVer(JObject.Parse("{address:{firstName:'Ali',lastName:'Veli',address1:'Kızılay Cd.'},lines:[{productId:'TK2',quantity:1}]}"))["id"];
+                JToken ilk = JObject.Parse(paketler.GetAllPackage("TR1").Content)["content"].Single();
+                Assert.Equal(id + " Created 60", ilk["id"] + " " + ilk["packageStatus"] + " " + (decimal)ilk["totalPrice"]);
 
-                Assert.True(paketler.OrderAccept("P100", "15").IsSuccessful);
-                Assert.True(paketler.OrderPrepared("P100").IsSuccessful);
-                Assert.True(paketler.OrderSent("P100").IsSuccessful);
-                Assert.Equal("Shipped", (string)JObject.Parse(paketler.GetPackage("P100").Content)["packageStatus"]);
-
-                Assert.StartsWith("GET /1234/packages?storeId=R1&packageModificationStartDate=", sunucu.Istekler[0]);
-                Assert.Equal(new[]
-                {
-                    "PUT /1234/packages/picked {\"packageId\":\"P100\",\"preparationTime\":15}",
-                    "PUT /1234/packages/invoiced {\"packageId\":\"P100\"}",
-                    "PUT /1234/packages/P100/manual-shipped {\"packageId\":\"P100\"}",
-                    "GET /1234/packages/P100",
-                }, sunucu.Istekler.GetRange(1, 4));
-                string yetki = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("anahtar:gizli"));
-                Assert.All(sunucu.Basliklar, b => Assert.Equal(yetki, b["Authorization"]));
-                Assert.All(sunucu.Basliklar, b => Assert.Equal("kasa@ornek.com", b["x-executor-user"]));
+                Assert.False(paketler.OrderSent(id).IsSuccessful);
+                Assert.True(paketler.OrderAccept(id, "15").IsSuccessful);
+                Assert.True(paketler.OrderPrepared(id).IsSuccessful);
+                Assert.True(paketler.OrderSent(id).IsSuccessful);
+                Assert.Equal("Shipped", (string)JObject.Parse(paketler.GetPackage(id).Content)["packageStatus"]);
+                Assert.True(paketler.OrderDelivered(id).IsSuccessful);
+                Assert.Equal("Delivered", (string)trendyol.Paket(id)["packageStatus"]);
+                Assert.Equal(15, (int)trendyol.Paket(id)["preparationTime"]);
             }
         }
 
@@ -82,14 +74,13 @@ namespace TorsaZa.Tests
         {
             Ayarla();
             SqlCommand sorgu = Ortak.Sorgu();
-            using (var sunucu = new TrendyolSunucu())
-            using (var frm = new FrmUrunEslestirme(sorgu, "R1"))
+            using (Ortak.Trendyol())
+            using (var frm = new FrmUrunEslestirme(sorgu, "TR1"))
             {
                 List<string> hatalar = Ortak.Pencereler(() => frm.Show());
 
-                Assert.Equal(new[] { "GET /1234/restaurants/R1/products" }, sunucu.Istekler);
                 Assert.Contains("from Stoklar", sorgu.CommandText);
-                Assert.Equal("T1", sorgu.Parameters["@Aciklama2"].Value);
+                Assert.Equal("TK1", sorgu.Parameters["@Aciklama2"].Value);
                 Assert.Single(hatalar);
                 Assert.StartsWith("FrmUrunEslestirme_Load: ", hatalar[0]);
             }
