@@ -208,7 +208,7 @@ namespace GetirApi
                     catch (Exception ex) { durum = 400; cevap = Mesaj(ex.Message); }
                 }
                 byte[] b = Encoding.UTF8.GetBytes(cevap);
-                byte[] bas = Encoding.ASCII.GetBytes("HTTP/1.1 " + durum + " " + (durum == 200 ? "OK" : "Error") + "\r\nContent-Type: application/json; charset=utf-8\r\nContent-Length: " + b.Length + "\r\nConnection: close\r\n\r\n");
+                byte[] bas = Encoding.ASCII.GetBytes("HTTP/1.1 " + durum + " " + (HttpStatusCode)durum + "\r\nContent-Type: application/json; charset=utf-8\r\nContent-Length: " + b.Length + "\r\nConnection: close\r\n\r\n");
                 akis.Write(bas, 0, bas.Length);
                 akis.Write(b, 0, b.Length);
             }
