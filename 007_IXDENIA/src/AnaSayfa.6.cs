@@ -96,11 +96,11 @@ namespace IXDENIA
                     case MenuIslem.TalepTeklif:
 
                         WindowManagerBase wm234 = WindowManager.Context;
-                        wm234.Show(new DrameRex.FrmFatura(FatIslem.Satis_Teklifleri_Talep_Formu, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm234.Show(new DrameRex.FrmFatura(FatIslem.Teklif, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.Siparis:
                         WindowManagerBase wm235 = WindowManager.Context;
-                        wm235.Show(new DrameRex.FrmFatura(FatIslem.Siparis_Formu, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm235.Show(new DrameRex.FrmFatura(FatIslem.VerilenSiparis, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.Proforma:
                         WindowManagerBase wm3 = WindowManager.Context;
@@ -108,7 +108,7 @@ namespace IXDENIA
                         break;
                     case MenuIslem.Irsaliye:
                         WindowManagerBase wm89 = WindowManager.Context;
-                        wm89.Show(new DrameRex.FrmFatura(FatIslem.Irsaliyeli_Satis, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm89.Show(new DrameRex.FrmFatura(FatIslem.SatisIrsaliyesi, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.Stok:
                         WindowManagerBase wm7 = WindowManager.Context;
@@ -208,17 +208,17 @@ namespace IXDENIA
                     case MenuIslem.AmbarGirisi:
 
                         WindowManagerBase wm53ME = WindowManager.Context;
-                        wm53ME.Show(new DrameRex.FrmFatura(FatIslem.AmbarGirig_Masraf, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm53ME.Show(new DrameRex.FrmFatura(FatIslem.AmbarGiris, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.AmbarCikisi:
                         WindowManagerBase wm54ME = WindowManager.Context;
-                        wm54ME.Show(new DrameRex.FrmFatura(FatIslem.AmbarCikis_Masraf, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm54ME.Show(new DrameRex.FrmFatura(FatIslem.AmbarCikis, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.AmbarListesi:
                         WindowManagerBase wm55ME = WindowManager.Context;
                         // The warehouse list is a FrmFaturaListesi with its own Name and list
-                        // type. Warehouse entry and exit above open FrmFatura with the matching
-                        // Masraf types.
+                        // type. Warehouse entry and exit above open FrmFatura as AmbarGiris and
+                        // AmbarCikis.
                         wm55ME.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmAmbarListesi", fatTru = FatIslem.AmbarListe_Masraf });
                         break;
                     case MenuIslem.Krediler:
@@ -269,11 +269,11 @@ namespace IXDENIA
                         break;
                     case MenuIslem.Alislar:
                         WindowManagerBase wm58 = WindowManager.Context;
-                        wm58.Show(new DrameRex.FrmFatura(FatIslem.Alislar, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm58.Show(new DrameRex.FrmFatura(FatIslem.AlisFaturasi, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.Satislar:
                         WindowManagerBase wm59 = WindowManager.Context;
-                        wm59.Show(new DrameRex.FrmFatura(FatIslem.GenelSatislar, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm59.Show(new DrameRex.FrmFatura(FatIslem.SatisFaturasi, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.IrsaliyeHizliSatisFaturasi:
                         WindowManagerBase wm451 = WindowManager.Context;

@@ -133,7 +133,7 @@ namespace DrameRex
                             // Waybill entry always uses the dispatch type and basic waybill
                             // profile; the mailbox is the e-waybill one only for e-waybill users,
                             // otherwise the general mailbox.
-                            if (MineTra.Fatura.FatIslem.IrsaliyeGiris == fatIslem)
+                            if (MineTra.Fatura.FatIslem.SatisIrsaliyesi == fatIslem)
                             {
                                 txtGibPostaKutusu.Properties.Items.Clear();
                                 txtGibBelgeTuru.Properties.Items.Clear();
@@ -232,7 +232,7 @@ namespace DrameRex
                         }
                         // For e-waybill entry the delivery address defaults to the customer's own
                         // address, and the user may then change it.
-                        if ((_Sirket.Parametreler.EIrsaliyeKullan) && fatIslem == MineTra.Fatura.FatIslem.IrsaliyeGiris)
+                        if ((_Sirket.Parametreler.EIrsaliyeKullan) && fatIslem == MineTra.Fatura.FatIslem.SatisIrsaliyesi)
                         {
                             txtTeslimIl.Text = il;
                             txtTeslimIlce.Text = ilce;
@@ -525,10 +525,10 @@ WHERE  FaturaID = @FaturaID and Silindi = 0 and FaturaTuru = @FaturaTuru and Fat
                     case MineTra.Fatura.FatIslem.AlisFaturasi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "AF");
                         break;
-                    case MineTra.Fatura.FatIslem.IrsaliyeGiris:
+                    case MineTra.Fatura.FatIslem.SatisIrsaliyesi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "SI");
                         break;
-                    case MineTra.Fatura.FatIslem.IrsaliyeCikis:
+                    case MineTra.Fatura.FatIslem.AlisIrsaliyesi:
                         Sorgu.Parameters.AddWithValue("@FaturaTuru", "AI");
                         break;
                     case MineTra.Fatura.FatIslem.TedarikciSiparisFisi:

@@ -112,16 +112,16 @@ namespace DrameRex
         {
             switch (fatIslem)
             {
-                case FatIslem.SatisFaturasi: case FatIslem.Satislar: case FatIslem.GenelSatislar: case FatIslem.Hizli_Satislar: case FatIslem.Proforma: case FatIslem.Iade: case FatIslem.Ekleme: return "SF";
-                case FatIslem.AlisFaturasi: case FatIslem.Alislar: return "AF";
-                case FatIslem.SatisIrsaliyesi: case FatIslem.IrsaliyeGiris: case FatIslem.Irsaliyeli_Satis: return "SI";
-                case FatIslem.AlisIrsaliyesi: case FatIslem.IrsaliyeCikis: return "AI";
+                case FatIslem.SatisFaturasi: case FatIslem.Satislar: case FatIslem.Hizli_Satislar: case FatIslem.Proforma: case FatIslem.Iade: case FatIslem.Ekleme: return "SF";
+                case FatIslem.AlisFaturasi: return "AF";
+                case FatIslem.SatisIrsaliyesi: return "SI";
+                case FatIslem.AlisIrsaliyesi: return "AI";
                 case FatIslem.AlinanSiparis: case FatIslem.TedarikciSiparisFisi: return "MO";
-                case FatIslem.VerilenSiparis: case FatIslem.MusteriSiparisFisi: case FatIslem.Siparis_Formu: return "SO";
+                case FatIslem.VerilenSiparis: case FatIslem.MusteriSiparisFisi: return "SO";
                 case FatIslem.Talep: case FatIslem.TedarikciSiparisListesi: return "TL";
-                case FatIslem.Teklif: case FatIslem.TedarikciKontrolListesi: case FatIslem.Satis_Teklifleri_Talep_Formu: return "TK";
-                case FatIslem.AmbarGiris: case FatIslem.AmbarGirig_Masraf: return "AG";
-                case FatIslem.AmbarCikis: case FatIslem.AmbarCikis_Masraf: return "AC";
+                case FatIslem.Teklif: case FatIslem.TedarikciKontrolListesi: return "TK";
+                case FatIslem.AmbarGiris: return "AG";
+                case FatIslem.AmbarCikis: return "AC";
                 default: return "";
             }
         }

@@ -280,11 +280,11 @@ namespace DrameRex
                 // box. Types that set only one box leave the other with whatever it already held.
                 switch (fatIslem)
                 {
-                    case FatIslem.FaturaGirisi:
+                    case FatIslem.SatisFaturasi:
                         txtHesaplananKDV.Text = Convert.ToString(kdvtoplam);
                         txtOdenenKDV.Text = "0";
                         break;
-                    case FatIslem.FaturaCikisi:
+                    case FatIslem.AlisFaturasi:
                         txtHesaplananKDV.Text = "0";
                         txtOdenenKDV.Text = Convert.ToString(kdvtoplam);
                         break;
@@ -306,10 +306,10 @@ namespace DrameRex
                     case FatIslem.SatisFisi:
                         txtHesaplananKDV.Text = Convert.ToString(kdvtoplam);
                         break;
-                    case FatIslem.IrsaliyeGirisi:
+                    case FatIslem.SatisIrsaliyesi:
                         txtHesaplananKDV.Text = Convert.ToString(kdvtoplam);
                         break;
-                    case FatIslem.IrsaliyeCikisi:
+                    case FatIslem.AlisIrsaliyesi:
                         txtOdenenKDV.Text = Convert.ToString(kdvtoplam);
                         break;
 

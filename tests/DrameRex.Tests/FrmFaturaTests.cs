@@ -21,7 +21,6 @@ namespace DrameRex.Tests
         [InlineData(FatIslem.SatisFaturasi, "Satış Faturası")]
         [InlineData(FatIslem.AlinanSiparis, "Alınan Sipariş")]
         [InlineData(FatIslem.AmbarCikis, "Ambar Çıkış")]
-        [InlineData(FatIslem.Satis_Teklifleri_Talep_Formu, "Satis_Teklifleri_Talep_Formu")]
         public void Belge_TurununAdiylaAcilir_VeParametreleriVeritabanindanOkur(FatIslem tur, string baslik)
         {
             var baglanti = Ortak.Baglanti();
@@ -72,15 +71,18 @@ namespace DrameRex.Tests
         public static IEnumerable<object[]> Toplamlar()
         {
             // kind, lines, net total, calculated VAT, paid VAT, withholding, rounding, grand total
-            yield return new object[] { FatIslem.FaturaCikisi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
-            yield return new object[] { FatIslem.FaturaGirisi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            // The VAT goes to the calculated box on sales kinds, to the paid box on purchase kinds.
+            yield return new object[] { FatIslem.AlisFaturasi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.SatisFaturasi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.AlisIrsaliyesi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.SatisIrsaliyesi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
             // 5/10 withholding on the 18 VAT of the first line withholds 9.
-            yield return new object[] { FatIslem.FaturaGirisi, new[] { new object[] { "Hariç", 100, 18, 18, 118, 0, 100, 118, 5, 10 }, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 9m, 0m, 303.4m };
+            yield return new object[] { FatIslem.SatisFaturasi, new[] { new object[] { "Hariç", 100, 18, 18, 118, 0, 100, 118, 5, 10 }, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 9m, 0m, 303.4m };
             // A VAT-inclusive line: 118 at 18% is 100 net.
-            yield return new object[] { FatIslem.FaturaGirisi, new[] { new object[] { "Dahil", 118, 18, 18, 118, 0, 100, 118, 0, 0 } }, 100m, 18m, 0m, 0m, 0m, 118m };
+            yield return new object[] { FatIslem.SatisFaturasi, new[] { new object[] { "Dahil", 118, 18, 18, 118, 0, 100, 118, 0, 0 } }, 100m, 18m, 0m, 0m, 0m, 118m };
             // Rounded totals (10.00 + 1.80) fall a cent short of the line's rounded 11.81: the
             // difference goes to rounding so the grand total matches the line.
-            yield return new object[] { FatIslem.FaturaGirisi, new[] { new object[] { "Hariç", 10.005, 18, 1.8009, 11.8059, 0, 10.005, 11.81, 0, 0 } }, 10m, 1.8m, 0m, 0m, -0.01m, 11.81m };
+            yield return new object[] { FatIslem.SatisFaturasi, new[] { new object[] { "Hariç", 10.005, 18, 1.8009, 11.8059, 0, 10.005, 11.81, 0, 0 } }, 10m, 1.8m, 0m, 0m, -0.01m, 11.81m };
         }
 
         // Job: the totals of given lines through the form's own calculation (AltToplamlariHesapla
@@ -118,7 +120,7 @@ namespace DrameRex.Tests
         [Fact]
         public void SatirHesapla_StokBiriminiVeritabanindanOkur_KorumaGeriAcilir()
         {
-            var frm = Form(FatIslem.FaturaGirisi, Ortak.Baglanti());
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti());
             try
             {
                 var dt = Kalemler(Satir100Kdv18);
