@@ -147,6 +147,30 @@ namespace CalraBex.Tests
             }
         }
 
+        // Job: Listele (as 032 presses it) sends the list's filters, the balance range among them, to
+        // p_CariListesi_CariListele up to SQL Server; a range left as it opens is 0 to 0.
+        [Theory]
+        [InlineData(null, null, 0, 0)]
+        [InlineData("100", "2500", 100, 2500)]
+        public void Listele_BakiyeAraligiylaSorguyaUlasir(string bakiye1, string bakiye2, int beklenen1, int beklenen2)
+        {
+            var b = Baglanti();
+            var frm = new FrmCariListe(CariListesiAcilisTipi.CariHesaplar, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() });
+            SekmedeAc(frm, out var ana, out var manager);
+            using (ana) using (manager)
+            {
+                if (bakiye1 != null) Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye1").Text = bakiye1;
+                if (bakiye2 != null) Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye2").Text = bakiye2;
+                var pencereler = Pencereler(() => frm.BtnListele_Click(null, EventArgs.Empty));
+                var sorgu = Alan<SqlCommand>(frm, "Sorgu");
+                Assert.Equal("p_CariListesi_CariListele", sorgu.CommandText);
+                Assert.Equal((decimal)beklenen1, sorgu.Parameters["@Bakiye1"].Value);
+                Assert.Equal((decimal)beklenen2, sorgu.Parameters["@Bakiye2"].Value);
+                Assert.StartsWith("YenileCalistir: ", Assert.Single(pencereler));
+                frm.Dispose();
+            }
+        }
+
         static FrmCariHareketleri Hareketler(bool kaydet = true)
         {
             var b = Baglanti();

@@ -112,8 +112,8 @@ namespace CalraBex.Listeler
             this.txtIslemTarihi1 = new MineTra.YKTarih();
             this.labelControl41 = new DevExpress.XtraEditors.LabelControl();
             this.txtBA = new DevExpress.XtraEditors.CheckedComboBoxEdit();
-            this.txtBakiye2 = new DevExpress.XtraEditors.TextEdit();
-            this.txtBakiye1 = new DevExpress.XtraEditors.TextEdit();
+            this.txtBakiye2 = new MineTra.MyControls.YKTextBoxSayisal();
+            this.txtBakiye1 = new MineTra.MyControls.YKTextBoxSayisal();
             this.lbBakiye = new DevExpress.XtraEditors.LabelControl();
             this.tabSiralama = new DevExpress.XtraTab.XtraTabPage();
             this.txtTutarAraligi2 = new DevExpress.XtraEditors.TextEdit();
