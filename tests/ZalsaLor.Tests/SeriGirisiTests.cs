@@ -134,11 +134,14 @@ namespace ZalsaLor.Tests
             }
         }
 
-        // Job: Toplu Seri No Girişi starts at the stock quantity and its serials become grid rows.
+        // Job: Toplu Seri No Girişi starts at the stock quantity and its serials become grid rows
+        // (each AddNewRow posts the row before; the last is posted when Tamam moves the focus off
+        // the grid), so Tamam takes all of them.
         [Fact]
-        public void TopluGiris_UretilenSerilerSatirOlur()
+        public void TopluGiris_UretilenSerilerSatirOlurTamamAlir()
         {
-            using (var frm = Ac(3, new List<StokSeri>()))
+            var liste = new List<StokSeri>();
+            using (var frm = Ac(3, liste))
             {
                 string adet = null;
                 Ortak.Pencereler(() => Ortak.Tikla(frm, "btnTopluSeriNoGirisi"), f =>
@@ -149,9 +152,9 @@ namespace ZalsaLor.Tests
                 });
 
                 Assert.Equal("3", adet);
-                // Each AddNewRow posts the row before; the last stays the grid's new item row.
-                Assert.Equal(new[] { "", "X08", "X09" }, Satirlar(frm.gvSeriler));
-                Assert.Equal("X10", frm.gvSeriler.GetRowCellValue(DevExpress.XtraGrid.GridControl.NewItemRowHandle, "SeriNo"));
+                Assert.Empty(Ortak.Pencereler(() => Ortak.Tikla(frm, "btnTamam")));
+                Assert.Equal("X08 , X09 , X10", frm.SeriString);
+                Assert.Equal(new[] { "X08", "X09", "X10" }, liste.Select(s => s.SeriNo));
             }
         }
     }

@@ -703,7 +703,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Commits the row added by AddNewRow to its source; it becomes an ordinary data row.</summary>
-        private bool PostNewRow()
+        internal bool PostNewRow()
         {
             if (newItemIndex < 0 || list == null) return true;
             object row = newItemIndex < list.Count ? list[newItemIndex] : null;

@@ -131,6 +131,13 @@ namespace DevExpress.XtraGrid
 
         internal void RaiseProcessGridKey(KeyEventArgs e) { ProcessGridKey?.Invoke(this, e); }
 
+        /// <summary>Focus leaving the grid posts the row added by AddNewRow, as moving to another row does.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            (mainView as ColumnView)?.PostNewRow();
+            base.OnLeave(e);
+        }
+
         // Input on the hosted display is also input on the grid control.
         internal void ForwardClick(EventArgs e) { OnClick(e); }
         internal void ForwardDoubleClick(EventArgs e) { OnDoubleClick(e); }
