@@ -145,7 +145,9 @@ namespace DevExpress.XtraBars
                 shown.TextImageRelation = TextImageRelation.ImageAboveText;
             }
             var style = (link.UserDefine & BarLinkUserDefines.PaintStyle) != 0 ? link.PaintStyle : item.PaintStyle;
-            if (image == null || inDropDown || kind == StripKind.Ribbon || style == BarItemPaintStyle.CaptionGlyph || string.IsNullOrEmpty(shown.Text))
+            // A large button shows its caption under its glyph.
+            if (item is BarLargeButtonItem && !inDropDown && image != null) shown.TextImageRelation = TextImageRelation.ImageAboveText;
+            if (image == null || inDropDown || kind == StripKind.Ribbon || item is BarLargeButtonItem || style == BarItemPaintStyle.CaptionGlyph || string.IsNullOrEmpty(shown.Text))
                 shown.DisplayStyle = image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
             else
                 shown.DisplayStyle = ToolStripItemDisplayStyle.Image;
