@@ -10,7 +10,8 @@ namespace IXDENIA
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new AnaSayfa());
+            AnaSayfa anaSayfa = new AnaSayfa();
+            if (AnaSayfa.m_GirisKontrol) Application.Run(anaSayfa);
         }
     }
 }
