@@ -441,7 +441,7 @@ namespace IXDENIA
 
             // The department screen opens only after the menu is enabled again. Departments other
             // than these two open nothing.
-            if (m_Sirket.Departman == "RESTAURANT") FormAc(MineTra.Genel.MenuIslem.StokRestoranSatis);
+            if (m_Sirket.Departman == "RESTAURANT") FormAc(MineTra.Genel.MenuIslem.frmRestaurant);
             else if (m_Sirket.Departman == "HIZLISATIS") FormAc(MineTra.Genel.MenuIslem.HizliSatisListesi);
         }
 

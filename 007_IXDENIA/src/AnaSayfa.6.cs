@@ -328,6 +328,9 @@ namespace IXDENIA
                         WindowManagerBase wm683 = WindowManager.Context;
                         wm683.Show(new DordeNix.FrmSmsSend(m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
+                    case MenuIslem.CariBakiyeGrafik:
+                        WindowManager.Context.Show(new IDRapor.Cari.FrmCariBakiyeGrafik(m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        break;
                     case MenuIslem.GorevTakip:
                         break;
                     case MenuIslem.AylikKarPerformansRaporu:

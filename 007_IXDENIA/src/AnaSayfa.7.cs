@@ -453,6 +453,15 @@ namespace IXDENIA
                             var f = MdiChildren[0] as MainTabPage;
                         }
                         break;
+                    case MenuIslem.HizliSatisListesi:
+                        // The quick-sale list works on the quick-sale screen that owns it (its
+                        // settings and receipt recall), so that screen is opened first.
+                        FormAc(MenuIslem.frmBarKodSatis);
+                        new TalteTia.Controller.FrmBarcodeSalesList(m_Sorgu, Baglanti, m_Sirket, Yetki) { Owner = Application.OpenForms["FrmBarcodeSales"] }.Show();
+                        break;
+                    case MenuIslem.StokIptalListesi:
+                        WindowManager.Context.Show(new IDRapor.Stok.FrmStokIptalListesi(m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        break;
                     case MenuIslem.frmReceteListe:
 
                         var _receteListe = Activator.CreateInstanceFrom("DalneDor.dll", "DalneDor.Uretim");
@@ -700,7 +709,7 @@ namespace IXDENIA
 
         private void barButtonItem68_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.rprtFaturaKarlilik);
+            FormAcTab(MenuIslem.CariRouteListesi);
         }
 
         private void btnFinansalIslemMerkezi_ItemClick(object sender, ItemClickEventArgs e)

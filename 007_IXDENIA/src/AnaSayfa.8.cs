@@ -55,7 +55,7 @@ namespace IXDENIA
 			}
 			else
 			{
-				FormAcTab(MenuIslem.FormSms);
+				FormAcTab(MenuIslem.PaketKredileri);
 			}
 		}
 
