@@ -1,7 +1,10 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using MineTra;
 using MineTra.Genel;
 using Xunit;
@@ -90,6 +93,44 @@ namespace RentaLor.Tests
                     Assert.Equal(DBNull.Value, k.Parameters["@UrunBitisTarihi"].Value);
                 }
                 Assert.Equal(-1, Convert.ToInt32(frm.Tag));
+            }
+        }
+
+        // Job: the ticket's lines are typed into the grid's new-item row; each is posted into the line
+        // table Kaydet writes as SR movements when the user goes on to another control or row.
+        [Fact]
+        public void Kayit_YeniSatiraYazilanKalemlerKaydedilir()
+        {
+            var k = Ortak.Sorgu();
+            using (var frm = new FrmServisKayit1(k, new SqlConnection(), Sirket(), new Yetki { ServisKaydet = true }))
+            {
+                Ortak.Pencereler(() => frm.Show());
+                var grid = Ortak.Alan<GridControl>(frm, "grKalemler");
+                var ekran = grid.Controls.OfType<DataGridView>().Single();
+                void Yaz(int satir, params string[] degerler)
+                {
+                    for (int i = 0; i < degerler.Length; i++)
+                    {
+                        ekran.CurrentCell = ekran.Rows[satir].Cells[i];
+                        ekran.BeginEdit(true);
+                        ekran.EditingControl.Text = degerler[i];
+                        ekran.EndEdit();
+                    }
+                }
+                ekran.Focus();
+                Yaz(0, "Ekran", "1", "Adet", "850");
+                frm.txtFisNumarasi.Focus();
+                frm.txtFisNumarasi.Text = "S-2024-7";
+                Yaz(1, "Batarya", "2", "Adet", "400");
+                ekran.CurrentCell = ekran.Rows[0].Cells[0];
+                frm.txtCariKodu.Tag = 12;
+                var pencereler = Ortak.Pencereler(() => Ortak.Alan<YKControlIslem>(frm, "ykIslem").btnKaydet.PerformClick());
+                Assert.StartsWith("btnKaydet_Click: ", pencereler.Single());
+                Assert.StartsWith("Insert Into ServisKayitlari", k.CommandText);
+                var kalemler = ((DataTable)grid.DataSource).Rows.Cast<DataRow>();
+                Assert.Equal(new object[] { "Ekran", "Batarya" }, kalemler.Select(r => r["StokIsim"]));
+                Assert.Equal(new object[] { 1m, 2m }, kalemler.Select(r => r["Miktar"]));
+                Assert.Equal(new object[] { 850m, 400m }, kalemler.Select(r => r["Fiyat"]));
             }
         }
 

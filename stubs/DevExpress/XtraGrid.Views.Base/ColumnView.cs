@@ -339,20 +339,27 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DataRowCount { get { return order.Count; } }
         public virtual int GroupCount { get { return 0; } }
 
-        /// <summary>Rows shown: the data rows plus a row added and not yet posted.</summary>
-        internal int DisplayRowCount { get { return order.Count + (newItemIndex >= 0 ? 1 : 0); } }
+        /// <summary>Where the view shows its new-item row, into which a user types a new row (None: not shown).</summary>
+        internal virtual DevExpress.XtraGrid.Views.Grid.NewItemRowPosition NewItemRowShown { get { return DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None; } }
+
+        /// <summary>Rows shown: the data rows plus the new-item row (a row added and not yet posted, or the empty one the view shows).</summary>
+        internal int DisplayRowCount { get { return order.Count + (newItemIndex >= 0 || NewItemRowShown != DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None ? 1 : 0); } }
+
+        /// <summary>The new-item row is shown first when its position is Top, else after the data rows.</summary>
+        private int TopRows { get { return NewItemRowShown == DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top ? 1 : 0; } }
 
         internal int DisplayIndexToHandle(int displayIndex)
         {
+            if (displayIndex >= 0 && displayIndex == HandleToDisplayIndex(GridControl.NewItemRowHandle)) return GridControl.NewItemRowHandle;
+            displayIndex -= TopRows;
             if (displayIndex >= 0 && displayIndex < order.Count) return displayIndex;
-            if (displayIndex == order.Count && newItemIndex >= 0) return GridControl.NewItemRowHandle;
             return GridControl.InvalidRowHandle;
         }
 
         internal int HandleToDisplayIndex(int rowHandle)
         {
-            if (rowHandle >= 0 && rowHandle < order.Count) return rowHandle;
-            if (rowHandle == GridControl.NewItemRowHandle && newItemIndex >= 0) return order.Count;
+            if (rowHandle >= 0 && rowHandle < order.Count) return rowHandle + TopRows;
+            if (rowHandle == GridControl.NewItemRowHandle && DisplayRowCount > order.Count) return TopRows == 1 ? 0 : order.Count;
             return -1;
         }
 
@@ -699,7 +706,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focusedRowHandle;
             focusedRowHandle = GridControl.NewItemRowHandle;
             LayoutChanged();
-            RaiseFocusedRowChanged(prev, focusedRowHandle);
+            if (prev != focusedRowHandle) RaiseFocusedRowChanged(prev, focusedRowHandle);
         }
 
         /// <summary>Commits the row added by AddNewRow to its source; it becomes an ordinary data row.</summary>

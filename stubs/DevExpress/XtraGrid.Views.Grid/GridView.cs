@@ -45,6 +45,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override bool MultiSelectEnabled { get { return OptionsSelection.MultiSelect; } }
 
+        internal override NewItemRowPosition NewItemRowShown
+        {
+            get { return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly ? OptionsView.NewItemRowPosition : NewItemRowPosition.None; }
+        }
+
         internal override bool CanEditColumn(GridColumn column)
         {
             return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && base.CanEditColumn(column);
