@@ -585,11 +585,11 @@ namespace IXDENIA
 
         private void Alert_Click(object sender, DevExpress.XtraBars.Alerter.AlertClickEventArgs e)
         {
-            // Every alert opens the received-orders list. The group code in the alert's Tag isn't
-            // used here.
+            // Every alert opens the order list (received and given orders, MO and SO). The group code
+            // in the alert's Tag isn't used here.
             DrameRex.FrmFaturaListesi Frm = new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki);
 
-            Frm.fatTru = FatIslem.AlinanSiparisler;
+            Frm.fatTru = FatIslem.Siparis;
 
             Frm.btnYenile_Click(null, null);
             Frm.ShowDialog();

@@ -88,7 +88,7 @@ namespace IXDENIA
                         // fatTru is set after construction but before Show, in the same way as the
                         // initializer cases. Moving the assignment after Show would let the form
                         // appear with the default list type.
-                        frm90.fatTru = FatIslem.Satis_Teklifleri_Talep_Listesi;
+                        frm90.fatTru = FatIslem.Talep;
 
                         WindowManagerBase wm233 = WindowManager.Context;
                         wm233.Show(frm90);
@@ -116,7 +116,7 @@ namespace IXDENIA
                         // constructor therefore sees the default fatTru and Name, and anything
                         // that depends on them has to happen later. Both values are in place
                         // before Show is called.
-                        wm7.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmSiparisListesi", fatTru = FatIslem.Siparis_Listesi });
+                        wm7.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmSiparisListesi", fatTru = FatIslem.Siparis });
                         break;
                     case MenuIslem.StokKartListesi:
                         WindowManagerBase wm004 = WindowManager.Context;
@@ -143,7 +143,7 @@ namespace IXDENIA
                         wm225.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null)
                         {
                             Name = "FrmMasrafListesi",
-                            fatTru = FatIslem.Masraf_Listesi
+                            fatTru = FatIslem.Masraf
                         });
                         break;
                     case MenuIslem.MasrafFisi:
@@ -216,10 +216,10 @@ namespace IXDENIA
                         break;
                     case MenuIslem.AmbarListesi:
                         WindowManagerBase wm55ME = WindowManager.Context;
-                        // The warehouse list is a FrmFaturaListesi with its own Name and list
-                        // type. Warehouse entry and exit above open FrmFatura as AmbarGiris and
-                        // AmbarCikis.
-                        wm55ME.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmAmbarListesi", fatTru = FatIslem.AmbarListe_Masraf });
+                        // The warehouse list is a FrmFaturaListesi with its own Name; its list
+                        // type AmbarGiris is the one under which the list's switches read the
+                        // warehouse entries and exits (AG, AC).
+                        wm55ME.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmAmbarListesi", fatTru = FatIslem.AmbarGiris });
                         break;
                     case MenuIslem.Krediler:
                         WindowManagerBase wm56ME = WindowManager.Context;
@@ -231,11 +231,11 @@ namespace IXDENIA
                         break;
                     case MenuIslem.IrsaliyeFaturaListesi:
                         WindowManagerBase wm47 = WindowManager.Context;
-                        wm47.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmFaturaListesi", fatTru = FatIslem.FaturaListesi });
+                        wm47.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmFaturaListesi", fatTru = FatIslem.Fatura });
                         break;
                     case MenuIslem.IrsaliyeListesi:
                         WindowManagerBase wm48 = WindowManager.Context;
-                        wm48.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmIrsaliyeListesi", fatTru = FatIslem.IrsaliyeListesi });
+                        wm48.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null) { Name = "FrmIrsaliyeListesi", fatTru = FatIslem.Irsaliye });
                         break;
                     case MenuIslem.BankaHesapListesi:
                         WindowManagerBase wm49 = WindowManager.Context;
@@ -284,7 +284,7 @@ namespace IXDENIA
                         wm600.Show(new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null)
                         {
                             Name = "FrmTopluIrsaliyeFaturalastirma",
-                            fatTru = FatIslem.IrsaliyeListesi,
+                            fatTru = FatIslem.Irsaliye,
                             topluirsaliyefaturalastirma = true
                         });
                         break;

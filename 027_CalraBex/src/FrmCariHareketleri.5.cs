@@ -300,7 +300,7 @@ namespace CalraBex
                     _Form = (DrameRex.FrmFaturaListesi)Application.OpenForms["FrmFaturaListesi"];
                 else
                     _Form = new DrameRex.FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
-                _Form.fatTru = FatIslem.FaturaGirisi;
+                _Form.fatTru = FatIslem.Fatura;
                 _Form.txtCariKod.Tag = Convert.ToInt32(txtCariKodu.Tag);
                 _Form.txtCariKod.Text = Convert.ToString(txtCariKodu.Text);
                 BRIRODOR.WindowManager.Context.Show(_Form);
@@ -312,7 +312,8 @@ namespace CalraBex
         }
 
         /// <summary>
-        /// Same as the invoice button, but the list opens in given-order mode.
+        /// Same as the invoice button, but the list opens on orders (the list's order kind lists
+        /// received and given orders, MO and SO).
         /// </summary>
         private void btnVerilenSiparis_Click(object sender, EventArgs e)
         {
@@ -323,7 +324,7 @@ namespace CalraBex
                     _Form = (DrameRex.FrmFaturaListesi)Application.OpenForms["FrmFaturaListesi"];
                 else
                     _Form = new DrameRex.FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
-                _Form.fatTru = FatIslem.VerilenSiparisGirisi;
+                _Form.fatTru = FatIslem.Siparis;
                 _Form.txtCariKod.Tag = Convert.ToInt32(txtCariKodu.Tag);
                 _Form.txtCariKod.Text = Convert.ToString(txtCariKodu.Text);
                 BRIRODOR.WindowManager.Context.Show(_Form);

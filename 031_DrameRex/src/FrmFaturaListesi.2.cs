@@ -18,7 +18,7 @@ namespace DrameRex
         private SirketBilgileri _Sirket;
         private MineTra.Yetki yetki;
 
-        public FatIslem fatTru = FatIslem.FaturaListesi;
+        public FatIslem fatTru = FatIslem.Fatura;
         /// <summary>Bulk dispatch-to-invoice mode: lists waiting dispatch notes (vw_Irsaliye).</summary>
         public bool topluirsaliyefaturalastirma = false;
         /// <summary>The invoice kind the bulk conversion makes.</summary>

@@ -88,7 +88,7 @@ namespace DrameRex
                     .Select(item => (int)item.Value).ToList();
 
                 // With no type ticked, the list falls back to the two types of the current mode.
-                // Modes not listed here, such as AlinanSiparis, Talep or SatisIrsaliye, hit the
+                // Modes not listed here, such as Masraf, DepoTransfer or AlinanSiparis, hit the
                 // default case and leave the list empty, so they get no type filter at all.
                 if (turus.Count == 0)
                     {
@@ -99,6 +99,7 @@ namespace DrameRex
                             turus.Add("AF");
                             break;
                         case FatIslem.AlinanMalHizmet:
+                        case FatIslem.Talep:
                             turus.Add("TL");
                             turus.Add("TK");
                             break;
@@ -111,6 +112,7 @@ namespace DrameRex
                             turus.Add("SO");
                             break;
                         case FatIslem.Teklif:
+                        case FatIslem.AmbarGiris:
                             turus.Add("AC");
                             turus.Add("AG");
                             break;
@@ -409,7 +411,7 @@ namespace DrameRex
                             {
                             gvFaturalar.Columns[i].Caption = gvFaturalar.Columns[i].Caption.Replace("Fatura", "Sipariş");
                             }
-                        else if (fatTru == FatIslem.SatisIrsaliye || fatTru == FatIslem.IrsaliyeHizmet)
+                        else if (fatTru == FatIslem.SatisIrsaliye || fatTru == FatIslem.IrsaliyeHizmet || fatTru == FatIslem.Irsaliye)
                             {
                             gvFaturalar.Columns[i].Caption = gvFaturalar.Columns[i].Caption.Replace("Fatura", "İrsaliye");
                             }

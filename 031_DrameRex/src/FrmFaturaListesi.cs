@@ -78,6 +78,7 @@ namespace DrameRex
                     case FatIslem.SatisFaturasi:
                     case FatIslem.AlisFaturasi:
                     case FatIslem.MasrafFisi:
+                    case FatIslem.Fatura:
                         switch (Convert.ToString(gvFaturalar.GetRowCellValue(gvFaturalar.FocusedRowHandle, "FaturaTuru")))
                         {
                             case "SF":
@@ -133,6 +134,7 @@ namespace DrameRex
                     case FatIslem.SatisIrsaliyesi:
                     case FatIslem.AlisIrsaliyesi:
                     case FatIslem.IadeIrsaliyesi:
+                    case FatIslem.Irsaliye:
                         switch (Convert.ToString(gvFaturalar.GetRowCellValue(gvFaturalar.FocusedRowHandle, "FaturaTuru")))
                         {
                             case "SI":
@@ -166,6 +168,7 @@ namespace DrameRex
                     case FatIslem.AlinanSiparis:
                     case FatIslem.VerilenSiparis:
                     case FatIslem.Istisna:
+                    case FatIslem.Siparis:
                         switch (Convert.ToString(gvFaturalar.GetRowCellValue(gvFaturalar.FocusedRowHandle, "FaturaTuru")))
                         {
                             case "MO":

@@ -554,7 +554,7 @@ namespace DalneDor
                         }
                         // The list type is set on every call, including when the form is reused,
                         // so the refresh below loads the requested view.
-                        frm.fatTru = FatIslem.FaturaListesi;
+                        frm.fatTru = FatIslem.Fatura;
                         break;
                     case "Siparis":
                         if (Application.OpenForms["FrmFaturaListesi"] != null)
@@ -565,7 +565,7 @@ namespace DalneDor
                         {
                             frm = new FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
                         }
-                        frm.fatTru = FatIslem.SiparisListesi;
+                        frm.fatTru = FatIslem.Siparis;
                         break;
                     case "Irsaliye":
                         if (Application.OpenForms["FrmFaturaListesi"] != null)
@@ -576,7 +576,7 @@ namespace DalneDor
                         {
                             frm = new FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
                         }
-                        frm.fatTru = FatIslem.IrsaliyeListesi;
+                        frm.fatTru = FatIslem.Irsaliye;
                         break;
                     case "TalepTeklif":
                         if (Application.OpenForms["FrmFaturaListesi"] != null)
@@ -587,7 +587,7 @@ namespace DalneDor
                         {
                             frm = new FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
                         }
-                        frm.fatTru = FatIslem.TalepTeklifListesi;
+                        frm.fatTru = FatIslem.Talep;
                         break;
                     case "DepoTransferi":
                         if (Application.OpenForms["FrmFaturaListesi"] != null)
@@ -598,7 +598,7 @@ namespace DalneDor
                         {
                             frm = new FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
                         }
-                        frm.fatTru = FatIslem.DepolarArasiTransfer;
+                        frm.fatTru = FatIslem.DepoTransfer;
                         break;
                 }
                 // The account filter is applied before the refresh. The refresh is called last so

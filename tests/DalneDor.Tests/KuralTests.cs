@@ -38,8 +38,8 @@ namespace DalneDor.Tests
         // ListeAc shares one list window and sets its list type from the view name; an unknown
         // view is logged.
         [Theory]
-        [InlineData("DepoTransferi", FatIslem.DepolarArasiTransfer)]
-        [InlineData("Siparis", FatIslem.SiparisListesi)]
+        [InlineData("DepoTransferi", FatIslem.DepoTransfer)]
+        [InlineData("Siparis", FatIslem.Siparis)]
         [InlineData("Yok", null)]
         public void ListeAc_GorunumAdinaGoreListeTuruVerir(string tip, FatIslem? tur)
         {

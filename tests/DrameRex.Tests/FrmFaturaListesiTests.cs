@@ -19,7 +19,7 @@ namespace DrameRex.Tests
         {
             var baglanti = Ortak.Baglanti();
             GalbelixModel.ConnectionString = baglanti.ConnectionString;
-            var frm = new FrmFaturaListesi(Ortak.Sorgu(baglanti), baglanti, Ortak.Sirket(), Ortak.Yetki(), null, null) { Name = "FrmFaturaListesi", fatTru = FatIslem.FaturaListesi };
+            var frm = new FrmFaturaListesi(Ortak.Sorgu(baglanti), baglanti, Ortak.Sirket(), Ortak.Yetki(), null, null) { Name = "FrmFaturaListesi", fatTru = FatIslem.Fatura };
             try
             {
                 Exception hata = null;
