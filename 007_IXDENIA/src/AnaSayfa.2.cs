@@ -272,7 +272,7 @@ namespace IXDENIA
                     {
                         // The helper starts only when no copy is already running, so opening
                         // several main windows doesn't start duplicates.
-                        Process.Start(Application.StartupPath + @"\CepRaporlama\IISForm.exe");
+                        Process.Start(System.IO.Path.Combine(Application.StartupPath, "CepRaporlama", "IISForm.exe"));
                     }
                 }
                 #endregion

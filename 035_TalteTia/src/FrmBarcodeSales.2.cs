@@ -359,7 +359,7 @@ namespace TalteTia
             if (posParametre.IngenicoYazarkasaKullan)
             {
                 // Nothing happens when the bridge exe is absent from the startup folder.
-                if (File.Exists(Application.StartupPath + "\\ElraRa.exe"))
+                if (File.Exists(Path.Combine(Application.StartupPath, "ElraRa.exe")))
                 {
                     bool ProcessCalisiyormu = true;
                     foreach (Process process in Process.GetProcesses())
@@ -368,7 +368,7 @@ namespace TalteTia
 
                     if (ProcessCalisiyormu)
                     {
-                        Process.Start(Application.StartupPath + "\\ElraRa.exe");
+                        Process.Start(Path.Combine(Application.StartupPath, "ElraRa.exe"));
                         kAction yuklemeAction = new kAction();
                         yuklemeAction.s_ConnectionString = _Sirket.BaglantiCumlesi;
                         yuklemeAction.s_Islem = "Load";
@@ -380,7 +380,7 @@ namespace TalteTia
             }
             else if (posParametre.HuginYazarkasaKullan)
             {
-                if (File.Exists(Application.StartupPath + "\\ElsaZa.exe"))
+                if (File.Exists(Path.Combine(Application.StartupPath, "ElsaZa.exe")))
                 {
                     bool ProcessCalisiyormu = false;
 
@@ -394,7 +394,7 @@ namespace TalteTia
                         k_ActionHugin.Islem = "Load";
                         HuginVeriGonder(k_ActionHugin);
                     }
-                    else Process.Start(Application.StartupPath + "\\ElsaZa.exe");
+                    else Process.Start(Path.Combine(Application.StartupPath, "ElsaZa.exe"));
 
 
                 }

@@ -75,8 +75,8 @@ namespace TalteTia
                     bool listenVarmi = true;
                     foreach (Process pro in Process.GetProcesses())
                         if (pro.ProcessName == "CallerIDListener") listenVarmi = false;
-                    if (listenVarmi && System.IO.File.Exists(Application.StartupPath + "\\CallerIDListener.exe"))
-                        Process.Start(Application.StartupPath + "\\CallerIDListener.exe");
+                    if (listenVarmi && System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "CallerIDListener.exe")))
+                        Process.Start(System.IO.Path.Combine(Application.StartupPath, "CallerIDListener.exe"));
                 }
 
                 pnlBarcodeSalesList.Width = GridGenisligi;

@@ -442,7 +442,7 @@ namespace TalteTia.Restaurant.Yeni
         {
             if (posParametre.IngenicoYazarkasaKullan)
             {
-                if (File.Exists(Application.StartupPath + "\\ElraRa.exe"))
+                if (File.Exists(Path.Combine(Application.StartupPath, "ElraRa.exe")))
                 {
                     bool ProcessCalisiyormu = true;
                     foreach (Process process in Process.GetProcesses())
@@ -451,7 +451,7 @@ namespace TalteTia.Restaurant.Yeni
 
                     if (ProcessCalisiyormu)
                     {
-                        Process.Start(Application.StartupPath + "\\ElraRa.exe");
+                        Process.Start(Path.Combine(Application.StartupPath, "ElraRa.exe"));
                         BRIRODOR.RemoteIngenico.kAction yuklemeAction = new BRIRODOR.RemoteIngenico.kAction();
                         yuklemeAction.s_ConnectionString = _Sirket.BaglantiCumlesi;
                         yuklemeAction.s_Islem = "Load";
@@ -462,7 +462,7 @@ namespace TalteTia.Restaurant.Yeni
             }
             else if (posParametre.HuginYazarkasaKullan)
             {
-                if (File.Exists(Application.StartupPath + "\\ElsaZa.exe"))
+                if (File.Exists(Path.Combine(Application.StartupPath, "ElsaZa.exe")))
                 {
                     bool ProcessCalisiyormu = false;
                     foreach (Process process in Process.GetProcesses())
@@ -475,7 +475,7 @@ namespace TalteTia.Restaurant.Yeni
                         k_ActionHugin.Islem = "Load";
                         HuginVeriGonder(k_ActionHugin);
                     }
-                    else Process.Start(Application.StartupPath + "\\ElsaZa.exe");
+                    else Process.Start(Path.Combine(Application.StartupPath, "ElsaZa.exe"));
                 }
             }
         }

@@ -159,17 +159,15 @@ namespace TalteTia.Restaurant.Yeni
                             pro.ProcessName == "CallerIDListener")
                             listenVarmi = false;
                     if (listenVarmi)
-                        Process.Start(System.Windows.Forms.Application.StartupPath + "\\CallerIDListener.exe");
+                        Process.Start(Path.Combine(System.Windows.Forms.Application.StartupPath, "CallerIDListener.exe"));
                 }
                 IngenicoOdeme = new DataTable();
                 IngenicoOdeme.Columns.Add("StokIsim", typeof(string));
-                // Amount and quantity are unsigned, so a negative value cannot be stored in these
-                // columns.
-                IngenicoOdeme.Columns.Add("Tutar", typeof(uint));
+                IngenicoOdeme.Columns.Add("Tutar", typeof(decimal));
                 IngenicoOdeme.Columns.Add("Kisim", typeof(int));
                 IngenicoOdeme.Columns.Add("Barkod", typeof(string));
                 IngenicoOdeme.Columns.Add("NakitKredi", typeof(int));
-                IngenicoOdeme.Columns.Add("Miktar", typeof(uint));
+                IngenicoOdeme.Columns.Add("Miktar", typeof(decimal));
                 IngenicoOdeme.Columns.Add("Kdv", typeof(int));
                
                 IngenicoIndirim = new DataTable();
@@ -282,9 +280,9 @@ namespace TalteTia.Restaurant.Yeni
                         try
                         {
                             // Galbelix WEB API Servisi
-                            string exePath = System.Windows.Forms.Application.StartupPath + "\\RestPda_DLL\\Galbelix.Restaurant.Server.exe";
+                            string exePath = Path.Combine(System.Windows.Forms.Application.StartupPath, "RestPda_DLL", "Galbelix.Restaurant.Server.exe");
                             if (!File.Exists(exePath))
-                                exePath = System.Windows.Forms.Application.StartupPath + "\\Galbelix.Restaurant.Server.exe";
+                                exePath = Path.Combine(System.Windows.Forms.Application.StartupPath, "Galbelix.Restaurant.Server.exe");
 
                             // The PDA server needs the company code as the database name, so it
                             // cannot start without _Sirket. The "-stop" branch is unreachable
