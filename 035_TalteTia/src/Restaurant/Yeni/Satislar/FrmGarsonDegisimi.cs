@@ -369,6 +369,8 @@ namespace TalteTia.Restaurant.Yeni.Satislar
             using (RegistryKey Key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer",
                 RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.QueryValues))
             {
+                // No Internet Explorer key (Mono's registry has none): the default mode below.
+                if (Key == null) return 11001;
                 object Value = Key.GetValue("svcVersion");
                 if (Value == null)
                 {
