@@ -363,6 +363,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
 
         private void btnAyarlarKaydet_Click(object sender, EventArgs e)
         {
+            ParametreleriKaydet();
             Sorgu.Parameters.Clear();
             // Saving rewrites the whole table: every row is deleted first, then each grid row is
             // inserted again. Rows removed from the grid disappear from the table only at this

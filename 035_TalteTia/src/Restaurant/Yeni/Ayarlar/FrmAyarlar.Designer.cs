@@ -1070,9 +1070,9 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.flYazicilar.Controls.Add(this.simpleButton1);
             this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
             this.btnAyarlarKaydet.Name = "btnAyarlarKaydet";
-            this.btnAyarlarKaydet.Text = "Şubeleri Kaydet";
+            this.btnAyarlarKaydet.Text = "Ayarları Kaydet";
             this.btnAyarlarKaydet.Size = new System.Drawing.Size(170, 40);
-            this.flSubeler.Controls.Add(this.btnAyarlarKaydet);
+            this.btnAyarlarKaydet.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.btnAyarlarKaydet.Click += new System.EventHandler(this.btnAyarlarKaydet_Click);
             this.pnlSecim1.Size = new System.Drawing.Size(620, 30);
             this.flGenel.Controls.Add(this.pnlSecim1);
@@ -1165,6 +1165,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.label12.Click += new System.EventHandler(this.label12_Click);
             this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.btnAyarlarKaydet);
             this.Name = "FrmAyarlar";
             this.Text = "Restaurant Ayarları";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
