@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
@@ -84,6 +85,30 @@ namespace Galbelix.Restaurant.Server.Tests
                     var status = ServerProcess.Get(port, route, out var body);
                     Assert.True(status == HttpStatusCode.InternalServerError, $"{route}: {status}");
                     Assert.True(body.Contains("System.Data.SqlClient.SqlException"), $"{route}: {body}");
+                }
+            }
+            finally
+            {
+                ServerProcess.Kill(server);
+            }
+        }
+
+        [Fact]
+        public void PrintBillItemsLoadsMineTraFromTheProgramFolderAndPrintsUpToSqlServer()
+        {
+            var port = ServerProcess.FreePort();
+            var server = ServerProcess.Launch($"-port={port}", "-run", $"-db={ServerProcess.NoSqlServer}");
+            try
+            {
+                ServerProcess.WaitForSettings(port, true);
+                using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) })
+                {
+                    var json = new StringContent("{\"SirketKodu\":\"X\",\"MasaId\":5,\"AdisyonNo\":\"A-17\"}", Encoding.UTF8, "application/json");
+                    var response = client.PostAsync($"http://127.0.0.1:{port}/api/Funcs/PrintBillItems", json).Result;
+                    var body = response.Content.ReadAsStringAsync().Result;
+                    Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+                    Assert.Contains("MineTra.YKUtilss.DizaynlariGetir", body);
+                    Assert.Contains("System.Data.SqlClient", body);
                 }
             }
             finally

@@ -72,6 +72,40 @@ namespace TalteTia.Tests
             }
         }
 
+        /// <summary>
+        /// The save button saves the settings the screen reads: the first goes to p_ParametreKaydet
+        /// under the restaurant module with the value typed, up to SQL Server.
+        /// </summary>
+        [Fact]
+        public void Ayarlar_SaveButtonSavesTheSettingsItReads_UpToSqlServer()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = new FrmAyarlar(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()) { Owner = restaurant })
+            {
+                Assert.StartsWith("FrmAyarlar_Load: ", Assert.Single(HizliSatisOrtak.Pencereler(() => frm.Show())));
+                HizliSatisOrtak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtGetirilecekKalemMikEmenu").Text = "25";
+                Assert.Throws<InvalidOperationException>(() => HizliSatisOrtak.Alan<DevExpress.XtraEditors.SimpleButton>(frm, "btnAyarlarKaydet").PerformClick());
+                Assert.Equal("p_ParametreKaydet", sorgu.CommandText);
+                Assert.Equal(new object[] { "Restaurant", "EMenuBirSeferdeCekilecekKalemMik", "25" }, sorgu.Parameters.Cast<SqlParameter>().Select(p => p.Value).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// A KURYE login opens the courier screen as FrmRestaurant.btnGiris_Click builds it (Mono's
+        /// registry has no Internet Explorer key); its Load lists the deliveries up to SQL Server.
+        /// </summary>
+        [Fact]
+        public void Kurye_OpensWithoutInternetExplorer_FailsAtFirstReadThroughItsErrorDialog()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = new TalteTia.Restaurant.Yeni.Satislar.FrmGarsonDegisimi(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()))
+            {
+                Assert.Equal(new[] { "FrmGarsonDegisimi_Load" }, HataModulleri(frm, restaurant));
+            }
+        }
+
         [Fact]
         public void OdemeAl_OpenedOverTheCheck_FailsAtFirstReadThroughItsErrorDialog()
         {
