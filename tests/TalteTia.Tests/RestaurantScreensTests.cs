@@ -83,7 +83,7 @@ namespace TalteTia.Tests
             using (var restaurant = Restoran(sorgu))
             using (var frm = new FrmAyarlar(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()) { Owner = restaurant })
             {
-                Assert.StartsWith("FrmAyarlar_Load: ", Assert.Single(HizliSatisOrtak.Pencereler(() => frm.Show())));
+                HizliSatisOrtak.Pencereler(() => frm.Show());
                 HizliSatisOrtak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtGetirilecekKalemMikEmenu").Text = "25";
                 Assert.Throws<InvalidOperationException>(() => HizliSatisOrtak.Alan<DevExpress.XtraEditors.SimpleButton>(frm, "btnAyarlarKaydet").PerformClick());
                 Assert.Equal("p_ParametreKaydet", sorgu.CommandText);
@@ -93,16 +93,18 @@ namespace TalteTia.Tests
 
         /// <summary>
         /// A KURYE login opens the courier screen as FrmRestaurant.btnGiris_Click builds it (Mono's
-        /// registry has no Internet Explorer key); its Load lists the deliveries up to SQL Server.
+        /// registry has no Internet Explorer key); its Load lists the delivery checks up to SQL Server.
         /// </summary>
         [Fact]
-        public void Kurye_OpensWithoutInternetExplorer_FailsAtFirstReadThroughItsErrorDialog()
+        public void Kurye_OpensWithoutInternetExplorer_ListsDeliveryChecksUpToSqlServer()
         {
             SqlCommand sorgu = Sorgu();
             using (var restaurant = Restoran(sorgu))
-            using (var frm = new TalteTia.Restaurant.Yeni.Satislar.FrmGarsonDegisimi(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()))
+            using (var frm = new TalteTia.Restaurant.Yeni.Satislar.FrmGarsonDegisimi(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()) { Owner = restaurant })
             {
-                Assert.Equal(new[] { "FrmGarsonDegisimi_Load" }, HataModulleri(frm, restaurant));
+                HizliSatisOrtak.Pencereler(() => frm.Show());
+                Assert.True(frm.Visible);
+                Assert.Equal("exec p_RestaurantMasalariGetir -1,'HEPSI','P'", sorgu.CommandText);
             }
         }
 
