@@ -1,8 +1,10 @@
 // Stands in for the CALDARIO caller-ID ActiveX control (CALDARIO.CALDARIOX), which Mono cannot
 // create: a device with a clean state that connects, starts listening and reports each incoming
-// call to the sinks advised on its ICALDARIOXEvents connection point.
+// call to the sinks advised on its ICALDARIOXEvents connection point. Its telephone line is the file
+// CALDARIO.call in the program's folder: each line written there ("number [line]") rings it once.
 using System;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -23,6 +25,7 @@ namespace CALDARIODevice
         private bool connected;
         private bool listening;
         private object eventProvider;
+        private System.Threading.Timer line;
 
         public CALDARIOXControl()
         {
@@ -57,6 +60,32 @@ namespace CALDARIODevice
                 return;
             }
             listening = true;
+            if (line == null)
+                line = new System.Threading.Timer(_ => AnswerLine(), null, 500, 500);
+        }
+
+        /// <summary>Takes the calls waiting on the line file and rings each of them.</summary>
+        private void AnswerLine()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CALDARIO.call");
+            if (!File.Exists(path))
+                return;
+            string[] calls;
+            try
+            {
+                calls = File.ReadAllLines(path);
+                File.Delete(path);
+            }
+            catch (IOException)
+            {
+                return;
+            }
+            foreach (string call in calls)
+            {
+                string[] parts = call.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length > 0)
+                    Ring(parts[0], parts.Length > 1 ? parts[1] : "1");
+            }
         }
 
         public void Stop() => listening = false;

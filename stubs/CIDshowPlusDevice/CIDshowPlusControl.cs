@@ -1,7 +1,10 @@
 // Stands in for the CIDshowPlus caller-ID ActiveX control, which Mono cannot create: a device
 // with a clean state that, once started, reports each incoming call to the sinks advised on its
-// ICIDshowPlusEvents connection point.
+// ICIDshowPlusEvents connection point. Its telephone line is the file CIDshowPlus.call in the program's
+// folder: each line written there ("number [line]") rings it once.
 using System;
+using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -21,6 +24,7 @@ namespace CIDshowPlusDevice
         private bool started;
         private string lastNumber = string.Empty;
         private object eventProvider;
+        private System.Threading.Timer line;
 
         public CIDshowPlusControl()
         {
@@ -32,7 +36,36 @@ namespace CIDshowPlusDevice
         {
         }
 
-        public void Start() => started = true;
+        public void Start()
+        {
+            started = true;
+            if (line == null)
+                line = new System.Threading.Timer(_ => AnswerLine(), null, 500, 500);
+        }
+
+        /// <summary>Takes the calls waiting on the line file and rings each of them.</summary>
+        private void AnswerLine()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CIDshowPlus.call");
+            if (!File.Exists(path))
+                return;
+            string[] calls;
+            try
+            {
+                calls = File.ReadAllLines(path);
+                File.Delete(path);
+            }
+            catch (IOException)
+            {
+                return;
+            }
+            foreach (string call in calls)
+            {
+                string[] parts = call.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length > 0)
+                    Ring(parts.Length > 1 ? parts[1] : "1", parts[0], DateTime.Now.ToString("HH:mm", CultureInfo.InvariantCulture));
+            }
+        }
 
         /// <summary>Hands back the number of the last reported call, empty before any.</summary>
         public void DialThisNumber(out string PhoneNumber) => PhoneNumber = lastNumber;

@@ -75,10 +75,11 @@ namespace TalteTia.Tests
             finally { frm.Dispose(); }
         }
 
-        // Job: the caller-ID listener answers a call over the Remote.cTransfer contract on tcp 5005 and
-        // the incoming number is looked up in Cariler up to SQL Server on the screen's own connection.
+        // Job: a call rung on each caller-ID device reaches the screen through CallerIDListener over the
+        // Remote.cTransfer contract on tcp 5005, and the number is looked up in Cariler up to SQL Server on the
+        // screen's own connection.
         [Fact]
-        public void CallerID_Remoting5005UzerindenAramaAlir()
+        public void CallerID_DinleyiciUzerindenAramaAlir()
         {
             var frm = Restoran();
             frm.CreateControl();
@@ -86,16 +87,15 @@ namespace TalteTia.Tests
             frm.StartListen();
             try
             {
-                Remote.kResponse cevap = default(Remote.kResponse);
                 bool bitti = false;
                 var pencereler = Pencereler(() => new Thread(() =>
                 {
-                    var uzak = (Remote.cTransfer)Activator.GetObject(typeof(Remote.cTransfer), "tcp://localhost:5005/TestService");
-                    cevap = uzak.CallSlave(new Remote.kAction { s_Command = "5551234" });
+                    CallerIDListener.Program.CihazlariBaslat();
+                    CallerIDListener.Program.Caldario.Ring("02125550101", "1");
+                    CallerIDListener.Program.CidShowPlus.Ring("2", "05325550102", "14:05");
                     bitti = true;
                 }).Start(), () => bitti);
-                Assert.Equal("ok", cevap.s_Result);
-                Assert.Contains(pencereler, p => p.StartsWith("CallerIDAramaEkle: "));
+                Assert.Equal(2, pencereler.Count(p => p.StartsWith("CallerIDAramaEkle: ")));
             }
             finally
             {
