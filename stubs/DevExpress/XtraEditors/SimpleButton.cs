@@ -60,6 +60,8 @@ namespace DevExpress.XtraEditors
         internal void ApplyImage()
         {
             base.Image = ImageOptions.Image;
+            // Without an image the caption keeps the whole button.
+            if (base.Image == null) { TextImageRelation = TextImageRelation.Overlay; return; }
             switch (ImageOptions.Location)
             {
                 case ImageLocation.TopCenter: ImageAlign = ContentAlignment.TopCenter; TextImageRelation = TextImageRelation.ImageAboveText; break;
