@@ -79,7 +79,7 @@ namespace TalteTia.Tests
         // Remote.cTransfer contract on tcp 5005, and the number is looked up in Cariler up to SQL Server on the
         // screen's own connection.
         [Fact]
-        public void CallerID_DinleyiciUzerindenAramaAlir()
+        public void CallerID_Remoting5005UzerindenAramaAlir()
         {
             var frm = Restoran();
             frm.CreateControl();
