@@ -234,42 +234,28 @@ namespace RentaLor
                 Sorgu.Parameters.AddWithValue("@TeknisyenGorusu", txtUrunPersonelGorusu.Text);
                 Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
 
-                using (SqlTransaction k = Baglanti.BeginTransaction())
+                Islemde(() =>
                 {
-                    Sorgu.Transaction = k;
-                    try
-                    {
-                        ID = Convert.ToInt32(Sorgu.ExecuteScalar());
+                    ID = Convert.ToInt32(Sorgu.ExecuteScalar());
 
-                        // The lines are written again as the grid holds them.
+                    // The lines are written again as the grid holds them.
+                    Sorgu.Parameters.Clear();
+                    Sorgu.CommandText = "Delete From StokHareketleri Where Silindi = 0 and Tip = 'SR' and UstID = @UstID";
+                    Sorgu.Parameters.AddWithValue("@UstID", ID);
+                    Sorgu.ExecuteNonQuery();
+                    foreach (DataRow r in ((DataTable)grKalemler.DataSource).Rows)
+                    {
+                        if (r.RowState == DataRowState.Deleted) continue;
                         Sorgu.Parameters.Clear();
-                        Sorgu.CommandText = "Delete From StokHareketleri Where Silindi = 0 and Tip = 'SR' and UstID = @UstID";
+                        Sorgu.CommandText = "Insert Into StokHareketleri (Tip, UstID, StokIsim, Miktar, TemelMiktar, Birim, Fiyat, Kdv, KdvTutari, KdvliTutar, KayitTarihi, KayitYapanKullanici, Silindi) " +
+                                            "Values ('SR', @UstID, @StokIsim, @Miktar, @Miktar, @Birim, @Fiyat, @Kdv, @KdvTutari, @KdvliTutar, getdate(), @Kullanici, 0)";
                         Sorgu.Parameters.AddWithValue("@UstID", ID);
+                        foreach (string kolon in new[] { "StokIsim", "Miktar", "Birim", "Fiyat", "Kdv", "KdvTutari", "KdvliTutar" })
+                            Sorgu.Parameters.AddWithValue("@" + kolon, r[kolon]);
+                        Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
                         Sorgu.ExecuteNonQuery();
-                        foreach (DataRow r in ((DataTable)grKalemler.DataSource).Rows)
-                        {
-                            if (r.RowState == DataRowState.Deleted) continue;
-                            Sorgu.Parameters.Clear();
-                            Sorgu.CommandText = "Insert Into StokHareketleri (Tip, UstID, StokIsim, Miktar, TemelMiktar, Birim, Fiyat, Kdv, KdvTutari, KdvliTutar, KayitTarihi, KayitYapanKullanici, Silindi) " +
-                                                "Values ('SR', @UstID, @StokIsim, @Miktar, @Miktar, @Birim, @Fiyat, @Kdv, @KdvTutari, @KdvliTutar, getdate(), @Kullanici, 0)";
-                            Sorgu.Parameters.AddWithValue("@UstID", ID);
-                            foreach (string kolon in new[] { "StokIsim", "Miktar", "Birim", "Fiyat", "Kdv", "KdvTutari", "KdvliTutar" })
-                                Sorgu.Parameters.AddWithValue("@" + kolon, r[kolon]);
-                            Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
-                            Sorgu.ExecuteNonQuery();
-                        }
-                        k.Commit();
                     }
-                    catch
-                    {
-                        k.Rollback();
-                        throw;
-                    }
-                    finally
-                    {
-                        Sorgu.Transaction = null;
-                    }
-                }
+                });
                 Tag = ID;
                 new FrmTamam("Servis kaydı kaydedildi.").ShowDialog();
             }
@@ -304,30 +290,36 @@ namespace RentaLor
                                     "Update StokHareketleri Set Silindi = 1, SilinenTarih = GETDATE(), SilenKullanici = @SilenKullanici Where Silindi = 0 and Tip = 'SR' and UstID = @ID";
                 Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(Tag));
                 Sorgu.Parameters.AddWithValue("@SilenKullanici", _Sirket.KullaniciAdi);
-                using (SqlTransaction k = Baglanti.BeginTransaction())
-                {
-                    Sorgu.Transaction = k;
-                    try
-                    {
-                        Sorgu.ExecuteNonQuery();
-                        k.Commit();
-                    }
-                    catch
-                    {
-                        k.Rollback();
-                        throw;
-                    }
-                    finally
-                    {
-                        Sorgu.Transaction = null;
-                    }
-                }
+                Islemde(() => Sorgu.ExecuteNonQuery());
                 new FrmTamam("Servis kaydı silindi.").ShowDialog();
                 Temizle();
             }
             catch (Exception Hata)
             {
                 MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, Hata.Message, Hata.ToString());
+            }
+        }
+
+        /// <summary>Runs the shared command's work in one transaction: committed when it ends, rolled back when it throws.</summary>
+        private void Islemde(Action islem)
+        {
+            using (SqlTransaction k = Baglanti.BeginTransaction())
+            {
+                Sorgu.Transaction = k;
+                try
+                {
+                    islem();
+                    k.Commit();
+                }
+                catch
+                {
+                    k.Rollback();
+                    throw;
+                }
+                finally
+                {
+                    Sorgu.Transaction = null;
+                }
             }
         }
 
