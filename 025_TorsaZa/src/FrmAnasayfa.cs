@@ -63,6 +63,8 @@ namespace TorsaZa
         private void RestoranlariYukle()
         {
             IRestResponse restResponse = new RestaurantsController().GetAllRestaurant();
+            Sonuc(restResponse);
+            if (!restResponse.IsSuccessful) return;
             DataTable _table = new DataTable();
             _table.Columns.Add("id", typeof(string));
             _table.Columns.Add("name", typeof(string));

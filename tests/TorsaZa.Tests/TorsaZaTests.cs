@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using MineTra.Genel;
 using Newtonsoft.Json.Linq;
 using TorsaZa.Controllers;
@@ -36,6 +38,30 @@ namespace TorsaZa.Tests
                 Assert.Single(hatalar);
                 Assert.StartsWith("FrmAnasayfa_Load: ", hatalar[0]);
                 Assert.True(frm.Visible);
+            }
+        }
+
+        /// <summary>
+        /// The restaurant list the window loads after its settings: with the right keys the
+        /// supplier's restaurants fill the grid; with a wrong secret the supplier's refusal is shown.
+        /// </summary>
+        [Fact]
+        public void FrmAnasayfa_RestoranlariListelerYanlisAnahtardaReddiGosterir()
+        {
+            Ayarla();
+            using (Ortak.Trendyol())
+            using (var frm = new FrmAnasayfa(Ortak.Sorgu(), new SirketBilgileri()))
+            {
+                MethodInfo yukle = typeof(FrmAnasayfa).GetMethod("RestoranlariYukle", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Empty(Ortak.Pencereler(() => yukle.Invoke(frm, null)));
+                DataRow satir = ((DataTable)Ortak.Alan<DevExpress.XtraGrid.GridControl>(frm, "grRestoranlar").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("TR1 Kızılay Şube OPEN", string.Join(" ", satir.ItemArray));
+
+                EntegrasyonBilgileri.ApiSecret = "yanlis-secret";
+                List<string> pencereler = Ortak.Pencereler(() => yukle.Invoke(frm, null));
+
+                Assert.StartsWith("İşlem başarısız: 401 ", Assert.Single(pencereler));
+                Assert.Contains("unauthorized", pencereler[0]);
             }
         }
 
