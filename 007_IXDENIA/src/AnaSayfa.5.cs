@@ -398,7 +398,7 @@ namespace IXDENIA
 
         private void barButtonItem23_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormAc(MineTra.Genel.MenuIslem.frmProgramBilgisi);
+            FormAc(MineTra.Genel.MenuIslem.KullaniciAyarlari);
         }
 
         private void btnKisayolBelirle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

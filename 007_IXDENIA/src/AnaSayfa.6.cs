@@ -331,6 +331,9 @@ namespace IXDENIA
                     case MenuIslem.CariBakiyeGrafik:
                         WindowManager.Context.Show(new IDRapor.Cari.FrmCariBakiyeGrafik(m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
+                    case MenuIslem.rprtFaturaKarlilik:
+                        WindowManager.Context.Show(new IDRapor.Cari.FrmFaturaKarlilikRaporu(m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        break;
                     case MenuIslem.GorevTakip:
                         break;
                     case MenuIslem.AylikKarPerformansRaporu:

@@ -425,6 +425,7 @@ namespace IXDENIA
                             type.InvokeMember("GecisFrmCariBABSRaporu", BindingFlags.InvokeMethod, null, o, new object[] { m_Sorgu, m_Sirket, Yetki });
                             break;
                         }
+                    case MenuIslem.KullaniciAyarlari:
                     case MenuIslem.frmKullanicilat:
                         {
                             bool RaporTasarimiVarmi = true;
@@ -709,7 +710,7 @@ namespace IXDENIA
 
         private void barButtonItem68_ItemClick(object sender, ItemClickEventArgs e)
         {
-            FormAcTab(MenuIslem.CariRouteListesi);
+            FormAcTab(MenuIslem.rprtFaturaKarlilik);
         }
 
         private void btnFinansalIslemMerkezi_ItemClick(object sender, ItemClickEventArgs e)

@@ -113,18 +113,23 @@ namespace IXDENIA.Tests
         [InlineData("btnGunlukIslemRaporu_ItemClick", typeof(IDRapor.Genel.FrmIslemRaporu))]
         [InlineData("barButtonItem74_ItemClick", typeof(IDRapor.Cari.FrmCariBakiyeGrafik))]
         [InlineData("barButtonItem34_ItemClick", typeof(IDRapor.Stok.FrmStokIptalListesi))]
-        [InlineData("barButtonItem68_ItemClick", typeof(CalraBex.FrmRouteListesi))]
-        [InlineData("barButtonItem23_ItemClick_1", typeof(IDAyarlar.FrmProgramBilgisi))]
+        [InlineData("barButtonItem68_ItemClick", typeof(IDRapor.Cari.FrmFaturaKarlilikRaporu))]
+        [InlineData("barButtonItem23_ItemClick_1", typeof(IDAyarlar.FrmKullaniciAyarlari))]
         public void RibbonDugmesi_AdininSoyledigiEkraniAcar(string isleyici, Type ekran)
         {
             var hatalar = new List<string>();
+            Form modal = null;
             using (Izle(hatalar))
             using (AnaSayfa f = GirisSonrasi(hatalar))
+            using (var t = new Timer { Interval = 100 })
             {
+                // A screen shown modally (user settings) is noted and closed, so the click returns.
+                t.Tick += (s, e) => { modal = modal ?? Application.OpenForms.Cast<Form>().FirstOrDefault(c => c.Modal && c.GetType() == ekran); modal?.Close(); };
+                t.Start();
                 typeof(AnaSayfa).GetMethod(isleyici, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
 
                 Assert.Empty(hatalar);
-                Form acilan = f.MdiChildren.Concat(Application.OpenForms.Cast<Form>()).FirstOrDefault(c => c.GetType() == ekran);
+                Form acilan = modal ?? f.MdiChildren.Concat(Application.OpenForms.Cast<Form>()).FirstOrDefault(c => c.GetType() == ekran);
                 Assert.NotNull(acilan);
                 acilan.Dispose();
             }
