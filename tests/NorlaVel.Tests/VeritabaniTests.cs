@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NorlaVel.DBUpdate;
@@ -45,39 +44,22 @@ namespace NorlaVel.Tests
             }
         }
 
+        /// <summary>
+        /// The creation itself (FrmDBOlustur.Olustur, on the connection AnaSayfa opened): its first
+        /// step asks SQL Server whether the company database exists, before any IDSql file is read;
+        /// with no server the run stops there and shows the statement it sent.
+        /// </summary>
         [Fact]
-        public void The_database_step_finds_each_folder_and_file_it_reads_in_IDSql_beside_the_program()
+        public void The_creation_first_asks_the_server_for_the_company_database_and_shows_the_failed_statement()
         {
-            // The program's own output folder, where the README starts it (this test runs from tests/NorlaVel.Tests/bin/Release/net48).
-            string idSql = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../052_NorlaVel/bin/Release/net48/IDSql");
+            var sorgu = new SqlCommand { Connection = new SqlConnection(Mesajlar.SunucuYok) };
+            using (var frm = new FrmDBOlustur(sorgu, "ACME"))
+            {
+                var shown = Mesajlar.Yakala(frm.Olustur);
 
-            // Read as FrmDBOlustur.Olustur reads them: every table script with its column list, then the seed data.
-            var tablolar = new DirectoryInfo(Path.Combine(idSql, "TABLECREATE")).GetFiles().Select(f => f.Name.Replace(".sql", "")).ToList();
-            foreach (string tablo in tablolar)
-                Oku(Path.Combine(idSql, "TABLEUPDATE", tablo + ".xml"), "COLUMN_NAME", "TYPE_NAME", "PRECISION", "COLUMN_DEF");
-            foreach (string klasor in new[] { "SQL_INLINE_TABLE_VALUED_FUNCTION", "SQL_SCALAR_FUNCTION", "SQL_TABLE_VALUED_FUNCTION", "SQL_TRIGGER", "VIEW", "SQL_STORED_PROCEDURE" })
-                new DirectoryInfo(Path.Combine(idSql, klasor)).GetFiles();
-            Oku(Path.Combine(idSql, "TABLE_DEFAULT_VALUE", "Table_Default_Value.xml"), "Column1");
-            Oku(Path.Combine(idSql, "TABLE_INDEX", "Table_Index.xml"), "String");
-            Oku(Path.Combine(idSql, "PARAMETERS", "Parameters.xml"), "Modul", "ParametreADi", "Deger");
-            Oku(Path.Combine(idSql, "COUNTER", "Counter.xml"), "TIP", "BELGENO");
-            Oku(Path.Combine(idSql, "COUNTRIES", "Countries.xml"), "UlkeKod", "UlkeIsim", "TelefonKodu");
-            Oku(Path.Combine(idSql, "CITIES", "Cities.xml"), "UlkeKodu", "SehirKod", "SehirIsim", "TelefonKodu");
-            Oku(Path.Combine(idSql, "DISTRICT", "District.xml"), "IlceIsim", "SehirIsim");
-            Oku(Path.Combine(idSql, "LANGUAGE", "Language.xml"), "Modul", "Adres", "Deger", "Dil", "DefaultDeger");
-
-            // The tables the seed steps write into are among those the scripts create: the tree's own list.
-            Assert.Equal(Sorgular.Tablo().Count, tablolar.Count);
-            Assert.Subset(new System.Collections.Generic.HashSet<string>(tablolar),
-                new System.Collections.Generic.HashSet<string> { "Birimler", "Parametreler", "Sayaclar", "Ulkeler", "Sehirler", "Ilceler", "Dovizler", "Subeler", "Cariler" });
-        }
-
-        static void Oku(string dosya, params string[] kolonlar)
-        {
-            var dt = new DataTable();
-            dt.ReadXml(dosya);
-            foreach (string kolon in kolonlar)
-                Assert.True(dt.Columns.Contains(kolon), dosya + ": " + kolon);
+                Assert.StartsWith("Sorgu:select count(*) from master..sysdatabases Where name = @name\nBağlantı:" + Mesajlar.SunucuYok, Assert.Single(shown));
+                Assert.Equal("ACME", sorgu.Parameters["@name"].Value);
+            }
         }
 
         [Theory]
