@@ -171,6 +171,71 @@ namespace CalraBex.Tests
             }
         }
 
+        /// <summary>
+        /// Types into the box as the keyboard does, its text selected first: the key (WM_KEYDOWN) and each
+        /// character (WM_CHAR) go through the text box's own key handling.
+        /// </summary>
+        static void Yaz(DevExpress.XtraEditors.TextEdit kutu, string metin, Keys tus = Keys.None)
+        {
+            kutu.Focus();
+            kutu.MaskBox.SelectAll();
+            if (tus != Keys.None) Mesaj(kutu.MaskBox, 0x0100, (int)tus);
+            foreach (char c in metin) Mesaj(kutu.MaskBox, 0x0102, c);
+            Application.DoEvents();
+        }
+
+        static void Mesaj(Control kutu, int mesaj, int deger)
+        {
+            var m = Message.Create(kutu.Handle, mesaj, (IntPtr)deger, IntPtr.Zero);
+            if (!kutu.PreProcessMessage(ref m)) typeof(Control).GetMethod("WndProc", Gizli).Invoke(kutu, new object[] { m });
+        }
+
+        // Job: the balance range is typed into its number boxes, which take a number only (a letter is
+        // refused) and hold 0 once emptied; Listele reads their text with Convert.ToDecimal up to SQL Server.
+        [Fact]
+        public void Listele_YazilanBakiyeAraligiSorguyaUlasir()
+        {
+            var b = Baglanti();
+            var frm = new FrmCariListe(CariListesiAcilisTipi.CariHesaplar, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() });
+            SekmedeAc(frm, out var ana, out var manager);
+            using (ana) using (manager)
+            {
+                Alan<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1").SelectedTabPage = Alan<DevExpress.XtraTab.XtraTabPage>(frm, "tabBilgi2");
+                var sorgu = Alan<SqlCommand>(frm, "Sorgu");
+                Yaz(Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye1"), "1x00");
+                Yaz(Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye2"), "500");
+                Assert.StartsWith("YenileCalistir: ", Assert.Single(Pencereler(() => frm.BtnListele_Click(null, EventArgs.Empty))));
+                Assert.Equal(100m, sorgu.Parameters["@Bakiye1"].Value);
+                Assert.Equal(500m, sorgu.Parameters["@Bakiye2"].Value);
+
+                Yaz(Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye2"), "", Keys.Delete);
+                var pencere = Assert.Single(Pencereler(() => frm.BtnListele_Click(null, EventArgs.Empty)));
+                Assert.DoesNotContain("format", pencere);
+                Assert.Equal(0m, sorgu.Parameters["@Bakiye2"].Value);
+                frm.Dispose();
+            }
+        }
+
+        // The filter panel, as 007 opens the list, shows each filter of its "Diğer" page, the balance
+        // range, type, date and "Bakiyesi Olanlar" among them, inside the page's visible area.
+        [Fact]
+        public void Liste_DigerSekmesiFiltreleriPanelIcinde()
+        {
+            var b = Baglanti();
+            var frm = new FrmCariListe(CariListesiAcilisTipi.CariHesaplar, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() });
+            SekmedeAc(frm, out var ana, out var manager);
+            using (ana) using (manager)
+            {
+                var sayfa = Alan<DevExpress.XtraTab.XtraTabPage>(frm, "tabBilgi2");
+                Alan<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1").SelectedTabPage = sayfa;
+                Application.DoEvents();
+                var disarida = sayfa.Controls.Cast<Control>().Where(c => c.Visible && !sayfa.ClientRectangle.Contains(c.Bounds)).Select(c => c.Name);
+                Assert.Empty(disarida);
+                Assert.True(Alan<Control>(frm, "txtBakiye1").Visible);
+                frm.Dispose();
+            }
+        }
+
         static FrmCariHareketleri Hareketler(bool kaydet = true)
         {
             var b = Baglanti();

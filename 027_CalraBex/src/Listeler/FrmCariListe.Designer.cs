@@ -960,7 +960,7 @@ namespace CalraBex.Listeler
             this.txtIslemTuru.Properties.Items.Add("Banka", "Banka");
             this.txtHareketTipi.Properties.Items.AddRange(new object[] { "", "Borç", "Alacak" });
             this.txtDovizli.Properties.Items.Clear();
-            this.groupControl2.Height = 230;
+            this.groupControl2.Height = 312;
             this.panelControl2.Width = 110;
             this.grCariDetay.Height = 150;
             this.panelToplam.Height = 110;

@@ -19,6 +19,7 @@ namespace DevExpress.XtraEditors
         {
             box = new TextBox { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             box.TextChanged += Box_TextChanged;
+            box.KeyPress += (s, e) => { if (!e.Handled && !MaskTakes(e.KeyChar)) e.Handled = true; };
             box.Enter += (s, e) => { if (!Properties.ReadOnly) ShowText(true); };
             box.Leave += (s, e) => ShowText(false);
             HookInner(box);
@@ -51,7 +52,17 @@ namespace DevExpress.XtraEditors
         protected virtual object ParseText(string text)
         {
             object v = Properties.Mask.MaskType == MaskType.None ? text : Properties.Mask.Parse(text);
+            // A numeric mask holds 0 once its last digit is removed.
+            if (v == null && Properties.Mask.MaskType == MaskType.Numeric) v = 0m;
             return Properties.ParseValue(this, v);
+        }
+
+        /// <summary>Whether the mask takes the typed character: a numeric mask refuses letters and what leaves no number (a sign or separator may start one).</summary>
+        bool MaskTakes(char c)
+        {
+            if (Properties.Mask.MaskType != MaskType.Numeric || char.IsControl(c)) return true;
+            string t = box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, c.ToString());
+            return !char.IsLetter(c) && Properties.Mask.IsMatch(t + "0");
         }
 
         void Box_TextChanged(object sender, EventArgs e)
@@ -59,6 +70,8 @@ namespace DevExpress.XtraEditors
             if (updating) return;
             showingNull = false;
             if (!SetEditValue(ParseText(box.Text), true)) return;
+            // An emptied numeric box shows the 0 it holds, selected so that typing replaces it.
+            if (box.Text.Trim().Length == 0 && Properties.Mask.MaskType == MaskType.Numeric && EditValue != null) { ShowText(true); box.SelectAll(); }
             base.OnTextChanged(EventArgs.Empty);
         }
 
