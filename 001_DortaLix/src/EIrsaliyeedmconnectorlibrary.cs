@@ -175,7 +175,7 @@ namespace DortaLix
                 login_request.REQUEST_HEADER.HOSTNAME = "workstation.example";
                 login_request.REQUEST_HEADER.REASON = "E-fatura/E-Arşiv gönder-al testleri için";
 
-                LoginResponse login_response = this._service.Login(login_request);
+                LoginResponse login_response = BaglamsizCagir(() => this._service.Login(login_request));
                 // If this line is skipped, later calls keep sending the old SESSION_ID.
                 _requestHeader.SESSION_ID = login_response.SESSION_ID;
                 return login_response.SESSION_ID;
@@ -212,7 +212,7 @@ namespace DortaLix
             {
                 LogoutRequest request = new LogoutRequest();
                 request.REQUEST_HEADER = _requestHeader;
-                LogoutResponse response = _service.Logout(request);
+                LogoutResponse response = BaglamsizCagir(() => _service.Logout(request));
                 return 0;
 
             }
@@ -300,7 +300,7 @@ namespace DortaLix
                     ch.REQUEST_HEADER = _requestHeader;
                     // The CheckUser result is not used afterwards. Only a fault from this call
                     // changes the outcome.
-                    GIBUSER[] gibusers = _service.CheckUser(ch);
+                    GIBUSER[] gibusers = BaglamsizCagir(() => _service.CheckUser(ch));
 
 
                     DESPATCH despatch2 = new DESPATCH();
@@ -332,7 +332,7 @@ namespace DortaLix
                 request.RECEIVER.alias = despatchlist[0].HEADER.TO;
                 request.DESPATCH = despatchlist.ToArray();
 
-                SendDespatchResponse response = _service.SendDespatch(request);
+                SendDespatchResponse response = BaglamsizCagir(() => _service.SendDespatch(request));
                 // Only the first returned despatch is checked. An empty response array throws here
                 // and is reported as a failure.
                 if (response.DESPATCH[0].UUID!= null)
@@ -1162,7 +1162,7 @@ namespace DortaLix
                 despatchsearch.HEADER_ONLY = "Y";
                 despatchsearch.DESPATCH_SEARCH_KEY = searchkey;
                 despatchsearch.REQUEST_HEADER = _requestHeader;
-                DESPATCH[] foundDespatches = _service.GetDespatch(despatchsearch);
+                DESPATCH[] foundDespatches = BaglamsizCagir(() => _service.GetDespatch(despatchsearch));
                 // First throws when no despatch matches. The general catch logs that.
                 DESPATCH despatch = foundDespatches.First<DESPATCH>();
 
@@ -1258,7 +1258,7 @@ namespace DortaLix
                     DESPATCH_CONTENT_TYPE.UBL_TR_XML;
                 request.DESPATCHRESPONSE_SEARCH_KEY = search_key;
                 request.REQUEST_HEADER = _requestHeader;
-                despatches = _service.GetDespatchResponse(request);
+                despatches = BaglamsizCagir(() => _service.GetDespatchResponse(request));
                 logger.Info("{0} adet, OK", despatches.Count());
                 StringBuilder l = new StringBuilder();
                 StringBuilder en = new StringBuilder();
@@ -1439,7 +1439,7 @@ namespace DortaLix
                 request.USER = new GIBUSER();
                 request.REQUEST_HEADER = this._requestHeader;
                 request.USER.IDENTIFIER = vkn;
-                GIBUSER[] responses = this._service.CheckUser(request);
+                GIBUSER[] responses = BaglamsizCagir(() => this._service.CheckUser(request));
                 // The service is queried a second time here, timed. Only the first result,
                 // responses, is used.
                 GIBUSER[] gibUsers = Measure<CheckUserRequest, GIBUSER[]>(this._service.CheckUser, request);
@@ -2166,10 +2166,23 @@ namespace DortaLix
         {
             var stopWatch = new Stopwatch();
             stopWatch.Start();
-            TO r = action(o);
+            TO r = BaglamsizCagir(() => action(o));
             stopWatch.Stop();
             Console.WriteLine(" * Measure (" + action.Method.Name + "):" + stopWatch.ElapsedMilliseconds + " msec\n");
             return r;
+        }
+
+        /// <summary>
+        /// Runs a service call with no SynchronizationContext and puts the caller's back after it.
+        /// Under Mono the answer of a call made on the WinForms UI thread is otherwise sometimes
+        /// posted to that same, blocked thread and the call waits for its whole timeout.
+        /// </summary>
+        private static T BaglamsizCagir<T>(Func<T> cagri)
+        {
+            var baglam = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try { return cagri(); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(baglam); }
         }
 
         public static long Measure(Action action)

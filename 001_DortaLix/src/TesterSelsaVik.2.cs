@@ -78,7 +78,7 @@ namespace DortaLix
 
                     // Any returned user means the receiver is a registered e-invoice user, so the
                     // default alias is used as TO; an empty list falls back to an e-mail address.
-                    user_list = _service.CheckUser(checkUser);
+                    user_list = BaglamsizCagir(() => _service.CheckUser(checkUser));
                     string mailadresi = "";
                     if (user_list.Count() > 0)
                     {
@@ -153,7 +153,7 @@ namespace DortaLix
                     alias = invobjlist[0].HEADER.TO
                 };
                 sendInvReq.INVOICE = invobjlist.ToArray();
-                gidenYanit = _service.SendInvoice(sendInvReq);
+                gidenYanit = BaglamsizCagir(() => _service.SendInvoice(sendInvReq));
 
                 // INTL_TXN_ID is the transaction id the service returns for the whole request, not
                 // for each invoice.
@@ -244,7 +244,7 @@ namespace DortaLix
                     // nothing; the elapsed time is not read afterwards.
                     var stopwat = System.Diagnostics.Stopwatch.StartNew();
                     stopwat.Start();
-                    EdmService.INVOICE[] uuid_list = _service.GetInvoice(getInvoiceReq);
+                    EdmService.INVOICE[] uuid_list = BaglamsizCagir(() => _service.GetInvoice(getInvoiceReq));
                     stopwat.Stop();
                     // The search can match several invoices; each one overwrites icerik or the
                     // same output file, so only the last invoice with content is kept.

@@ -308,10 +308,9 @@ namespace DortaLix
 
                 #region Scriptli sayfaya gonderirmek icin donusturme
 
-                // Liste is not recreated, so each call appends another 46 untyped columns; the row
-                // array below has 47 values, so the column count and value count must be kept in
-                // step.
-                for (int i = 0; i < 46; i++)
+                // Liste is not recreated, so each call appends another 47 untyped columns, one for
+                // each value of the row array below.
+                for (int i = 0; i < 47; i++)
                 {
                     Liste.Columns.Add();
                 }
@@ -536,7 +535,7 @@ namespace DortaLix
 
                 // Unlike the other calls, marking is not timed through Measure and its response is
                 // not inspected; success is only logged.
-                MarkInvoiceResponse response = _service.MarkInvoice(request);
+                MarkInvoiceResponse response = BaglamsizCagir(() => _service.MarkInvoice(request));
                 logger.Info("Ok");
 
                 request = new MarkInvoiceRequest
@@ -555,7 +554,7 @@ namespace DortaLix
                         }
                     }
                 };
-                response = _service.MarkInvoice(request);
+                response = BaglamsizCagir(() => _service.MarkInvoice(request));
                 logger.Info("Ok2");
             }
             catch (FaultException<REQUEST_ERRORType> fe)

@@ -60,7 +60,7 @@ namespace DortaLix
                 };
 
                 // Invoking service :
-                MarkInvoiceResponse invokeResponse = _service.MarkInvoice(requestMarkInvoice);
+                MarkInvoiceResponse invokeResponse = BaglamsizCagir(() => _service.MarkInvoice(requestMarkInvoice));
 
                 logger.Info("Ok");
             }
@@ -123,7 +123,7 @@ namespace DortaLix
                 };
 
                 // Invoking service :
-                ArchiveInvoiceResponse invokeResponse = _service.ArchiveInvoice(requestMarkInvoice);
+                ArchiveInvoiceResponse invokeResponse = BaglamsizCagir(() => _service.ArchiveInvoice(requestMarkInvoice));
 
                 logger.Info("Ok");
             }
@@ -187,7 +187,7 @@ namespace DortaLix
                 };
 
                 // Invoking service :
-                ArchiveInvoiceResponse invokeResponse = _service.ArchiveInvoice(requestMarkInvoice);
+                ArchiveInvoiceResponse invokeResponse = BaglamsizCagir(() => _service.ArchiveInvoice(requestMarkInvoice));
 
                 logger.Info("Ok");
             }
@@ -243,7 +243,7 @@ namespace DortaLix
                 };
 
                 // Invoke :
-                SendInvoiceResponseWithServerSignResponse soapResponse = _service.SendInvoiceResponseWithServerSign(soapRequest);
+                SendInvoiceResponseWithServerSignResponse soapResponse = BaglamsizCagir(() => _service.SendInvoiceResponseWithServerSign(soapRequest));
 
                 logger.Info("Ok");
             }
@@ -298,7 +298,7 @@ namespace DortaLix
                 };
 
                 // Invoke :
-                SendInvoiceResponseWithServerSignResponse soapResponse = _service.SendInvoiceResponseWithServerSign(soapRequest);
+                SendInvoiceResponseWithServerSignResponse soapResponse = BaglamsizCagir(() => _service.SendInvoiceResponseWithServerSign(soapRequest));
 
                 logger.Info("Ok");
             }
@@ -350,7 +350,7 @@ namespace DortaLix
                 };
 
                 // Invoke :
-                CancelInvoiceResponse invokeResponse = _service.CancelInvoice(requestCancelEarchiveInvoice);
+                CancelInvoiceResponse invokeResponse = BaglamsizCagir(() => _service.CancelInvoice(requestCancelEarchiveInvoice));
 
                 // This overwrites the shared sessionID with the client transaction id from the
                 // cancel response. Any later code reading sessionID sees this call's value, and a
@@ -415,7 +415,7 @@ namespace DortaLix
 
                 // Invoke :
                 {
-                    GetUserListResponse soapResponse = _service.GetUserList(soapRequest);
+                    GetUserListResponse soapResponse = BaglamsizCagir(() => _service.GetUserList(soapRequest));
 
                     // The count is taken on Items directly, so a response whose Items is null
                     // throws here. That lands in the general catch, which stores "Yükleme
@@ -604,7 +604,7 @@ namespace DortaLix
                     REQUEST_HEADER = _requestHeader
                 };
 
-                GIBUSER[] soapResponse = _service.CheckUser(requestCheckUser);
+                GIBUSER[] soapResponse = BaglamsizCagir(() => _service.CheckUser(requestCheckUser));
 
                 // Count on a null array throws, and that lands in the general catch, so an empty
                 // result must come back as an empty array to log "0 adet".
@@ -656,7 +656,7 @@ namespace DortaLix
                 };
 
                 // Invoke :
-                GetUserListBinaryResponse soapResponse = _service.GetUserListBinary(soapRequest);
+                GetUserListBinaryResponse soapResponse = BaglamsizCagir(() => _service.GetUserListBinary(soapRequest));
 
                 // Handle response :
 
@@ -716,7 +716,7 @@ namespace DortaLix
                 };
 
                 // Invoke :
-                GetUserListBinaryResponse soapResponse = _service.GetUserListBinary(soapRequest);
+                GetUserListBinaryResponse soapResponse = BaglamsizCagir(() => _service.GetUserListBinary(soapRequest));
 
                 // Handle response :
                 // Reading binary data from response ... 

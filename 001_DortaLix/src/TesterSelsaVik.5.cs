@@ -24,7 +24,7 @@ namespace DortaLix
 				{
 					REQUEST_HEADER = this._requestHeader
 				};
-				CheckCounterResponse checkCounterResponse = this._service.CheckCounter(checkCounterRequest);
+				CheckCounterResponse checkCounterResponse = BaglamsizCagir(() => this._service.CheckCounter(checkCounterRequest));
 				int cOUNTER_LEFT = checkCounterResponse.COUNTER_LEFT;
 				this.KontorBilgisi = cOUNTER_LEFT.ToString();
 				logger.Info("Ok");

@@ -36,7 +36,7 @@ namespace DortaLix
         {
             Stopwatch stopwatch = new Stopwatch();
             stopwatch.Start();
-            TO result = action(o);
+            TO result = BaglamsizCagir(() => action(o));
             stopwatch.Stop();
             return new object[3]
             {
@@ -44,6 +44,19 @@ namespace DortaLix
                 stopwatch.ElapsedMilliseconds,
                 action.Method.Name
             };
+        }
+
+        /// <summary>
+        /// Runs a service call with no SynchronizationContext and puts the caller's back after it.
+        /// Under Mono the answer of a call made on the WinForms UI thread is otherwise sometimes
+        /// posted to that same, blocked thread and the call waits for its whole timeout.
+        /// </summary>
+        private static T BaglamsizCagir<T>(Func<T> cagri)
+        {
+            var baglam = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try { return cagri(); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(baglam); }
         }
 
         /// <summary>

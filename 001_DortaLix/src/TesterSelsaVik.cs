@@ -307,7 +307,7 @@ namespace DortaLix
                     chk.REQUEST_HEADER = _requestHeader;
                     // CheckUser is called for each copy against the receiver identifier. A fault
                     // here aborts the whole batch before anything is sent.
-                    EdmService.GIBUSER[] returns = _service.CheckUser(chk);
+                    EdmService.GIBUSER[] returns = BaglamsizCagir(() => _service.CheckUser(chk));
 
 
                     EdmService.INVOICE invoiceItem = new EdmService.INVOICE();
@@ -477,7 +477,7 @@ string receiverVKNTCKN = "3230512384", string senderVKNTCKN = "3230512384", stri
                     chk.REQUEST_HEADER = _requestHeader;
                     // The receiver check goes through the invoice service and its header, while
                     // the despatch itself is sent through the despatch client below.
-                    EdmService.GIBUSER[] returns = _service.CheckUser(chk);
+                    EdmService.GIBUSER[] returns = BaglamsizCagir(() => _service.CheckUser(chk));
 
                     EdmIrsaliyeServicee.DESPATCH despatchItem = new EdmIrsaliyeServicee.DESPATCH();
                     despatchItem.HEADER = new EdmIrsaliyeServicee.DESPATCHHEADER
@@ -523,7 +523,7 @@ string receiverVKNTCKN = "3230512384", string senderVKNTCKN = "3230512384", stri
 
                 // Failures are shown in message boxes only. They are not logged and not written to
                 // the error records, unlike the invoice and session methods.
-                EdmIrsaliyeServicee.SendDespatchResponse sendResponse1 = _service2.SendDespatch(sendRequest);
+                EdmIrsaliyeServicee.SendDespatchResponse sendResponse1 = BaglamsizCagir(() => _service2.SendDespatch(sendRequest));
 
 
             }

@@ -57,6 +57,10 @@ public class TesterSelsaVikTests
             Assert.Single(tester.Current_GetInvoice());
             Assert.Equal(new[] { "ABC2024000000001|SEND - SUCCEED|E-Posta Gönderildi|118", "ABC2024000000002|SEND - SUCCEED|E-Posta Gönderildi|236.5" },
                 tester.FaturaListesi.Rows.Cast<System.Data.DataRow>().Select(r => r["FaturaNo"] + "|" + r["Durumu"] + "|" + r["FaturaDurumu"] + "|" + r["Tutar"]));
+            // The instance's first list also fills Liste, every header value of each invoice, and records no error.
+            Assert.Null(FormValues.ifHaveError);
+            Assert.Equal(new[] { "ABC2024000000001|SEND - SUCCEED", "ABC2024000000002|SEND - SUCCEED" },
+                tester.Liste.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[42]));
 
             tester.Current_GetInvoiceStatus("ABC2024000000002");
             Assert.Equal("SEND - SUCCEED", FormValues.invoiceStatusElements[1]);
@@ -64,6 +68,31 @@ public class TesterSelsaVikTests
             Assert.Equal("98", tester.KontorBilgisi);
             // The UBL travelled as sent, its times stripped of the time zone part.
             Assert.Contains("<cbc:IssueTime>14:30:00</cbc:IssueTime>", tester.DosyaIndirme(faturano: "ABC2024000000001", DosyaYolu: "PdfGoruntule"));
+        }
+        finally { edm.Stop(); }
+    }
+
+    // Job from a window: both clients log in and ask the credits and a despatch session from a WinForms UI
+    // thread, 100 times each. Under Mono such a call could wait its whole minute for an answer that had come.
+    [Fact]
+    public void Calls_from_a_window_answer_at_once()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            UiIsParcacigi.Calistir(TimeSpan.FromSeconds(55), () =>
+            {
+                var tester = LoggedIn(edm);
+                var irsaliye = new EIrsaliyeEDMConnectorLibrary(edm.Adres + "EFaturaEDM21ea/EIrsaliyeEDM.svc") { EDMLogin = "kullanici", EDMPassw = "sifre" };
+                for (int i = 0; i < 100; i++)
+                {
+                    tester.KontorBilgisi = null;
+                    tester.Current_CheckCounter();
+                    Assert.True(tester.KontorBilgisi == "100", "call " + i + ": " + tester.KontorBilgisi);
+                    string session = irsaliye.EDMGetSession();
+                    Assert.True(Guid.TryParse(session, out _), "call " + i + ": " + session);
+                }
+            });
         }
         finally { edm.Stop(); }
     }

@@ -90,6 +90,31 @@ public class InteraktifServiceTests
         finally { edm.Stop(); }
     }
 
+    // Job as 014's window does it: log in and list the outgoing invoices from a WinForms UI thread, 200 times.
+    // Under Mono such a call could wait its whole minute for an answer that had come.
+    [Fact]
+    public void Login_and_lists_from_a_window_answer_at_once()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var service = LoggedIn(edm);
+            var sent = Upload(service, Guid.NewGuid().ToString(), new DateTime(2024, 3, 5), 118m);
+            Send(service, sent);
+            UiIsParcacigi.Calistir(TimeSpan.FromSeconds(55), () =>
+            {
+                var inWindow = LoggedIn(edm);
+                for (int i = 0; i < 200; i++)
+                {
+                    var list = inWindow.FaturaListesi("OUT", new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), false, false);
+                    Assert.True(list.Item1.IslemDurum, "call " + i + ": " + list.Item1.ifHaveError);
+                    Assert.Equal(sent.FaturaNo, Assert.Single(list.Item2).GibFaturaNo);
+                }
+            });
+        }
+        finally { edm.Stop(); }
+    }
+
     [Fact]
     public void A_wrong_password_and_calls_without_a_session_are_refused_with_the_reason()
     {

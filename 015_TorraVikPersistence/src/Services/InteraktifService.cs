@@ -101,6 +101,19 @@ namespace TorraVik.Persistence.Services
             _requestHeader.COMPRESSED = "N";
         }
 
+        /// <summary>
+        /// Runs a call of the client with no SynchronizationContext and puts the caller's back after
+        /// it. Under Mono the answer of a call made on the WinForms UI thread is otherwise sometimes
+        /// posted to that same, blocked thread and the call waits for its whole timeout.
+        /// </summary>
+        private static T BaglamsizCagir<T>(Func<T> cagri)
+        {
+            var baglam = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try { return cagri(); }
+            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(baglam); }
+        }
+
         #region Oturum Islemleri
 
         /// <summary>
@@ -127,7 +140,7 @@ namespace TorraVik.Persistence.Services
                 loginRequest.REQUEST_HEADER.COMPRESSED = "N";
                 loginRequest.REQUEST_HEADER.HOSTNAME = "N";
                 loginRequest.REQUEST_HEADER.REASON = "İnteraktif Entagrasyonu";
-                EFaturaEDM.LoginResponse loginResponse = _service.Login(loginRequest);
+                EFaturaEDM.LoginResponse loginResponse = BaglamsizCagir(() => _service.Login(loginRequest));
                 // The id is stored before it is checked, so a failed login overwrites any earlier
                 // session id with whatever came back, empty or "0" included.
                 this._requestHeader.SESSION_ID = loginResponse.SESSION_ID;
@@ -181,7 +194,7 @@ namespace TorraVik.Persistence.Services
                 EFaturaEDM.LogoutRequest logoutRequest = new EFaturaEDM.LogoutRequest();
 
                 logoutRequest.REQUEST_HEADER = this._requestHeader;
-                EFaturaEDM.LogoutResponse logoutResponse = _service.Logout(logoutRequest);
+                EFaturaEDM.LogoutResponse logoutResponse = BaglamsizCagir(() => _service.Logout(logoutRequest));
                 if (logoutResponse.REQUEST_RETURN.RETURN_CODE == 0) formParam.IslemDurum = true;
 
             }
@@ -259,7 +272,7 @@ namespace TorraVik.Persistence.Services
                 // With GENERATEINVOICEIDONLOAD the service assigns the invoice number, so the
                 // returned ID, not the one in the XML, is the one to keep.
                 loadInvoiceRequest.GENERATEINVOICEIDONLOAD = true;
-                EFaturaEDM.LoadInvoiceResponse loadInvoiceResponse = _service.LoadInvoice(loadInvoiceRequest);
+                EFaturaEDM.LoadInvoiceResponse loadInvoiceResponse = BaglamsizCagir(() => _service.LoadInvoice(loadInvoiceRequest));
 
                 // Only the first returned invoice is read, matching the single invoice sent. A
                 // response with no entries throws and ends up in the general catch.
@@ -348,7 +361,7 @@ namespace TorraVik.Persistence.Services
                 _request.USER = new GIBUSER();
                 _request.USER.IDENTIFIER = receiverVKNTCKN;
                 _request.REQUEST_HEADER = this._requestHeader;
-                var gibUsers = _service.CheckUser(_request);
+                var gibUsers = BaglamsizCagir(() => _service.CheckUser(_request));
 
                 EFaturaEDM.INVOICE invoiceRecord = new EFaturaEDM.INVOICE();
                 invoiceRecord.ID = _InvoiceType.ID.Value;
@@ -382,7 +395,7 @@ namespace TorraVik.Persistence.Services
                 loadInvoiceRequest.SENDER = new LoadInvoiceRequestSENDER() { vkn = invoiceList[0].HEADER.SENDER, alias = invoiceList[0].HEADER.FROM };
                 loadInvoiceRequest.GENERATEINVOICEIDONLOAD = true;
 
-                var loadInvoiceResponse = _service.LoadInvoice(loadInvoiceRequest);
+                var loadInvoiceResponse = BaglamsizCagir(() => _service.LoadInvoice(loadInvoiceRequest));
 
                 if (loadInvoiceResponse.INVOICE[0].UUID != null)
                 {
@@ -448,7 +461,7 @@ namespace TorraVik.Persistence.Services
                 sendInvoiceRequest.INVOICE = invoiceList.ToArray();
                 sendInvoiceRequest.RECEIVER = new SendInvoiceRequestRECEIVER() { vkn = invoiceList[0].HEADER.RECEIVER };
                 sendInvoiceRequest.SENDER = new SendInvoiceRequestSENDER() { vkn = invoiceList[0].HEADER.SENDER, alias = invoiceList[0].HEADER.FROM };
-                EFaturaEDM.SendInvoiceResponse sendInvoiceResponse = _service.SendInvoice(sendInvoiceRequest);
+                EFaturaEDM.SendInvoiceResponse sendInvoiceResponse = BaglamsizCagir(() => _service.SendInvoice(sendInvoiceRequest));
 
                 if (sendInvoiceResponse.INVOICE[0].UUID != null)
                 {
@@ -511,7 +524,7 @@ namespace TorraVik.Persistence.Services
                 request.INVOICE = invoiceList.ToArray();
                 request.STATUS = ResponseCode;
                 request.DESCRIPTION = desc;
-                SendInvoiceResponseWithServerSignResponse response = _service.SendInvoiceResponseWithServerSign(request);
+                SendInvoiceResponseWithServerSignResponse response = BaglamsizCagir(() => _service.SendInvoiceResponseWithServerSign(request));
 
                 // Only an empty CLIENT_TXN_ID counts as failure; a null id also sets IslemDurum to
                 // true.
@@ -594,7 +607,7 @@ namespace TorraVik.Persistence.Services
                 getInvoiceRequest.INVOICE_SEARCH_KEY = getInvoiceRequestINVOICE_SEARCH_KEY;
                 getInvoiceRequest.REQUEST_HEADER = this._requestHeader;
                 
-                EFaturaEDM.INVOICE[] invoice = _service.GetInvoice(getInvoiceRequest);
+                EFaturaEDM.INVOICE[] invoice = BaglamsizCagir(() => _service.GetInvoice(getInvoiceRequest));
                 for (int i = 0; i < invoice.Count(); i++)
                 {
                     // Without Iptal, rows with CANCELLED - SUCCEED are skipped; with Iptal every
@@ -684,7 +697,7 @@ namespace TorraVik.Persistence.Services
 
                 getInvoiceRequest.INVOICE_SEARCH_KEY = getInvoiceRequestINVOICE_SEARCH_KEY;
                 getInvoiceRequest.REQUEST_HEADER = this._requestHeader;
-                EFaturaEDM.INVOICE[] invoices = _service.GetInvoice(getInvoiceRequest);
+                EFaturaEDM.INVOICE[] invoices = BaglamsizCagir(() => _service.GetInvoice(getInvoiceRequest));
                 responseInvoice = Encoding.UTF8.GetString(invoices[0].CONTENT.Value);
 
                 formParam.IslemDurum = true;
@@ -1287,7 +1300,7 @@ namespace TorraVik.Persistence.Services
             {
                 EFaturaEDM.CheckCounterRequest _request = new EFaturaEDM.CheckCounterRequest();
                 _request.REQUEST_HEADER = _requestHeader;
-                EFaturaEDM.CheckCounterResponse _requestResponse = _service.CheckCounter(_request);
+                EFaturaEDM.CheckCounterResponse _requestResponse = BaglamsizCagir(() => _service.CheckCounter(_request));
                 Response = _requestResponse.COUNTER_LEFT.ToString();
 
                 formParam.IslemDurum = true;
