@@ -299,6 +299,7 @@ namespace RentaLor
             this.txtUrunPersonelGorusu.Location = new System.Drawing.Point(140, 208);
             this.txtUrunPersonelGorusu.Name = "txtUrunPersonelGorusu";
             this.txtUrunPersonelGorusu.Size = new System.Drawing.Size(290, 60);
+            this.txtCariKodu.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtCariKodu_ButtonClick);
             this.txtCariKodu.Tag = -1;
             this.txtUrunMarkasi.Properties.DisplayMember = "GrupKod";
             this.txtUrunMarkasi.Properties.ValueMember = "GrupKodID";
@@ -332,6 +333,7 @@ namespace RentaLor
             this.gvKalemler.Name = "gvKalemler";
             this.gvKalemler.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.gvKalemler.OptionsView.ShowGroupPanel = false;
+            this.gvKalemler.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvKalemler_CellValueChanged);
             this.Controls.Add(this.lbGenelToplam);
             this.lbGenelToplam.Location = new System.Drawing.Point(1100, 678);
             this.lbGenelToplam.Name = "lbGenelToplam";

@@ -119,6 +119,25 @@ namespace RentaLor
             }
         }
 
+        /// <summary>The customer lookup, as the appointment form opens it; the customer chosen there is loaded on close.</summary>
+        private void txtCariKodu_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            JalmeDex.FrmRehCariRehber fRehber = new JalmeDex.FrmRehCariRehber(Sorgu, _Sirket, yetki);
+            fRehber.FormClosing += new FormClosingEventHandler(btnCariBul_FormClosing);
+            fRehber.KullaniciID = _Sirket.KullaniciID;
+            fRehber.ShowDialog();
+        }
+
+        private void btnCariBul_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            JalmeDex.FrmRehCariRehber fReh = (JalmeDex.FrmRehCariRehber)sender;
+            if (fReh.ID > 0)
+            {
+                CariBilgileriniGetir(fReh.ID);
+                txtCariKodu.Focus();
+            }
+        }
+
         /// <summary>Loads ticket ID of ServisKayitlari and its lines.</summary>
         public void FisGetir(int ID)
         {
@@ -323,13 +342,30 @@ namespace RentaLor
             }
         }
 
+        /// <summary>
+        /// A typed quantity, price or VAT rate gives the line its VAT and VAT-inclusive amount
+        /// (1 x 1500 at 18 gives 270 and 1770); every change of a line then totals the lines again.
+        /// </summary>
+        private void gvKalemler_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            if (e.Column.FieldName == "Miktar" || e.Column.FieldName == "Fiyat" || e.Column.FieldName == "Kdv")
+            {
+                decimal Deger(string kolon) { object v = gvKalemler.GetRowCellValue(e.RowHandle, kolon); return v == null || v == DBNull.Value ? 0 : Convert.ToDecimal(v); }
+                decimal tutar = Deger("Miktar") * Deger("Fiyat"), kdvTutari = tutar * Deger("Kdv") / 100;
+                gvKalemler.SetRowCellValue(e.RowHandle, "KdvTutari", kdvTutari);
+                gvKalemler.SetRowCellValue(e.RowHandle, "KdvliTutar", tutar + kdvTutari);
+            }
+            AltToplamlariHesapla();
+        }
+
         /// <summary>The grand total of the lines shown: the sum of their VAT-inclusive amounts.</summary>
         public void AltToplamlariHesapla()
         {
             decimal toplam = 0;
-            for (int i = 0; i < gvKalemler.RowCount; i++)
+            // -1 stands for the line still being typed in the new-item row, which counts as well.
+            for (int i = -1; i < gvKalemler.RowCount; i++)
             {
-                object v = gvKalemler.GetRowCellValue(i, "KdvliTutar");
+                object v = gvKalemler.GetRowCellValue(i < 0 ? DevExpress.XtraGrid.GridControl.NewItemRowHandle : i, "KdvliTutar");
                 if (v != null && v != DBNull.Value) toplam += Convert.ToDecimal(v);
             }
             txtGenelToplam.Text = Convert.ToString(toplam);

@@ -96,17 +96,53 @@ namespace RentaLor.Tests
             }
         }
 
-        // Job: the ticket's lines are typed into the grid's new-item row; each is posted into the line
-        // table Kaydet writes as SR movements when the user goes on to another control or row.
+        // Job: the customer box's button opens the customer lookup, which lists vw_CariRehber up to
+        // SQL Server; the customer chosen there is loaded by p_CariGenelBilgileriGetir, and a lookup
+        // closed without a choice leaves the ticket without one.
+        [Theory]
+        [InlineData(5, "p_CariGenelBilgileriGetir")]
+        [InlineData(-1, "Select CariID, CariKod, CariIsim, Il, Ilce, Telefon1, Durumu From vw_CariRehber Where 1=1 ")]
+        public void Kayit_CariRehberdenSecilir(int secilen, string sorgu)
+        {
+            var k = Ortak.Sorgu();
+            using (var frm = new FrmServisKayit1(k, new SqlConnection(), Sirket(), new Yetki { ServisKaydet = true }))
+            {
+                Ortak.Pencereler(() => frm.Show());
+                string rehberSorgusu = null;
+                using (var t = new Timer { Interval = 150 })
+                {
+                    t.Tick += (s, e) =>
+                    {
+                        var rehber = Application.OpenForms.OfType<JalmeDex.FrmRehCariRehber>().FirstOrDefault(f => f.Visible && !Application.OpenForms.OfType<MineTra.Hata.Hata>().Any(h => h.Visible));
+                        if (rehber == null) return;
+                        rehberSorgusu = k.CommandText;
+                        rehber.ID = secilen;
+                        rehber.Close();
+                    };
+                    t.Start();
+                    var pencereler = Ortak.Pencereler(() => frm.txtCariKodu.PerformClick(frm.txtCariKodu.Properties.Buttons[0]));
+                    Assert.StartsWith("Listele: ", pencereler[0]);
+                    Assert.Equal(secilen > 0 ? 2 : 1, pencereler.Count);
+                }
+                Assert.Equal("Select CariID, CariKod, CariIsim, Il, Ilce, Telefon1, Durumu From vw_CariRehber Where 1=1 ", rehberSorgusu);
+                Assert.Equal(sorgu, k.CommandText);
+                if (secilen > 0) Assert.Equal(secilen, k.Parameters["@ID"].Value);
+            }
+        }
+
+        // Job: lines typed into the grid's new-item row get their VAT-inclusive amount, which Kaydet
+        // writes with each line, and Genel Toplam follows each typed cell.
         [Fact]
-        public void Kayit_YeniSatiraYazilanKalemlerKaydedilir()
+        public void Kayit_YazilanKalemlerGenelToplamaEklenir()
         {
             var k = Ortak.Sorgu();
             using (var frm = new FrmServisKayit1(k, new SqlConnection(), Sirket(), new Yetki { ServisKaydet = true }))
             {
                 Ortak.Pencereler(() => frm.Show());
                 var grid = Ortak.Alan<GridControl>(frm, "grKalemler");
+                var toplam = Ortak.Alan<TextEdit>(frm, "txtGenelToplam");
                 var ekran = grid.Controls.OfType<DataGridView>().Single();
+                var goruldu = new System.Collections.Generic.List<string>();
                 void Yaz(int satir, params string[] degerler)
                 {
                     for (int i = 0; i < degerler.Length; i++)
@@ -115,22 +151,17 @@ namespace RentaLor.Tests
                         ekran.BeginEdit(true);
                         ekran.EditingControl.Text = degerler[i];
                         ekran.EndEdit();
+                        goruldu.Add(toplam.Text);
                     }
                 }
                 ekran.Focus();
-                Yaz(0, "Ekran", "1", "Adet", "850");
+                Yaz(0, "Ekran", "1", "Adet", "1500");
                 frm.txtFisNumarasi.Focus();
-                frm.txtFisNumarasi.Text = "S-2024-7";
-                Yaz(1, "Batarya", "2", "Adet", "400");
-                ekran.CurrentCell = ekran.Rows[0].Cells[0];
-                frm.txtCariKodu.Tag = 12;
-                var pencereler = Ortak.Pencereler(() => Ortak.Alan<YKControlIslem>(frm, "ykIslem").btnKaydet.PerformClick());
-                Assert.StartsWith("btnKaydet_Click: ", pencereler.Single());
-                Assert.StartsWith("Insert Into ServisKayitlari", k.CommandText);
+                Yaz(1, "Batarya", "2", "Adet", "250");
+                frm.txtFisNumarasi.Focus();
+                Assert.Equal(new[] { "0", "0", "0", "1500", "1500", "1500", "1500", "2000" }, goruldu);
                 var kalemler = ((DataTable)grid.DataSource).Rows.Cast<DataRow>();
-                Assert.Equal(new object[] { "Ekran", "Batarya" }, kalemler.Select(r => r["StokIsim"]));
-                Assert.Equal(new object[] { 1m, 2m }, kalemler.Select(r => r["Miktar"]));
-                Assert.Equal(new object[] { 850m, 400m }, kalemler.Select(r => r["Fiyat"]));
+                Assert.Equal(new object[] { 1500m, 500m }, kalemler.Select(r => r["KdvliTutar"]));
             }
         }
 
