@@ -74,6 +74,27 @@ namespace LANRINIA.COMM.Tests
             Assert.Equal(before + 5, bus.client.DirListRuns);
         }
 
+        // A burst of commands sent at once reaches the client from Redis's threads side by side; its
+        // worker runs every one of them exactly once.
+        [Fact]
+        public void A_burst_of_commands_is_run_once_each()
+        {
+            for (int burst = 0; burst < 3; burst++)
+            {
+                var before = bus.client.DirListRuns;
+                long key = DateTime.Now.Ticks;
+                System.Threading.Tasks.Parallel.For(0, 10, n => CommunicationController.Publish(new ChannelCommand
+                {
+                    CommandKey = key + n, CommandType = (int) CommandTypes.Get_Dir_List, TargetName = BusFixture.Client,
+                    SourceName = CommunicationController.ServerKey, Data = "D" + n
+                }));
+                for (int i = 0; i < 150 && bus.client.DirListRuns < before + 10; i++) System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(500);
+
+                Assert.Equal(before + 10, bus.client.DirListRuns);
+            }
+        }
+
         [Fact]
         public void A_failing_client_handler_comes_back_as_an_error_result()
         {

@@ -118,7 +118,7 @@ namespace LANRINIA.COMM.BASESYSTEM
             if ((CommandTypes) Command_.CommandType == CommandTypes.StatusUpdate && CommunicationController.SystemType == SystemTypes.WebServer)
                 WebServerController.CommandStatusSet(Command_.StatusKey, Command_.StatusValue);
             else if (Command_.IsRequest == 1)
-                IncomingCommands.Add(Command_);
+                lock (IncomingCommands) IncomingCommands.Add(Command_);
             else
             {
                 var finded_ = OutgoingCommands.Where(t => t.CommandKey == Command_.CommandKey).FirstOrDefault();
@@ -141,7 +141,8 @@ namespace LANRINIA.COMM.BASESYSTEM
             {
                 try
                 {
-                    var cc_ = IncomingCommands.Where(t => !CompletedCommands.Any(k => t.CommandKey == k)).OrderBy(t => t.CommandKey).FirstOrDefault();
+                    ChannelCommand cc_;
+                    lock (IncomingCommands) cc_ = IncomingCommands.Where(t => !CompletedCommands.Any(k => t.CommandKey == k)).OrderBy(t => t.CommandKey).FirstOrDefault();
                     if (cc_ == null)
                     {
                         Task.Delay(500).Wait();
@@ -154,7 +155,7 @@ namespace LANRINIA.COMM.BASESYSTEM
                     }
 
                     CompletedCommands.Add(cc_.CommandKey);
-                    IncomingCommands.Remove(cc_);
+                    lock (IncomingCommands) IncomingCommands.Remove(cc_);
                     var th = new Thread(() =>
 
                                         {
