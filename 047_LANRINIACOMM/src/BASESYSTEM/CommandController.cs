@@ -72,7 +72,7 @@ namespace LANRINIA.COMM.BASESYSTEM
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
             newCommand_.Data = Data_;
-            OutgoingCommands.Add(newCommand_);
+            lock (OutgoingCommands) OutgoingCommands.Add(newCommand_);
             CommunicationController.Publish(newCommand_);
            
             int i = 0;
@@ -99,7 +99,7 @@ namespace LANRINIA.COMM.BASESYSTEM
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
             newCommand_.Data = Data_;
-            OutgoingCommands.Add(newCommand_);
+            lock (OutgoingCommands) OutgoingCommands.Add(newCommand_);
             CommunicationController.Publish(newCommand_);
             
             while (newCommand_.IsCompleted == 0)
@@ -121,7 +121,8 @@ namespace LANRINIA.COMM.BASESYSTEM
                 lock (IncomingCommands) IncomingCommands.Add(Command_);
             else
             {
-                var finded_ = OutgoingCommands.Where(t => t.CommandKey == Command_.CommandKey).FirstOrDefault();
+                ChannelCommand finded_;
+                lock (OutgoingCommands) finded_ = OutgoingCommands.Where(t => t.CommandKey == Command_.CommandKey).FirstOrDefault();
                 if (finded_ != null)
                 {
                     finded_.ResultData = Command_.Data;
