@@ -72,7 +72,7 @@ namespace LANRINIA.COMM.BASESYSTEM
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
             newCommand_.Data = Data_;
-            OutgoingCommands.Add(newCommand_);
+            lock (OutgoingCommands) OutgoingCommands.Add(newCommand_);
             CommunicationController.Publish(newCommand_);
            
             int i = 0;
@@ -99,7 +99,7 @@ namespace LANRINIA.COMM.BASESYSTEM
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
             newCommand_.Data = Data_;
-            OutgoingCommands.Add(newCommand_);
+            lock (OutgoingCommands) OutgoingCommands.Add(newCommand_);
             CommunicationController.Publish(newCommand_);
             
             while (newCommand_.IsCompleted == 0)
@@ -118,10 +118,11 @@ namespace LANRINIA.COMM.BASESYSTEM
             if ((CommandTypes) Command_.CommandType == CommandTypes.StatusUpdate && CommunicationController.SystemType == SystemTypes.WebServer)
                 WebServerController.CommandStatusSet(Command_.StatusKey, Command_.StatusValue);
             else if (Command_.IsRequest == 1)
-                IncomingCommands.Add(Command_);
+                lock (IncomingCommands) IncomingCommands.Add(Command_);
             else
             {
-                var finded_ = OutgoingCommands.Where(t => t.CommandKey == Command_.CommandKey).FirstOrDefault();
+                ChannelCommand finded_;
+                lock (OutgoingCommands) finded_ = OutgoingCommands.Where(t => t.CommandKey == Command_.CommandKey).FirstOrDefault();
                 if (finded_ != null)
                 {
                     finded_.ResultData = Command_.Data;
@@ -141,7 +142,8 @@ namespace LANRINIA.COMM.BASESYSTEM
             {
                 try
                 {
-                    var cc_ = IncomingCommands.Where(t => !CompletedCommands.Any(k => t.CommandKey == k)).OrderBy(t => t.CommandKey).FirstOrDefault();
+                    ChannelCommand cc_;
+                    lock (IncomingCommands) cc_ = IncomingCommands.Where(t => !CompletedCommands.Any(k => t.CommandKey == k)).OrderBy(t => t.CommandKey).FirstOrDefault();
                     if (cc_ == null)
                     {
                         Task.Delay(500).Wait();
@@ -154,7 +156,7 @@ namespace LANRINIA.COMM.BASESYSTEM
                     }
 
                     CompletedCommands.Add(cc_.CommandKey);
-                    IncomingCommands.Remove(cc_);
+                    lock (IncomingCommands) IncomingCommands.Remove(cc_);
                     var th = new Thread(() =>
 
                                         {
