@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using MineTra;
 using MineTra.Genel;
 using Xunit;
@@ -18,10 +20,10 @@ namespace TalteTia.Tests
         static FrmBarcodeSales HizliSatis() => new FrmBarcodeSales(HizliSatisOrtak.Sorgu(), new SqlConnection(), HizliSatisOrtak.Sirket(), new Yetki { Lisans = new LisansYetki() });
 
         /// <summary>One line of the sale, as KalemEkle builds it, focused in the sales tiles.</summary>
-        static void Kalem(FrmBarcodeSales frm, decimal miktar, decimal fiyat, string kdvDahil)
+        static void Kalem(FrmBarcodeSales frm, decimal miktar, decimal fiyat, string kdvDahil, string isim = "Su")
         {
             DataRow dr = frm.dtKalemler.NewRow();
-            dr["StokID"] = 1; dr["StokKod"] = "S1"; dr["StokIsim"] = "Su"; dr["Birim"] = "AD";
+            dr["StokID"] = 1; dr["StokKod"] = "S1"; dr["StokIsim"] = isim; dr["Birim"] = "AD";
             dr["Kdv"] = 20; dr["KdvDahil"] = kdvDahil; dr["Fiyat"] = fiyat; dr["Oran"] = 1; dr["Miktar"] = miktar;
             frm.dtKalemler.Rows.Add(dr);
             frm.KalemHesapla(dr);
@@ -121,6 +123,31 @@ namespace TalteTia.Tests
             Assert.Single(pencereler);
             Assert.StartsWith("FrmOdemeAl_Load: ", pencereler[0]);
             Assert.StartsWith("select KasaID,KasaKod,KasaIsim from Kasalar", HizliSatisOrtak.Alan<SqlCommand>(odeme, "Sorgu").CommandText);
+            odeme.Dispose();
+            frm.Dispose();
+        }
+
+        // Job: on the payment screen each tap on a line's tile takes one more unit of it for this
+        // payment, or what remains of it (a 0.5 kg line); each line has one row of what is taken,
+        // which is what the register gets: 2 x 7.50 + 0.5 x 60 gives AYRAN 2, DONER 0.5 and 45.
+        [Fact]
+        public void OdemeListesi_DokunuslarKalemBasinaAlinanMiktariTutar()
+        {
+            var frm = HizliSatis();
+            HizliSatisOrtak.Pencereler(() => frm.Show());
+            Kalem(frm, 2, 7.5m, "Dahil", "AYRAN");
+            Kalem(frm, 0.5m, 60m, "Dahil", "DONER");
+            var odeme = new FrmOdemeAl(HizliSatisOrtak.Alan<SqlCommand>(frm, "Sorgu"), new SqlConnection(), frm._Sirket, frm.yetki) { Owner = frm };
+            HizliSatisOrtak.Pencereler(() => odeme.Show());
+            // As FrmOdemeAl_Load builds the list once the till is read (SQL Server here).
+            var liste = new TalteTia.Controller.BarcodeOdemeList(HizliSatisOrtak.Alan<SqlCommand>(frm, "Sorgu"), new SqlConnection(), frm._Sirket, frm.yetki, odeme);
+            liste.KalemYukle(frm.dtKalemler);
+            var kutular = HizliSatisOrtak.Alan<TileContainer>(liste, "tileContainer1");
+            foreach (int id in new[] { 1, 1, 2 })
+                HizliSatisOrtak.Cagir(liste, "tileContainer1_Click", kutular, new TileClickEventArgs(kutular.Items.First(t => (int)t.Tag == id)));
+            Assert.Equal(new[] { "AYRAN 2 7.5", "DONER 0.5 60" }, odeme.SecilenKalemler.Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.##} {2:0.##}", r["StokIsim"], r["Miktar"], r["Tutar"])));
+            Assert.Equal("45.00", odeme.txtTahsilEdilen.Text);
+            Assert.Equal(new[] { 0m, 0m }, frm.dtKalemler.Rows.Cast<DataRow>().Select(r => (decimal)r["KalanMiktar"]));
             odeme.Dispose();
             frm.Dispose();
         }

@@ -60,7 +60,7 @@ namespace TalteTia.Controller
                     ti.Enabled = false;                   
                 }
 
-                // The bracketed quantity being paid appears only once at least one unit is taken.
+                // The bracketed quantity being paid appears only once some of the line is taken.
                 if (Convert.ToDecimal(dt.Rows[i]["OdenecekMiktar"]) > 0)
                 {
                     TileItemElement elements = new TileItemElement();
@@ -178,19 +178,21 @@ namespace TalteTia.Controller
                 // A blank total would make Convert.ToDecimal throw below.
                 if (frm.txtTahsilEdilen.Text.Trim().Length == 0) frm.txtTahsilEdilen.Text = "0";
 
-                // Each tap moves exactly one unit. Convert.ToInt32 rounds first, so a KalanMiktar
-                // of 3.4 ends as 2.
-                frm.anaForm.dtKalemler.Rows[itemIndex]["OdenenMiktar"] = Convert.ToInt32(frm.anaForm.dtKalemler.Rows[itemIndex]["OdenenMiktar"]) + 1;
-                frm.anaForm.dtKalemler.Rows[itemIndex]["OdenecekMiktar"] = Convert.ToInt32(frm.anaForm.dtKalemler.Rows[itemIndex]["OdenecekMiktar"]) + 1;
-                frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"] = Convert.ToInt32(frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"]) - 1;
-                // Always two decimals whatever Ondalik says: "10.00" plus a price of 4.5 gives
-                // "14.50".
-                frm.txtTahsilEdilen.Text = string.Format("{0:N2}", Convert.ToDecimal(frm.txtTahsilEdilen.Text) + Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["Fiyat"]));
+                // Each tap moves one unit, or what remains when less than one is left: a 0.5 kg
+                // line moves 0.5 and 3.4 moves 1, 1, 1 and 0.4.
+                decimal adim = Math.Min(1, Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"]));
+                frm.anaForm.dtKalemler.Rows[itemIndex]["OdenenMiktar"] = Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["OdenenMiktar"]) + adim;
+                frm.anaForm.dtKalemler.Rows[itemIndex]["OdenecekMiktar"] = Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["OdenecekMiktar"]) + adim;
+                frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"] = Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"]) - adim;
+                // Always two decimals whatever Ondalik says: "10.00" plus 0.5 at a price of 9
+                // gives "14.50".
+                frm.txtTahsilEdilen.Text = string.Format("{0:N2}", Convert.ToDecimal(frm.txtTahsilEdilen.Text) + Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["Fiyat"]) * adim);
 
+                // Each line has at most one row here: the old row is replaced by one carrying the
+                // running OdenecekMiktar, so two taps on a line give one row of 2.
+                foreach (DataRow eski in frm.SecilenKalemler.Select("ID = '" + frm.anaForm.dtKalemler.Rows[itemIndex]["ID"] + "'")) frm.SecilenKalemler.Rows.Remove(eski);
                 DataRow dr = frm.SecilenKalemler.NewRow();
                 dr["itemIndex"] = itemIndex;
-                // A row is added per tap and Miktar is the running total, so a second tap on the
-                // same line adds a row with Miktar 2.
                 dr["Miktar"] = Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["OdenecekMiktar"]);
                 dr["ID"] = frm.anaForm.dtKalemler.Rows[itemIndex]["ID"];
                 dr["StokId"] = frm.anaForm.dtKalemler.Rows[itemIndex]["StokId"];
