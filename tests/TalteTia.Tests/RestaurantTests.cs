@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting.Channels;
 using System.Threading;
 using System.Windows.Forms;
 using MineTra;
@@ -81,6 +82,12 @@ namespace TalteTia.Tests
         [Fact]
         public void CallerID_Remoting5005UzerindenAramaAlir()
         {
+            // A remoting client call made earlier in this process (the Ingenico test's) leaves the
+            // runtime's "tcp" client channel registered under the name the screen's own channel
+            // takes, and StartListen fails with "Channel tcp already registered"; in 007 the screen's
+            // Load listens before any such call, as here.
+            foreach (var kanal in ChannelServices.RegisteredChannels.Where(k => k.ChannelName == "tcp"))
+                ChannelServices.UnregisterChannel(kanal);
             var frm = Restoran();
             frm.CreateControl();
             var h = frm.Handle;
