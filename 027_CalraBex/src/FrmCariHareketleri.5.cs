@@ -302,7 +302,7 @@ namespace CalraBex
                     _Form = new DrameRex.FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
                 _Form.fatTru = FatIslem.Fatura;
                 _Form.txtCariKod.Tag = Convert.ToInt32(txtCariKodu.Tag);
-                _Form.txtCariKod.Text = Convert.ToString(txtCariKodu.Text);
+                _Form.txtCariKod.Text = _Form.txtCariKod2.Text = Convert.ToString(txtCariKodu.Text);
                 BRIRODOR.WindowManager.Context.Show(_Form);
             }
             else
@@ -326,7 +326,7 @@ namespace CalraBex
                     _Form = new DrameRex.FrmFaturaListesi(Sorgu, Baglanti, _Sirket, yetki, null, null);
                 _Form.fatTru = FatIslem.Siparis;
                 _Form.txtCariKod.Tag = Convert.ToInt32(txtCariKodu.Tag);
-                _Form.txtCariKod.Text = Convert.ToString(txtCariKodu.Text);
+                _Form.txtCariKod.Text = _Form.txtCariKod2.Text = Convert.ToString(txtCariKodu.Text);
                 BRIRODOR.WindowManager.Context.Show(_Form);
             }
             else

@@ -90,7 +90,7 @@ namespace DrameRex
             OzelAlanModul = fatIslem.ToString();
             switch (fatIslem)
             {
-                case FatIslem.SatisFaturasi: Text = "Satış Faturası"; break;
+                case FatIslem.SatisFaturasi: case FatIslem.Satislar: case FatIslem.Hizli_Satislar: case FatIslem.Proforma: case FatIslem.Iade: case FatIslem.Ekleme: Text = "Satış Faturası"; break;
                 case FatIslem.AlisFaturasi: Text = "Alış Faturası"; break;
                 case FatIslem.SatisIrsaliyesi: Text = "Satış İrsaliyesi"; break;
                 case FatIslem.AlisIrsaliyesi: Text = "Alış İrsaliyesi"; break;
@@ -257,6 +257,9 @@ namespace DrameRex
             dtKalemlerClear();
             if (dtKalemler.Tables.Count > 0)
             {
+                // New lines, this one and those typed into the new-item row, start with 0 in their number cells.
+                foreach (DataColumn c in dtKalemler.Tables[0].Columns)
+                    if (c.ColumnName != "ID" && Type.GetTypeCode(c.DataType) >= TypeCode.SByte && Type.GetTypeCode(c.DataType) <= TypeCode.Decimal) c.DefaultValue = 0;
                 dtKalemler.Tables[0].Rows.Add(dtKalemler.Tables[0].NewRow());
                 grKalemler.DataSource = dtKalemler.Tables[0];
             }

@@ -492,6 +492,7 @@ namespace DrameRex
             this.grKalemler.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvKalemler });
             this.gvKalemler.GridControl = this.grKalemler;
             this.gvKalemler.Name = "gvKalemler";
+            this.gvKalemler.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.gvKalemler.OptionsView.ShowGroupPanel = false;
             this.gvKalemler.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colID, this.colSira, this.colArama, this.colStokKodu, this.colStokIsim, this.colMiktar, this.colBirim, this.colTemelMiktar, this.colFiyat, this.colTutar, this.colKdv, this.colKdvDurumu, this.colKdvliBirimFiyat, this.colKdvliTutar, this.colKdvTutari, this.colIskonto1, this.colIskonto2, this.colIskonto3, this.colIskonto4, this.colIskonto5, this.colIskonto6, this.colIndirimTutari, this.colIndirimliTutar, this.colKdvliIndirimliTutar, this.colKdvsizBirimfiyat, this.colKdvsizIndirimliBirimFiyat, this.colOtv, this.colOtvTutari, this.colOiv, this.colOivTutari, this.colTevkifatKodu, this.colTevkifatPay, this.colTevkifatPayda, this.colIstisnaKodu, this.colDoviz, this.colKur, this.gridColumn84 });
             this.grKalemler.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.rpsStokSecim, this.rpsTutar, this.rpsKdvDurumu, this.rpsBirim });

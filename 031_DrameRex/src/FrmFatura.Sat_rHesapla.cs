@@ -280,7 +280,7 @@ namespace DrameRex
                 // box. Types that set only one box leave the other with whatever it already held.
                 switch (fatIslem)
                 {
-                    case FatIslem.SatisFaturasi:
+                    case FatIslem.SatisFaturasi: case FatIslem.Satislar: case FatIslem.Hizli_Satislar: case FatIslem.Proforma: case FatIslem.Iade: case FatIslem.Ekleme:
                         txtHesaplananKDV.Text = Convert.ToString(kdvtoplam);
                         txtOdenenKDV.Text = "0";
                         break;

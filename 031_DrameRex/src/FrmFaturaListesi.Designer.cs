@@ -354,7 +354,7 @@ namespace DrameRex
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         public DevExpress.XtraEditors.ButtonEdit txtCariKod;
         private DevExpress.XtraLayout.LayoutControlItem lci_txtCariKod;
-        private DevExpress.XtraEditors.ButtonEdit txtCariKod2;
+        public DevExpress.XtraEditors.ButtonEdit txtCariKod2;
         private DevExpress.XtraLayout.LayoutControlItem lci_txtCariKod2;
         private DevExpress.XtraEditors.TextEdit txtCariIsim;
         private DevExpress.XtraLayout.LayoutControlItem lci_txtCariIsim;

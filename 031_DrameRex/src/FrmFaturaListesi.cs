@@ -668,7 +668,7 @@ namespace DrameRex
                     if (dr99.Read())
                     {
                         txtCariKod.Tag = Convert.ToInt32(dr99["CariID"]);
-                        txtCariKod.Text = Convert.ToString(dr99["CariKod"]);
+                        txtCariKod.Text = txtCariKod2.Text = Convert.ToString(dr99["CariKod"]);
 
                         dr99.Close();
                     }

@@ -114,6 +114,129 @@ namespace DrameRex.Tests
             finally { frm.Dispose(); }
         }
 
+        /// <summary>
+        /// The line table as the Load fills it from p_fat_BosSatir (the grid's fields, numbers as
+        /// decimal), then Temizle's blank line.
+        /// </summary>
+        static DataTable BosSatirTablosu(FrmFatura frm)
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("ID", typeof(int));
+            dt.Columns.Add("Sira", typeof(int));
+            foreach (string k in new[] { "Arama", "StokKod", "StokIsim", "Birim", "KdvDahil", "TevkifatKodu", "IstisnaKodu", "DovizID" }) dt.Columns.Add(k);
+            foreach (DevExpress.XtraGrid.Columns.GridColumn c in frm.gvKalemler.Columns)
+                if (!dt.Columns.Contains(c.FieldName)) dt.Columns.Add(c.FieldName, typeof(decimal));
+            Ortak.Alan<DataSet>(frm, "dtKalemler").Tables.Add(dt);
+            frm.Temizle();
+            return dt;
+        }
+
+        // Job: lines are typed with the keyboard, the first into Temizle's blank line, each next
+        // into the new-item row at the bottom, which becomes a line of the table the save writes.
+        [Fact]
+        public void Kalemler_IkinciSatirYeniSatiraYazilir()
+        {
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti());
+            try
+            {
+                Ortak.Pencereler(() => Ortak.Ac(frm));
+                var dt = BosSatirTablosu(frm);
+                // The lines open for typing once a customer is found (CariBilgileriniGetir).
+                Ortak.Cagir(frm, "FormuDuzenlemeIslemi", true);
+                var ekran = frm.grKalemler.Controls.OfType<DataGridView>().Single();
+                void Yaz(int satir, string kolon, string deger)
+                {
+                    ekran.CurrentCell = ekran.Rows[satir].Cells[kolon];
+                    ekran.BeginEdit(true);
+                    ekran.EditingControl.Text = deger;
+                    ekran.EndEdit();
+                }
+                ekran.Focus();
+                // Each typed cell runs the line's calculation, which reads the stock's units from
+                // SQL Server (absent here); its error windows are closed.
+                Ortak.Pencereler(() =>
+                {
+                    Yaz(0, "colStokKodu", "S1");
+                    Yaz(1, "colStokKodu", "S2");
+                    Yaz(1, "colMiktar", "3");
+                    ekran.CurrentCell = ekran.Rows[0].Cells["colStokKodu"];
+                });
+
+                Assert.Equal(new object[] { "S1", "S2" }, dt.Rows.Cast<DataRow>().Select(r => r["StokKod"]));
+                Assert.Equal(3m, dt.Rows[1]["Miktar"]);
+                Assert.Equal(3, ekran.Rows.Count);
+            }
+            finally { frm.Dispose(); }
+        }
+
+        // Job: new lines (Temizle's and the new-item row's) start with 0 in their number cells, so
+        // lines whose withholding is not typed enter the VAT breakdown by rate: 2×100 −10% at 18%,
+        // 3×50 at 8%, 1×118 VAT included at 18%.
+        [Fact]
+        public void YeniSatirlar_SifirlaBaslar_KdvAyrintisiOranlara()
+        {
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti());
+            try
+            {
+                var dt = BosSatirTablosu(frm);
+                frm.gvKalemler.AddNewRow();
+                frm.gvKalemler.AddNewRow();
+                frm.gvKalemler.FocusedRowHandle = 0;
+                Assert.Equal(3, dt.Rows.Count);
+                foreach (DataRow r in dt.Rows)
+                {
+                    foreach (string k in new[] { "Miktar", "Fiyat", "Kdv", "Iskonto1", "IndirimTutari", "TevkifatPay", "TevkifatPayda" }) Assert.Equal(0m, r[k]);
+                    Assert.Equal(DBNull.Value, r["ID"]);
+                }
+                // The figures the line calculation gives (Tutar, Kdv, IndirimTutari, IndirimliTutar, KdvTutari, KdvliIndirimliTutar).
+                object[][] satirlar = { new object[] { "Hariç", 200m, 18m, 20m, 180m, 32.4m, 212.4m }, new object[] { "Hariç", 150m, 8m, 0m, 150m, 12m, 162m }, new object[] { "Dahil", 118m, 18m, 0m, 100m, 18m, 118m } };
+                for (int i = 0; i < 3; i++)
+                {
+                    dt.Rows[i]["StokKod"] = "S" + i; dt.Rows[i]["StokIsim"] = "Stok";
+                    string[] kolonlar = { "KdvDahil", "Tutar", "Kdv", "IndirimTutari", "IndirimliTutar", "KdvTutari", "KdvliIndirimliTutar" };
+                    for (int j = 0; j < kolonlar.Length; j++) dt.Rows[i][kolonlar[j]] = satirlar[i][j];
+                }
+
+                var pencereler = Ortak.Pencereler(() => frm.AltToplamlariHesapla());
+
+                Assert.Empty(pencereler);
+                Assert.Equal(62.4m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtHesaplananKDV").Text));
+                Assert.Equal(492.4m, Sayi(frm.txtTLGenelToplam.Text));
+                var kdvler = Ortak.Alan<List<KdvAyrintisi>>(frm, "kdvler");
+                Assert.Equal(new[] { "18: 280 / 50.4", "8: 150 / 12" }, kdvler.Select(k => string.Format(CultureInfo.InvariantCulture, "{0:0.##}: {1:0.##} / {2:0.##}", k.Kdv, k.Matrah, k.KdvTutari)));
+            }
+            finally { frm.Dispose(); }
+        }
+
+        // Job: 007's "Genel Faturalar" and "Hızlı Satış", 024's return and the proforma and
+        // addition kinds are sales invoices (document code SF): titled so, their VAT is the
+        // calculated VAT.
+        [Theory]
+        [InlineData(FatIslem.Satislar)]
+        [InlineData(FatIslem.Hizli_Satislar)]
+        [InlineData(FatIslem.Iade)]
+        [InlineData(FatIslem.Proforma)]
+        [InlineData(FatIslem.Ekleme)]
+        public void SatisTurleri_SatisFaturasiGibiKdvHesaplar(FatIslem tur)
+        {
+            var frm = Form(tur, Ortak.Baglanti());
+            try
+            {
+                var pencereler = Ortak.Pencereler(() =>
+                {
+                    frm.grKalemler.DataSource = Kalemler(Satir100Kdv18, Satir200Isk10Kdv8);
+                    frm.AltToplamlariHesapla();
+                });
+
+                Assert.Empty(pencereler);
+                Assert.Equal("Satış Faturası", frm.Text);
+                Assert.Equal(32.4m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtHesaplananKDV").Text));
+                Assert.Equal(0m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtYuvarlama").Text));
+                Assert.Equal(312.4m, Sayi(frm.txtTLGenelToplam.Text));
+            }
+            finally { frm.Dispose(); }
+        }
+
         // Job: a line's own calculation (SatirHesapla) first reads the stock's units and divisor
         // from the database; its re-entry guard is restored when that call fails, so the next
         // edit calculates again.
