@@ -647,8 +647,8 @@ namespace DrameRex
         }
 
         /// <summary>
-        /// Loads an account's ID into Tag and its code into Text from one stored procedure call. If
-        /// no row comes back, both are left as they were.
+        /// Loads an account's ID into Tag and its code into both ends of the code range from one
+        /// stored procedure call. If no row comes back, they are left as they were.
         /// </summary>
         public void CariBilgileriniGetir(int ID)
         {
