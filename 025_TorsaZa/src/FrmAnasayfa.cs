@@ -77,6 +77,8 @@ namespace TorsaZa
         private void PaketleriYukle()
         {
             IRestResponse restResponse = new PackagesController().GetAllPackage(Convert.ToString(gvRestoranlar.GetFocusedRowCellValue("id")));
+            Sonuc(restResponse);
+            if (!restResponse.IsSuccessful) return;
             DataTable _table = new DataTable();
             _table.Columns.Add("id", typeof(string));
             _table.Columns.Add("orderNumber", typeof(string));

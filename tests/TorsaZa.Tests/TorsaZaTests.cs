@@ -43,7 +43,8 @@ namespace TorsaZa.Tests
 
         /// <summary>
         /// The restaurant list the window loads after its settings: with the right keys the
-        /// supplier's restaurants fill the grid; with a wrong secret the supplier's refusal is shown.
+        /// supplier's restaurants fill the grid; with a wrong secret the supplier's refusal is shown,
+        /// for the restaurant and the package lists.
         /// </summary>
         [Fact]
         public void FrmAnasayfa_RestoranlariListelerYanlisAnahtardaReddiGosterir()
@@ -62,6 +63,9 @@ namespace TorsaZa.Tests
 
                 Assert.StartsWith("İşlem başarısız: 401 ", Assert.Single(pencereler));
                 Assert.Contains("unauthorized", pencereler[0]);
+                // The packages list ("Siparişleri Getir") shows the same refusal.
+                pencereler = Ortak.Pencereler(() => typeof(FrmAnasayfa).GetMethod("PaketleriYukle", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null));
+                Assert.StartsWith("İşlem başarısız: 401 ", Assert.Single(pencereler));
             }
         }
 
