@@ -206,12 +206,14 @@ namespace TalteTia
         /// <summary>
         /// This builds a WMI query against the Win32_ class named by the argument and returns the
         /// named property of the first instance that can be read. It returns an empty string when
-        /// there are no instances.
+        /// there are no instances or WMI cannot be queried (Mono has no WMI).
         /// </summary>
         string Getir(string TableName, string MethodName)
         {
             ManagementObjectSearcher Query = new ManagementObjectSearcher("Select * from Win32_" + TableName);
-            foreach (ManagementObject mo in Query.Get())
+            ManagementObjectCollection Sonuc;
+            try { Sonuc = Query.Get(); } catch (Exception) { return ""; }
+            foreach (ManagementObject mo in Sonuc)
             {
                 try
                 {

@@ -399,13 +399,15 @@ namespace TalteTia.Restaurant.Yeni
         }
         /// <summary>
         /// Returns the named property from the first WMI instance of Win32_&lt;TableName&gt;.
-        /// Returns "" when there is no instance. If reading the property fails, it shows the error
-        /// and tries the next instance.
+        /// Returns "" when there is no instance or WMI cannot be queried (Mono has no WMI). If
+        /// reading the property fails, it shows the error and tries the next instance.
         /// </summary>
         private string Getir(string TableName, string MethodName)
         {
             ManagementObjectSearcher Mos = new ManagementObjectSearcher("Select * from Win32_" + TableName);
-            foreach (ManagementObject Mo in Mos.Get())
+            ManagementObjectCollection Sonuc;
+            try { Sonuc = Mos.Get(); } catch (Exception) { return ""; }
+            foreach (ManagementObject Mo in Sonuc)
             {
                 try
                 {
