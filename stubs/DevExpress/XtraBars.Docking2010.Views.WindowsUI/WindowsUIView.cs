@@ -1,5 +1,5 @@
 // Stand-in for DevExpress XtraBars.Docking2010.Views.WindowsUI: the Windows-UI view — shows its first content container
-// (a tile container: its tiles in a tile control) filling the manager's container control.
+// (a tile container: its tiles in a tile control) filling what the container control's docked controls leave.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -44,7 +44,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
                 host = tiles.View;
                 host.Dock = DockStyle.Fill;
                 container.Controls.Add(host);
-                host.SendToBack();
+                host.BringToFront();
             }
         }
     }

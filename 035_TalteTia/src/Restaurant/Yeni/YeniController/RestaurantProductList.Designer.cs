@@ -57,6 +57,7 @@ namespace TalteTia.Restaurant.Yeni.YeniController
             this.tileContainer1.Properties.ColumnCount = 1;
             this.tileContainer1.Properties.ItemCheckMode = DevExpress.XtraEditors.TileItemCheckMode.Single;
             this.tileContainer1.Properties.ItemSize = 50;
+            this.tileContainer1.Properties.LargeItemWidth = 300;
             // 
             // panelUst
             // 
