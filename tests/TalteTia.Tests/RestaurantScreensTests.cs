@@ -119,6 +119,36 @@ namespace TalteTia.Tests
             }
         }
 
+        // Job: on the restaurant payment screen each tap on a line's tile takes one more unit of it
+        // and adds its price to what is collected and to the split total: AYRAN twice gives 15.00.
+        [Fact]
+        public void OdemeListesi_DokunusBirimAlirVeTahsilataEkler()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = new TalteTia.Restaurant.Yeni.FrmOdemeAl(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki()))
+            {
+                HataModulleri(frm, restaurant);
+                // As FrmOdemeAl_Load goes on once the check's parameters are read (SQL Server here).
+                frm.anaForm = restaurant;
+                var k = restaurant.dsAdisyonKalemler;
+                k.Columns.Add("ID", typeof(int));
+                foreach (string c in new[] { "StokId", "StokKod", "StokIsim", "Birim", "Kdv" }) k.Columns.Add(c);
+                foreach (string c in new[] { "Miktar", "Fiyat", "Tutar", "Indirim", "IndirimTutari", "CariIskontoTutari", "OdenenMiktar", "OdenecekMiktar", "KalanMiktar" }) k.Columns.Add(c, typeof(decimal));
+                foreach (string c in new[] { "Silindi", "Iptal", "Terazi" }) k.Columns.Add(c, typeof(bool));
+                k.Rows.Add(1, 1, "8690001", "AYRAN", "AD", 20, 2m, 7.50m, 15.00m, 0m, 0m, 0m, 0m, 0m, 2m, false, false, false);
+                var liste = new TalteTia.Restaurant.Yeni.YeniController.RestaurantOdemeList(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki(), frm);
+                liste.KalemYukle(k);
+                var hatalar = new List<string>();
+                for (int i = 0; i < 2; i++)
+                    hatalar.AddRange(HizliSatisOrtak.Pencereler(() => HizliSatisOrtak.Cagir(liste, "tileContainer1_Click", liste.tileContainer1,
+                        new DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileClickEventArgs(liste.tileContainer1.Items.First()))));
+                Assert.Empty(hatalar);
+                Assert.Equal("15.00", frm.txtTahsilEdilen.Text);
+                Assert.Equal("15.00", frm.txtParcaliTahsilToplam.Text);
+            }
+        }
+
         /// <summary>
         /// The table-transfer screen, as the restaurant screen opens it (its button images come
         /// from its own resources), fails at its first read through its error dialog; closing then

@@ -162,7 +162,7 @@ namespace DevExpress.XtraEditors
             switch (i.ItemSize)
             {
                 case TileItemSize.Small: return new Size(s / 2, s / 2);
-                case TileItemSize.Wide: return new Size(wide, s);
+                case TileItemSize.Default: case TileItemSize.Wide: return new Size(wide, s);
                 case TileItemSize.Large: return new Size(wide, wide);
                 default: return new Size(s, s);
             }

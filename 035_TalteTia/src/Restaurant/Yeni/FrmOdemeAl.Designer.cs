@@ -166,6 +166,8 @@ namespace TalteTia.Restaurant.Yeni
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
             this.txtParcaliTahsilKalan.Name = "txtParcaliTahsilKalan";
             this.txtParcaliTahsilToplam.Name = "txtParcaliTahsilToplam";
+            this.txtParcaliTahsilToplam.Text = "0";
+            this.txtParcaliTahsilKalan.Text = "0";
             this.label5.Name = "label5";
             this.label5.Text = "Toplam";
             this.label4.Name = "label4";
@@ -369,6 +371,7 @@ namespace TalteTia.Restaurant.Yeni
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.FrmOdemeAl_Load);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         protected override void Dispose(bool disposing)
