@@ -51,7 +51,7 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                 if (dt.Columns.Contains("Silindi") && dt.Rows[i]["Silindi"] != DBNull.Value && Convert.ToBoolean(dt.Rows[i]["Silindi"]))
                     continue;
 
-                Tile tile = new Tile { ItemSize = TileItemSize.Wide };
+                Tile tile = new Tile();
                 tileContainer1.Properties.IndentBetweenItems = 1;
                 tile.Appearances.Normal.BorderColor = ColorTranslator.FromHtml("#95a5a6");
                 tile.Appearances.Normal.ForeColor = ColorTranslator.FromHtml("#2c3e50");
