@@ -84,7 +84,7 @@ namespace TalteTia.Tests
                 Application.DoEvents();
 
                 Control ust = restlist.Controls.Cast<Control>().Single(c => c.Name == "panelUst");
-                Control kutu = restlist.Controls.Cast<Control>().Single(c => c != ust);
+                Control kutu = restlist.Controls.Cast<Control>().Single(c => c != ust && c.Dock == DockStyle.Fill);
                 var karolar = kutu.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).ToList();
                 Assert.Equal(new[] { "AYRAN", "DONER" }, restlist.tileContainer1.Items.Select(t => t.Elements[1].Text));
                 Assert.Equal(2, karolar.Count);

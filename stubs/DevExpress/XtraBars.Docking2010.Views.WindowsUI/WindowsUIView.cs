@@ -1,5 +1,6 @@
 // Stand-in for DevExpress XtraBars.Docking2010.Views.WindowsUI: the Windows-UI view — shows its first content container
-// (a tile container: its tiles in a tile control) filling what the container control's docked controls leave.
+// (a tile container: its caption in a header band over its tiles in a tile control) filling what the container
+// control's docked controls leave.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +14,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 {
     public class WindowsUIView : BaseView
     {
-        private Control host;
+        private Control host, header;
 
         public WindowsUIView() { }
 
@@ -37,10 +38,15 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
             if (host != null)
             {
                 host.Parent?.Controls.Remove(host);
+                header.Parent?.Controls.Remove(header);
                 host = null;
             }
             if (ActiveContentContainer is TileContainer tiles)
             {
+                // A header band above the tiles shows the Caption (kept when empty): 50 px, the band 035's FrmOdemeAl hides at y = -50.
+                header = new Label { Text = tiles.Caption, Dock = DockStyle.Top, Height = 50 };
+                container.Controls.Add(header);
+                header.BringToFront();
                 host = tiles.View;
                 host.Dock = DockStyle.Fill;
                 container.Controls.Add(host);
