@@ -18,6 +18,11 @@ for proj in tests/*.Tests/*.csproj; do
   dll="$(dirname "$proj")/bin/Release/net48/$name.dll"
   out=$(cd "$(dirname "$dll")" && timeout 600 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
   rc=$?
+  # Mono's X11 connection fails now and then here (about 1 start in 200, a trivial Form alike): run that assembly again.
+  if [ $rc -ne 0 ] && echo "$out" | grep -q "Could not open display"; then
+    out=$(cd "$(dirname "$dll")" && timeout 600 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
+    rc=$?
+  fi
   echo "$out"
   line=$(echo "$out" | grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" | tail -1)
   if [ -n "$line" ]; then
