@@ -16,13 +16,12 @@ passed=0; failed=0; status=0
 for proj in tests/*.Tests/*.csproj; do
   name=$(basename "$proj" .csproj)
   dll="$(dirname "$proj")/bin/Release/net48/$name.dll"
-  out=$(cd "$(dirname "$dll")" && timeout 600 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
-  rc=$?
   # Mono's X11 connection fails now and then here (about 1 start in 200, a trivial Form alike): run that assembly again.
-  if [ $rc -ne 0 ] && echo "$out" | grep -q "Could not open display"; then
+  for attempt in 1 2; do
     out=$(cd "$(dirname "$dll")" && timeout 600 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
     rc=$?
-  fi
+    [ $rc -ne 0 ] && echo "$out" | grep -q "Could not open display" || break
+  done
   echo "$out"
   line=$(echo "$out" | grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" | tail -1)
   if [ -n "$line" ]; then
