@@ -16,11 +16,13 @@ passed=0; failed=0; status=0
 for proj in tests/*.Tests/*.csproj; do
   name=$(basename "$proj" .csproj)
   dll="$(dirname "$proj")/bin/Release/net48/$name.dll"
-  # Mono's X11 connection fails now and then here (about 1 start in 200, a trivial Form alike): run that assembly again.
-  for attempt in 1 2; do
+  # Mono's X11 connection fails now and then here (a trivial Form alike), at times twice in a row: run that assembly
+  # again, up to three runs, a second apart.
+  for attempt in 1 2 3; do
     out=$(cd "$(dirname "$dll")" && timeout 600 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
     rc=$?
     [ $rc -ne 0 ] && echo "$out" | grep -q "Could not open display" || break
+    sleep 1
   done
   echo "$out"
   line=$(echo "$out" | grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" | tail -1)
