@@ -331,6 +331,11 @@ namespace DrameRex
             }
         }
 
+        private void gvKalemler_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
+        {
+            AltToplamlariHesapla();
+        }
+
         /// <summary>Fills the unit list of the focused line's stock.</summary>
         private void StokBirimGetir()
         {

@@ -498,6 +498,7 @@ namespace DrameRex
             this.grKalemler.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.rpsStokSecim, this.rpsTutar, this.rpsKdvDurumu, this.rpsBirim });
             this.gvKalemler.OptionsView.ShowFooter = true;
             this.gvKalemler.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvKalemler_CellValueChanged);
+            this.gvKalemler.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gvKalemler_RowUpdated);
             this.colID.Caption = "ID";
             this.colID.FieldName = "ID";
             this.colID.Name = "colID";

@@ -171,7 +171,8 @@ namespace DrameRex.Tests
 
         // Job: new lines (Temizle's and the new-item row's) start with 0 in their number cells, so
         // lines whose withholding is not typed enter the VAT breakdown by rate: 2×100 −10% at 18%,
-        // 3×50 at 8%, 1×118 VAT included at 18%.
+        // 3×50 at 8%, 1×118 VAT included at 18%; the last, calculated in the new-item row, enters
+        // the totals when it is posted.
         [Fact]
         public void YeniSatirlar_SifirlaBaslar_KdvAyrintisiOranlara()
         {
@@ -181,25 +182,26 @@ namespace DrameRex.Tests
                 var dt = BosSatirTablosu(frm);
                 frm.gvKalemler.AddNewRow();
                 frm.gvKalemler.AddNewRow();
-                frm.gvKalemler.FocusedRowHandle = 0;
-                Assert.Equal(3, dt.Rows.Count);
-                foreach (DataRow r in dt.Rows)
+                var satirlar = new[] { dt.Rows[0], dt.Rows[1], frm.gvKalemler.GetDataRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle) };
+                Assert.Equal(2, dt.Rows.Count);
+                foreach (DataRow r in satirlar)
                 {
                     foreach (string k in new[] { "Miktar", "Fiyat", "Kdv", "Iskonto1", "IndirimTutari", "TevkifatPay", "TevkifatPayda" }) Assert.Equal(0m, r[k]);
                     Assert.Equal(DBNull.Value, r["ID"]);
                 }
                 // The figures the line calculation gives (Tutar, Kdv, IndirimTutari, IndirimliTutar, KdvTutari, KdvliIndirimliTutar).
-                object[][] satirlar = { new object[] { "Hariç", 200m, 18m, 20m, 180m, 32.4m, 212.4m }, new object[] { "Hariç", 150m, 8m, 0m, 150m, 12m, 162m }, new object[] { "Dahil", 118m, 18m, 0m, 100m, 18m, 118m } };
+                object[][] degerler = { new object[] { "Hariç", 200m, 18m, 20m, 180m, 32.4m, 212.4m }, new object[] { "Hariç", 150m, 8m, 0m, 150m, 12m, 162m }, new object[] { "Dahil", 118m, 18m, 0m, 100m, 18m, 118m } };
                 for (int i = 0; i < 3; i++)
                 {
-                    dt.Rows[i]["StokKod"] = "S" + i; dt.Rows[i]["StokIsim"] = "Stok";
+                    satirlar[i]["StokKod"] = "S" + i; satirlar[i]["StokIsim"] = "Stok";
                     string[] kolonlar = { "KdvDahil", "Tutar", "Kdv", "IndirimTutari", "IndirimliTutar", "KdvTutari", "KdvliIndirimliTutar" };
-                    for (int j = 0; j < kolonlar.Length; j++) dt.Rows[i][kolonlar[j]] = satirlar[i][j];
+                    for (int j = 0; j < kolonlar.Length; j++) satirlar[i][kolonlar[j]] = degerler[i][j];
                 }
 
-                var pencereler = Ortak.Pencereler(() => frm.AltToplamlariHesapla());
+                var pencereler = Ortak.Pencereler(() => frm.gvKalemler.FocusedRowHandle = 0);
 
                 Assert.Empty(pencereler);
+                Assert.Equal(3, dt.Rows.Count);
                 Assert.Equal(62.4m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtHesaplananKDV").Text));
                 Assert.Equal(492.4m, Sayi(frm.txtTLGenelToplam.Text));
                 var kdvler = Ortak.Alan<List<KdvAyrintisi>>(frm, "kdvler");
