@@ -257,9 +257,11 @@ namespace DrameRex
             dtKalemlerClear();
             if (dtKalemler.Tables.Count > 0)
             {
-                // New lines, this one and those typed into the new-item row, start with 0 in their number cells.
+                // New lines, this one and those typed into the new-item row, start with 0 in their number cells
+                // and with the company's KDV setting, as a line added by code does.
                 foreach (DataColumn c in dtKalemler.Tables[0].Columns)
                     if (c.ColumnName != "ID" && Type.GetTypeCode(c.DataType) >= TypeCode.SByte && Type.GetTypeCode(c.DataType) <= TypeCode.Decimal) c.DefaultValue = 0;
+                dtKalemler.Tables[0].Columns["KdvDahil"].DefaultValue = faturaParametre.Kdv;
                 dtKalemler.Tables[0].Rows.Add(dtKalemler.Tables[0].NewRow());
                 grKalemler.DataSource = dtKalemler.Tables[0];
             }

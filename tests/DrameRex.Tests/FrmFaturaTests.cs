@@ -132,7 +132,8 @@ namespace DrameRex.Tests
         }
 
         // Job: lines are typed with the keyboard, the first into Temizle's blank line, each next
-        // into the new-item row at the bottom, which becomes a line of the table the save writes.
+        // into the new-item row at the bottom, which becomes a line of the table the save writes;
+        // each starts with the company's KDV setting (FaturaParametre.Kdv).
         [Fact]
         public void Kalemler_IkinciSatirYeniSatiraYazilir()
         {
@@ -140,6 +141,7 @@ namespace DrameRex.Tests
             try
             {
                 Ortak.Pencereler(() => Ortak.Ac(frm));
+                Ortak.Alan<FaturaParametre>(frm, "faturaParametre").Kdv = "Hariç";
                 var dt = BosSatirTablosu(frm);
                 // The lines open for typing once a customer is found (CariBilgileriniGetir).
                 Ortak.Cagir(frm, "FormuDuzenlemeIslemi", true);
@@ -164,6 +166,7 @@ namespace DrameRex.Tests
 
                 Assert.Equal(new object[] { "S1", "S2" }, dt.Rows.Cast<DataRow>().Select(r => r["StokKod"]));
                 Assert.Equal(3m, dt.Rows[1]["Miktar"]);
+                Assert.Equal(new object[] { "Hariç", "Hariç" }, dt.Rows.Cast<DataRow>().Select(r => r["KdvDahil"]));
                 Assert.Equal(3, ekran.Rows.Count);
             }
             finally { frm.Dispose(); }
