@@ -17,8 +17,15 @@ namespace DrameRex.Tests
 
         // Job: each document kind opens from 032's / 007's call, named after its kind (the name
         // 032 and the list look it up by), and its load reaches the database for its parameters.
+        // 007's "Genel Faturalar" and "Hızlı Satış", 024's return and the proforma and addition
+        // kinds are sales invoices.
         [Theory]
         [InlineData(FatIslem.SatisFaturasi, "Satış Faturası")]
+        [InlineData(FatIslem.Satislar, "Satış Faturası")]
+        [InlineData(FatIslem.Hizli_Satislar, "Satış Faturası")]
+        [InlineData(FatIslem.Iade, "Satış Faturası")]
+        [InlineData(FatIslem.Proforma, "Satış Faturası")]
+        [InlineData(FatIslem.Ekleme, "Satış Faturası")]
         [InlineData(FatIslem.AlinanSiparis, "Alınan Sipariş")]
         [InlineData(FatIslem.AmbarCikis, "Ambar Çıkış")]
         public void Belge_TurununAdiylaAcilir_VeParametreleriVeritabanindanOkur(FatIslem tur, string baslik)
@@ -74,6 +81,12 @@ namespace DrameRex.Tests
             // The VAT goes to the calculated box on sales kinds, to the paid box on purchase kinds.
             yield return new object[] { FatIslem.AlisFaturasi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
             yield return new object[] { FatIslem.SatisFaturasi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            // The sales kinds (document code SF) calculate the VAT as a sales invoice does.
+            yield return new object[] { FatIslem.Satislar, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Hizli_Satislar, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Iade, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Proforma, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Ekleme, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
             yield return new object[] { FatIslem.AlisIrsaliyesi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
             yield return new object[] { FatIslem.SatisIrsaliyesi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
             // 5/10 withholding on the 18 VAT of the first line withholds 9.
@@ -209,35 +222,6 @@ namespace DrameRex.Tests
                 Assert.Equal(492.4m, Sayi(frm.txtTLGenelToplam.Text));
                 var kdvler = Ortak.Alan<List<KdvAyrintisi>>(frm, "kdvler");
                 Assert.Equal(new[] { "18: 280 / 50.4", "8: 150 / 12" }, kdvler.Select(k => string.Format(CultureInfo.InvariantCulture, "{0:0.##}: {1:0.##} / {2:0.##}", k.Kdv, k.Matrah, k.KdvTutari)));
-            }
-            finally { frm.Dispose(); }
-        }
-
-        // Job: 007's "Genel Faturalar" and "Hızlı Satış", 024's return and the proforma and
-        // addition kinds are sales invoices (document code SF): titled so, their VAT is the
-        // calculated VAT.
-        [Theory]
-        [InlineData(FatIslem.Satislar)]
-        [InlineData(FatIslem.Hizli_Satislar)]
-        [InlineData(FatIslem.Iade)]
-        [InlineData(FatIslem.Proforma)]
-        [InlineData(FatIslem.Ekleme)]
-        public void SatisTurleri_SatisFaturasiGibiKdvHesaplar(FatIslem tur)
-        {
-            var frm = Form(tur, Ortak.Baglanti());
-            try
-            {
-                var pencereler = Ortak.Pencereler(() =>
-                {
-                    frm.grKalemler.DataSource = Kalemler(Satir100Kdv18, Satir200Isk10Kdv8);
-                    frm.AltToplamlariHesapla();
-                });
-
-                Assert.Empty(pencereler);
-                Assert.Equal("Satış Faturası", frm.Text);
-                Assert.Equal(32.4m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtHesaplananKDV").Text));
-                Assert.Equal(0m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtYuvarlama").Text));
-                Assert.Equal(312.4m, Sayi(frm.txtTLGenelToplam.Text));
             }
             finally { frm.Dispose(); }
         }
