@@ -17,8 +17,15 @@ namespace DrameRex.Tests
 
         // Job: each document kind opens from 032's / 007's call, named after its kind (the name
         // 032 and the list look it up by), and its load reaches the database for its parameters.
+        // 007's "Genel Faturalar" and "Hızlı Satış", 024's return and the proforma and addition
+        // kinds are sales invoices.
         [Theory]
         [InlineData(FatIslem.SatisFaturasi, "Satış Faturası")]
+        [InlineData(FatIslem.Satislar, "Satış Faturası")]
+        [InlineData(FatIslem.Hizli_Satislar, "Satış Faturası")]
+        [InlineData(FatIslem.Iade, "Satış Faturası")]
+        [InlineData(FatIslem.Proforma, "Satış Faturası")]
+        [InlineData(FatIslem.Ekleme, "Satış Faturası")]
         [InlineData(FatIslem.AlinanSiparis, "Alınan Sipariş")]
         [InlineData(FatIslem.AmbarCikis, "Ambar Çıkış")]
         public void Belge_TurununAdiylaAcilir_VeParametreleriVeritabanindanOkur(FatIslem tur, string baslik)
@@ -74,6 +81,12 @@ namespace DrameRex.Tests
             // The VAT goes to the calculated box on sales kinds, to the paid box on purchase kinds.
             yield return new object[] { FatIslem.AlisFaturasi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
             yield return new object[] { FatIslem.SatisFaturasi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            // The sales kinds (document code SF) calculate the VAT as a sales invoice does.
+            yield return new object[] { FatIslem.Satislar, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Hizli_Satislar, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Iade, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Proforma, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
+            yield return new object[] { FatIslem.Ekleme, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
             yield return new object[] { FatIslem.AlisIrsaliyesi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 0m, 32.4m, 0m, 0m, 312.4m };
             yield return new object[] { FatIslem.SatisIrsaliyesi, new[] { Satir100Kdv18, Satir200Isk10Kdv8 }, 300m, 32.4m, 0m, 0m, 0m, 312.4m };
             // 5/10 withholding on the 18 VAT of the first line withholds 9.
@@ -132,7 +145,8 @@ namespace DrameRex.Tests
         }
 
         // Job: lines are typed with the keyboard, the first into Temizle's blank line, each next
-        // into the new-item row at the bottom, which becomes a line of the table the save writes.
+        // into the new-item row at the bottom, which becomes a line of the table the save writes;
+        // each starts with the company's KDV setting (FaturaParametre.Kdv).
         [Fact]
         public void Kalemler_IkinciSatirYeniSatiraYazilir()
         {
@@ -140,6 +154,7 @@ namespace DrameRex.Tests
             try
             {
                 Ortak.Pencereler(() => Ortak.Ac(frm));
+                Ortak.Alan<FaturaParametre>(frm, "faturaParametre").Kdv = "Hariç";
                 var dt = BosSatirTablosu(frm);
                 // The lines open for typing once a customer is found (CariBilgileriniGetir).
                 Ortak.Cagir(frm, "FormuDuzenlemeIslemi", true);
@@ -164,6 +179,7 @@ namespace DrameRex.Tests
 
                 Assert.Equal(new object[] { "S1", "S2" }, dt.Rows.Cast<DataRow>().Select(r => r["StokKod"]));
                 Assert.Equal(3m, dt.Rows[1]["Miktar"]);
+                Assert.Equal(new object[] { "Hariç", "Hariç" }, dt.Rows.Cast<DataRow>().Select(r => r["KdvDahil"]));
                 Assert.Equal(3, ekran.Rows.Count);
             }
             finally { frm.Dispose(); }
@@ -171,7 +187,8 @@ namespace DrameRex.Tests
 
         // Job: new lines (Temizle's and the new-item row's) start with 0 in their number cells, so
         // lines whose withholding is not typed enter the VAT breakdown by rate: 2×100 −10% at 18%,
-        // 3×50 at 8%, 1×118 VAT included at 18%.
+        // 3×50 at 8%, 1×118 VAT included at 18%; the last, calculated in the new-item row, enters
+        // the totals when it is posted.
         [Fact]
         public void YeniSatirlar_SifirlaBaslar_KdvAyrintisiOranlara()
         {
@@ -181,58 +198,30 @@ namespace DrameRex.Tests
                 var dt = BosSatirTablosu(frm);
                 frm.gvKalemler.AddNewRow();
                 frm.gvKalemler.AddNewRow();
-                frm.gvKalemler.FocusedRowHandle = 0;
-                Assert.Equal(3, dt.Rows.Count);
-                foreach (DataRow r in dt.Rows)
+                var satirlar = new[] { dt.Rows[0], dt.Rows[1], frm.gvKalemler.GetDataRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle) };
+                Assert.Equal(2, dt.Rows.Count);
+                foreach (DataRow r in satirlar)
                 {
                     foreach (string k in new[] { "Miktar", "Fiyat", "Kdv", "Iskonto1", "IndirimTutari", "TevkifatPay", "TevkifatPayda" }) Assert.Equal(0m, r[k]);
                     Assert.Equal(DBNull.Value, r["ID"]);
                 }
                 // The figures the line calculation gives (Tutar, Kdv, IndirimTutari, IndirimliTutar, KdvTutari, KdvliIndirimliTutar).
-                object[][] satirlar = { new object[] { "Hariç", 200m, 18m, 20m, 180m, 32.4m, 212.4m }, new object[] { "Hariç", 150m, 8m, 0m, 150m, 12m, 162m }, new object[] { "Dahil", 118m, 18m, 0m, 100m, 18m, 118m } };
+                object[][] degerler = { new object[] { "Hariç", 200m, 18m, 20m, 180m, 32.4m, 212.4m }, new object[] { "Hariç", 150m, 8m, 0m, 150m, 12m, 162m }, new object[] { "Dahil", 118m, 18m, 0m, 100m, 18m, 118m } };
                 for (int i = 0; i < 3; i++)
                 {
-                    dt.Rows[i]["StokKod"] = "S" + i; dt.Rows[i]["StokIsim"] = "Stok";
+                    satirlar[i]["StokKod"] = "S" + i; satirlar[i]["StokIsim"] = "Stok";
                     string[] kolonlar = { "KdvDahil", "Tutar", "Kdv", "IndirimTutari", "IndirimliTutar", "KdvTutari", "KdvliIndirimliTutar" };
-                    for (int j = 0; j < kolonlar.Length; j++) dt.Rows[i][kolonlar[j]] = satirlar[i][j];
+                    for (int j = 0; j < kolonlar.Length; j++) satirlar[i][kolonlar[j]] = degerler[i][j];
                 }
 
-                var pencereler = Ortak.Pencereler(() => frm.AltToplamlariHesapla());
+                var pencereler = Ortak.Pencereler(() => frm.gvKalemler.FocusedRowHandle = 0);
 
                 Assert.Empty(pencereler);
+                Assert.Equal(3, dt.Rows.Count);
                 Assert.Equal(62.4m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtHesaplananKDV").Text));
                 Assert.Equal(492.4m, Sayi(frm.txtTLGenelToplam.Text));
                 var kdvler = Ortak.Alan<List<KdvAyrintisi>>(frm, "kdvler");
                 Assert.Equal(new[] { "18: 280 / 50.4", "8: 150 / 12" }, kdvler.Select(k => string.Format(CultureInfo.InvariantCulture, "{0:0.##}: {1:0.##} / {2:0.##}", k.Kdv, k.Matrah, k.KdvTutari)));
-            }
-            finally { frm.Dispose(); }
-        }
-
-        // Job: 007's "Genel Faturalar" and "Hızlı Satış", 024's return and the proforma and
-        // addition kinds are sales invoices (document code SF): titled so, their VAT is the
-        // calculated VAT.
-        [Theory]
-        [InlineData(FatIslem.Satislar)]
-        [InlineData(FatIslem.Hizli_Satislar)]
-        [InlineData(FatIslem.Iade)]
-        [InlineData(FatIslem.Proforma)]
-        [InlineData(FatIslem.Ekleme)]
-        public void SatisTurleri_SatisFaturasiGibiKdvHesaplar(FatIslem tur)
-        {
-            var frm = Form(tur, Ortak.Baglanti());
-            try
-            {
-                var pencereler = Ortak.Pencereler(() =>
-                {
-                    frm.grKalemler.DataSource = Kalemler(Satir100Kdv18, Satir200Isk10Kdv8);
-                    frm.AltToplamlariHesapla();
-                });
-
-                Assert.Empty(pencereler);
-                Assert.Equal("Satış Faturası", frm.Text);
-                Assert.Equal(32.4m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtHesaplananKDV").Text));
-                Assert.Equal(0m, Sayi(Ortak.Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtYuvarlama").Text));
-                Assert.Equal(312.4m, Sayi(frm.txtTLGenelToplam.Text));
             }
             finally { frm.Dispose(); }
         }
