@@ -190,8 +190,9 @@ namespace CalraBex.Tests
             if (!kutu.PreProcessMessage(ref m)) typeof(Control).GetMethod("WndProc", Gizli).Invoke(kutu, new object[] { m });
         }
 
-        // Job: the balance range is typed into its number boxes, which take a number only (a letter is
-        // refused) and hold 0 once emptied; Listele reads their text with Convert.ToDecimal up to SQL Server.
+        // Job: the balance range is typed left to right into its number boxes (start, then end), which
+        // take a number only (a letter is refused) and hold 0 once emptied; Listele reads their text with
+        // Convert.ToDecimal up to SQL Server.
         [Fact]
         public void Listele_YazilanBakiyeAraligiSorguyaUlasir()
         {
@@ -202,13 +203,14 @@ namespace CalraBex.Tests
             {
                 Alan<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1").SelectedTabPage = Alan<DevExpress.XtraTab.XtraTabPage>(frm, "tabBilgi2");
                 var sorgu = Alan<SqlCommand>(frm, "Sorgu");
-                Yaz(Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye1"), "1x00");
-                Yaz(Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye2"), "500");
+                var kutular = new[] { "txtBakiye1", "txtBakiye2" }.Select(ad => Alan<DevExpress.XtraEditors.TextEdit>(frm, ad)).OrderBy(k => k.Left).ToArray();
+                Yaz(kutular[0], "1x00");
+                Yaz(kutular[1], "500");
                 Assert.StartsWith("YenileCalistir: ", Assert.Single(Pencereler(() => frm.BtnListele_Click(null, EventArgs.Empty))));
                 Assert.Equal(100m, sorgu.Parameters["@Bakiye1"].Value);
                 Assert.Equal(500m, sorgu.Parameters["@Bakiye2"].Value);
 
-                Yaz(Alan<DevExpress.XtraEditors.TextEdit>(frm, "txtBakiye2"), "", Keys.Delete);
+                Yaz(kutular[1], "", Keys.Delete);
                 var pencere = Assert.Single(Pencereler(() => frm.BtnListele_Click(null, EventArgs.Empty)));
                 Assert.DoesNotContain("format", pencere);
                 Assert.Equal(0m, sorgu.Parameters["@Bakiye2"].Value);
@@ -235,6 +237,20 @@ namespace CalraBex.Tests
                 frm.Dispose();
             }
         }
+
+        // Each label of the list's filters and of the bulk update is captioned for its box: none keeps
+        // its designer name as its text.
+        [Fact]
+        public void Etiketler_AdlariniDegilKutulariniGosterir()
+        {
+            var b = Baglanti();
+            using (var liste = new FrmCariListe(CariListesiAcilisTipi.Hareketler, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            using (var toplu = new FrmCariTopluGuncelleme(new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+                Assert.Empty(new Control[] { liste, toplu }.SelectMany(Etiketler).Where(l => l.Text == l.Name).Select(l => l.Name));
+        }
+
+        static IEnumerable<DevExpress.XtraEditors.LabelControl> Etiketler(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(a => Etiketler(a).Concat(a is DevExpress.XtraEditors.LabelControl l ? new[] { l } : new DevExpress.XtraEditors.LabelControl[0]));
 
         static FrmCariHareketleri Hareketler(bool kaydet = true)
         {
