@@ -616,8 +616,8 @@ namespace CalraBex
             this.txtAciklama.Location = new System.Drawing.Point(410, 114);
             this.txtAciklama.Size = new System.Drawing.Size(180, 20);
             this.xtraTabControl1.Name = "xtraTabControl1";
-            this.xtraTabControl1.Location = new System.Drawing.Point(610, 114);
-            this.xtraTabControl1.Size = new System.Drawing.Size(180, 20);
+            this.xtraTabControl1.Location = new System.Drawing.Point(10, 244);
+            this.xtraTabControl1.Size = new System.Drawing.Size(780, 90);
             this.txtCariKodu.Name = "txtCariKodu";
             this.txtCariKodu.Location = new System.Drawing.Point(10, 140);
             this.txtCariKodu.Size = new System.Drawing.Size(180, 20);
@@ -771,7 +771,7 @@ namespace CalraBex
             this.simpleButton1.Name = "simpleButton1";
             this.simpleButton1.Location = new System.Drawing.Point(410, 10);
             this.simpleButton1.Size = new System.Drawing.Size(180, 24);
-            this.simpleButton1.Text = "Siparişler";
+            this.simpleButton1.Text = "Faturalar";
             this.txtAlinanSiparisToplami.Name = "txtAlinanSiparisToplami";
             this.txtAlinanSiparisToplami.Location = new System.Drawing.Point(610, 10);
             this.txtAlinanSiparisToplami.Size = new System.Drawing.Size(180, 20);
@@ -873,12 +873,10 @@ namespace CalraBex
             this.colSira.ColumnEdit = this.rpsSayi;
             this.colDovizBorc.ColumnEdit = this.repositoryItemTextEdit1;
             this.colDovizAlacak.ColumnEdit = this.repositoryItemTextEdit1;
-            this.panelControl1.Height = 250;
+            this.panelControl1.Height = 344;
             this.paneltoplamlar.Height = 150;
             this.panelControl3.Height = 40;
             this.grBakiye.Width = 520;
-            this.xtraTabControl1.Location = new System.Drawing.Point(10, 140);
-            this.xtraTabControl1.Size = new System.Drawing.Size(780, 90);
             this.txtTaksitSayısı.Visible = false;
             this.lblTaksitSayisi.Visible = false;
             this.txtDovizBirim.Visible = false;

@@ -274,6 +274,22 @@ namespace CalraBex.Tests
             }
         }
 
+        // The customer code box, as 007 opens the ledger, is the topmost control at its place, so a
+        // click reaches it.
+        [Fact]
+        public void Hareketler_CariKoduKutusuTiklanir()
+        {
+            var frm = Hareketler();
+            SekmedeAc(frm, out var ana, out var manager);
+            using (ana) using (manager)
+            {
+                var kutu = frm.txtCariKodu;
+                var yer = new System.Drawing.Point(kutu.Left + kutu.Width / 2, kutu.Top + kutu.Height / 2);
+                Assert.Same(kutu, kutu.Parent.GetChildAtPoint(yer));
+                frm.Dispose();
+            }
+        }
+
         // Balance rule: double-clicking a TL balance prefills an entry that closes it, on the opposite
         // side and always positive (a zero balance goes to the credit side).
         [Theory]
