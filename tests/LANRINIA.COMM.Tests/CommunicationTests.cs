@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using LANRINIA.COMM.BASESYSTEM;
 using LANRINIA.COMM.BUSINESS;
 using LANRINIA.COMM.ENTITY;
@@ -22,7 +25,7 @@ namespace LANRINIA.COMM.Tests
         {
             WindowsServiceController.DirListRunEvent += c => { System.Threading.Interlocked.Increment(ref dirListRuns); return "dirs of " + c.Data; };
             WindowsServiceController.SQLListRunEvent += c => throw new InvalidOperationException("no server");
-            CommunicationController.Start(SystemTypes.ClientService, clientKey, "127.0.0.1", 6379, "");
+            CommunicationController.Start(SystemTypes.ClientService, clientKey, "127.0.0.1", 6379, "", 10);
         }
 
         public void Stop() => CommunicationController.Stop();
@@ -74,24 +77,23 @@ namespace LANRINIA.COMM.Tests
             Assert.Equal(before + 5, bus.client.DirListRuns);
         }
 
-        // A burst of commands sent at once reaches the client from Redis's threads side by side; its
-        // worker runs every one of them exactly once.
+        // Ten callers at once each get the answer to their own command: a key shared by two commands gave one
+        // caller the other's answer and left the other waiting until its timeout.
         [Fact]
-        public void A_burst_of_commands_is_run_once_each()
+        public void Bursts_of_parallel_calls_each_get_their_own_answer()
         {
-            for (int burst = 0; burst < 3; burst++)
+            for (int burst = 0; burst < 10; burst++)
             {
-                var before = bus.client.DirListRuns;
-                long key = DateTime.Now.Ticks;
-                System.Threading.Tasks.Parallel.For(0, 10, n => CommunicationController.Publish(new ChannelCommand
+                int ready = 0;
+                var calls = Enumerable.Range(0, 10).Select(n => "D" + burst + "-" + n).Select(dir => Task.Factory.StartNew(() =>
                 {
-                    CommandKey = key + n, CommandType = (int) CommandTypes.Get_Dir_List, TargetName = BusFixture.Client,
-                    SourceName = CommunicationController.ServerKey, Data = "D" + n
-                }));
-                for (int i = 0; i < 150 && bus.client.DirListRuns < before + 10; i++) System.Threading.Thread.Sleep(100);
-                System.Threading.Thread.Sleep(500);
+                    Interlocked.Increment(ref ready);
+                    while (Volatile.Read(ref ready) < 10) { }
+                    return CommandController.CommandCall<string>(BusFixture.Client, CommandTypes.Get_Dir_List, dir).Result;
+                }, TaskCreationOptions.LongRunning)).ToArray();
 
-                Assert.Equal(before + 10, bus.client.DirListRuns);
+                for (int n = 0; n < 10; n++)
+                    Assert.Equal("dirs of D" + burst + "-" + n, calls[n].Result.Data);
             }
         }
 

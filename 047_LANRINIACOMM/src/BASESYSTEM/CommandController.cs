@@ -20,6 +20,8 @@ namespace LANRINIA.COMM.BASESYSTEM
 
         private static List<long> CompletedCommands { get; set; } = new List<long>();
 
+        private static long LastCommandKey { get; set; }
+
         private static List<Thread> ProcessorThreadList { get; set; } = new List<Thread>();
 
         private static Thread MainThread { get; set; }
@@ -67,7 +69,7 @@ namespace LANRINIA.COMM.BASESYSTEM
         public static Task<ObjectResult<T>> CommandCall<T>(string ClientKey_, CommandTypes CommandType_, object Data_ = null) where T : class
         {
             var newCommand_ = new ChannelCommand();
-            newCommand_.CommandKey = DateTime.Now.Ticks;
+            lock (OutgoingCommands) newCommand_.CommandKey = LastCommandKey = Math.Max(DateTime.Now.Ticks, LastCommandKey + 1);
             newCommand_.CommandType = (int) CommandType_;
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
@@ -94,7 +96,7 @@ namespace LANRINIA.COMM.BASESYSTEM
         {
             var newCommand_ = new ChannelCommand();
             newCommand_.StatusKey = StatusKey_;
-            newCommand_.CommandKey = DateTime.Now.Ticks;
+            lock (OutgoingCommands) newCommand_.CommandKey = LastCommandKey = Math.Max(DateTime.Now.Ticks, LastCommandKey + 1);
             newCommand_.CommandType = (int) CommandType_;
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
