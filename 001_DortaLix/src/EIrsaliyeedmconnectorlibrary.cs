@@ -21,6 +21,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using DortaLix.Entities;
 using DortaLix.EdmIrsaliyeServicee;
+using static DortaLix.TesterSelsaVik;
 
 namespace DortaLix
 {
@@ -2170,19 +2171,6 @@ namespace DortaLix
             stopWatch.Stop();
             Console.WriteLine(" * Measure (" + action.Method.Name + "):" + stopWatch.ElapsedMilliseconds + " msec\n");
             return r;
-        }
-
-        /// <summary>
-        /// Runs a service call with no SynchronizationContext and puts the caller's back after it.
-        /// Under Mono the answer of a call made on the WinForms UI thread is otherwise sometimes
-        /// posted to that same, blocked thread and the call waits for its whole timeout.
-        /// </summary>
-        private static T BaglamsizCagir<T>(Func<T> cagri)
-        {
-            var baglam = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            try { return cagri(); }
-            finally { System.Threading.SynchronizationContext.SetSynchronizationContext(baglam); }
         }
 
         public static long Measure(Action action)

@@ -51,7 +51,7 @@ namespace DortaLix
         /// Under Mono the answer of a call made on the WinForms UI thread is otherwise sometimes
         /// posted to that same, blocked thread and the call waits for its whole timeout.
         /// </summary>
-        private static T BaglamsizCagir<T>(Func<T> cagri)
+        internal static T BaglamsizCagir<T>(Func<T> cagri)
         {
             var baglam = System.Threading.SynchronizationContext.Current;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
