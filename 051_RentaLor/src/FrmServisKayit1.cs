@@ -350,8 +350,8 @@ namespace RentaLor
         {
             if (e.Column.FieldName == "Miktar" || e.Column.FieldName == "Fiyat" || e.Column.FieldName == "Kdv")
             {
-                decimal Deger(string kolon) { object v = gvKalemler.GetRowCellValue(e.RowHandle, kolon); return v == null || v == DBNull.Value ? 0 : Convert.ToDecimal(v); }
-                decimal tutar = Deger("Miktar") * Deger("Fiyat"), kdvTutari = tutar * Deger("Kdv") / 100;
+                object miktar = gvKalemler.GetRowCellValue(e.RowHandle, "Miktar"), fiyat = gvKalemler.GetRowCellValue(e.RowHandle, "Fiyat"), kdv = gvKalemler.GetRowCellValue(e.RowHandle, "Kdv");
+                decimal tutar = Convert.ToDecimal(miktar == DBNull.Value ? 0 : miktar) * Convert.ToDecimal(fiyat == DBNull.Value ? 0 : fiyat), kdvTutari = tutar * Convert.ToDecimal(kdv == DBNull.Value ? 0 : kdv) / 100;
                 gvKalemler.SetRowCellValue(e.RowHandle, "KdvTutari", kdvTutari);
                 gvKalemler.SetRowCellValue(e.RowHandle, "KdvliTutar", tutar + kdvTutari);
             }
