@@ -30,6 +30,23 @@ namespace QuaroVik.Tests
             }
         }
 
+        // Job: the user types an amount and then empties the box; it holds 0, which the screen's
+        // own conversion of the amount reads without an error.
+        [Fact]
+        public void Tutar_SilinenKutuSifirTutar()
+        {
+            using (var frm = Ekran())
+            {
+                Ortak.Pencereler(() => frm.Show());
+                var tutar = Ortak.Alan<MineTra.MyControls.MyAmountEdit>(frm, "txtTutar");
+                tutar.Focus();
+                tutar.MaskBox.Text = "12";
+                tutar.MaskBox.Text = "";
+                Assert.Equal(0m, tutar.EditValue);
+                Assert.Equal(0m, System.Convert.ToDecimal(tutar.Text));
+            }
+        }
+
         // Job: the save runs in a transaction on the caller's connection; here it stops at SQL
         // Server's door (the connection is not open), before the DEMO count or any write.
         [Fact]

@@ -77,7 +77,7 @@ namespace DevExpress.XtraEditors
 
         protected override object ParseText(string text)
         {
-            if (string.IsNullOrWhiteSpace(text)) return Properties.ParseValue(this, Properties.AllowNullInput != DevExpress.Utils.DefaultBoolean.False ? null : (object)0m);
+            if (string.IsNullOrWhiteSpace(text)) return Properties.ParseValue(this, Properties.AllowNullInput == DevExpress.Utils.DefaultBoolean.True ? null : (object)0m);
             if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) return Properties.ParseValue(this, d);
             return Properties.ParseValue(this, EditValue);
         }

@@ -69,9 +69,10 @@ namespace DevExpress.XtraEditors
         {
             if (updating) return;
             showingNull = false;
-            if (!SetEditValue(ParseText(box.Text), true)) return;
-            // An emptied numeric box shows the 0 it holds, selected so that typing replaces it.
-            if (box.Text.Trim().Length == 0 && Properties.Mask.MaskType == MaskType.Numeric && EditValue != null) { ShowText(true); box.SelectAll(); }
+            object v = ParseText(box.Text);
+            // An emptied numeric box shows the 0 it holds before the value is raised, selected so that typing replaces it.
+            if (box.Text.Trim().Length == 0 && Properties.Mask.MaskType == MaskType.Numeric && v != null) { updating = true; try { box.Text = Properties.Mask.Format(v); } finally { updating = false; } box.SelectAll(); }
+            if (!SetEditValue(v, true)) return;
             base.OnTextChanged(EventArgs.Empty);
         }
 
