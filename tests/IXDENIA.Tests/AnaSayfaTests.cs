@@ -135,6 +135,33 @@ namespace IXDENIA.Tests
             }
         }
 
+        // After the login LoadOlayi minimizes the ribbon: a click on a page header drops that page's
+        // buttons down, and a click on one opens its screen.
+        [Fact]
+        public void KucultulmusRibbon_SayfaBasligindanDugmeEkraniAcar()
+        {
+            const BindingFlags gizli = BindingFlags.NonPublic | BindingFlags.Instance;
+            var hatalar = new List<string>();
+            using (Izle(hatalar))
+            using (AnaSayfa f = GirisSonrasi(hatalar))
+            {
+                var ribbon = (RibbonControl)typeof(AnaSayfa).GetField("anaMenu", gizli).GetValue(f);
+                ribbon.Minimized = true;
+                var basliklar = ribbon.Controls.OfType<TabControl>().Single();
+                Assert.NotEqual(IntPtr.Zero, basliklar.Handle);
+                var baslik = basliklar.GetTabRect(basliklar.TabPages.IndexOfKey("MenuAna"));
+                var tik = new MouseEventArgs(MouseButtons.Left, 1, baslik.X + baslik.Width / 2, baslik.Y + baslik.Height / 2, 0);
+                typeof(Control).GetMethod("OnMouseDown", gizli).Invoke(basliklar, new object[] { tik });
+                typeof(Control).GetMethod("OnMouseUp", gizli).Invoke(basliklar, new object[] { tik });
+
+                var acilan = (ToolStrip)typeof(RibbonControl).GetField("popup", gizli).GetValue(ribbon);
+                acilan.Items.Find("btnGunlukIslemRaporu", false).Single().PerformClick();
+
+                Assert.Empty(hatalar);
+                Assert.Single(f.MdiChildren.OfType<IDRapor.Genel.FrmIslemRaporu>()).Dispose();
+            }
+        }
+
         // The HIZLISATIS department's start opens the quick-sale list on the quick-sale screen that
         // owns it; the list's load then stops at SQL Server.
         [Fact]

@@ -1,6 +1,8 @@
 // Stand-in for DevExpress XtraBars.Ribbon: the ribbon. It holds its items, pages and groups and shows them as a
 // TabControl (one tab per visible page) whose tabs each carry a ToolStrip of the page's groups and item links;
-// clicking a link raises the item's ItemClick (sender: the ribbon's manager) and the ribbon's ItemClick.
+// clicking a link raises the item's ItemClick (sender: the ribbon's manager) and the ribbon's ItemClick. Minimized,
+// it shows only the page headers: a click on one drops that page's groups down under the headers, and a double-click
+// on one (or Ctrl+F1 on its RibbonForm) minimizes or restores it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +23,7 @@ namespace DevExpress.XtraBars.Ribbon
         private int initCount;
         private bool minimized;
         private bool rebuilding;
+        private PagePopup popup;
 
         public RibbonControl()
         {
@@ -35,6 +38,14 @@ namespace DevExpress.XtraBars.Ribbon
             tabs.SelectedIndexChanged += (s, e) =>
             {
                 if (!rebuilding) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            };
+            tabs.MouseUp += (s, e) =>
+            {
+                if (minimized && e.Button == MouseButtons.Left && e.Clicks < 2) ShowPagePopup(PageAt(e.Location));
+            };
+            tabs.MouseDoubleClick += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Left && PageAt(e.Location) != null) Minimized = !Minimized;
             };
             Controls.Add(tabs);
             Dock = DockStyle.Top;
@@ -83,6 +94,7 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 if (minimized == value) return;
                 minimized = value;
+                popup?.Dismiss();
                 UpdateHeight();
                 MinimizedChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -187,20 +199,56 @@ namespace DevExpress.XtraBars.Ribbon
                 strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
                 tab.Controls.Add(strip);
             }
-            BarStrips.Clear(strip.Items);
+            FillItems(page, strip.Items);
+        }
+
+        private static void FillItems(RibbonPage page, ToolStripItemCollection items)
+        {
+            BarStrips.Clear(items);
             foreach (var group in page.Groups)
             {
                 if (!group.Visible) continue;
-                if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+                if (items.Count > 0) items.Add(new ToolStripSeparator());
                 foreach (var link in group.ItemLinks)
                 {
                     if (link.Item == null) continue;
-                    if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+                    if (link.BeginGroup && items.Count > 0) items.Add(new ToolStripSeparator());
                     var shown = BarStrips.CreateItem(link, StripKind.Ribbon, false);
                     if (!group.Enabled) shown.Enabled = false;
-                    strip.Items.Add(shown);
+                    items.Add(shown);
                 }
             }
+        }
+
+        /// <summary>The shown page whose header is at the point (tab control coordinates), or null.</summary>
+        private RibbonPage PageAt(Point p)
+        {
+            for (int i = 0; i < tabs.TabCount; i++)
+                if (tabs.GetTabRect(i).Contains(p)) return shownPages.FirstOrDefault(x => x.Value == tabs.TabPages[i]).Key;
+            return null;
+        }
+
+        /// <summary>Drops the page's groups down under the headers of the minimized ribbon; a click on an item closes it.</summary>
+        private void ShowPagePopup(RibbonPage page)
+        {
+            if (page == null) return;
+            if (popup == null) popup = new PagePopup { LayoutStyle = ToolStripLayoutStyle.Flow, ImageScalingSize = new Size(32, 32) };
+            popup.Dismiss();
+            FillItems(page, popup.Items);
+            popup.Show(this, new Point(0, Height));
+        }
+
+        /// <summary>The drop-down of a minimized ribbon's page. Dismiss closes it as the Escape key does, which under Mono
+        /// also gives the keyboard back (after Close alone the hidden drop-down keeps taking the keys).</summary>
+        private sealed class PagePopup : ToolStripDropDown
+        {
+            internal void Dismiss() => ProcessDialogKey(Keys.Escape);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) popup?.Dispose();
+            base.Dispose(disposing);
         }
 
         private void UpdateHeight()
