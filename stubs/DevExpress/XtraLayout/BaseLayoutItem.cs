@@ -28,6 +28,9 @@ namespace DevExpress.XtraLayout
         /// <summary>The group holding the item (null for the root).</summary>
         public LayoutControlGroup Parent { get; internal set; }
 
+        /// <summary>How far the last layout moved the item down, below groups that grew to hold their items.</summary>
+        internal int Shift;
+
         public virtual LayoutControl Owner => Parent?.Owner;
 
         public string Text

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress XtraLayout: a panel that lays out its items — each shown LayoutControlItem's control is
-// placed in the item's rectangle (after its caption, drawn on the left), hidden items hide their controls, and
-// disabled groups disable theirs; group borders and captions are drawn.
+// placed in the item's rectangle (after its caption, drawn on the left and as wide as its TextSize or else its text),
+// hidden items hide their controls, and disabled groups disable theirs; a group grows to hold its items (moving the
+// items below it down), group borders and captions are drawn, and the panel scrolls to what does not fit.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -21,6 +22,7 @@ namespace DevExpress.XtraLayout
             root.SetOwner(this);
             LookAndFeel = new UserLookAndFeel(this);
             DoubleBuffered = true;
+            AutoScroll = true;
         }
 
         public LayoutControlGroup Root
@@ -96,14 +98,43 @@ namespace DevExpress.XtraLayout
             PerformItemLayout();
         }
 
+        /// <summary>The items place the hosted controls, so the form's auto-scaling leaves them alone.</summary>
+        protected override bool ScaleChildren => false;
+
         /// <summary>Places, shows and enables the hosted controls as the items say.</summary>
         public void PerformItemLayout()
         {
             if (initCount > 0) return;
             SuspendLayout();
-            LayoutGroup(root, Point.Empty, true, true);
+            Measure(root);
+            LayoutGroup(root, AutoScrollPosition, true, true);
             ResumeLayout(false);
             Invalidate();
+        }
+
+        /// <summary>Sets the shift of the group's items and returns how much taller the group must be to hold them.</summary>
+        private static int Measure(LayoutControlGroup group)
+        {
+            int bottom = 0;
+            foreach (var item in System.Linq.Enumerable.OrderBy(group.Items, i => i.Location.Y))
+            {
+                item.Shift = 0;
+                foreach (var above in group.Items)
+                    if (above is LayoutControlGroup g && g.Location.Y + g.Height <= item.Location.Y && g.Location.X < item.Location.X + item.Width && item.Location.X < g.Location.X + g.Width)
+                        item.Shift = System.Math.Max(item.Shift, g.Shift + g.Growth);
+                int growth = 0;
+                if (item is LayoutControlGroup inner) growth = inner.Growth = inner.IsHidden ? 0 : Measure(inner);
+                if (!item.IsHidden) bottom = System.Math.Max(bottom, item.Location.Y + item.Shift + item.Height + growth);
+            }
+            return System.Math.Max(0, group.ClientOffset.Y + bottom + (group.GroupBordersVisible ? group.ClientOffset.X : 0) - group.Height);
+        }
+
+        /// <summary>The caption's size: the item's TextSize where one is given, else that of its text.</summary>
+        private Size CaptionSize(BaseLayoutItem item)
+        {
+            if (!item.TextVisible) return Size.Empty;
+            if (item.TextSize.Width > 0 || item.Text.Length == 0) return item.TextSize;
+            return TextRenderer.MeasureText(item.Text, item.AppearanceItemCaption.Options.UseFont ? item.AppearanceItemCaption.Font : Font);
         }
 
         private void LayoutGroup(LayoutControlGroup group, Point origin, bool shown, bool enabled)
@@ -113,7 +144,7 @@ namespace DevExpress.XtraLayout
             foreach (var item in group.Items)
             {
                 bool itemShown = shown && !item.IsHidden && (!(item.Parent?.Expanded == false));
-                var at = new Point(client.X + item.Location.X, client.Y + item.Location.Y);
+                var at = new Point(client.X + item.Location.X, client.Y + item.Location.Y + item.Shift);
                 if (item is LayoutControlGroup inner)
                 {
                     LayoutGroup(inner, at, itemShown, enabled && inner.Enabled);
@@ -124,14 +155,15 @@ namespace DevExpress.XtraLayout
                     if (c.Parent != this) Controls.Add(c);
                     var rect = new Rectangle(at, item.Size);
                     rect.Inflate(-item.Padding.Horizontal / 2, -item.Padding.Vertical / 2);
-                    if (item.TextVisible && item.TextSize.Width > 0 && (item.TextLocation == TextLocation.Default || item.TextLocation == TextLocation.Left))
+                    var caption = CaptionSize(item);
+                    if (caption.Width > 0 && (item.TextLocation == TextLocation.Default || item.TextLocation == TextLocation.Left))
                     {
-                        int skip = item.TextSize.Width + hosting.TextToControlDistance;
+                        int skip = caption.Width + hosting.TextToControlDistance;
                         rect = new Rectangle(rect.X + skip, rect.Y, System.Math.Max(0, rect.Width - skip), rect.Height);
                     }
-                    else if (item.TextVisible && item.TextSize.Height > 0 && item.TextLocation == TextLocation.Top)
+                    else if (caption.Height > 0 && item.TextLocation == TextLocation.Top)
                     {
-                        int skip = item.TextSize.Height + hosting.TextToControlDistance;
+                        int skip = caption.Height + hosting.TextToControlDistance;
                         rect = new Rectangle(rect.X, rect.Y + skip, rect.Width, System.Math.Max(0, rect.Height - skip));
                     }
                     if (rect.Width > 0 && rect.Height > 0) c.Bounds = rect;
@@ -147,7 +179,7 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            PaintGroup(e.Graphics, root, Point.Empty);
+            PaintGroup(e.Graphics, root, AutoScrollPosition);
         }
 
         private void PaintGroup(Graphics g, LayoutControlGroup group, Point origin)
@@ -155,7 +187,7 @@ namespace DevExpress.XtraLayout
             if (group.IsHidden) return;
             if (group.GroupBordersVisible && group.Parent != null)
             {
-                var box = new Rectangle(origin, group.Size);
+                var box = new Rectangle(origin, new Size(group.Width, group.Height + group.Growth));
                 box.Width -= 1;
                 box.Height -= 1;
                 g.DrawRectangle(SystemPens.ControlDark, box);
@@ -167,7 +199,7 @@ namespace DevExpress.XtraLayout
             foreach (var item in group.Items)
             {
                 if (item.IsHidden) continue;
-                var at = new Point(client.X + item.Location.X, client.Y + item.Location.Y);
+                var at = new Point(client.X + item.Location.X, client.Y + item.Location.Y + item.Shift);
                 if (item is LayoutControlGroup inner)
                 {
                     PaintGroup(g, inner, at);
@@ -176,8 +208,7 @@ namespace DevExpress.XtraLayout
                 {
                     var font = item.AppearanceItemCaption.Options.UseFont ? item.AppearanceItemCaption.Font : Font;
                     var color = item.AppearanceItemCaption.Options.UseForeColor ? item.AppearanceItemCaption.ForeColor : ForeColor;
-                    int width = item.TextSize.Width > 0 ? item.TextSize.Width : item.Size.Width;
-                    var textRect = new Rectangle(at.X + 2, at.Y + 2, width, System.Math.Max(0, item.Size.Height - 4));
+                    var textRect = new Rectangle(at.X + 2, at.Y + 2, CaptionSize(item).Width, System.Math.Max(0, item.Size.Height - 4));
                     TextRenderer.DrawText(g, item.Text, font, textRect, color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
                 }
             }

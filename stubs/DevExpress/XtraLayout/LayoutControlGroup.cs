@@ -15,6 +15,9 @@ namespace DevExpress.XtraLayout
         private bool expanded = true;
         private LayoutControl owner;
 
+        /// <summary>How much taller than its Size the last layout showed the group, to hold its items.</summary>
+        internal int Growth;
+
         public LayoutControlGroup()
         {
             Items = new LayoutGroupItemCollection(this);
