@@ -1,4 +1,4 @@
-// Stand-in for DevExpress DevExpress.XtraEditors.SimpleButton: a Windows Forms Button; Appearance and ImageOptions set its font, colours and image.
+// Stand-in for DevExpress DevExpress.XtraEditors.SimpleButton: a Windows Forms Button; Appearance and ImageOptions set its font, colours and image; its caption shows at any height.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -54,6 +54,17 @@ namespace DevExpress.XtraEditors
             if (!ap.BackColor.IsEmpty) { BackColor = ap.BackColor; UseVisualStyleBackColor = false; }
             if (!ap.BorderColor.IsEmpty && FlatStyle == FlatStyle.Flat) FlatAppearance.BorderColor = ap.BorderColor;
             if (ap.Options.UseTextOptions) TextAlign = ap.TextOptions.ToContentAlignment(TextAlign);
+        }
+
+        /// <summary>
+        /// Mono leaves out a caption whose line is taller than the room it gives the text (the button less 8 px, at
+        /// least the font's height), as in a 20 px button of a layout item; DevExpress shows it at any height.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Text.Length > 0 && base.Image == null && Math.Max(ClientSize.Height - 8, Font.Height) < TextRenderer.MeasureText(Text, Font).Height)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
 
         /// <summary>Puts the image where ImageOptions.Location says.</summary>
