@@ -192,6 +192,10 @@ namespace TalteTia.Restaurant.Yeni
             this.btnFisIptal.Text = "Fiş İptal";
             this.tableLayoutPanel1.ColumnCount = 3;
             this.tableLayoutPanel1.RowCount = 4;
+            for (int i = 0; i < 3; i++)
+                this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33F));
+            for (int i = 0; i < 4; i++)
+                this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btn7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.btn7, 0, 0);
