@@ -147,6 +147,7 @@ namespace TalteTia.Restaurant.Yeni
             this.groupControl9.Text = "Ödemeler";
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.txtParaUstu.Name = "txtParaUstu";
+            this.txtParaUstu.Text = "0";
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             this.label1.Name = "label1";
             this.label1.Text = "Tahsil Edilen";
@@ -179,6 +180,7 @@ namespace TalteTia.Restaurant.Yeni
             this.label6.Text = "Nakit";
             this.txtParcaliTahsilNakit.Name = "txtParcaliTahsilNakit";
             this.txtParcaliTahsilParaUstu.Name = "txtParcaliTahsilParaUstu";
+            this.txtParcaliTahsilParaUstu.Text = "0";
             this.label7.Name = "label7";
             this.label7.Text = "Para Üstü";
             this.btnTumFisGoruntule.Name = "btnTumFisGoruntule";
@@ -355,6 +357,14 @@ namespace TalteTia.Restaurant.Yeni
             this.btnC.Click += new System.EventHandler(this.btnC_Click);
             this.btnVirgul.Click += new System.EventHandler(this.btnVirgul_Click);
             this.btnNakit.Click += new System.EventHandler(this.btnNakit_Click);
+            this.btnKrediKarti.Click += new System.EventHandler(this.btnKrediKarti_Click);
+            this.btnVeresiye.Click += new System.EventHandler(this.btnVeresiye_Click);
+            this.btnYazarKasaOdemeTamamla.Click += new System.EventHandler(this.btnYazarKasaOdemeTamamla_Click);
+            this.btnYazarKasaFisKapat.Click += new System.EventHandler(this.btnYazarKasaFisKapat_Click);
+            this.btnFisIptal.Click += new System.EventHandler(this.btnFisIptal_Click);
+            this.btnTumFisGoruntule.Click += new System.EventHandler(this.btnTumFisGoruntule_Click);
+            this.btnAdisyonYazdir.Click += new System.EventHandler(this.btnAdisyonYazdir_Click);
+            this.btnIndirim.Click += new System.EventHandler(this.btnIndirim_Click);
             this.txtParcaliTahsilKalan.Click += new System.EventHandler(this.txtTumunuAl_Click);
             this.btn0.Click += new System.EventHandler(this.btn0_Click);
             this.btn1.Click += new System.EventHandler(this.btn1_Click);

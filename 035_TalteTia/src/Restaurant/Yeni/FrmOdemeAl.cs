@@ -178,15 +178,15 @@ namespace TalteTia.Restaurant.Yeni
                 // The owner must be a FrmRestaurant. If it is not, the cast throws, the catch logs
                 // it, and the rest of the setup is skipped.
                 anaForm = (FrmRestaurant)this.Owner;
-                // The amount, quantity and VAT columns are unsigned, so negative values cannot be
-                // stored in them.
+                // The VAT column is unsigned. Amount and quantity hold lira and decimal quantities
+                // for Hugin, hundredths and scaled quantities for Ingenico.
                 IngenicoOdeme = new DataTable();
                 IngenicoOdeme.Columns.Add("StokIsim", typeof(string));
-                IngenicoOdeme.Columns.Add("Tutar", typeof(uint));
+                IngenicoOdeme.Columns.Add("Tutar", typeof(decimal));
                 IngenicoOdeme.Columns.Add("Kisim", typeof(int));
                 IngenicoOdeme.Columns.Add("Barkod", typeof(string));
                 IngenicoOdeme.Columns.Add("NakitKredi", typeof(int));
-                IngenicoOdeme.Columns.Add("Miktar", typeof(uint));
+                IngenicoOdeme.Columns.Add("Miktar", typeof(decimal));
                 IngenicoOdeme.Columns.Add("Kdv", typeof(uint));
                 ParcaliOdemeTablosu = new DataTable();
                 ParcaliOdemeTablosu.Columns.Add("id", typeof(int));
@@ -194,6 +194,7 @@ namespace TalteTia.Restaurant.Yeni
                 ParcaliOdemeTablosu.Columns.Add("Isim", typeof(string));
                 ParcaliOdemeTablosu.Columns.Add("Tutar", typeof(decimal));
                 ParcaliOdemeTablosu.Columns.Add("Nakitmi", typeof(bool));
+                ParcaliOdemeTablosu.Columns.Add("Tur", typeof(string));
                 ParametreleriAyarla();
                 anaForm.KasaHareketleriGetir();
                 txtGenelToplam.Text = anaForm.txtBakiye.Text;
@@ -711,6 +712,7 @@ namespace TalteTia.Restaurant.Yeni
 
                 DataRow drYaz = ParcaliOdemeTablosu.NewRow();
                 drYaz["Nakitmi"] = true;
+                drYaz["Tur"] = "Kasa";
                 drYaz["id"] = KasaID;
                 drYaz["kod"] = KasaKod;
                 drYaz["Isim"] = KasaIsim;
@@ -718,42 +720,7 @@ namespace TalteTia.Restaurant.Yeni
                 // row removed above. For example, 30 earlier and 20 now gives one row of 50.
                 drYaz["Tutar"] = yaz + eklenecek;
                 ParcaliOdemeTablosu.Rows.Add(drYaz);
-                // The receipt preview is cleared and rebuilt from every payment row and every
-                // selected item, so it always reflects the full current state rather than adding
-                // to the old text.
-                txtYazarKasaFisBilgisi.Clear();
-                foreach (DataRow item in ParcaliOdemeTablosu.Rows)
-                {
-                    string hesapKodu = "";
-                    if (Convert.ToBoolean(item["Nakitmi"]))
-                    {
-                        hesapKodu = "Nakit";
-                    }
-                    else
-                    {
-                        hesapKodu = "Kredi Kartı";
-                    }
-
-                    txtYazarKasaFisBilgisi.Text += Environment.NewLine + "Hesapİsim :   " + item["Isim"].ToString() + "    HesapKod:   " + hesapKodu + "     Tutarı:  " + item["Tutar"].ToString();
-
-                }
-                foreach (DataRow item in SecilenKalemler.Rows)
-                {
-                    txtYazarKasaFisBilgisi.Text += Environment.NewLine + "Miktar : " + item["Miktar"].ToString() + "Stok Isim : " + item["StokIsim"].ToString() + "Tutar : " + item["Tutar"].ToString();
-
-                }
-
-                // The accrued discount shown is the sum of IndirimTutari over the selected items.
-                // It is 0 when no items are selected.
-                decimal Hakedis = 0;
-                foreach (DataRow item in SecilenKalemler.Rows)
-                {
-                    Hakedis += Convert.ToDecimal(item["IndirimTutari"]);
-                }
-                txtYazarKasaFisBilgisi.Text += Environment.NewLine + "Tahakkuk Eden İndirim Tutari : " + Hakedis.ToString();
-                panel1.Visible = true;
-                panelKrediKartlari.Visible = false;
-                inputStatus = false;
+                FisBilgisiYaz();
             }
             catch (Exception ex)
             {
@@ -764,6 +731,50 @@ namespace TalteTia.Restaurant.Yeni
             // entered amount instead of appending to it, and the next note button starts from 0.
             inputStatus = false;
 
+        }
+
+        private void FisBilgisiYaz()
+        {
+            // The receipt preview is cleared and rebuilt from every payment row and every
+            // selected item, so it always reflects the full current state rather than adding
+            // to the old text.
+            txtYazarKasaFisBilgisi.Clear();
+            foreach (DataRow item in ParcaliOdemeTablosu.Rows)
+            {
+                string hesapKodu = "";
+                if (Convert.ToBoolean(item["Nakitmi"]))
+                {
+                    hesapKodu = "Nakit";
+                }
+                else if (Convert.ToString(item["Tur"]) == "Veresiye")
+                {
+                    hesapKodu = "Veresiye";
+                }
+                else
+                {
+                    hesapKodu = "Kredi Kartı";
+                }
+
+                txtYazarKasaFisBilgisi.Text += Environment.NewLine + "Hesapİsim :   " + item["Isim"].ToString() + "    HesapKod:   " + hesapKodu + "     Tutarı:  " + item["Tutar"].ToString();
+
+            }
+            foreach (DataRow item in SecilenKalemler.Rows)
+            {
+                txtYazarKasaFisBilgisi.Text += Environment.NewLine + "Miktar : " + item["Miktar"].ToString() + "Stok Isim : " + item["StokIsim"].ToString() + "Tutar : " + item["Tutar"].ToString();
+
+            }
+
+            // The accrued discount shown is the sum of IndirimTutari over the selected items.
+            // It is 0 when no items are selected.
+            decimal Hakedis = 0;
+            foreach (DataRow item in SecilenKalemler.Rows)
+            {
+                Hakedis += Convert.ToDecimal(item["IndirimTutari"]);
+            }
+            txtYazarKasaFisBilgisi.Text += Environment.NewLine + "Tahakkuk Eden İndirim Tutari : " + Hakedis.ToString();
+            panel1.Visible = true;
+            panelKrediKartlari.Visible = false;
+            inputStatus = false;
         }
 
         public void txtTumunuAl_Click(object sender, EventArgs e)

@@ -574,7 +574,7 @@ namespace TalteTia.Restaurant.Yeni
 
         #region Yazdırma
 
-        private void btnYazdir_Click(object sender, EventArgs e)
+        internal void btnYazdir_Click(object sender, EventArgs e)
         {
             if (!AdisyonSecili())
                 return;

@@ -439,7 +439,7 @@ namespace TalteTia.Restaurant.Yeni
             return yeniFaturaID;
         }
 
-        private void proc_KasaHareketleriniDuzenle(decimal bakiye, int varSayilanID, string varSayilanKod, string varSayilanIsim, FrmRestaurant.OdemeTipi odemeTipi)
+        public int proc_KasaHareketleriniDuzenle(decimal bakiye, int varSayilanID, string varSayilanKod, string varSayilanIsim, FrmRestaurant.OdemeTipi odemeTipi)
         {
             Sorgu.Parameters.Clear();
             Sorgu.CommandType = CommandType.StoredProcedure;
@@ -473,6 +473,7 @@ namespace TalteTia.Restaurant.Yeni
                 Sorgu.Parameters.AddWithValue("@KasaHareketID", kasaHareketID);
                 Sorgu.ExecuteNonQuery();
             }
+            return kasaHareketID;
         }
 
         /// <summary>

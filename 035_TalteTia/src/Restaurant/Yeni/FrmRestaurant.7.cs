@@ -372,7 +372,7 @@ namespace TalteTia.Restaurant.Yeni
             else return true;
         }
 
-        private void btnIndirim_Click(object sender, EventArgs e)
+        internal void btnIndirim_Click(object sender, EventArgs e)
         {
             if (restaurantParametre.IkrIptTumFislerSifreIste == true)
             {
