@@ -412,7 +412,8 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                     sec["StokId"] = item["StokId"];
                     sec["StokKod"] = item["StokKod"];
                     sec["StokIsim"] = item["StokIsim"];
-                    sec["Tutar"] = Convert.ToDecimal(item["Fiyat"]) * Convert.ToDecimal(item["KalanMiktar"]);
+                    // Tutar holds the unit price, as a tap stores it; the quantity is in Miktar.
+                    sec["Tutar"] = Convert.ToDecimal(item["Fiyat"]);
                     sec["IndirimTutari"] = Convert.ToDecimal(item["IndirimTutari"] == DBNull.Value ? 0 : item["IndirimTutari"]) + Convert.ToDecimal(item["CariIskontoTutari"] == DBNull.Value ? 0 : item["CariIskontoTutari"]);
                     sec["Kdv"] = item["Kdv"];
                     frm.SecilenKalemler.Rows.Add(sec);
