@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Runtime.Remoting.Channels;
 using System.Text;
 using System.Windows.Forms;
 using TalteTia.Restaurant.Yeni;
@@ -150,6 +153,98 @@ namespace TalteTia.Tests
         }
 
         /// <summary>
+        /// The split payment screen over a check of the given lines (ID, name, quantity, price, VAT),
+        /// opened over the restaurant screen with the Hugin register in use; its Load stops at its
+        /// first read, and the test goes on as Load does once the check's parameters are read.
+        /// </summary>
+        static TalteTia.Restaurant.Yeni.FrmOdemeAl OdemeEkrani(FrmRestaurant restaurant, SqlCommand sorgu, params object[][] satirlar)
+        {
+            restaurant.posParametre.HuginYazarkasaKullan = true;
+            restaurant.restaurantParametre.VarsayilanPos = "3";
+            restaurant.restlist = new TalteTia.Restaurant.Yeni.YeniController.RestaurantProductList(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki(), restaurant);
+            restaurant.restlist.txtMasaAdi.Tag = 5;
+            restaurant.restlist.txtAdisyonNo.Text = "A-1";
+            var k = restaurant.dsAdisyonKalemler;
+            k.Columns.Add("ID", typeof(int));
+            foreach (string c in new[] { "StokId", "StokKod", "StokIsim", "Birim", "Kdv" }) k.Columns.Add(c);
+            foreach (string c in new[] { "Miktar", "Fiyat", "Tutar", "Indirim", "IndirimTutari", "CariIskontoTutari", "OdenenMiktar", "OdenecekMiktar", "KalanMiktar" }) k.Columns.Add(c, typeof(decimal));
+            foreach (string c in new[] { "Silindi", "Iptal", "Terazi" }) k.Columns.Add(c, typeof(bool));
+            foreach (object[] s in satirlar)
+                k.Rows.Add(s[0], s[0], "K" + s[0], s[1], "AD", s[4], s[2], s[3], (decimal)s[2] * (decimal)s[3], 0m, 0m, 0m, 0m, 0m, s[2], false, false, false);
+            k.AcceptChanges();
+            var frm = new TalteTia.Restaurant.Yeni.FrmOdemeAl(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki());
+            HataModulleri(frm, restaurant);
+            frm.anaForm = restaurant;
+            frm.ParcaliOdemeTablosu = new DataTable();
+            foreach (var c in new[] { Tuple.Create("id", typeof(int)), Tuple.Create("Kod", typeof(string)), Tuple.Create("Isim", typeof(string)), Tuple.Create("Tutar", typeof(decimal)), Tuple.Create("Nakitmi", typeof(bool)), Tuple.Create("Tur", typeof(string)) })
+                frm.ParcaliOdemeTablosu.Columns.Add(c.Item1, c.Item2);
+            var urunler = new DataTable();
+            foreach (var c in new[] { Tuple.Create("StokIsim", typeof(string)), Tuple.Create("Tutar", typeof(decimal)), Tuple.Create("Kisim", typeof(int)), Tuple.Create("Barkod", typeof(string)), Tuple.Create("NakitKredi", typeof(int)), Tuple.Create("Miktar", typeof(decimal)), Tuple.Create("Kdv", typeof(uint)) })
+                urunler.Columns.Add(c.Item1, c.Item2);
+            typeof(TalteTia.Restaurant.Yeni.FrmOdemeAl).GetField("IngenicoOdeme", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, urunler);
+            frm.odemelist = new TalteTia.Restaurant.Yeni.YeniController.RestaurantOdemeList(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki(), frm);
+            frm.odemelist.KalemYukle(k);
+            return frm;
+        }
+
+        /// <summary>"Kredi Kartı" for what is taken, then "Ödemeyi Tamamla"; returns the windows they open.</summary>
+        static List<string> KartlaTamamla(TalteTia.Restaurant.Yeni.FrmOdemeAl frm)
+        {
+            return HizliSatisOrtak.Pencereler(() =>
+            {
+                HizliSatisOrtak.Cagir(frm, "btnKrediKarti_Click", null, EventArgs.Empty);
+                HizliSatisOrtak.Cagir(frm, "btnYazarKasaOdemeTamamla_Click", null, EventArgs.Empty);
+            });
+        }
+
+        // Job: the split payment. Over a check of AYRAN 2 x 7.50 and DONER 1 x 30, one tap on AYRAN,
+        // "Kredi Kartı" and "Ödemeyi Tamamla" print AYRAN 1 x 7.50 paid by card on the Hugin register
+        // (ElsaZa's bridge on tcp 5010); the card payment of 7.50 then goes onto the check
+        // (p_RestaurantAdisyonKasaHareketiKaydet) up to SQL Server.
+        [Fact]
+        public void BolunmusOdeme_SecilenKalemYazarkasayaGiderVeOdemesiCekeYazilir()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var kopru = new HuginKoprusu())
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = OdemeEkrani(restaurant, sorgu, new object[] { 1, "AYRAN", 2m, 7.50m, 20 }, new object[] { 2, "DONER", 1m, 30m, 10 }))
+            {
+                var karolar = frm.odemelist.tileContainer1;
+                HizliSatisOrtak.Cagir(frm.odemelist, "tileContainer1_Click", karolar,
+                    new DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileClickEventArgs(karolar.Items.First(t => (int)t.Tag == 1)));
+                int once = kopru.Kagit.Count;
+
+                List<string> pencereler = KartlaTamamla(frm);
+
+                Assert.Equal(new[] { "FİŞ", "AYRAN 1 X 7.50 = 7.50", "KREDİ KARTI 7.50", "TOPLAM 7.50 KAPANDI" }, kopru.Kagit.Skip(once).Select(s => s.StartsWith("FİŞ ") ? "FİŞ" : s));
+                Assert.Single(pencereler);
+                Assert.StartsWith("btnYazarKasaOdemeTamamla_Click: ExecuteScalar", pencereler[0]);
+                Assert.Equal("p_RestaurantAdisyonKasaHareketiKaydet", sorgu.CommandText);
+                Assert.Equal(new object[] { 7.50m, "Pos", 3 }, new[] { "@Tutar", "@Tur", "@KodID" }.Select(p => sorgu.Parameters[p].Value));
+            }
+        }
+
+        // "Tümünü Seç" takes what is left of each line at its unit price, as a tap does, so a check
+        // of 2 x 7.50 and 0.5 kg x 60 reaches the register as those lines, not 2 x 15 and 0.5 x 30.
+        [Fact]
+        public void BolunmusOdeme_TumunuSecKalanMiktarlariBirimFiyatlariylaGonderir()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var kopru = new HuginKoprusu())
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = OdemeEkrani(restaurant, sorgu, new object[] { 1, "AYRAN", 2m, 7.50m, 20 }, new object[] { 2, "DONER", 0.5m, 60m, 10 }))
+            {
+                HizliSatisOrtak.Cagir(frm.odemelist, "btnTumunuSec_Click", null, EventArgs.Empty);
+                int once = kopru.Kagit.Count;
+
+                KartlaTamamla(frm);
+
+                Assert.Equal(new[] { "AYRAN 2 X 7.50 = 15.00", "DONER 0.5 X 60 = 30.0" }, kopru.Kagit.Skip(once + 1).Take(2).OrderBy(s => s));
+                Assert.Equal(45.00m, sorgu.Parameters["@Tutar"].Value);
+            }
+        }
+
+        /// <summary>
         /// The table-transfer screen, as the restaurant screen opens it (its button images come
         /// from its own resources), fails at its first read through its error dialog; closing then
         /// saves the grid layout, which needs the server too.
@@ -196,6 +291,64 @@ namespace TalteTia.Tests
                 }
             }
             finally { ((IDisposable)host).Dispose(); }
+        }
+    }
+
+    /// <summary>
+    /// ElsaZa's Hugin bridge, run as tests/ElsaZa.Tests/Kopru.cs runs it (FrmHugin on its own UI
+    /// thread, as its Program.Main), linked to the register over TCP/IP and with cashier 1 signed in.
+    /// </summary>
+    sealed class HuginKoprusu : IDisposable
+    {
+        readonly ElsaZa.FrmHugin form;
+        readonly System.Threading.Thread thread;
+
+        public HuginKoprusu()
+        {
+            // A remoting call made earlier in this process leaves the runtime's "tcp" client channel
+            // under the name the bridge's own channel takes (see CallerID_Remoting5005UzerindenAramaAlir).
+            foreach (var kanal in ChannelServices.RegisteredChannels.Where(k => k.ChannelName == "tcp"))
+                ChannelServices.UnregisterChannel(kanal);
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HuginAyarlari.xml"));
+            var hazir = new System.Threading.ManualResetEvent(false);
+            ElsaZa.FrmHugin f = null;
+            thread = new System.Threading.Thread(() =>
+            {
+                f = new ElsaZa.FrmHugin();
+                f.Shown += (s, e) => hazir.Set();
+                Application.Run(f);
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(hazir.WaitOne(30000), "FrmHugin did not start");
+            form = f;
+            form.Invoke((Action)(() =>
+            {
+                Alan<DevExpress.XtraTab.XtraTabControl>("xtraTabControl1").SelectedTabPage = Alan<DevExpress.XtraTab.XtraTabPage>("xtraTabPage2");
+                Alan<TextBox>("txtIP").Text = "127.0.0.1";
+                Alan<NumericUpDown>("nmrPort").Value = 4444;
+                Alan<DevExpress.XtraEditors.SimpleButton>("btnEslesmeBaslat").PerformClick();
+                Alan<NumericUpDown>("nmrCashierNo").Value = 1;
+                Alan<TextBox>("txtPassword").Text = "1";
+                Alan<DevExpress.XtraEditors.SimpleButton>("btnKasiyerGiris").PerformClick();
+            }));
+        }
+
+        T Alan<T>(string ad) => (T)typeof(ElsaZa.FrmHugin).GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        /// <summary>What the register stand-in has printed so far.</summary>
+        public List<string> Kagit => (List<string>)form.Printer.GetType().GetField("paper", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        public void Dispose()
+        {
+            try
+            {
+                ((BRIRODOR.Yazarkasa.RemoteHugin.cTransfer)Activator.GetObject(typeof(BRIRODOR.Yazarkasa.RemoteHugin.cTransfer), "tcp://localhost:5010/HuginService"))
+                    .CallSlave(new BRIRODOR.Yazarkasa.RemoteHugin.kAction { Islem = "EntegrasyonKapat" });
+            }
+            catch (Exception) { }
+            thread.Join(10000);
         }
     }
 }
