@@ -169,8 +169,8 @@ namespace TalteTia.Restaurant.Yeni
 
         /// <summary>
         /// The chosen lines and the payment to the register in use, priced as the main screen
-        /// sends them: Ingenico through the split flows of gmpArayuz, Hugin as one receipt. False
-        /// once the register refused, after saying so; true with no register.
+        /// sends them, as one receipt. False once the register refused, after saying so; true with
+        /// no register.
         /// </summary>
         private bool YazarKasayaGonder(decimal nakit, decimal kredi, decimal veresiye, decimal indirim)
         {
@@ -193,16 +193,14 @@ namespace TalteTia.Restaurant.Yeni
                 }
                 uint krediToplam = Convert.ToUInt32(kredi * 100);
                 uint nakitToplam = Convert.ToUInt32(nakit * 100);
+                // Cash and card go on one receipt through the batch flow, as the main screen sends
+                // them.
                 uint? sonucKodu;
                 if (veresiye > 0)
                     sonucKodu = anaForm.gmpArayuz.VeresiyeIslemi(k_Action, IngenicoOdeme, 0, 0, indirim, Sorgu, anaForm);
-                else if (nakit > 0 && kredi > 0)
-                    sonucKodu = anaForm.gmpArayuz.ParcaliOdeme(k_Action, IngenicoOdeme, krediToplam, nakitToplam, indirim, Sorgu, anaForm);
-                else if (kredi > 0)
-                    sonucKodu = anaForm.gmpArayuz.KrediKartiOdeme(k_Action, IngenicoOdeme, krediToplam, 0, indirim, Sorgu, anaForm);
                 else
-                    sonucKodu = anaForm.gmpArayuz.NakitOdeme(k_Action, IngenicoOdeme, 0, nakitToplam, indirim, Sorgu, anaForm);
-                if (sonucKodu != 0)
+                    sonucKodu = anaForm.gmpArayuz.NakitOdemeBatch(k_Action, IngenicoOdeme, krediToplam, nakitToplam, indirim, Sorgu, anaForm);
+                if (sonucKodu != 0 || anaForm.gmpArayuz.FisIptal)
                 {
                     MessageBox.Show("Tahsilat işleminde hata oluştu. Hata Kodu : " + sonucKodu);
                     return false;
