@@ -147,6 +147,7 @@ namespace TalteTia.Restaurant.Yeni
             this.groupControl9.Text = "Ödemeler";
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.txtParaUstu.Name = "txtParaUstu";
+            this.txtParaUstu.Text = "0";
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             this.label1.Name = "label1";
             this.label1.Text = "Tahsil Edilen";
@@ -179,6 +180,7 @@ namespace TalteTia.Restaurant.Yeni
             this.label6.Text = "Nakit";
             this.txtParcaliTahsilNakit.Name = "txtParcaliTahsilNakit";
             this.txtParcaliTahsilParaUstu.Name = "txtParcaliTahsilParaUstu";
+            this.txtParcaliTahsilParaUstu.Text = "0";
             this.label7.Name = "label7";
             this.label7.Text = "Para Üstü";
             this.btnTumFisGoruntule.Name = "btnTumFisGoruntule";
@@ -192,6 +194,10 @@ namespace TalteTia.Restaurant.Yeni
             this.btnFisIptal.Text = "Fiş İptal";
             this.tableLayoutPanel1.ColumnCount = 3;
             this.tableLayoutPanel1.RowCount = 4;
+            for (int i = 0; i < 3; i++)
+                this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33F));
+            for (int i = 0; i < 4; i++)
+                this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btn7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.Add(this.btn7, 0, 0);
@@ -279,25 +285,25 @@ namespace TalteTia.Restaurant.Yeni
             this.groupControl3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.groupControl3.Height = 60;
             this.btnFisIptal.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnFisIptal.Width = 110;
+            this.btnFisIptal.Width = 70;
             this.groupControl3.Controls.Add(this.btnFisIptal);
             this.btnYazarKasaFisKapat.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnYazarKasaFisKapat.Width = 110;
+            this.btnYazarKasaFisKapat.Width = 70;
             this.groupControl3.Controls.Add(this.btnYazarKasaFisKapat);
             this.btnAdisyonYazdir.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnAdisyonYazdir.Width = 110;
+            this.btnAdisyonYazdir.Width = 70;
             this.groupControl3.Controls.Add(this.btnAdisyonYazdir);
             this.btnVeresiye.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnVeresiye.Width = 110;
+            this.btnVeresiye.Width = 70;
             this.groupControl3.Controls.Add(this.btnVeresiye);
             this.btnKrediKarti.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnKrediKarti.Width = 110;
+            this.btnKrediKarti.Width = 70;
             this.groupControl3.Controls.Add(this.btnKrediKarti);
             this.btnNakit.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnNakit.Width = 110;
+            this.btnNakit.Width = 70;
             this.groupControl3.Controls.Add(this.btnNakit);
             this.btnIndirim.Dock = System.Windows.Forms.DockStyle.Left;
-            this.btnIndirim.Width = 110;
+            this.btnIndirim.Width = 70;
             this.groupControl3.Controls.Add(this.btnIndirim);
             this.txtFaturaYazdir.Dock = System.Windows.Forms.DockStyle.Right;
             this.groupControl3.Controls.Add(this.txtFaturaYazdir);
@@ -351,6 +357,14 @@ namespace TalteTia.Restaurant.Yeni
             this.btnC.Click += new System.EventHandler(this.btnC_Click);
             this.btnVirgul.Click += new System.EventHandler(this.btnVirgul_Click);
             this.btnNakit.Click += new System.EventHandler(this.btnNakit_Click);
+            this.btnKrediKarti.Click += new System.EventHandler(this.btnKrediKarti_Click);
+            this.btnVeresiye.Click += new System.EventHandler(this.btnVeresiye_Click);
+            this.btnYazarKasaOdemeTamamla.Click += new System.EventHandler(this.btnYazarKasaOdemeTamamla_Click);
+            this.btnYazarKasaFisKapat.Click += new System.EventHandler(this.btnYazarKasaFisKapat_Click);
+            this.btnFisIptal.Click += new System.EventHandler(this.btnFisIptal_Click);
+            this.btnTumFisGoruntule.Click += new System.EventHandler(this.btnTumFisGoruntule_Click);
+            this.btnAdisyonYazdir.Click += new System.EventHandler(this.btnAdisyonYazdir_Click);
+            this.btnIndirim.Click += new System.EventHandler(this.btnIndirim_Click);
             this.txtParcaliTahsilKalan.Click += new System.EventHandler(this.txtTumunuAl_Click);
             this.btn0.Click += new System.EventHandler(this.btn0_Click);
             this.btn1.Click += new System.EventHandler(this.btn1_Click);
