@@ -16,12 +16,13 @@ passed=0; failed=0; status=0
 for proj in tests/*.Tests/*.csproj; do
   name=$(basename "$proj" .csproj)
   dll="$(dirname "$proj")/bin/Release/net48/$name.dll"
-  # Mono's X11 connection fails now and then here (a trivial Form alike), at times twice in a row: run that assembly
-  # again, up to three runs, a second apart.
+  # Mono's X11 connection fails now and then here (a trivial Form alike), at times twice in a row, and Mono's WinForms
+  # now and then hangs or crashes a runner (native heap corruption) so that it never prints its totals: run that
+  # assembly again, up to three runs, a second apart. A hung runner ignores TERM, so it is killed 10 s later.
   for attempt in 1 2 3; do
-    out=$(cd "$(dirname "$dll")" && timeout 600 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
+    out=$(cd "$(dirname "$dll")" && timeout -k 10 300 mono "$runner" "$name.dll" -nologo -noshadow 2>&1)
     rc=$?
-    [ $rc -ne 0 ] && echo "$out" | grep -q "Could not open display" || break
+    [ $rc -ne 0 ] && { echo "$out" | grep -q "Could not open display" || ! echo "$out" | grep -qE "Total: [0-9]+, Errors"; } || break
     sleep 1
   done
   echo "$out"

@@ -6,7 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
 using System.Text;
 using System.Windows.Forms;
 using TalteTia.Restaurant.Yeni;
@@ -198,25 +200,27 @@ namespace TalteTia.Tests
         }
 
         // Job: the split payment. Over a check of AYRAN 2 x 7.50 and DONER 1 x 30, one tap on AYRAN,
-        // "Kredi Kartı" and "Ödemeyi Tamamla" print AYRAN 1 x 7.50 paid by card on the Hugin register
-        // (ElsaZa's bridge on tcp 5010); the card payment of 7.50 then goes onto the check
+        // "Kredi Kartı" and "Ödemeyi Tamamla" send the Hugin bridge (tcp 5010) a receipt of AYRAN
+        // 1 x 7.50 paid 7.50 by card; the card payment then goes onto the check
         // (p_RestaurantAdisyonKasaHareketiKaydet) up to SQL Server.
         [Fact]
         public void BolunmusOdeme_SecilenKalemYazarkasayaGiderVeOdemesiCekeYazilir()
         {
             SqlCommand sorgu = Sorgu();
-            using (var kopru = new HuginKoprusu())
+            using (var kopru = new HuginIstekleri())
             using (var restaurant = Restoran(sorgu))
             using (var frm = OdemeEkrani(restaurant, sorgu, new object[] { 1, "AYRAN", 2m, 7.50m, 20 }, new object[] { 2, "DONER", 1m, 30m, 10 }))
             {
                 var karolar = frm.odemelist.tileContainer1;
                 HizliSatisOrtak.Cagir(frm.odemelist, "tileContainer1_Click", karolar,
                     new DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileClickEventArgs(karolar.Items.First(t => (int)t.Tag == 1)));
-                int once = kopru.Kagit.Count;
 
                 List<string> pencereler = KartlaTamamla(frm);
 
-                Assert.Equal(new[] { "FİŞ", "AYRAN 1 X 7.50 = 7.50", "KREDİ KARTI 7.50", "TOPLAM 7.50 KAPANDI" }, kopru.Kagit.Skip(once).Select(s => s.StartsWith("FİŞ ") ? "FİŞ" : s));
+                var fis = kopru.Istekler.Single();
+                Assert.Equal("FisYazdir", fis.Islem);
+                Assert.Equal(new[] { "AYRAN 1 X 7.50" }, HuginIstekleri.Satirlar(fis));
+                Assert.Equal(new[] { 0m, 7.50m, 0m }, new[] { fis.NakitOdeme, fis.KrediKartiOdeme, fis.VersiyeOdeme });
                 Assert.Single(pencereler);
                 Assert.StartsWith("btnYazarKasaOdemeTamamla_Click: ExecuteScalar", pencereler[0]);
                 Assert.Equal("p_RestaurantAdisyonKasaHareketiKaydet", sorgu.CommandText);
@@ -230,16 +234,15 @@ namespace TalteTia.Tests
         public void BolunmusOdeme_TumunuSecKalanMiktarlariBirimFiyatlariylaGonderir()
         {
             SqlCommand sorgu = Sorgu();
-            using (var kopru = new HuginKoprusu())
+            using (var kopru = new HuginIstekleri())
             using (var restaurant = Restoran(sorgu))
             using (var frm = OdemeEkrani(restaurant, sorgu, new object[] { 1, "AYRAN", 2m, 7.50m, 20 }, new object[] { 2, "DONER", 0.5m, 60m, 10 }))
             {
                 HizliSatisOrtak.Cagir(frm.odemelist, "btnTumunuSec_Click", null, EventArgs.Empty);
-                int once = kopru.Kagit.Count;
 
                 KartlaTamamla(frm);
 
-                Assert.Equal(new[] { "AYRAN 2 X 7.50 = 15.00", "DONER 0.5 X 60 = 30.0" }, kopru.Kagit.Skip(once + 1).Take(2).OrderBy(s => s));
+                Assert.Equal(new[] { "AYRAN 2 X 7.50", "DONER 0.5 X 60" }, HuginIstekleri.Satirlar(kopru.Istekler.Single()).OrderBy(x => x));
                 Assert.Equal(45.00m, sorgu.Parameters["@Tutar"].Value);
             }
         }
@@ -295,60 +298,43 @@ namespace TalteTia.Tests
     }
 
     /// <summary>
-    /// ElsaZa's Hugin bridge, run as tests/ElsaZa.Tests/Kopru.cs runs it (FrmHugin on its own UI
-    /// thread, as its Program.Main), linked to the register over TCP/IP and with cashier 1 signed in.
+    /// The Hugin bridge's remoting service as ElsaZa's StartListen serves it ("HuginService" on tcp
+    /// 5010), with no window: it notes each request and answers success. ElsaZa's own form can't run
+    /// beside the screen in one process: Mono's X11 driver corrupts its state with two UI threads.
+    /// The bridge's own printing is tested in ElsaZa.Tests.
     /// </summary>
-    sealed class HuginKoprusu : IDisposable
+    sealed class HuginIstekleri : IDisposable
     {
-        readonly ElsaZa.FrmHugin form;
-        readonly System.Threading.Thread thread;
+        public readonly List<BRIRODOR.Yazarkasa.RemoteHugin.kAction> Istekler = new List<BRIRODOR.Yazarkasa.RemoteHugin.kAction>();
+        readonly TcpChannel kanal;
+        readonly BRIRODOR.Yazarkasa.RemoteHugin.cTransfer transfer = new BRIRODOR.Yazarkasa.RemoteHugin.cTransfer();
 
-        public HuginKoprusu()
+        public HuginIstekleri()
         {
             // A remoting call made earlier in this process leaves the runtime's "tcp" client channel
-            // under the name the bridge's own channel takes (see CallerID_Remoting5005UzerindenAramaAlir).
-            foreach (var kanal in ChannelServices.RegisteredChannels.Where(k => k.ChannelName == "tcp"))
-                ChannelServices.UnregisterChannel(kanal);
-            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HuginAyarlari.xml"));
-            var hazir = new System.Threading.ManualResetEvent(false);
-            ElsaZa.FrmHugin f = null;
-            thread = new System.Threading.Thread(() =>
+            // under the name the service's channel takes (see CallerID_Remoting5005UzerindenAramaAlir).
+            foreach (var k in ChannelServices.RegisteredChannels.Where(k => k.ChannelName == "tcp"))
+                ChannelServices.UnregisterChannel(k);
+            kanal = new TcpChannel(new System.Collections.Hashtable { ["port"] = 5010, ["rejectRemoteRequests"] = true }, null, null);
+            ChannelServices.RegisterChannel(kanal, false);
+            RemotingServices.Marshal(transfer, "HuginService");
+            transfer.ev_SlaveCall += istek =>
             {
-                f = new ElsaZa.FrmHugin();
-                f.Shown += (s, e) => hazir.Set();
-                Application.Run(f);
-            });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            Assert.True(hazir.WaitOne(30000), "FrmHugin did not start");
-            form = f;
-            form.Invoke((Action)(() =>
-            {
-                Alan<DevExpress.XtraTab.XtraTabControl>("xtraTabControl1").SelectedTabPage = Alan<DevExpress.XtraTab.XtraTabPage>("xtraTabPage2");
-                Alan<TextBox>("txtIP").Text = "127.0.0.1";
-                Alan<NumericUpDown>("nmrPort").Value = 4444;
-                Alan<DevExpress.XtraEditors.SimpleButton>("btnEslesmeBaslat").PerformClick();
-                Alan<NumericUpDown>("nmrCashierNo").Value = 1;
-                Alan<TextBox>("txtPassword").Text = "1";
-                Alan<DevExpress.XtraEditors.SimpleButton>("btnKasiyerGiris").PerformClick();
-            }));
+                lock (Istekler) Istekler.Add(istek);
+                return new BRIRODOR.Yazarkasa.RemoteHugin.kResponse { s_Result = 0, hataMesaji = "" };
+            };
         }
 
-        T Alan<T>(string ad) => (T)typeof(ElsaZa.FrmHugin).GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        /// <summary>What the register stand-in has printed so far.</summary>
-        public List<string> Kagit => (List<string>)form.Printer.GetType().GetField("paper", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        /// <summary>The receipt's lines as "NAME quantity X price".</summary>
+        public static IEnumerable<string> Satirlar(BRIRODOR.Yazarkasa.RemoteHugin.kAction istek)
+        {
+            return istek.urunListesi.Rows.Cast<DataRow>().Select(r => r["StokIsim"] + " " + r["Miktar"] + " X " + r["Tutar"]);
+        }
 
         public void Dispose()
         {
-            try
-            {
-                ((BRIRODOR.Yazarkasa.RemoteHugin.cTransfer)Activator.GetObject(typeof(BRIRODOR.Yazarkasa.RemoteHugin.cTransfer), "tcp://localhost:5010/HuginService"))
-                    .CallSlave(new BRIRODOR.Yazarkasa.RemoteHugin.kAction { Islem = "EntegrasyonKapat" });
-            }
-            catch (Exception) { }
-            thread.Join(10000);
+            RemotingServices.Disconnect(transfer);
+            ChannelServices.UnregisterChannel(kanal);
         }
     }
 }
