@@ -22,6 +22,12 @@ namespace LANRINIA.COMM.BASESYSTEM
 
         private static long LastCommandKey { get; set; }
 
+        /// <summary>A key of its own for each command of this process, still ordered by time: the ticks, or one past the last key.</summary>
+        private static long NewCommandKey()
+        {
+            lock (OutgoingCommands) return LastCommandKey = Math.Max(DateTime.Now.Ticks, LastCommandKey + 1);
+        }
+
         private static List<Thread> ProcessorThreadList { get; set; } = new List<Thread>();
 
         private static Thread MainThread { get; set; }
@@ -69,7 +75,7 @@ namespace LANRINIA.COMM.BASESYSTEM
         public static Task<ObjectResult<T>> CommandCall<T>(string ClientKey_, CommandTypes CommandType_, object Data_ = null) where T : class
         {
             var newCommand_ = new ChannelCommand();
-            lock (OutgoingCommands) newCommand_.CommandKey = LastCommandKey = Math.Max(DateTime.Now.Ticks, LastCommandKey + 1);
+            newCommand_.CommandKey = NewCommandKey();
             newCommand_.CommandType = (int) CommandType_;
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
@@ -96,7 +102,7 @@ namespace LANRINIA.COMM.BASESYSTEM
         {
             var newCommand_ = new ChannelCommand();
             newCommand_.StatusKey = StatusKey_;
-            lock (OutgoingCommands) newCommand_.CommandKey = LastCommandKey = Math.Max(DateTime.Now.Ticks, LastCommandKey + 1);
+            newCommand_.CommandKey = NewCommandKey();
             newCommand_.CommandType = (int) CommandType_;
             newCommand_.TargetName = ClientKey_;
             newCommand_.SourceName = CommunicationController.ClientKey;
