@@ -25,6 +25,7 @@ namespace LANRINIA.COMM.Tests
         {
             WindowsServiceController.DirListRunEvent += c => { System.Threading.Interlocked.Increment(ref dirListRuns); return "dirs of " + c.Data; };
             WindowsServiceController.SQLListRunEvent += c => throw new InvalidOperationException("no server");
+            WindowsServiceController.DirBackupRunEvent += c => { WindowsServiceController.UpdateStatus(c.StatusKey, "50"); WindowsServiceController.UpdateStatus(c.StatusKey, "100"); return "backed up " + c.Data; };
             CommunicationController.Start(SystemTypes.ClientService, clientKey, "127.0.0.1", 6379, "", 10);
         }
 
@@ -151,6 +152,23 @@ namespace LANRINIA.COMM.Tests
             finally { WebServerController.CommandStatusSetEvent -= set; }
 
             Assert.Equal(expected == null ? null : "backup=" + expected, got);
+        }
+
+        // The client's handler reports the long command's progress twice; the web side hears both, under the caller's key.
+        [Fact]
+        public void Status_updates_of_a_long_command_reach_the_web_side()
+        {
+            var got = new System.Collections.Concurrent.ConcurrentBag<string>();
+            WebServerController.CommandStatusDelegate set = (k, v) => got.Add(k + "=" + v);
+            WebServerController.CommandStatusSetEvent += set;
+            try
+            {
+                var result = CommandController.LongCommandCall<string>(BusFixture.Client, CommandTypes.Do_Dir_Backup, "backup-7", @"C:\Yedek").Result;
+                Assert.Equal(@"backed up C:\Yedek", result.Data);
+            }
+            finally { WebServerController.CommandStatusSetEvent -= set; }
+
+            Assert.Equal(new[] { "backup-7=100", "backup-7=50" }, got.OrderBy(s => s));
         }
 
         [Theory]

@@ -23,7 +23,7 @@ namespace LANRINIA.COMM.BASESYSTEM
         private static long LastCommandKey { get; set; }
 
         /// <summary>A key of its own for each command of this process, still ordered by time: the ticks, or one past the last key.</summary>
-        private static long NewCommandKey()
+        internal static long NewCommandKey()
         {
             lock (OutgoingCommands) return LastCommandKey = Math.Max(DateTime.Now.Ticks, LastCommandKey + 1);
         }

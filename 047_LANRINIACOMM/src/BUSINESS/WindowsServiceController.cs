@@ -53,8 +53,9 @@ namespace LANRINIA.COMM.BUSINESS
         {
             CommunicationController.Publish(new ChannelCommand()
                                                 {
-                                                    CommandKey = DateTime.Now.Ticks,
+                                                    CommandKey = NewCommandKey(),
                                                     CommandType = (int) CommandTypes.StatusUpdate,
+                                                    TargetName = CommunicationController.ServerKey,
                                                     StatusKey = StatusKey_,
                                                     StatusValue = StatusValue_
                                                 }
