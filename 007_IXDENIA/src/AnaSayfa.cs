@@ -490,6 +490,7 @@ namespace IXDENIA
                 // Registering the bonus skins makes their skin names available to the
                 // look-and-feel and skin gallery items on the ribbon.
                 DevExpress.UserSkins.BonusSkins.Register();
+                InitSkinGallery();
                 // This must come after InitializeComponent, because xtraTabbedMdiManager1 is only
                 // created there.
                 WindowManager.init(this, xtraTabbedMdiManager1);

@@ -1,5 +1,5 @@
-// Stand-in for DevExpress XtraBars.Helpers: fills a gallery bar item with the skins known to the look-and-feel
-// stand-in (here the current default skin and any already listed); picking one makes it the default skin.
+// Stand-in for DevExpress XtraBars.Helpers: fills a gallery bar item with the skins the look-and-feel stand-in knows
+// (the standard ones and those registered since); picking one makes it the default skin.
 using System.Linq;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon;
@@ -26,9 +26,9 @@ namespace DevExpress.XtraBars.Helpers
                     if (e.Item?.Tag is string skin) UserLookAndFeel.Default.SetSkinStyle(skin);
                 };
             }
+            foreach (string skin in UserLookAndFeel.Skins)
+                if (!group.Items.Any(i => (string)i.Tag == skin)) group.Items.Add(new GalleryItem { Caption = skin, Tag = skin });
             string current = UserLookAndFeel.Default.SkinName;
-            if (!string.IsNullOrEmpty(current) && !group.Items.Any(i => (string)i.Tag == current))
-                group.Items.Add(new GalleryItem { Caption = current, Tag = current });
             foreach (var item in group.Items) item.Checked = (string)item.Tag == current;
         }
     }
