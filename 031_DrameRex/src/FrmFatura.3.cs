@@ -269,6 +269,7 @@ namespace DrameRex
         }
         private void CariBulunamadi()
         {
+            txtCariKodu.Tag = null;
             txtCariIsmi.Text = string.Empty;
             txtAdres.Text = string.Empty;
             txtTelefon1.Text = string.Empty;

@@ -271,6 +271,28 @@ namespace DrameRex.Tests
             finally { frm.Dispose(); }
         }
 
+        // An unknown code typed over a found customer leaves no customer (CariBulunamadi, where
+        // the code's lookup finds none), so the save refuses it before any database step.
+        [Fact]
+        public void Kaydet_BilinmeyenCariKoduOncekiCariyeKaydedilmez()
+        {
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti());
+            try
+            {
+                frm.txtCariKodu.Tag = 7;
+                frm.txtCariKodu.Text = "X99";
+
+                var pencereler = Ortak.Pencereler(() =>
+                {
+                    Ortak.Cagir(frm, "CariBulunamadi");
+                    Ortak.Cagir(frm, "BtnSave_Click", frm.btnSave, EventArgs.Empty);
+                });
+
+                Assert.Equal(new[] { "MessageBoxForm | Cari seçmeden kayıt işlemi yapamazsınız." }, pencereler);
+            }
+            finally { frm.Dispose(); }
+        }
+
         // A foreign-currency document needs its currency before it is saved.
         [Fact]
         public void Kaydet_DovizliBelgeDovizBirimsizKaydedilmez()
