@@ -350,8 +350,8 @@ namespace TalteTia
 
         /// <summary>
         /// For Ingenico, the flag stays true only when no ElraRa process is found. In that
-        /// case the bridge is started and immediately sent a Load action with the company
-        /// connection string. For Hugin, Load is sent only when the bridge is already running;
+        /// case the bridge is started and sent a Load action with the company connection
+        /// string once it answers. For Hugin, Load is sent only when the bridge is already running;
         /// otherwise the exe is only started.
         /// </summary>
         private void EslesmeBaslat()
@@ -373,7 +373,9 @@ namespace TalteTia
                         yuklemeAction.s_ConnectionString = _Sirket.BaglantiCumlesi;
                         yuklemeAction.s_Islem = "Load";
                         yuklemeAction.s_SirketAdi = _Sirket.Ad;
-                        IngenicoMesajGonder(yuklemeAction);
+                        // The started bridge listens on 5010 only after a while: Load is sent again, half a second apart, for up to 20 s while it does not answer.
+                        for (int deneme = 0; deneme < 40 && IngenicoMesajGonder(yuklemeAction) == null; deneme++)
+                            System.Threading.Thread.Sleep(500);
                     }
 
                 }

@@ -247,6 +247,22 @@ namespace TalteTia.Tests
             }
         }
 
+        // "Adisyon Yazdır" prints the check through the main screen's Yazdır with its design (p_DizaynGetir,
+        // up to SQL Server here); a failed print, as with no design stored or no printer, goes to the error
+        // window instead of out of the handler, which would close the program.
+        [Fact]
+        public void AdisyonYazdir_HatasiPencereyeGider()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = OdemeEkrani(restaurant, sorgu, new object[] { 1, "AYRAN", 2m, 7.50m, 20 }))
+            {
+                var pencereler = HizliSatisOrtak.Pencereler(() => HizliSatisOrtak.Cagir(frm, "btnAdisyonYazdir_Click", null, EventArgs.Empty));
+                Assert.StartsWith("btnYazdir_Click: ", pencereler.Single());
+                Assert.Equal("p_DizaynGetir", sorgu.CommandText);
+            }
+        }
+
         /// <summary>
         /// The table-transfer screen, as the restaurant screen opens it (its button images come
         /// from its own resources), fails at its first read through its error dialog; closing then

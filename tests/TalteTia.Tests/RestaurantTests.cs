@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
 using System.Threading;
 using System.Windows.Forms;
 using MineTra;
@@ -122,6 +125,47 @@ namespace TalteTia.Tests
                 Assert.Null(frm.IngenicoMesajGonder(new BRIRODOR.RemoteIngenico.kAction { s_Islem = "Load" }));
             }
             finally { frm.Dispose(); }
+        }
+
+        // Job: with Ingenico on, the screen starts the bridge beside it (ElraRa.exe; here a program that
+        // ends at once in its place) and sends it Load with the company's connection once it listens on
+        // tcp 5010 ("TestService"), which a started bridge does only a while after the screen's first try.
+        [Fact]
+        public void Ingenico_BaslatilanKopruDinleyinceLoadAlir()
+        {
+            string exe = Path.Combine(Application.StartupPath, "ElraRa.exe");
+            bool konuldu = !File.Exists(exe);
+            if (konuldu) File.Copy("/bin/true", exe);
+            var istekler = new List<BRIRODOR.RemoteIngenico.kAction>();
+            var transfer = new BRIRODOR.RemoteIngenico.cTransfer();
+            transfer.ev_SlaveCall += a => { lock (istekler) istekler.Add(a); return new BRIRODOR.RemoteIngenico.kResponse { s_Result = 0 }; };
+            // The bridge's remoting service as ElraRa's StartListen serves it, up 1.5 s after the start (under
+            // its own channel name: the screen's first try leaves the runtime's "tcp" client channel).
+            TcpChannel kanal = null;
+            var kopru = new Thread(() =>
+            {
+                Thread.Sleep(1500);
+                kanal = new TcpChannel(new System.Collections.Hashtable { ["port"] = 5010, ["name"] = "ElraRa", ["rejectRemoteRequests"] = true }, null, null);
+                ChannelServices.RegisterChannel(kanal, false);
+                RemotingServices.Marshal(transfer, "TestService");
+            });
+            var frm = Restoran();
+            try
+            {
+                frm.posParametre.IngenicoYazarkasaKullan = true;
+                kopru.Start();
+                typeof(FrmRestaurant).GetMethod("EslesmeBaslat", Gizli).Invoke(frm, null);
+                kopru.Join();
+                Assert.Equal(new[] { "Load " + BaglantiCumlesi }, istekler.Select(a => a.s_Islem + " " + a.s_ConnectionString));
+            }
+            finally
+            {
+                kopru.Join();
+                RemotingServices.Disconnect(transfer);
+                ChannelServices.UnregisterChannel(kanal);
+                if (konuldu) File.Delete(exe);
+                frm.Dispose();
+            }
         }
     }
 }

@@ -163,7 +163,7 @@ namespace TalteTia.Restaurant.Yeni
             this.btnYazarKasaOdemeTamamla.Name = "btnYazarKasaOdemeTamamla";
             this.btnYazarKasaOdemeTamamla.Text = "Ödemeyi Tamamla";
             this.label2.Name = "label2";
-            this.label2.Text = "Yazarkasa";
+            this.label2.Text = "Para Üstü";
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
             this.txtParcaliTahsilKalan.Name = "txtParcaliTahsilKalan";
             this.txtParcaliTahsilToplam.Name = "txtParcaliTahsilToplam";
@@ -313,7 +313,7 @@ namespace TalteTia.Restaurant.Yeni
             this.panelKrediKartlari.Controls.Add(this.button1);
             this.panel1.Visible = false;
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Height = 160;
+            this.panel1.Height = 120;
             this.txtYazarKasaFisBilgisi.Multiline = true;
             this.txtYazarKasaFisBilgisi.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Controls.Add(this.txtYazarKasaFisBilgisi);
@@ -331,7 +331,7 @@ namespace TalteTia.Restaurant.Yeni
             this.groupControl4.Controls.Add(this.groupControl7);
             this.groupControl4.Controls.Add(this.groupControl8);
             this.groupControl4.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.groupControl4.Height = 260;
+            this.groupControl4.Height = 190;
             this.simpleButton1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.button2.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.button2.Enabled = false;

@@ -456,7 +456,9 @@ namespace TalteTia.Restaurant.Yeni
                         yuklemeAction.s_ConnectionString = _Sirket.BaglantiCumlesi;
                         yuklemeAction.s_Islem = "Load";
                         yuklemeAction.s_SirketAdi = _Sirket.Ad;
-                        IngenicoMesajGonder(yuklemeAction);
+                        // The started bridge listens on 5010 only after a while: Load is sent again, half a second apart, for up to 20 s while it does not answer.
+                        for (int deneme = 0; deneme < 40 && IngenicoMesajGonder(yuklemeAction) == null; deneme++)
+                            System.Threading.Thread.Sleep(500);
                     }
                 }
             }
@@ -578,20 +580,34 @@ namespace TalteTia.Restaurant.Yeni
         {
             if (!AdisyonSecili())
                 return;
-            YKUtilss.HizliMenuOnizleme(restlist.txtMasaAdi.Tag + "|" + restlist.txtAdisyonNo.Text, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
-            Sorgu.Parameters.Clear();
-            Sorgu.CommandType = CommandType.Text;
-            Sorgu.CommandText = "Update RestaurantAdisyonUst Set Yazdirildi = 1 Where MasaID = @MasaID and AdisyonNo = @AdisyonNo";
-            Sorgu.Parameters.AddWithValue("@MasaID", Convert.ToInt32(restlist.txtMasaAdi.Tag));
-            Sorgu.Parameters.AddWithValue("@AdisyonNo", restlist.txtAdisyonNo.Text);
-            Sorgu.ExecuteNonQuery();
+            try
+            {
+                YKUtilss.HizliMenuOnizleme(restlist.txtMasaAdi.Tag + "|" + restlist.txtAdisyonNo.Text, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+                Sorgu.Parameters.Clear();
+                Sorgu.CommandType = CommandType.Text;
+                Sorgu.CommandText = "Update RestaurantAdisyonUst Set Yazdirildi = 1 Where MasaID = @MasaID and AdisyonNo = @AdisyonNo";
+                Sorgu.Parameters.AddWithValue("@MasaID", Convert.ToInt32(restlist.txtMasaAdi.Tag));
+                Sorgu.Parameters.AddWithValue("@AdisyonNo", restlist.txtAdisyonNo.Text);
+                Sorgu.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+            }
         }
 
         private void btnPaketYazdir_Click(object sender, EventArgs e)
         {
             if (!AdisyonSecili())
                 return;
-            YKUtilss.HizliMenuOnizleme(restlist.txtMasaAdi.Tag + "|" + restlist.txtAdisyonNo.Text, DizaynKodu + "Paket", true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+            try
+            {
+                YKUtilss.HizliMenuOnizleme(restlist.txtMasaAdi.Tag + "|" + restlist.txtAdisyonNo.Text, DizaynKodu + "Paket", true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+            }
+            catch (Exception ex)
+            {
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+            }
         }
 
         /// <summary>Sends the not yet sent lines of the MARS (course) categories to the kitchen.</summary>
@@ -599,7 +615,14 @@ namespace TalteTia.Restaurant.Yeni
         {
             if (!AdisyonSecili())
                 return;
-            YKUtilss.HizliMenuOnizleme(restlist.txtMasaAdi.Tag + "|" + restlist.txtAdisyonNo.Text + "#" + _Sirket.KullaniciAdi + "#" + "-1", DizaynKodu + "Mars", true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+            try
+            {
+                YKUtilss.HizliMenuOnizleme(restlist.txtMasaAdi.Tag + "|" + restlist.txtAdisyonNo.Text + "#" + _Sirket.KullaniciAdi + "#" + "-1", DizaynKodu + "Mars", true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
+            }
+            catch (Exception ex)
+            {
+                YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+            }
         }
 
         #endregion
