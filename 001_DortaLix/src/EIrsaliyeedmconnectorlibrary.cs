@@ -701,8 +701,8 @@ namespace DortaLix
                         IrsaliyeListesi.Rows.Add(
                             despatches[i].ID,
                             despatches[i].HEADER.CDATE,
-                            despatches[i].HEADER.CUSTOMER,
                             despatches[i].HEADER.SUPPLIER,
+                            despatches[i].HEADER.CUSTOMER,
                             despatches[i].HEADER.ENVELOPE_IDENTIFIER,
                             despatches[i].HEADER.FROM,
                             despatches[i].UUID,
@@ -1523,13 +1523,12 @@ namespace DortaLix
 
         /// <summary>
         /// Builds despatch advices from the static IrsaliyeBilgisi form data. Each one is sent
-        /// through SendDespatchMultiple as soon as it is built. Because of &lt;=, the loop runs
-        /// count + 1 times.
+        /// through SendDespatchMultiple as soon as it is built. The loop runs count times.
         /// </summary>
         public List<DespatchAdviceType> CreateDespatchAdviceTypeTestObject(string serial, int startdespatchserial, int count)
         {
             List<DespatchAdviceType> despatchAdviceList = new List<DespatchAdviceType>();    
-            for (int q = 0; q <= count; q++)
+            for (int q = 0; q < count; q++)
             {                
                 DespatchAdviceType despatchAdviceType = new DespatchAdviceType();
                 despatchAdviceType.UBLExtensions = new UBLExtensionType[]
@@ -1553,7 +1552,7 @@ namespace DortaLix
                 despatchAdviceType.ID = new IDType();
                 // The ID is the serial, then the year, then the number zero-padded to 9 digits.
                 // For example, "ABC", year "Y" and 42 give "ABC" + "Y" + "000000042".
-                despatchAdviceType.ID.Value = string.Format("{0}{1}{2}", serial, IrsaliyeBilgisi.Yil, startdespatchserial.ToString().PadLeft(9, '0'));
+                despatchAdviceType.ID.Value = string.Format("{0}{1}{2}", serial, IrsaliyeBilgisi.Yil, (startdespatchserial + q).ToString().PadLeft(9, '0'));
                 despatchAdviceType.UUID = new UUIDType();
                 despatchAdviceType.UUID.Value = System.Guid.NewGuid().ToString();
                 despatchAdviceType.IssueDate = new IssueDateType();

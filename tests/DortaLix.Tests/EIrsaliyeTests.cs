@@ -45,7 +45,7 @@ public class EIrsaliyeTests
         {
             var client = Client(edm, "sifre");
             client.EDMGetSession();
-            var despatch = Assert.Single(client.CreateDespatchAdviceTypeTestObject("IRS", 1, 0));
+            var despatch = Assert.Single(client.CreateDespatchAdviceTypeTestObject("IRS", 1, 1));
 
             Assert.Equal("IRS2024000000001", despatch.ID.Value);
             Assert.Equal(5m, despatch.DespatchLine[0].DeliveredQuantity.Value);
