@@ -63,10 +63,10 @@ namespace DortaLix
                     icerik = timeZoneRegex.Replace(icerik, "$1");
                     icerikasbytearray = Encoding.UTF8.GetBytes(icerik);
 
-                    // The receiver identifier is taken from the supplier party, the first
+                    // The receiver identifier is taken from the customer party, the first
                     // identification whose scheme is VKN or TCKN; First throws when neither
                     // exists, which lands in the general catch.
-                    var alici = faturaobj.AccountingSupplierParty.Party.PartyIdentification.Where(t => t.ID.schemeID == "VKN" || t.ID.schemeID == "TCKN").First().ID.Value;
+                    var alici = faturaobj.AccountingCustomerParty.Party.PartyIdentification.Where(t => t.ID.schemeID == "VKN" || t.ID.schemeID == "TCKN").First().ID.Value;
 
 
                     CheckUserRequest checkUser = new CheckUserRequest();
