@@ -516,7 +516,8 @@ namespace DortaLix
                     kontrolSonuEnter.ActionName = _MethodName;
                     Entities.FormValues.checkUserEnter = "Kullanıcı arama tamamlandı..";
                     Entities.FormValues.vknUser = soapResponse;
-                    Entities.FormValues.vknUser[0].IDENTIFIER.ToString();
+                    if (soapResponse.Length > 0)
+                        Entities.FormValues.vknUser[0].IDENTIFIER.ToString();
                 }
 
                 // The entry is added to this list by the finally block after this return is
