@@ -131,12 +131,12 @@ namespace DortaLix
                         {//USTTE OLMASI ZORUNLU ALAN
                         new hm.common.Ubltr.Invoice21.SignatureType1
                         {//USTTE OLMASI ZORUNLU ALAN
-                            // The signatory is identified with the receiver's envelope VKN and
-                            // address, not with the sender's data.
+                            // The signatory is identified with the sender's VKN/TCKN and
+                            // address.
                             ID=new hm.common.Ubltr.Invoice21.IDType
                             {
                                 schemeID="VKN_TCKN",
-                                Value=FaturaBilgisi.ZarfVknNo//ZarfVknNo
+                                Value=FaturaBilgisi.GondericiTcNo_Vkn//GondericiTcNo_Vkn
                             },
                             SignatoryParty=new hm.common.Ubltr.Invoice21.PartyType
                             {
@@ -144,13 +144,13 @@ namespace DortaLix
                                 {
                                     new hm.common.Ubltr.Invoice21.PartyIdentificationType
                                     {
-                                        // The schemeID comes from AliciVergiTipi, while the outer
+                                        // The schemeID comes from GondericiVergiTipi, while the outer
                                         // signature ID uses a fixed "VKN_TCKN" scheme for the same
                                         // number.
                                         ID=new hm.common.Ubltr.Invoice21.IDType
                                             {
-                                            schemeID=FaturaBilgisi.AliciVergiTipi,
-                                            Value=FaturaBilgisi.ZarfVknNo//ZarfVknNo
+                                            schemeID=FaturaBilgisi.GondericiVergiTipi,
+                                            Value=FaturaBilgisi.GondericiTcNo_Vkn//GondericiTcNo_Vkn
                                             }
                                     }},
                                 PartyName = new hm.common.Ubltr.Invoice21.PartyNameType()
@@ -171,25 +171,25 @@ namespace DortaLix
                                 {
                                     StreetName = new hm.common.Ubltr.Invoice21.StreetNameType()
                                     {
-                                        Value = FaturaBilgisi.ZarfAdres//ZarfAdres
+                                        Value = FaturaBilgisi.GondericiAdresi//GondericiAdresi
                                     },
                                     CitySubdivisionName = new hm.common.Ubltr.Invoice21.CitySubdivisionNameType()
                                     {
-                                        Value = FaturaBilgisi.ZarfIlce//ZarfIlce
+                                        Value = FaturaBilgisi.GondericiIlce//GondericiIlce
                                     },
                                     CityName = new hm.common.Ubltr.Invoice21.CityNameType()
                                     {
-                                        Value = FaturaBilgisi.ZarfIl//ZarfIl
+                                        Value = FaturaBilgisi.GondericiIl//GondericiIl
                                     },
                                     Country = new hm.common.Ubltr.Invoice21.CountryType()
                                     {
                                         IdentificationCode = new hm.common.Ubltr.Invoice21.IdentificationCodeType()
                                         {
-                                            Value =FaturaBilgisi.ZarfUlkeKodu//ZarfUlkeKodu
+                                            Value =FaturaBilgisi.GondericiUlkeKodu//GondericiUlkeKodu
                                         },
                                         Name = new hm.common.Ubltr.Invoice21.NameType1()
                                         {
-                                            Value =FaturaBilgisi.ZarfUlke//ZarfUlke
+                                            Value =FaturaBilgisi.GondericiUlke//GondericiUlke
                                         }
                                     }
                                 },
@@ -976,8 +976,8 @@ namespace DortaLix
                         // A new total and a new subtotal list are created for each line, so one
                         // line's withholding never carries over to the next.
                         TaxTotalType wwtt = new TaxTotalType();
-                        // The line-level withholding amount is also the invoice-wide
-                        // StokTevkifatToplami, not this line's own withholding amount.
+                        // The line-level withholding amount starts as the invoice-wide
+                        // StokTevkifatToplami and is set to this line's own amount below.
                         TaxAmountType wwmt = new TaxAmountType()
                         {
                             currencyID = FaturaBilgisi.FaturaParaBirimi,                                 //FaturaParaBirimi
@@ -992,10 +992,11 @@ namespace DortaLix
                             // The index is captured in a local before the initializer reads it.
                             int tempindex = u;
 
-                            // This replaces the line's whole TaxSubtotal array with a single
-                            // excise entry.
-                            ottt.TaxSubtotal = new TaxSubtotalType[1]
+                            // This keeps the line's VAT subtotal and adds a single excise
+                            // entry after it.
+                            ottt.TaxSubtotal = new TaxSubtotalType[2]
                             {
+                                   ottt.TaxSubtotal[0],
                                    new TaxSubtotalType()
                                     {
                                         TaxableAmount=new TaxableAmountType() {
@@ -1064,6 +1065,7 @@ namespace DortaLix
 
                                 };
                                 wwlstTST.Add(wwtst);
+                                wwmt.Value = Convert.ToDecimal(FaturaBilgisi.StokTevkifatTutari[u]);
                             }
                         }
 
