@@ -79,6 +79,7 @@ namespace DortaLix
                 System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(@"Olay Görüntüleyici.xml", System.Text.Encoding.UTF8);
                 writer.WriteStartDocument();
                 writer.WriteComment("OlayGoruntuleyici");
+                writer.WriteStartElement("OlayGoruntuleyici");
                 writer.WriteEndDocument();
                 writer.Close();
             }
