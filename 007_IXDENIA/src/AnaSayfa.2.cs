@@ -88,6 +88,14 @@ namespace IXDENIA
             if (m_GirisKontrol == true)
             {
                 LoadOlayi();
+                if (m_GirisKontrol == false)
+                {
+                    // Posted, because under Mono an exit inside Load disposes the form that
+                    // Application.Run is still showing, and the start ends in an unhandled
+                    // ObjectDisposedException.
+                    BeginInvoke(new MethodInvoker(Application.Exit));
+                    return;
+                }
 
                 // A new Thread is a foreground thread by default, so the process stays alive until
                 // the system info has been sent.
@@ -279,9 +287,10 @@ namespace IXDENIA
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed. The form still opens maximized, but anything
-                // after the failing step, including the queued BilgileriCek, may not have run.
+                // Errors are logged and the login flag is cleared, so the load handler closes the
+                // application instead of opening the form without its settings.
                 MineTra.Hata.YKHata.Kaydet(m_Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                m_GirisKontrol = false;
             }
             finally
             {

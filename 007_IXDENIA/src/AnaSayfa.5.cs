@@ -314,8 +314,10 @@ namespace IXDENIA
                 }
                
                 // The main page reloads for the new company first, then the cached GalbelixModel
-                // instance is dropped so the next use builds a new one.
+                // instance is dropped so the next use builds a new one. A failed reload closes
+                // the application, as a failed load does.
                 LoadOlayi();
+                if (!m_GirisKontrol) { Application.Exit(); return; }
                 BRIRODOR.GalbelixModel.RemoveInstance();
             }
             else
