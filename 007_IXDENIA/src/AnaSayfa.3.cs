@@ -305,16 +305,16 @@ namespace IXDENIA
                         for (int i = 0; i < sbrapor.LVKolonlar.Items.Count; i++)
                         {
                             MineTra.YKKolon itemscript = (MineTra.YKKolon)sbrapor.LVKolonlar.Items[i];
-                            // This is a substring test on the stored text, not an exact name
-                            // match. A column whose name is part of a longer stored name is
-                            // selected too; for example, stored "TutarKdv" also selects "Tutar".
-                            if (kolonlar.Contains(itemscript.KolonIsmi))
+                            // This is a whole-name test on the stored text. A column whose name is
+                            // only part of a longer stored name is not selected; for example,
+                            // stored "TutarKdv" does not select "Tutar".
+                            if (Regex.IsMatch(kolonlar, @"(?<!\w)" + Regex.Escape(itemscript.KolonIsmi) + @"(?!\w)"))
                                 sbrapor.LVKolonlar.SetSelected(i, true);
                         }
                         for (int i = 0; i < sbrapor.LVToplamlar.Items.Count; i++)
                         {
                             MineTra.YKKolon itemscript = (MineTra.YKKolon)sbrapor.LVToplamlar.Items[i];
-                            if (toplamlar.Contains(itemscript.KolonIsmi))
+                            if (Regex.IsMatch(toplamlar, @"(?<!\w)" + Regex.Escape(itemscript.KolonIsmi) + @"(?!\w)"))
                                 sbrapor.LVToplamlar.SetSelected(i, true);
                         }
                         // Copies each saved filter row into dtkisit by column name. Every column
