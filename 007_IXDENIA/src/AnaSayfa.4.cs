@@ -145,7 +145,7 @@ namespace IXDENIA
                             Yetki.BankaHavaleEft = Yetki_;
                             break;
 
-                        case "BankaRaporv":
+                        case "BankaRapor":
                             Yetki.BankaRapor = Yetki_;
                             break;
 
@@ -1219,8 +1219,8 @@ namespace IXDENIA
             if (Yetki.Talep)
             {
                 TalepTeklif.Visible = true;
-                btnTeklif.Visibility = Yetki.Talep ? BarItemVisibility.Always : BarItemVisibility.Never;
-                btnTalep.Visibility = Yetki.Teklif ? BarItemVisibility.Always : BarItemVisibility.Never;
+                btnTeklif.Visibility = Yetki.Teklif ? BarItemVisibility.Always : BarItemVisibility.Never;
+                btnTalep.Visibility = Yetki.Talep ? BarItemVisibility.Always : BarItemVisibility.Never;
             }
 
 
