@@ -84,9 +84,10 @@ namespace IXDENIA
                     if (dialogResult == DialogResult.No)
                     {
                         e.Cancel = true;
+                        return;
                     }
-                    // This update runs whenever the connection is open, whatever the answer to the
-                    // prompt above was.
+                    // This update runs whenever the connection is open, once the prompt above was
+                    // answered Yes.
                     if (Baglanti.State==System.Data.ConnectionState.Open)
                     {
                         // m_Sorgu is a shared command. Its parameters are cleared so leftovers
