@@ -128,11 +128,11 @@ namespace IXDENIA
                         break;
                     case MenuIslem.IrsaliyeliSatisRaporu:
                         WindowManagerBase wm004b = WindowManager.Context;
-                        wm004b.Show(new MelraDor.Listeler.FrmStokListe(StokListesiIslem.FiyatesimleriRaporu, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm004b.Show(new MelraDor.Listeler.FrmStokListe(StokListesiIslem.IrsaliyeliSatisRaporu, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.AcilisFisiListesi:
                         WindowManagerBase wm004c = WindowManager.Context;
-                        wm004c.Show(new MelraDor.Listeler.FrmStokListe(StokListesiIslem.IrsaliyeliSatisRaporu, m_Sorgu, Baglanti, m_Sirket, Yetki));
+                        wm004c.Show(new MelraDor.Listeler.FrmStokListe(StokListesiIslem.AcilisFisiListesi, m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.StokHareketleri:
                         WindowManagerBase wm004d = WindowManager.Context;

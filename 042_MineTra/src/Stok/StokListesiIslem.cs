@@ -5,6 +5,7 @@ namespace MineTra.Stok
     /// </summary>
     public enum StokListesiIslem
     {
+        AcilisFisiListesi,
         Barkod,
         BarkodBasim,
         BarkodEtiket,
