@@ -498,10 +498,12 @@ namespace IXDENIA
             }
             catch (Exception ex)
             {
-                // The constructor does not rethrow, so the form is still created after a startup
-                // failure. If the failure happened after the culture change,
-                // DateTime.Now.ToString() is formatted with the Turkish culture.
+                // The constructor logs and clears the login flag, so a startup failure never
+                // runs the form: Program.Main and the load handler both check the flag. If the
+                // failure happened after the culture change, DateTime.Now.ToString() is formatted
+                // with the Turkish culture.
                 YKHata.Kaydet(m_Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                m_GirisKontrol = false;
             }
         }
     }
