@@ -273,8 +273,8 @@ namespace Galbelix.Restaurant.Data.Context
                 for (int i = 0; i < Convert.ToInt32(miktar); i++)
                 {
                     int ret = this.p_RestaurantAdisyonKalemEkle(tableId, adisyon.AdisyonNo, menu.stokId, menu.stokKod, menu.stokAdi, data.Birim, quantity, salesPrice, salesPrice, 0, "", data.kullanici, false, 0, 0);
-                    // A negative result means the insert failed, because
-                    // p_RestaurantAdisyonKalemEkle catches its own exceptions and returns -1.
+                    // A negative result means no line id came back;
+                    // p_RestaurantAdisyonKalemEkle passes its exceptions to the caller.
                     // Component rows are added only for lines that were actually inserted.
                     if (ret >= 0)
                     {
@@ -506,9 +506,8 @@ namespace Galbelix.Restaurant.Data.Context
                 var retId = this.pda_RestaurantMasaAktarKalem(item.Id, item.Miktar, item.Kullanici, item.YeniMasaId, adisyonNo).FirstOrDefault();
                 var id = Convert.ToInt32(retId ?? -1m);
                 // This repoints the menu sub-item rows' link from the moved source line to the new
-                // line id. Only the first matching row is changed.
-                var kalem = this.RestaurantAdisyonKalemAlt.FirstOrDefault(a => a.MasaID == item.EskiMasaId && a.AdisyonNo == eskiAdisyonNo && a.KalemID == item.Id);
-                if (kalem != null)
+                // line id. Every matching row is changed.
+                foreach (var kalem in this.RestaurantAdisyonKalemAlt.Where(a => a.MasaID == item.EskiMasaId && a.AdisyonNo == eskiAdisyonNo && a.KalemID == item.Id).ToList())
                 {
                     kalem.KalemID = id;
                 }
@@ -523,9 +522,9 @@ namespace Galbelix.Restaurant.Data.Context
                     }
                 }
                 await this.p_RestaurantMasaAktarKalemKontrol(item.Id, item.Miktar, item.Kullanici);
-                var kalemAlt = this.RestaurantAdisyonKalemAlt.FirstOrDefault((a) =>
-                a.MasaID == item.EskiMasaId && adisyonNo == eskiAdisyonNo);
-                if(kalemAlt != null)
+                // The moved line's sub-rows follow it to the new table.
+                foreach (var kalemAlt in this.RestaurantAdisyonKalemAlt.Where((a) =>
+                a.MasaID == item.EskiMasaId && a.AdisyonNo == eskiAdisyonNo && a.KalemID == item.Id).ToList())
                 {
                     kalemAlt.MasaID = item.YeniMasaId;
                 }
@@ -557,7 +556,7 @@ namespace Galbelix.Restaurant.Data.Context
 
                 if (tableItemCount == 0)
                 {
-                    this.p_RestaurantAdisyonKapat(item.EskiMasaId, eskiAdisyonNo);
+                    this.p_RestaurantAdisyonKapat(item.EskiMasaId, eskiAdisyonNo).ToList();
                 }
 
                 if (item.Tip == "tum")
@@ -715,11 +714,10 @@ namespace Galbelix.Restaurant.Data.Context
             {
                 Connection = conn
             };
-            // OpenAsync is not awaited, so the utility may receive the command while the
-            // connection is still opening.
-            conn.OpenAsync();
             var method = GetMethod();
             if (method == null) { throw new InvalidOperationException("fn"); }
+            // The connection is fully open before the utility receives the command.
+            conn.Open();
             // Each print mode sends a different key format and report name. 0 is the plain kitchen
             // print, 2 adds the button id, 15 is the general bill, and 7 adds the kisit filter.
             // Any other value prints nothing, but the connection is still opened and closed.
@@ -1209,8 +1207,8 @@ namespace Galbelix.Restaurant.Data.Context
             try
             {
                 // The procedure's single result row is the id of the new or accumulated line. Any
-                // exception, including a result with zero or several rows, is caught and leaves
-                // -1.
+                // exception, including a result with zero or several rows, is passed to the
+                // caller.
                 retVal = this.Database.SqlQuery<int>("EXEC p_RestaurantAdisyonKalemEkle @MasaID, @AdisyonNo, @StokId, @StokKod, @StokIsim, @Birim, @Miktar, @Fiyat, @Tutar, @Indirim, @Aciklama, @KayitYapanKullanici, @KumuleEt, @OrderIndex, @ParentIndex", new object[] {
                                         Param<Nullable<int>>("MasaID", masaID),
                                         Param<String> ("AdisyonNo", adisyonNo),
@@ -1231,7 +1229,7 @@ namespace Galbelix.Restaurant.Data.Context
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return retVal;
         }

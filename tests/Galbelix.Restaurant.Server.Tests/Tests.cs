@@ -107,7 +107,7 @@ namespace Galbelix.Restaurant.Server.Tests
                     var response = client.PostAsync($"http://127.0.0.1:{port}/api/Funcs/PrintBillItems", json).Result;
                     var body = response.Content.ReadAsStringAsync().Result;
                     Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-                    Assert.Contains("MineTra.YKUtilss.DizaynlariGetir", body);
+                    Assert.Contains("SqlConnection.Open", body);
                     Assert.Contains("System.Data.SqlClient", body);
                 }
             }
