@@ -1009,7 +1009,7 @@ namespace Galbelix.Server.Win.Controllers
             {
                 var result = Db.RestaurantAdisyonKalem.Where(k =>
                                  k.MasaID == masaId && k.AdisyonNo == adisyonNo)
-                             .Select(k => (k.Miktar ?? 0) - (k.YazdirilanMiktar ?? 0))
+                             .Select(k => (decimal?)((k.Miktar ?? 0) - (k.YazdirilanMiktar ?? 0)))
                              .Sum() >
                              0;
                 return Ok(result);
@@ -1088,7 +1088,7 @@ namespace Galbelix.Server.Win.Controllers
                 {
                     var miktarFarki = kalem.Miktar - info.Miktar;
                     kalem.Miktar = info.Miktar;
-                    kalem.Tutar = kalem.Indirim < ikramIndirimeAktarmaTutar ? kalem.Miktar * kalem.Fiyat : 0;
+                    kalem.Tutar = (kalem.Indirim ?? 0) < ikramIndirimeAktarmaTutar ? kalem.Miktar * kalem.Fiyat : 0;
                 }
 
                 if (info.Aciklama != null)
@@ -1212,7 +1212,7 @@ namespace Galbelix.Server.Win.Controllers
         {
             adisyon.Tutar = Db.RestaurantAdisyonKalem
                 .Where(i => i.AdisyonNo == adisyon.AdisyonNo && i.Silindi != true && i.Iptal != true && (i.Indirim??0) < 100)
-                .Sum(i => i.Tutar) - (adisyon.Garsoniye ?? 0);
+                .Sum(i => i.Tutar) + (adisyon.Garsoniye ?? 0);
         }
 
         private string GetFormat(p_RestaurantAdisyonKalemleriGetir_Result k)

@@ -132,7 +132,7 @@ namespace Galbelix.Server.Win.Controllers
         private void AdisyonTutarGuncelle(RestaurantAdisyonUst adisyon)
         {
             var adisyonModel = adisyon;
-            adisyonModel.Tutar = Db.RestaurantAdisyonKalem.Where(i => i.AdisyonNo == adisyonModel.AdisyonNo &&(!(i.Silindi ?? false))&&(!(i.Iptal??false))&&((i.Indirim ?? 0) < 100)).Sum(i => i.Tutar) - (adisyonModel.Garsoniye ?? 0);
+            adisyonModel.Tutar = Db.RestaurantAdisyonKalem.Where(i => i.AdisyonNo == adisyonModel.AdisyonNo &&(!(i.Silindi ?? false))&&(!(i.Iptal??false))&&((i.Indirim ?? 0) < 100)).Sum(i => i.Tutar) + (adisyonModel.Garsoniye ?? 0);
             Db.p_RestaurantAdisyonTutarGuncelle2(adisyon.MasaID, adisyon.AdisyonNo);
         }
 
