@@ -72,6 +72,7 @@ namespace Galbelix.Server.Win.Controllers
                 {
                     return NotFound();
                 }
+                throw;
             }
 
             return StatusCode(HttpStatusCode.NoContent);
