@@ -324,12 +324,11 @@ namespace GalbelixAccountingORM
         }
 
         /// <summary>
-        /// Gated by OtvKullan rather than OivKullan, so it returns 0 unless OtvKullan is set,
-        /// whatever the OIV rate.
+        /// Gated by OivKullan, so it returns 0 unless OivKullan is set, whatever the OIV rate.
         /// </summary>
         decimal OivliTutarHesapla()
         {
-            if(this.OtvKullan==true)
+            if(this.OivKullan==true)
                 return IndirimliTutar+ OivTutari;
             else
                 return 0;
@@ -602,8 +601,8 @@ namespace GalbelixAccountingORM
 
         /// <summary>
         /// Each discount amount is a line total: unit price × percent × Miktar. The matching
-        /// Sonrasi step divides it back by Miktar. Example: 100 at 10 percent with Miktar 3 gives
-        /// 30, and 100 - 30/3 = 90.
+        /// Sonrasi step takes the same percent off the unit price. Example: 100 at 10 percent with
+        /// Miktar 3 gives 30, and 100 - 10 = 90.
         /// </summary>
         decimal IskontoTutar1Hesapla()
         {
@@ -760,14 +759,13 @@ namespace GalbelixAccountingORM
         }
 
         /// <summary>
-        /// Only the ÖTV-included, VAT-excluded case returns a percentage of IndirimliTutar instead
-        /// of IndirimliTutar itself.
+        /// Every case returns IndirimliTutar, the discounted net amount.
         /// </summary>
         decimal OtvMatrahiHesapla()
         {
             if (this.OtvDahilHaric == true && this.KdvDahil == "Hariç")
             {
-                return IndirimliTutar * (Otv / 100);
+                return IndirimliTutar;
             }
             //Diğer 3 durumda ise
             {//1,3,4
@@ -843,12 +841,12 @@ namespace GalbelixAccountingORM
         }
 
         /// <summary>
-        /// Dividing by Miktar throws DivideByZeroException when Miktar is 0. Every later discount
+        /// Applies the percent to the unit price without dividing by Miktar. Every later discount
         /// step, the discounted prices and all taxes depend on this value.
         /// </summary>
         decimal Iskonto1SonrasiTutarHesapla()//Birim Fiyat
         {
-            return this.KdvsizBirimFiyat - (this.IskontoTutar1/Miktar);
+            return this.KdvsizBirimFiyat - (this.KdvsizBirimFiyat * (Iskonto1 / 100));
         }
 
         public decimal Iskonto2SonrasiTutar
@@ -866,7 +864,7 @@ namespace GalbelixAccountingORM
 
         decimal Iskonto2SonrasiTutarHesapla()
         {
-            return Iskonto1SonrasiTutar - (this.IskontoTutar2/Miktar);
+            return Iskonto1SonrasiTutar - (Iskonto1SonrasiTutar * (Iskonto2 / 100));
         }
 
         public decimal Iskonto3SonrasiTutar
@@ -884,7 +882,7 @@ namespace GalbelixAccountingORM
 
         decimal Iskonto3SonrasiTutarHesapla()
         {
-            return Iskonto2SonrasiTutar - (this.IskontoTutar3/Miktar);
+            return Iskonto2SonrasiTutar - (Iskonto2SonrasiTutar * (Iskonto3 / 100));
         }
 
         public decimal Iskonto4SonrasiTutar
@@ -902,7 +900,7 @@ namespace GalbelixAccountingORM
 
         decimal Iskonto4SonrasiTutarHesapla()
         {
-            return Iskonto3SonrasiTutar - (this.IskontoTutar4/Miktar);
+            return Iskonto3SonrasiTutar - (Iskonto3SonrasiTutar * (Iskonto4 / 100));
         }
 
         public decimal Iskonto5SonrasiTutar
@@ -920,7 +918,7 @@ namespace GalbelixAccountingORM
 
         decimal Iskonto5SonrasiTutarHesapla()
         {
-            return Iskonto4SonrasiTutar - (this.IskontoTutar5/Miktar);
+            return Iskonto4SonrasiTutar - (Iskonto4SonrasiTutar * (Iskonto5 / 100));
         }
 
         public decimal Iskonto6SonrasiTutar
@@ -938,7 +936,7 @@ namespace GalbelixAccountingORM
 
         decimal Iskonto6SonrasiTutarHesapla()
         {
-            return Iskonto5SonrasiTutar - (this.IskontoTutar6/Miktar);
+            return Iskonto5SonrasiTutar - (Iskonto5SonrasiTutar * (Iskonto6 / 100));
         }
         public bool OtvDahilHaric { get; set; } = false;
         public decimal TahsilEdilecekKdv
@@ -955,7 +953,7 @@ namespace GalbelixAccountingORM
 
         /// <summary>
         /// TevkifatPay / TevkifatPayda is the withheld fraction, and the remainder is returned. A
-        /// payda of 0 or less returns 0 and avoids division by zero. Example: KDV 36 with 2/10
+        /// payda of 0 or less returns the full KdvTutari and avoids division by zero. Example: KDV 36 with 2/10
         /// gives 36 - 7.2 = 28.8.
         /// </summary>
         decimal TahsilEdilecekKdvHesapla()
@@ -966,7 +964,7 @@ namespace GalbelixAccountingORM
             }
             else
             {
-                return 0;
+                return KdvTutari;
             }
         }
         public decimal TevkifatTutari
@@ -982,12 +980,12 @@ namespace GalbelixAccountingORM
         }
 
         /// <summary>
-        /// Withheld VAT is the part of KdvTutari not collected. It is 0 whenever TahsilEdilecekKdv
-        /// is not positive, including when no tevkifat ratio is set.
+        /// Withheld VAT is the part of KdvTutari not collected. It is 0 when no tevkifat ratio is
+        /// set.
         /// </summary>
         decimal tevkifatTutariHesapla()
         {
-            if (this.TahsilEdilecekKdv>0)
+            if (this.TevkifatPayda > 0)
             {
                 return KdvTutari-TahsilEdilecekKdv;
             }
