@@ -415,8 +415,8 @@ namespace ElviRix
                         }
                     }
                 }
-                // These remember only the last newly created bill. Because of that, only that
-                // bill's table total is refreshed at the end of this stage.
+                // These remember the most recent newly created bill whose table total has not
+                // been refreshed yet.
                 int MasaID_ = -1;
                 bool calistir = false;
                 string adisyonNo = "";
@@ -441,7 +441,7 @@ namespace ElviRix
                         List<KalemlerResult> kalemler2 = JsonConvert.DeserializeObject<List<KalemlerResult>>(resultKalemler2);
                         // A local header is created only when the web bill has lines. For an empty
                         // bill, AdisyonNoDonen stays empty, the second fetch returns no lines, and
-                        // nothing is written, but calistir is still set.
+                        // nothing is written; calistir is not set for it.
                         if (kalemler2.Count != 0)
                         {
                             Sorgu2.Parameters.Clear();
@@ -472,8 +472,14 @@ namespace ElviRix
                             AdisyonNoDonen = Convert.ToString(Sorgu2.ExecuteScalar());
 
                         }
-                        adisyonNo = AdisyonNoDonen;
-                        MasaID_ = adisyon.MasaID;
+                        if (AdisyonNoDonen.Length != 0)
+                        {
+                            if (calistir)
+                                MasaTutarGuncelle(MasaID_, adisyonNo);
+                            adisyonNo = AdisyonNoDonen;
+                            MasaID_ = adisyon.MasaID;
+                            calistir = true;
+                        }
                         // The lines are fetched a second time. Any lines added on the web between
                         // the two requests are included here.
                         string resultKalemler = await client.GetStringAsync(GeneralParameters.BaseUrl + "api/GetAdisyonKalem/" + adisyon.AdisyonGuid.ToString() + "/" + GeneralParameters.SubeID);
@@ -523,11 +529,10 @@ namespace ElviRix
                             // The table ID comes from the bill header, not from the line.
                             MenuUrunleriEkle(AdisyonNoDonen, adisyon.MasaID, kalem.StokKodu, kalem.KalemGuid);
                         }
-                        calistir = true;
                     }
                 }
-                // Runs only if at least one bill was created in this pass, and only for the last
-                // one.
+                // Runs only if at least one bill was created in this pass; earlier ones were
+                // refreshed inside the loop.
                 if (calistir)
                     MasaTutarGuncelle(MasaID_, adisyonNo);
                 DataTable kapaliAdisyonlar = new DataTable();
