@@ -301,10 +301,10 @@ namespace ElviRix {
                         var buffer = System.Text.Encoding.UTF8.GetBytes(sct);
                         var byteContent = new ByteArrayContent(buffer);
                         byteContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
-                        // The response is not checked, so an HTTP error status from the service
-                        // does not stop the loop or reach the catch; only transport failures
-                        // throw.
+                        // An HTTP error status from the service throws, which stops the loop and
+                        // reaches the catch, the same as a transport failure.
                         var response = await client.PostAsync(GeneralParameters.BaseUrl + "api/stok/addorupdate2/", byteContent);
+                        response.EnsureSuccessStatusCode();
                     }
                 }
 
@@ -334,6 +334,7 @@ namespace ElviRix {
                         var byteContent = new ByteArrayContent(buffer);
                         byteContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                         var response = await client.PostAsync(GeneralParameters.BaseUrl + "api/stokbirimler/addorupdate", byteContent);
+                        response.EnsureSuccessStatusCode();
                     }
                 }
 
@@ -368,6 +369,7 @@ namespace ElviRix {
                         var byteContent = new ByteArrayContent(buffer);
                         byteContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                         var response = await client.PostAsync(GeneralParameters.BaseUrl + "api/menualturunler/addorupdate", byteContent);
+                        response.EnsureSuccessStatusCode();
                     }
                 }
 
@@ -409,6 +411,7 @@ namespace ElviRix {
                         var byteContent = new ByteArrayContent(buffer);
                         byteContent.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                         var response = await client.PostAsync(GeneralParameters.BaseUrl + "api/anakategoriler/addorupdate", byteContent);
+                        response.EnsureSuccessStatusCode();
                     }
                 }
 
@@ -421,6 +424,7 @@ namespace ElviRix {
                 var byteContentPar = new ByteArrayContent(bufferPar);
                 byteContentPar.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 var responsePar = await client.PostAsync(GeneralParameters.BaseUrl + "api/Parametreler/addorupdate", byteContentPar);
+                responsePar.EnsureSuccessStatusCode();
 
 
                 splashScreenManager1.CloseWaitForm();
