@@ -99,15 +99,23 @@ namespace TorraVik
                     // GetSelectedRows returns row handles. Each selected draft is written to the
                     // chosen folder as its FaturaNo plus ".xml", so FaturaNo "A1" gives "A1.xml".
                     // An existing file with that name is overwritten, and rows sharing a FaturaNo
-                    // leave only the last one's XML.
+                    // leave only the last one's XML. A draft that fails is logged and the next
+                    // one is saved.
                     foreach (int ind in gvTaslak.GetSelectedRows())
                     {
-                        int FaturaID = Convert.ToInt32(gvTaslak.GetRowCellValue(ind, "FaturaID"));
-                        string FaturaNo = gvTaslak.GetRowCellValue(ind, "FaturaNo").ToString();
-                        string xml = Xml(FaturaID);
-                        StreamWriter sw = new StreamWriter(fbd.SelectedPath + "\\" + FaturaNo + ".xml");
-                        sw.WriteLine(xml);
-                        sw.Close();
+                        try
+                        {
+                            int FaturaID = Convert.ToInt32(gvTaslak.GetRowCellValue(ind, "FaturaID"));
+                            string FaturaNo = gvTaslak.GetRowCellValue(ind, "FaturaNo").ToString();
+                            string xml = Xml(FaturaID);
+                            StreamWriter sw = new StreamWriter(fbd.SelectedPath + "\\" + FaturaNo + ".xml");
+                            sw.WriteLine(xml);
+                            sw.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                            YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                        }
                     }
                     // This confirmation appears even when no rows were selected and nothing was
                     // written.
@@ -118,6 +126,7 @@ namespace TorraVik
             }
             catch (Exception ex)
             {
+                SplashScreenManager.CloseForm(false);
                 YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
             }
         }
@@ -141,6 +150,7 @@ namespace TorraVik
             }
             catch (Exception ex)
             {
+                SplashScreenManager.CloseForm(false);
                 YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
             }
         }
@@ -381,6 +391,7 @@ namespace TorraVik
             }
             catch (Exception ex)
             {
+                SplashScreenManager.CloseForm(false);
                 YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
             }
         }
