@@ -80,11 +80,9 @@ public class XmlOlusturTests
     public void XmlOlustur_with_fewer_discount_amounts_than_rates_stops_and_logs()
     {
         var service = new InteraktifService();
-        var invoice = service.XmlOlustur(Gonderici, Alici, Fatura, Kdv,
-            new List<_StokBilgileri> { Satir("1", new List<decimal> { 0.1m, 0.05m }, new List<decimal> { 10 }) });
-
-        Assert.NotNull(invoice.LegalMonetaryTotal);
-        Assert.Null(invoice.InvoiceLine);       // the build stopped in the first line
+        // The build stops in the first line and throws: no half-built invoice comes back.
+        Assert.ThrowsAny<Exception>(() => service.XmlOlustur(Gonderici, Alici, Fatura, Kdv,
+            new List<_StokBilgileri> { Satir("1", new List<decimal> { 0.1m, 0.05m }, new List<decimal> { 10 }) }));
         var last = new GenelService().HataKayitlari().Rows.Cast<System.Data.DataRow>().Last();
         Assert.Equal("Xml Oluşturma", last["YapilanIslem"]);
         Assert.Equal("XmlOlustur", last["Method"]);

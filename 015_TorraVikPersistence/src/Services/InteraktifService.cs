@@ -737,8 +737,7 @@ namespace TorraVik.Persistence.Services
 
         /// <summary>
         /// Builds a UBL-TR 2.1 invoice from the program's data. On any exception it logs and
-        /// returns the object as far as it got, so a caller cannot tell a partial invoice from a
-        /// complete one by the return value.
+        /// throws again, so a partial invoice is never returned.
         /// </summary>
         public InvoiceType XmlOlustur(FirmaBilgileri GondericiBilgileri, _AliciBilgileri AliciBilgileri,
                                            _FaturaBilgisi FaturaBilgisi, List<_FaturaKdvBilgileri> FaturaKdvBilgileri, List<_StokBilgileri> StokBilgileri)
@@ -1278,6 +1277,7 @@ namespace TorraVik.Persistence.Services
             {
                 _GenelService.HataKayitlariKaydet("Xml Oluşturma", (ex.InnerException ?? ex).Message, ex.Message,
                        MethodBase.GetCurrentMethod().Name, _requestHeader.CHANNEL_NAME);
+                throw;
             }
 
             return _InvoiceType;
