@@ -419,7 +419,8 @@ namespace ValvoFen.Aktarimlar
                     deger = "";
                     deger1 = "";
                     // The column lists are built once per import from the mapping grid. Only
-                    // fields with a chosen sheet column are included. DevirBorc and DevirAlacak
+                    // fields with a chosen sheet column are included, and CariKod always, since an
+                    // unmapped code is generated per row. DevirBorc and DevirAlacak
                     // are left out because they post movement records, not Cariler columns. With
                     // CariKod and CariIsim mapped, the update list is "CariKod = @CariKod,CariIsim
                     // = @CariIsim,". The insert lists are "CariKod,CariIsim," and
@@ -428,7 +429,7 @@ namespace ValvoFen.Aktarimlar
                     {
                         string deger = Convert.ToString(kayitlar.Rows[o]["Deger"]);
                         string bilgi = Convert.ToString(kayitlar.Rows[o]["Bilgi"]);
-                        if (deger != "")
+                        if (deger != "" || bilgi == "CariKod")
                             if (bilgi != "DevirBorc")
                                 if (bilgi != "DevirAlacak")
                                 {
@@ -592,10 +593,7 @@ namespace ValvoFen.Aktarimlar
                                 //Devir Fişi
                                 if (Convert.ToString(kayitlar.Select(" Bilgi = 'DevirBorc' ")[0]["Deger"]).Trim().Length > 0)
                                 {
-                                    if (Convert.ToString(dr[Convert.ToString(kayitlar.Select(" Bilgi = 'DevirBorc' ")[0]["Deger"])]) == "")
-                                    {
-                                        continue;
-                                    }
+                                    if (Convert.ToString(dr[Convert.ToString(kayitlar.Select(" Bilgi = 'DevirBorc' ")[0]["Deger"])]) != "")
                                     // Only a positive opening debit posts a movement; zero or a
                                     // negative amount writes nothing. When the cell holds text,
                                     // Convert.ToDecimal parses it with the current culture, which
@@ -792,7 +790,7 @@ namespace ValvoFen.Aktarimlar
                     }
                     else
                     {
-                        if (txtIslemiGeriAl.Checked)
+                        if (txtIslemiGeriAl.Checked && !txtIslemiKes.Checked)
                         {
                             if (tr.Connection != null)
                             {
