@@ -308,12 +308,15 @@ namespace LanriTia
                             txtRestaurantDurum.IsOn = RestaurantBilgiler.RestaurantDurum = false;
                     }
                 }
-                // If a call above throws, the catch returns before this line runs, and the wait
-                // form stays open.
-                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
+                // If a call above throws, the catch closes the wait form instead of this line.
+                // Resetting the switch after a refused open raises Toggled again, and that nested
+                // call has already closed it.
+                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
                 return;
             }
         }
@@ -347,8 +350,10 @@ namespace LanriTia
                 }
                 DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
                 return;
             }
         }
