@@ -8,6 +8,9 @@ namespace LanriTia
 {
     public partial class GetirIslemler
     {
+        [ThreadStatic]
+        private static bool yenidenDeneniyor;
+
         /// <summary>
         /// Returns the parsed JSON from the cancel-options endpoint, or "" when the call fails with
         /// an error other than an expired token.
@@ -24,15 +27,18 @@ namespace LanriTia
                 istekGonder.Headers.Add("token", GetirParametreler.Token);
                 istekGonder.ContentType = "application/json";
 
-                WebResponse cevap = istekGonder.GetResponse();
+                using (WebResponse cevap = istekGonder.GetResponse())
+                {
                 System.IO.Stream stream = cevap.GetResponseStream();
                 StreamReader kaynakOku = new StreamReader(stream);
                 geridonusDegeri = JsonConvert.DeserializeObject(kaynakOku.ReadToEnd());
+                }
 
             }
             catch (WebException err)
             {
                 WebResponse errResp = err.Response;
+                if (errResp == null) return geridonusDegeri;
 
                 using (Stream respStream = errResp.GetResponseStream())
                 {
@@ -47,14 +53,15 @@ namespace LanriTia
                     {
                         if (item.Name == "message")
                         {
-                            if (item.Value == "token handler not verified")
+                            if (item.Value == "token handler not verified" && !yenidenDeneniyor)
                             {
                                 // An expired token is the only error that is retried: log in, then
-                                // call this method again with the same order ID. Each retry starts
-                                // a fresh request, so recursion continues as long as the service
-                                // keeps answering with this message.
+                                // call this method again with the same order ID, once; a retry
+                                // that is refused again is logged.
                                 OturumAc();
-                                geridonusDegeri = SiparisIptalAciklamaListesi(SiparisID);
+                                yenidenDeneniyor = true;
+                                try { geridonusDegeri = SiparisIptalAciklamaListesi(SiparisID); }
+                                finally { yenidenDeneniyor = false; }
                             }
                             else
                             {
@@ -95,6 +102,7 @@ namespace LanriTia
             catch (WebException err)
             {
                 WebResponse errResp = err.Response;
+                if (errResp == null) return geridonusDegeri;
 
                 using (Stream respStream = errResp.GetResponseStream())
                 {
@@ -106,12 +114,14 @@ namespace LanriTia
                     {
                         if (item.Name == "message")
                         {
-                            if (item.Value == "token handler not verified")
+                            if (item.Value == "token handler not verified" && !yenidenDeneniyor)
                             {
-                                // Same re-login and recursive retry as the cancel-options call,
+                                // Same re-login and single retry as the cancel-options call,
                                 // with identical arguments.
                                 OturumAc();
-                                geridonusDegeri = SiparisRaporuAyrintili(RestaUrantID,BaslangicTarihi,BitisTarihi);
+                                yenidenDeneniyor = true;
+                                try { geridonusDegeri = SiparisRaporuAyrintili(RestaUrantID,BaslangicTarihi,BitisTarihi); }
+                                finally { yenidenDeneniyor = false; }
                             }
                             else
                             {
