@@ -34,11 +34,11 @@ namespace LanriTia
                 wrRequest.Headers.Add("token", GetirParametreler.Token);
                 wrRequest.ContentType = "application/json";
 
-                WebResponse wrResponse = wrRequest.GetResponse();
-                Stream stream = wrResponse.GetResponseStream();
-                StreamReader OkuyucuReq = new StreamReader(stream);
-
-                dynamic cvp = JsonConvert.DeserializeObject(OkuyucuReq.ReadToEnd());
+                dynamic cvp;
+                using (WebResponse wrResponse = wrRequest.GetResponse())
+                using (Stream stream = wrResponse.GetResponseStream())
+                using (StreamReader OkuyucuReq = new StreamReader(stream))
+                    cvp = JsonConvert.DeserializeObject(OkuyucuReq.ReadToEnd());
 
                 // Each top-level JSON property is visited by name, so a reply without a "status"
                 // field changes nothing.
@@ -100,7 +100,12 @@ namespace LanriTia
                 // Eğer token doğrulanmemiş bir hata geliyorsa yeniden Auth yapıyoruz.
                 WebResponse exResponse = ex.Response;
                 // ex.Response is null when no reply arrived at all, such as on a timeout or
-                // name-resolution failure, so this line throws out of the handler.
+                // name-resolution failure, so the error is logged and the check ends.
+                if (exResponse == null)
+                {
+                    YKHata.Kaydet(GetirParametreler.Sorgu, DateTime.Now.ToString(), "SiparisDurumKontrol", System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                    return;
+                }
                 using (Stream exStream = exResponse.GetResponseStream())
                 {
                     StreamReader exOkuyucu = new StreamReader(exStream);
