@@ -67,6 +67,11 @@ namespace LanriTia
             {
                 // Response is null when no HTTP reply arrived, such as a timeout or DNS failure.
                 WebResponse errorResponse = wex.Response;
+                if (errorResponse == null)
+                {
+                    MineTra.Hata.YKHata.Kaydet(GetirParametreler.Sorgu, DateTime.Now.ToString(), "RestaurantBilgileriGetir", System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, wex.Message, wex.ToString());
+                    return;
+                }
                 using (Stream responseStream = errorResponse.GetResponseStream())
                 {
                     StreamReader reader = new StreamReader(responseStream);
@@ -81,9 +86,9 @@ namespace LanriTia
                             if (item.Value == "child \"token\" fails because [\"token\" is not allowed to be empty]")
                             {
                                 OturumAc();
-                                // Retries by calling itself after logging in, so a login that
-                                // still leaves the token empty repeats this cycle with no limit.
-                                RestaurantBilgileriGetir();
+                                // Retries by calling itself only when login supplied a token.
+                                if (!string.IsNullOrEmpty(GetirParametreler.Token))
+                                    RestaurantBilgileriGetir();
                             }
                             else
                             {
