@@ -21,10 +21,10 @@ namespace LanriTia
                                    GetirParametreler.ApiUrl + "/restaurants/courier/disable");
                 request.Method = "POST";
                 request.Headers.Add("token", GetirParametreler.Token);
-                WebResponse response = request.GetResponse();
-                Stream dataStream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(dataStream);
-                dynamic item = JsonConvert.DeserializeObject(reader.ReadToEnd());
+                dynamic item;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                    item = JsonConvert.DeserializeObject(reader.ReadToEnd());
                 // Only the top-level "result" property is read; if it repeats, the last one wins.
                 foreach (var i in item)
                 {
@@ -37,6 +37,10 @@ namespace LanriTia
             catch (System.Net.WebException e)
             {
                 WebResponse errorResponse = e.Response;
+                if (errorResponse == null)
+                {
+                    return status;
+                }
                 using (Stream responseStream = errorResponse.GetResponseStream())
                 {
                     StreamReader err = new StreamReader(responseStream);
@@ -51,10 +55,9 @@ namespace LanriTia
                             {
                                 // Login
                                 GetirIslemler.OturumAc();
-                                // The retry's own result is discarded and true is returned, so an
-                                // empty-token failure recursing repeatedly has no depth limit.
-                                GetirIslemler.KuryeDurumunuDevreDisiBirak();
-                                return true;
+                                // The retry is made only when login supplied a token, and its own
+                                // result is returned.
+                                return !string.IsNullOrEmpty(GetirParametreler.Token) && GetirIslemler.KuryeDurumunuDevreDisiBirak();
                             }
                             // Every other error message is logged and the method then returns
                             // false.

@@ -69,10 +69,9 @@ namespace LanriTia
                                     // The login has to run before the repeat call so that the new
                                     // request sends the refreshed token header.
                                     OturumAc();
-                                    // Tekrar istek gönderdik
-                                    KuryeDurumunuAktifEt();
-
-                                    return true;
+                                    // Tekrar istek gönderdik: only when login supplied a token,
+                                    // and its own result is returned.
+                                    return !string.IsNullOrEmpty(GetirParametreler.Token) && KuryeDurumunuAktifEt();
                                 }
                                 YKHata.Kaydet(typeof(YKHata), GetirParametreler.Sorgu, DateTime.Now.ToString(), "KuryeDurumunuAktifEt", 
                                 System.Reflection.MethodInfo.GetCurrentMethod().Name ,
