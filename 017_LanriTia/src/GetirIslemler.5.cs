@@ -12,6 +12,9 @@ namespace LanriTia
     public partial class GetirIslemler
     {
 
+        [ThreadStatic]
+        private static bool restaurantKapatTekrarDeneniyor;
+
         public static bool RestaurantDurumunuKapat()
         {
             bool restaurantDurumu = false;
@@ -21,7 +24,8 @@ namespace LanriTia
                 webRequest.Method = "PUT";
                 webRequest.Headers.Add("token", GetirParametreler.Token);
 
-                var cevap1 = webRequest.GetResponse();
+                using (var cevap1 = webRequest.GetResponse())
+                {
                 Stream dataStream = cevap1.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream);
                 dynamic sonuc = JsonConvert.DeserializeObject(reader.ReadToEnd());
@@ -41,10 +45,13 @@ namespace LanriTia
                 // from the response the first call already received.
                 if (cevap2.StatusCode.ToString() == "OK")
                     restaurantDurumu = true;
+                }
             }
             catch (WebException webEx)
             {
                 var response = webEx.Response;
+                if (response == null)
+                    return false;
                 using (Stream stream = response.GetResponseStream())
                 {
                     StreamReader reader = new StreamReader(stream);
@@ -58,12 +65,21 @@ namespace LanriTia
                             //Bu durumda yeni bir Token alınmalı ve tekrardan işlem yapılabilmelidir.
                             if (item.Value == "child \"token\" fails because [\"token\" is not allowed to be empty]")
                             {
-                                OturumAc();
-                                RestaurantDurumunuKapat();
-                                // The recursive call's result is discarded, so this path returns
-                                // true even if the retry fails; the retry runs with whatever token
-                                // OturumAc leaves in GetirParametreler.Token.
-                                return true;
+                                if (!restaurantKapatTekrarDeneniyor)
+                                {
+                                    restaurantKapatTekrarDeneniyor = true;
+                                    try
+                                    {
+                                        OturumAc();
+                                        // The retry is made once and its result is returned; it runs
+                                        // with whatever token OturumAc leaves in GetirParametreler.Token.
+                                        return RestaurantDurumunuKapat();
+                                    }
+                                    finally
+                                    {
+                                        restaurantKapatTekrarDeneniyor = false;
+                                    }
+                                }
                             }
 
                             MineTra.Hata.YKHata.Kaydet(GetirParametreler.Sorgu, DateTime.Now.ToString(), "RestaurantDurumunuKapat", MethodBase.GetCurrentMethod().Name, Application.ProductVersion, item.Value.ToString(), webEx.ToString());
