@@ -12,6 +12,8 @@ namespace LanriTia
 {
     public partial class GetirIslemler
     {
+        [ThreadStatic]
+        private static bool restaurantAcYenidenDeneniyor;
         /// <summary>
         /// Sends a PUT that marks the restaurant open and returns true only when the platform
         /// answers 200 OK.
@@ -24,13 +26,15 @@ namespace LanriTia
                 var request = WebRequest.Create(GetirParametreler.ApiUrl + "/restaurants/status/open");
                 request.Method = "PUT";
                 request.Headers.Add("token", GetirParametreler.Token);
-                var response = request.GetResponse() as HttpWebResponse;
+                using (var response = request.GetResponse() as HttpWebResponse)
+                {
                 var httpResponse = (HttpWebResponse)request.GetResponse();
                 // The status enum is compared by name, so any other success code such as 204
                 // leaves the result false.
                 if (httpResponse.StatusCode.ToString() == "OK")
                 {
                     sonuc = true;
+                }
                 }
             }
             catch (WebException ex)
@@ -53,12 +57,19 @@ namespace LanriTia
                         {
                             // Only this exact message text triggers a fresh sign-in and a single
                             // retry.
-                            if (alan.Value == "child \"token\" fails because [\"token\" is not allowed to be empty]")
+                            if (alan.Value == "child \"token\" fails because [\"token\" is not allowed to be empty]" && !restaurantAcYenidenDeneniyor)
                             {
                                 OturumAc();
-                                RestaurantDurumunuAc();
-                                // Reports true once the retry has run.
-                                return true;
+                                restaurantAcYenidenDeneniyor = true;
+                                try
+                                {
+                                    // Reports the outcome of the retry.
+                                    return RestaurantDurumunuAc();
+                                }
+                                finally
+                                {
+                                    restaurantAcYenidenDeneniyor = false;
+                                }
                             }
 
                             // Any other message is logged and the result stays false.
