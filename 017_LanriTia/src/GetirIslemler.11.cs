@@ -14,6 +14,8 @@ namespace LanriTia
 {
     public partial class GetirIslemler
     {
+        private static bool siparisIslemiYenileniyor;
+
         /// <summary>
         /// Islem is matched against exact display strings such as "Onaylandı" and "İptal Edildi".
         /// </summary>
@@ -65,14 +67,14 @@ namespace LanriTia
                         {
                             if (hata.Name == "message")
                             {
-                                if (hata.Value == "token handler not verified")
+                                if (hata.Value == "token handler not verified" && !siparisIslemiYenileniyor)
                                 {
                                     OturumAc();
-                                    // Re-login and retry recurse with no limit; if the platform
-                                    // keeps rejecting the new token, this keeps signing in and
-                                    // resending until something other than a token error is
-                                    // returned.
-                                    await SiparisIslemleriAsync(SiparisID, Islem, address, postData);
+                                    // Re-login and retry are made once; if the platform rejects
+                                    // the new token too, that refusal is logged below.
+                                    siparisIslemiYenileniyor = true;
+                                    try { await SiparisIslemleriAsync(SiparisID, Islem, address, postData); }
+                                    finally { siparisIslemiYenileniyor = false; }
                                     break;
                                 }
                                 else if (hata.Value == "food order prepared time limit error")

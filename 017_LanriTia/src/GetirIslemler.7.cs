@@ -13,6 +13,8 @@ namespace LanriTia
 {
     public partial class GetirIslemler
     {
+        private static bool tokenYenileniyor;
+
         /// <summary>
         /// Polls for unapproved orders and saves each order not yet in GetirYemek, with its line
         /// items. Every database call goes through the shared command GetirParametreler.Sorgu, so
@@ -273,11 +275,22 @@ namespace LanriTia
                             if (hata.Value == "token expired")
                             {
                                 // On an expired token the method logs in again and calls itself to
-                                // retry the whole poll. If OturumAc keeps failing to produce a
-                                // valid token, each retry can recurse again.
-                                OturumAc();
+                                // retry the whole poll. The retry happens only once, so a token
+                                // that stays invalid does not recurse again.
                                 YKHata.Kaydet(GetirParametreler.Sorgu, DateTime.Now.ToString(), "AktifSiparisler token hatası", System.Reflection.MethodBase.GetCurrentMethod().Name, System.Windows.Forms.Application.ProductVersion, hata.Value.ToString(), errResponse.ToString());
-                                await AktifSiparisler();
+                                if (!tokenYenileniyor)
+                                {
+                                    tokenYenileniyor = true;
+                                    try
+                                    {
+                                        OturumAc();
+                                        await AktifSiparisler();
+                                    }
+                                    finally
+                                    {
+                                        tokenYenileniyor = false;
+                                    }
+                                }
                             }
                             else
                             {
