@@ -31,12 +31,14 @@ namespace LanriTia
                 requestObjGet.Headers.Add("token", GetirParametreler.Token);
                 requestObjGet.ContentType = "application/json";
 
-                WebResponse webResponse = requestObjGet.GetResponse();
+                using (WebResponse webResponse = requestObjGet.GetResponse())
+                {
                 Stream stream = webResponse.GetResponseStream();
                 StreamReader sr = new StreamReader(stream);
                  // The response body is wrapped under one "urunlistesi" key so the JSON has a
                  // single root, which DeserializeXmlNode needs to build an XML document.
                  xd = (XmlDocument)JsonConvert.DeserializeXmlNode("{\"urunlistesi\":" + sr.ReadToEnd() + "}");
+                }
 
             }
             catch (WebException webex)
@@ -47,7 +49,9 @@ namespace LanriTia
                 using (Stream respStream = errResp.GetResponseStream())
                 {
                     StreamReader sr = new StreamReader(respStream);
-                    dynamic data = JsonConvert.DeserializeObject(sr.ReadToEnd());
+                    dynamic data;
+                    try { data = JsonConvert.DeserializeObject(sr.ReadToEnd()); }
+                    catch (JsonException) { return xd; }
                     foreach (dynamic i in data)
                     {
                         if (i.Name == "message")
@@ -58,7 +62,9 @@ namespace LanriTia
                             {
                                 OturumAc();
                                 // Retries by calling itself; if the token is still empty after
-                                // OturumAc, this repeats with no limit.
+                                // OturumAc, the empty document is returned instead.
+                                if (string.IsNullOrEmpty(GetirParametreler.Token))
+                                    return xd;
                                 xd = UrunListesi();
                                 return xd;
 
