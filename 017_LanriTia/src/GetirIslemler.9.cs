@@ -105,7 +105,7 @@ namespace LanriTia
                     GetirParametreler.Sorgu.Parameters.AddWithValue("@GrupKodID", System.DBNull.Value);
                     GetirParametreler.Sorgu.Parameters.AddWithValue("@KisiSayisi", 1);
                     GetirParametreler.Sorgu.Parameters.AddWithValue("@Gecici", true);
-                    GetirParametreler.Sorgu.Parameters.AddWithValue("@Tip", 'G');
+                    GetirParametreler.Sorgu.Parameters.AddWithValue("@Tip", "G");
                     int MasaID = Convert.ToInt32(GetirParametreler.Sorgu.ExecuteScalar());
 
                    
