@@ -31,7 +31,8 @@ namespace ElraRa
 
         /// <summary>
         /// Reads the device's unique-id list in pages into a 256-slot buffer. Each pass asks for
-        /// the slots that are still free, starting at pos, until pos reaches the total nl.
+        /// the slots that are still free, starting at pos, until pos reaches the total nl, a page
+        /// returns no entries, or the buffer is full.
         /// </summary>
         public List<string> GETUniqID()
         {
@@ -65,7 +66,7 @@ namespace ElraRa
                     ProcIdList.Add(ProcId);
                 }
                 pos += nrl;
-            } while (pos < nl);
+            } while (pos < nl && nrl != 0 && pos < bProcIdList.Length);
 
             // After a failed page, the ids collected so far are still returned.
             HandleErrorCode(retValue);
@@ -90,7 +91,7 @@ namespace ElraRa
                     uint ret = GmpSampleSim.GMPSmartDLL.FP3_Start(CurrentInterface, ref gmpHandle, isBackground, m_uniqueId, m_uniqueId.Length, this.TsmSign, (this.TsmSign == null) ? 0 : this.TsmSign.Length, null, 0, 10000);
                     if (ret == 0)
                     {
-                        ulong hTrx = GetTransactionHandle(CurrentInterface);
+                        ulong hTrx = gmpHandle;
                         ret = GmpSampleSim.GMPSmartDLL.FP3_Close(CurrentInterface, hTrx, 10000);
 
                     }
@@ -158,6 +159,7 @@ namespace ElraRa
                         return;
                     }
                     tick = Ticket;
+                    stItemList.Add(stItem);
                     // The current receipt is voided before the invoice starts, so its items are
                     // not printed twice.
                     OnBnClickedButtonVoidAll();
@@ -492,8 +494,7 @@ namespace ElraRa
         /// <summary>
         /// Builds a complete receipt as one batch: start, header, flags, item lines, payment,
         /// totals, pre-footer, footer and close. The order of these steps is the order in which the
-        /// device receives them. Payment here is sent directly through GetPayment; only the other
-        /// steps go through the batch.
+        /// device receives them. Payment goes through the batch like the other steps.
         /// </summary>
         public string Satis(DataTable dt, out uint? error, uint NakitToplam = 0, uint KrediToplam = 0, int basamak = 0, string uniqid = "")
         {
@@ -649,6 +650,7 @@ namespace ElraRa
                         Array.Clear(m_uniqueId, 0, m_uniqueId.Length);
 
                     errorCode = GmpSampleSim.GMPSmartDLL.FP3_Start(CurrentInterface, ref hTrx, isBackground, m_uniqueId, m_uniqueId.Length, TsmSign, (TsmSign == null) ? 0 : TsmSign.Length, null, 0, 10000);
+                    if (hTrx != 0) ActiveTransactionHandle = hTrx;
                     if (errorCode == (uint)GmpSampleSim.TReturn.RETURN_OUTSTANDING_TRANSACTION_EXISTS)
                     {
                         // When an unfinished transaction exists on the device, it is voided rather
@@ -679,8 +681,8 @@ namespace ElraRa
             }
             catch (Exception)
             {
-                // An exception is reported as 0, which callers read as success.
-                return 0;
+                // An exception is reported as a non-zero code, which callers read as failure.
+                return 0xFFFF;
             }
         }
 
@@ -1309,7 +1311,7 @@ namespace ElraRa
             }
             catch (Exception)
             {
-
+                error = 0xFFFF;
             }
 
             return UNIQ(false);
@@ -1543,6 +1545,7 @@ namespace ElraRa
             StringToByteArray(str, arrTemp2, ref arrTemp2Len);
             System.Buffer.BlockCopy(arrTemp2, 0, arrCommand, 4, 2);
             System.Buffer.BlockCopy(buffer, 0, arrCommand, 6, bufferLen);
+            if (listBatchCommand.ListView == null) listBatchCommand = new ListView().Items.Add(new ListViewItem(new string[] { "", "", "" }));
             ListViewItem item = new ListViewItem((listBatchCommand.ListView.Items.Count + 1).ToString());
             item.SubItems.Add(commandName);
             item.SubItems.Add(ByteArrayToString(arrCommand, bufferLen + 6));
@@ -1609,7 +1612,9 @@ namespace ElraRa
                 stPaymentRequest[0].subtypeOfPayment = 0;
                 stPaymentRequest[0].payAmount = amount1;
                 stPaymentRequest[0].payAmountCurrencyCode = currency2;
-                this.GetPayment(stPaymentRequest, 1);
+                byte[] buffer = new byte[1024];
+                int bufferLen = GmpSampleSim.Json_GMPSmartDLL.prepare_Payment(buffer, buffer.Length, ref stPaymentRequest[0]);
+                AddIntoCommandBatch("prepare_Payment", (int)GmpSampleSim.TTLVData.BATCH_COMMAND, buffer, bufferLen);
             }
             else if (KrediToplam != 0)
             {
