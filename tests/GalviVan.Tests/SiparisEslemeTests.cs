@@ -34,7 +34,7 @@ namespace GalviVan.Tests
         [Theory]
         [InlineData(1)]
         [InlineData(2)]
-        public void Getir_siparisi_siparise_donusur_kuryesiz_olanin_kalemleri_kalmaz(int teslimat)
+        public void Getir_siparisi_siparise_donusur_kuryesiz_olan_da(int teslimat)
         {
             using (var getir = Ortak.Getir())
             {
@@ -43,21 +43,14 @@ namespace GalviVan.Tests
                 string id = Ortak.GetirSiparisi(getir, teslimat);
                 GalviVan.Entities.OrderInformation o = null;
                 var pencereler = Ortak.Pencereler(() => o = new GetirYemek().Order(id));
+                Assert.Empty(pencereler);
                 Assert.Equal("Ata Cd. Adres Açıklama: Kapı yeşil", o.Adres);
                 Assert.Equal("Sipariş Var", o.Durum);
                 Assert.Equal("Online Kredi Kartı", o.OdemeSekli);
-                if (teslimat == 1)
-                {
-                    Assert.Empty(pencereler);
-                    var k = o.orderItems.Single();
-                    Assert.Equal("Köfte 2 96.00", k.StokAdi + " " + k.Miktar + " " + k.Toplam.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
-                    Assert.Equal("Ayran, Patates\nAcısız", k.Aciklama);
-                }
-                else
-                {
-                    Assert.Null(o.orderItems);
-                    Assert.StartsWith("GNewOrderInformation: ", Assert.Single(pencereler));
-                }
+                Assert.Equal(teslimat == 1, o.KuryeAdi != "");
+                var k = o.orderItems.Single();
+                Assert.Equal("Köfte 2 96.00", k.StokAdi + " " + k.Miktar + " " + k.Toplam.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal("Ayran, Patates\nAcısız", k.Aciklama);
             }
         }
 

@@ -198,9 +198,9 @@ namespace GalviVan.Core
                 orderInformation.AptNo = ınformation.client.deliveryAddress.aptNo;
                 orderInformation.Kat = ınformation.client.deliveryAddress.floor;
                 orderInformation.KapiNo = ınformation.client.deliveryAddress.doorNo;
-                // courier must be present. A null here is caught below, and the order is returned
-                // without its items.
-                orderInformation.KuryeAdi = ınformation.courier.name;
+                // An order the restaurant delivers itself comes without a courier; its courier
+                // name is left empty.
+                orderInformation.KuryeAdi = ınformation.courier?.name ?? "";
                 orderInformation.orderItems = new List<OrderItem>();
                 foreach (Products item in ınformation.products)
                 {
@@ -229,9 +229,9 @@ namespace GalviVan.Core
             }
             catch (Exception ex)
             {
-                // A failure is logged and not rethrown. The caller still gets the object, filled
-                // only up to the failing field.
+                // A failure is logged and then rethrown to the caller.
                 MineTra.Hata.YKHata.Kaydet(null, DateTime.Now.ToString(), ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, System.Windows.Forms.Application.ProductVersion, ex.Message, ex.ToString());
+                throw;
             }
 
             return orderInformation;
@@ -239,7 +239,7 @@ namespace GalviVan.Core
 
         /// <summary>
         /// The input is dynamic, so members are bound at run time. A missing member throws at that
-        /// point and is caught and logged below.
+        /// point and is logged below and rethrown.
         /// </summary>
         public OrderInformation YNewOrderInformation(dynamic ınformation)
         {
@@ -260,7 +260,7 @@ namespace GalviVan.Core
                 orderInformation.OdemeSekli = ınformation.PaymentMethodId;
                 orderInformation.Toplam = Convert.ToDecimal(ınformation.OrderTotal.ToString("n2"));
                 orderInformation.Indirim = Convert.ToDecimal("0,00");
-                switch (ınformation.status)
+                switch (orderInformation.Status)
                 {
                     case "325":
                         orderInformation.Durum = "İleri Tarihli";
@@ -295,7 +295,7 @@ namespace GalviVan.Core
                     orderItem.Fiyat = Convert.ToDecimal(item.Price.ToString("n2"));
                     orderItem.SecenekFiyat = Convert.ToDecimal("0,00");
                     orderItem.Indirim = Convert.ToDecimal("0,00");
-                    orderItem.Toplam = Convert.ToDecimal(item.product.Price.ToString("n2")) * item.Quantity;
+                    orderItem.Toplam = Convert.ToDecimal(item.Price.ToString("n2")) * item.Quantity;
                     orderItem.Aciklama = "";
                     orderItem.ıtems = new List<Item>();
                     orderInformation.orderItems.Add(orderItem);
@@ -304,6 +304,7 @@ namespace GalviVan.Core
             catch (Exception ex)
             {
                 MineTra.Hata.YKHata.Kaydet(null, DateTime.Now.ToString(), ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, System.Windows.Forms.Application.ProductVersion, ex.Message, ex.ToString());
+                throw;
             }
 
             return orderInformation;
