@@ -154,8 +154,14 @@ namespace GalviVan
                 {
 
                     SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz!!", "Kurye Durumu Guncelleniyor...");
-                    getir.KuryeStatus(txtKurye.IsOn);
-                    SplashScreenManager.CloseForm();
+                    try
+                    {
+                        getir.KuryeStatus(txtKurye.IsOn);
+                    }
+                    finally
+                    {
+                        SplashScreenManager.CloseForm();
+                    }
 
                 }
 
