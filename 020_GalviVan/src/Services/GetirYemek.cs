@@ -422,7 +422,7 @@ namespace GalviVan.Services
         /// </summary>
         private HttpResponseMessage ClientGetAsync(string ApiUrl, string Method)
         {
-            HttpResponseMessage response = new HttpResponseMessage();
+            HttpResponseMessage response = new HttpResponseMessage(HttpStatusCode.ServiceUnavailable) { Content = new StringContent("") };
             try
             {
                 // A new logger is built for every request and disposed in the finally block. The
@@ -461,7 +461,7 @@ namespace GalviVan.Services
         /// </summary>
         private HttpResponseMessage ClientPostAsync(string ApiUrl, StringContent Content, string Method)
         {
-            HttpResponseMessage response = new HttpResponseMessage();
+            HttpResponseMessage response = new HttpResponseMessage(HttpStatusCode.ServiceUnavailable) { Content = new StringContent("") };
             try
             {
                 LogConfig();
@@ -504,7 +504,7 @@ namespace GalviVan.Services
         /// </summary>
         private HttpResponseMessage ClientPutAsync(string ApiUrl, StringContent Content, string Method)
         {
-            HttpResponseMessage response = new HttpResponseMessage();
+            HttpResponseMessage response = new HttpResponseMessage(HttpStatusCode.ServiceUnavailable) { Content = new StringContent("") };
             try
             {
                 LogConfig();
