@@ -57,7 +57,7 @@ namespace GalviVan.Services
                 }
                 var httpContent = new StringContent(JsonConvert.SerializeObject(BodyData), Encoding.UTF8, "application/json");
                 var content = new StringContent("", Encoding.UTF8, "application/json");
-                var result = await client.PostAsync(ApiUrl, content);
+                var result = await client.PostAsync(ApiUrl, httpContent);
                 // On non-2xx results StatusCode and JsonData keep their defaults (0 and null), so
                 // callers cannot tell which failure occurred.
                 if (result.IsSuccessStatusCode)
@@ -211,9 +211,9 @@ namespace GalviVan.Services
         }
         public async static Task<HttpResponseMessage> PostJsonHttpClient(HttpClient client, string ApiUrl, dynamic BodyData)
         {
-            // A new client replaces the argument, so the caller's headers and settings do not
-            // apply. It is disposed before the caller reads the response.
-            using (client = new HttpClient()) {
+            // The caller's client is used as given, with its headers and settings; the caller
+            // owns and disposes it.
+            {
                 var httpContent = new StringContent(JsonConvert.SerializeObject(BodyData), Encoding.UTF8, "application/json");
 
                 var response = await client.PostAsync(ApiUrl, httpContent);
