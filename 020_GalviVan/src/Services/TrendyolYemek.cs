@@ -308,6 +308,7 @@ namespace GalviVan.Services
             } 
             catch (Exception ex)
             {
+                response = new HttpResponseMessage(HttpStatusCode.ServiceUnavailable);
                 log.Error("#Modul: [{0}],  #Method: [{1}],\n**SONUÇ : {2}, {3}", ToString(), Method, ex.Message, ex.ToString());
             }
             finally
@@ -332,6 +333,7 @@ namespace GalviVan.Services
             } 
             catch (Exception ex)
             {
+                response = new HttpResponseMessage(HttpStatusCode.ServiceUnavailable);
                 log.Error("#Modul: [{0}],  #Method: [{1}],\n**SONUÇ : {2}, {3}", ToString(), Method, ex.Message, ex.ToString());
             }
             finally
