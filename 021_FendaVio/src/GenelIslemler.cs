@@ -39,9 +39,9 @@ namespace FendaVio
 
             Sorgu.Parameters.AddWithValue("@Modul", "EMenu");
             Sorgu.Parameters.AddWithValue("@ParametreAdi", "YenilemeHizi");
-            // YenilemeHizi is nullable, so a null value reaches AddWithValue as a null object
+            // YenilemeHizi is nullable, so a null value is sent as DBNull.Value
             // here.
-            Sorgu.Parameters.AddWithValue("@Deger", Ayarlar.YenilemeHizi);
+            Sorgu.Parameters.AddWithValue("@Deger", (object)Ayarlar.YenilemeHizi ?? DBNull.Value);
             Sorgu.ExecuteNonQuery();
 
             Sorgu.Parameters.Clear();
