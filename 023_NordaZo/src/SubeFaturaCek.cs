@@ -111,8 +111,9 @@ namespace NordaZo
                         yenieleman.AutoSize = true;
                         yenieleman.Name = dgrY.ToString();
                         // The checkbox shows the branch name with its spaces removed; the click
-                        // handler passes this text again when it looks up the branch row.
+                        // handler looks up the branch row with the stored name kept in Tag.
                         yenieleman.Text = InnerTrim(okuyucu["SubeAdi"].ToString());
+                        yenieleman.Tag = okuyucu["SubeAdi"].ToString();
                         yenieleman.Location = new Point(5, dgrY);
                         panel1.Controls.Add(yenieleman);
                         dgrY = dgrY + 26;
@@ -152,7 +153,7 @@ namespace NordaZo
                         da.Connection = Baglan;
                         da.Parameters.Clear();
                         da.CommandText = "SELECT * FROM  SubeAktarimAyarlar WHERE subeAdi = @subeAdi";
-                        da.Parameters.AddWithValue("@subeAdi", InnerTrim(item.Text));
+                        da.Parameters.AddWithValue("@subeAdi", item.Tag.ToString());
                         Baglan.Open();
                         SqlDataReader dr = da.ExecuteReader();
                         string BaseAdresi = "";
@@ -190,7 +191,11 @@ namespace NordaZo
                             // destination that gets truncated and written. The second argument is
                             // the branch address, and that side is only read from. Swapping them
                             // would truncate the branch's tables instead of the local ones.
-                            FaturalarıAktar(KarsiBaglanti, BaseAdresi, item.Text);
+                            // The matched database is backed up before its tables are truncated.
+                            if (BackupDatabase(EslesenSirket) == 1)
+                                FaturalarıAktar(KarsiBaglanti, BaseAdresi, item.Text);
+                            else
+                                textBox1.Text += Environment.NewLine + InnerTrim(item.Text) + "  AKTARIM BAŞARISIZ";
                         }
                         else
                         {
