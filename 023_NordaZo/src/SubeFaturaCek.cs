@@ -76,7 +76,7 @@ namespace NordaZo
             // SQL login to the company database on the local instance; it is used to list the
             // branches from SubeAktarimAyarlar. Example: IP "HOST" and name "INST" give "Data
             // Source=HOST\INST".
-            string strConnTEST = "Data Source=" + InnerTrim(KendiServerim._ServerIP) + "\\" + InnerTrim(KendiServerim._ServerAdi) + ";Initial Catalog=" + _Sirket.SirketKodu + ";User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
+            string strConnTEST = "Data Source=" + Kaynak(InnerTrim(KendiServerim._ServerIP), KendiServerim._ServerAdi) + ";Initial Catalog=" + _Sirket.SirketKodu + ";User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
             SqlConnection BuradakiBaglanti = new SqlConnection(strConnTEST);
             YedeklemeBaglanti = strConnTEST;
             // A failure to open is only recorded here. The branch list then stays empty, and Shown
@@ -147,7 +147,7 @@ namespace NordaZo
                         // With Integrated Security=SSPI the Windows account of the running user
                         // authenticates, so the User ID and Password in this string do not take
                         // part in the login.
-                        string BuBaglanti = "Data Source=" + InnerTrim(KendiServerim._ServerIP) + "\\" + InnerTrim(KendiServerim._ServerAdi) + ";Initial Catalog=" + _Sirket.SirketKodu + "; Integrated Security=SSPI; User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
+                        string BuBaglanti = "Data Source=" + Kaynak(InnerTrim(KendiServerim._ServerIP), KendiServerim._ServerAdi) + ";Initial Catalog=" + _Sirket.SirketKodu + "; Integrated Security=SSPI; User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
                         SqlConnection Baglan = new SqlConnection(BuBaglanti);
                         SqlCommand da = new SqlCommand();
                         da.Connection = Baglan;
@@ -178,7 +178,7 @@ namespace NordaZo
                         Baglan.Close();
                         // Destination for this branch: the local instance and credentials, but the
                         // database named by EslemeSirket instead of the company database.
-                        string KarsiBaglanti = "Data Source=" + InnerTrim(KendiServerim._ServerIP) + "\\" + InnerTrim(KendiServerim._ServerAdi) + ";Initial Catalog=" + EslesenSirket + "; User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
+                        string KarsiBaglanti = "Data Source=" + Kaynak(InnerTrim(KendiServerim._ServerIP), KendiServerim._ServerAdi) + ";Initial Catalog=" + EslesenSirket + "; User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
                         // Kontrol must find the matched database on the local instance before
                         // anything is truncated; otherwise the branch is only reported as failed
                         // and the loop moves to the next checked box.
@@ -1263,6 +1263,9 @@ namespace NordaZo
         /// </summary>
         public static string InnerTrim(string input) => input.Trim().Replace(" ", string.Empty);
 
+        // An empty instance name is the default instance, so no "\" follows the host.
+        static string Kaynak(string host, string ad) => InnerTrim(ad) == string.Empty ? host : host + "\\" + InnerTrim(ad);
+
 
         /// <summary>
         /// Returns how many databases on the local instance carry the name VeriTabanim. The result
@@ -1275,7 +1278,7 @@ namespace NordaZo
 
             // As in the click handler, Integrated Security=SSPI means the Windows account logs in
             // and the User ID and Password here are not used for authentication.
-            string myConnection = "Data Source=" + InnerTrim(KendiServerim._ServerIP) + "\\" + InnerTrim(KendiServerim._ServerAdi) + ";Initial Catalog=" + _Sirket.SirketKodu + "; Integrated Security=SSPI; User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
+            string myConnection = "Data Source=" + Kaynak(InnerTrim(KendiServerim._ServerIP), KendiServerim._ServerAdi) + ";Initial Catalog=" + _Sirket.SirketKodu + "; Integrated Security=SSPI; User ID = " + InnerTrim(KendiServerim._ServerKulAdi) + ";Password=" + InnerTrim(KendiServerim._ServerSifre) + ";";
             SqlConnection myConn = new SqlConnection(myConnection);
             // master.dbo.sysdatabases is queried by its full name, so the Initial Catalog of the
             // connection does not affect the result.
@@ -1331,7 +1334,7 @@ namespace NordaZo
                     // on the computer running the form. The backup file path is opened by the SQL
                     // Server service, so the folder must be reachable and writable by that
                     // service's account.
-                    Microsoft.SqlServer.Management.Smo.Server sqlServer = new Microsoft.SqlServer.Management.Smo.Server(Environment.MachineName + "\\" + InnerTrim(KendiServerim._ServerAdi));
+                    Microsoft.SqlServer.Management.Smo.Server sqlServer = new Microsoft.SqlServer.Management.Smo.Server(Kaynak(Environment.MachineName, KendiServerim._ServerAdi));
                     Backup bkpDbFull = new Backup();
                     // With Initialize left at its default, a backup written to an existing file of
                     // the same name is appended to that file rather than replacing it.

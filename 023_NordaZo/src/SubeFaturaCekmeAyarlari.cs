@@ -176,8 +176,9 @@ namespace NordaZo
                 if (_frm.DialogResult == DialogResult.OK)
                 {
                     string kullaniciSifre = _frm.txtKulSifre.Text;
-                    string conStringKaynak = "Data Source="+InnerTrim(srv_bilgileri._ServerIP)+"\\" +
-                        ""+InnerTrim(srv_bilgileri._ServerAdi)+";Initial Catalog= GALBELIX; User ID = "+InnerTrim(srv_bilgileri._ServerKulAdi)+";Password="+InnerTrim(srv_bilgileri._ServerSifre)+";";
+                    string kaynakSrvAdi = InnerTrim(srv_bilgileri._ServerAdi ?? string.Empty);
+                    string conStringKaynak = "Data Source="+InnerTrim(srv_bilgileri._ServerIP ?? string.Empty)+(kaynakSrvAdi == string.Empty ? "" : "\\" + kaynakSrvAdi) +
+                        ";Initial Catalog= GALBELIX; User ID = "+InnerTrim(srv_bilgileri._ServerKulAdi ?? string.Empty)+";Password="+InnerTrim(srv_bilgileri._ServerSifre ?? string.Empty)+";";
                     SqlConnection baglantiKaynak = new SqlConnection(conStringKaynak);
 
                     SqlCommand kaynakCommand = new SqlCommand();
