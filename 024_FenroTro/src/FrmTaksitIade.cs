@@ -236,7 +236,7 @@ namespace FenroTro
         /// Hands every selected overdue note to the chosen lawyer. Each note gets an endorsement
         /// ("Ciro") record. The lawyer's account gets a debit for the note's KalanTutar, linked to
         /// that record through UstID. All rows share one transaction, and an error rolls back every
-        /// row and is logged, not rethrown.
+        /// row, is logged and is rethrown to the caller.
         /// </summary>
         void AvukataVer()
         {
@@ -315,6 +315,7 @@ namespace FenroTro
                     transaction.Rollback();
                     YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodInfo.GetCurrentMethod().Name,
                    Application.ProductVersion, Hata.Message, Hata.ToString());
+                    throw;
                 }
                 finally
                 {
@@ -394,6 +395,7 @@ namespace FenroTro
                     // The whole selected total is posted as a single refund movement, with no link
                     // values.
                     OdemeKaydet(null, Convert.ToDecimal(txtDusulecekTutar.Text), "Fatura İade Ödemesi", null);
+                    if (!OdemeKaydedildi) return;
                     new FrmTamam("Taksit ve Peşinat İade İşlemi Tamamlandı...").ShowDialog();
                     // Reloading recomputes the total and disables the refund controls again until
                     // the checkbox is ticked.
@@ -440,6 +442,8 @@ namespace FenroTro
         }
 
         String TaksitBilgisi, TaksitIadeCariHareketBaglantilari, AvukatAciklama;
+
+        bool OdemeKaydedildi = false;
 
         /// <summary>
         /// The total is the sum of Tutar over the selected payment rows. Example: 150,00 and 250,50
@@ -738,6 +742,7 @@ namespace FenroTro
         /// </summary>
         public void OdemeKaydet(String baglanti, Decimal taksitTutari, String aciklama, String IadeBaglantilari)
         {
+            OdemeKaydedildi = false;
 
             using (SqlTransaction transaction = Baglanti.BeginTransaction())
             {
@@ -882,6 +887,7 @@ namespace FenroTro
                     // Commits only after the cari row and the payment row are both written. Any
                     // exception rolls both back and is shown to the user.
                     transaction.Commit();
+                    OdemeKaydedildi = true;
                 }
                 catch (Exception Hata)
                 {
