@@ -188,16 +188,16 @@ namespace GaldaRio
                 switch (islem)
                 {
                     case MineTra.Banka.BankaIslem.Clear:
-                        // This works like the bank Clear: Yes saves and then clears, No clears
-                        // without saving, and Cancel leaves the fields and the change flag
-                        // untouched.
+                        // Yes saves and then clears once the save has gone through (unlike the
+                        // bank Clear, which clears in any case), No clears without saving, and
+                        // Cancel leaves the fields and the change flag untouched.
                         if (degistirildiSube)
                         {
                             DialogResult msg = MessageBox.Show("Değişiklikler kaydedilsin mi?", "Uyarı", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                             if (msg == System.Windows.Forms.DialogResult.Yes)
                             {
                                 SubeKaydet(MineTra.Banka.BankaIslem.Save);
-                                SubeTemizle();
+                                if (!degistirildiSube) SubeTemizle();
                             }
                             else if (msg == System.Windows.Forms.DialogResult.No)
                             {
