@@ -35,12 +35,12 @@ namespace GaldaRio
                 txtKilitAciklama.Text = Convert.ToString(gvHesaplar.GetRowCellValue(gvHesaplar.FocusedRowHandle, colKilitAciklama));
                 txtHesapTipi.Text = Convert.ToString(gvHesaplar.GetRowCellValue(gvHesaplar.FocusedRowHandle, colHesapTipi));
                 txtHesapDovizTipi.Text = Convert.ToString(gvHesaplar.GetRowCellValue(gvHesaplar.FocusedRowHandle, colDovizTipi));
-                // Convert.ToDateTime throws on a value it cannot convert; the catch below logs it,
-                // and the fields already filled stay as they are.
-                txtHesap_AcilisTarihi.DateTime= Convert.ToDateTime(gvHesaplar.GetRowCellValue(gvHesaplar.FocusedRowHandle, colAcilisTarihi));
                 // The account ID lives in this Tag. PosKaydet_AltIslem and PoslariGetir read it
                 // back, and -1 there means no account is selected.
                 txtHesapKodu.Tag = Convert.ToInt32(gvHesaplar.GetRowCellValue(gvHesaplar.FocusedRowHandle, colHesapID));
+                // Convert.ToDateTime throws on a value it cannot convert; the catch below logs it,
+                // and the fields already filled stay as they are.
+                txtHesap_AcilisTarihi.DateTime= Convert.ToDateTime(gvHesaplar.GetRowCellValue(gvHesaplar.FocusedRowHandle, colAcilisTarihi));
                 txtHesapKodu.Focus();
                 txtHesapKodu.SelectAll();
                 int hesapID = Convert.ToInt32(txtHesapKodu.Tag);
@@ -408,11 +408,12 @@ namespace GaldaRio
             {
                 // With no account selected the grid keeps its current rows instead of running a
                 // query with -1.
-                if (Convert.ToInt32(txtHesapKodu.Tag) == -1) return;
+                object hesap = txtPos_BagliHesap.EditValue;
+                if (Convert.ToString(hesap).Length == 0 || Convert.ToInt32(hesap) == -1) return;
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.StoredProcedure;
                 Sorgu.CommandText = "p_BankaPoslariGetir";
-                Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(txtHesapKodu.Tag));
+                Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(hesap));
                 using (DataTable tb = new DataTable())
                 {
                     SqlDataAdapter adt = new SqlDataAdapter(Sorgu);
