@@ -150,13 +150,13 @@ namespace GaldaRio
         {
             try
             {
-                // A Tag of -1 means no account is chosen. The grid is left with whatever rows it
-                // already shows.
-                if (Convert.ToInt32(txtHesapKodu.Tag) == -1) return;
+                // An empty linked account means no account is chosen. The grid is left with
+                // whatever rows it already shows.
+                if (Convert.ToString(txtKrediKarti_BagliHesap.EditValue).Length == 0) return;
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.StoredProcedure;
                 Sorgu.CommandText = "p_BankaKrediKartlariGetir";
-                Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(txtHesapKodu.Tag));
+                Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(txtKrediKarti_BagliHesap.EditValue));
 
                 using (DataTable dt = new DataTable())
                 {
@@ -249,6 +249,7 @@ namespace GaldaRio
                     {
                         if (Convert.ToInt32(gvHesaplar.GetRowCellValue(i, colHesapID)) == HesapID)
                         {
+                            gvHesaplar.FocusedRowHandle = i;
                             gvHesaplar_DoubleClick(null, null);
                             break;
                         }
