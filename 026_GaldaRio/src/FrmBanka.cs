@@ -491,7 +491,7 @@ namespace GaldaRio
                         FrmBankaHareketi frm = new FrmBankaHareketi(Sorgu, _Sirket, yetki);
                         BRIRODOR.WindowManager.Context.Show(frm);
                         frm.HesapBilgileriniGetir(Convert.ToInt32(txtPos_PosTanimi.Tag));
-                        frm.HareketleriGetir(Convert.ToInt32(txtHesapKodu.Tag));
+                        frm.HareketleriGetir(Convert.ToInt32(txtPos_PosTanimi.Tag));
                     }
                     else
                     {
@@ -507,7 +507,7 @@ namespace GaldaRio
                         FrmBankaHareketi frm = new FrmBankaHareketi(Sorgu, _Sirket, yetki);
                         BRIRODOR.WindowManager.Context.Show(frm);
                         frm.HesapBilgileriniGetir(Convert.ToInt32(txtKrediKarti_Tanimi.Tag));
-                        frm.HareketleriGetir(Convert.ToInt32(txtHesapKodu.Tag));
+                        frm.HareketleriGetir(Convert.ToInt32(txtKrediKarti_Tanimi.Tag));
                     }
                     else
                     {
