@@ -211,9 +211,9 @@ namespace GaldaRio
                 {
                     case BankaHareketIslem.Ekle:
                         if (!yetki.BankaHareketiKaydet) throw new Exception("Yetki kısıtı, işlem yapamazsınız.");
-                        // With unsaved changes, Yes saves and then clears, No clears, and Cancel
-                        // leaves the fields as they are. In every case the buttons below still
-                        // switch to the new-entry state.
+                        // With unsaved changes, Yes saves and then clears once the save has gone
+                        // through, No clears, and Cancel leaves the fields as they are. In every
+                        // case the buttons below still switch to the new-entry state.
                         if (degisiklik)
                         {
                             var sonuc = MessageBox.Show("Değişiklik kaydedilsin mi?", "Seçim", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -223,10 +223,10 @@ namespace GaldaRio
                                     Temizle(); 
                                     break;
                                 case DialogResult.Yes:
-                                    // A failed or refused save is handled inside the nested call
-                                    // and does not stop the Temizle that follows.
+                                    // A failed or refused save is handled inside the nested call,
+                                    // and it leaves the fields as they are.
                                     Kaydet(BankaHareketIslem.Kaydet);
-                                    Temizle(); 
+                                    if (!degisiklik) Temizle(); 
                                     break;
                             }
                         }
@@ -619,6 +619,7 @@ namespace GaldaRio
                         // The column chosen for each _dovizParametre value must match the one
                         // DovizHesapla reads for the same value. The two switches are kept in step
                         // by hand.
+                        if (GunlukKur.Select(" DovizKod = '" + txtDovizBirim.Text + "' ").Length > 0)
                         switch (_dovizParametre)
                         {
                             case 1:
@@ -1042,6 +1043,7 @@ namespace GaldaRio
                         if (GunlukKur.Rows.Count == 0)
                         {
                             MessageBox.Show("Günlük kurlar çekilmemiş, dövizli işlem yapamazsınız.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            kontrol2 = true;
                             cbDoviz.Checked = false;
                             return;
                         }
@@ -1165,12 +1167,12 @@ namespace GaldaRio
         private void FrmBankaHareketi_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+F2 is tested before plain F2, because a Ctrl+F2 press also has KeyCode F2.
-            // KeyPreview lets these keys work from any field. The handlers are called directly, so
-            // they run even while the matching toolbar button is disabled; only the checks inside
-            // Kaydet apply.
+            // KeyPreview lets these keys work from any field. The handlers are called directly;
+            // plain F2 saves only while the Save button is enabled, and the others rely on the
+            // checks inside Kaydet.
             if (e.Control && e.KeyCode == Keys.F2)
                 btnEkle_Click(null, null);
-            else if (e.KeyCode == Keys.F2)
+            else if (e.KeyCode == Keys.F2 && ykIslem.btnKaydet.Enabled)
                 btnKaydet_Click(null, null);
             else if (e.KeyCode == Keys.F4)
                 btnSil_Click(null, null);
