@@ -263,8 +263,7 @@ namespace GaldaRio
                     }
 
                     // If the weighted sum is zero or negative (for example all notes due today or
-                    // overdue), or the batch is empty, the label is not updated and keeps whatever
-                    // text it had before.
+                    // overdue), or the batch is empty, the label is cleared.
                     if (toplam > 0m && carpim > 0m)
                     {
                         carpim = carpim / toplam;
@@ -272,6 +271,10 @@ namespace GaldaRio
                         // Convert.ToInt32 on a decimal rounds half to even, so 24.5 days becomes
                         // 24 and 25.5 becomes 26.
                         lblOrtalamaValor.Text = "Ortalama Valör Tarihi : " + DateTime.Now.AddDays(Convert.ToInt32(carpim)).ToShortDateString() + " / Hesaplanan Gün : " + Convert.ToInt32(carpim).ToString() + " / Toplam Tutar : " + string.Format("{0:N2}", toplam);
+                    }
+                    else
+                    {
+                        lblOrtalamaValor.Text = "";
                     }
 
                     #endregion
