@@ -114,7 +114,7 @@ namespace GaldaRio.Kredi
                                 this.Sorgu.Parameters.AddWithValue("@IslemTarihi", Convert.ToDateTime(dataRow["Tarih"]));
                                 this.Sorgu.Parameters.AddWithValue("@BelgeNo", "");
                                 this.Sorgu.Parameters.AddWithValue("@IslemTipi", "Taksit");
-                                this.Sorgu.Parameters.AddWithValue("@GC", 'C');
+                                this.Sorgu.Parameters.AddWithValue("@GC", "C");
                                 this.Sorgu.Parameters.AddWithValue("@Tutar", Convert.ToDecimal(dataRow["Taksit"]));
                                 this.Sorgu.Parameters.AddWithValue("@RaporKodu1ID", -1);
                                 this.Sorgu.Parameters.AddWithValue("@Aciklama", Convert.ToString(dataRow["Aciklama"]) + " / " + this.txtAciklama.Text);
