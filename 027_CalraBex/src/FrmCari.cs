@@ -45,6 +45,7 @@ namespace CalraBex
                 throw new Exception("Yetki kısıtı, işlem yapamazsınız.");
             }
 
+            object eskiCariTag = txtCariKodu.Tag;
             using (SqlTransaction tran = m_Baglanti.BeginTransaction())
             {
                 m_Sorgu.Transaction = tran;
@@ -553,6 +554,7 @@ namespace CalraBex
                 catch (Exception hata)
                 {
                     tran.Rollback();
+                    txtCariKodu.Tag = eskiCariTag;
                     Hata.YKHata.Kaydet(m_Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, hata.Message, hata.ToString());
                 }
             }
