@@ -102,7 +102,7 @@ namespace CalraBex
                                                         
                             if (BaglantiTipi == "FaturaTaksit"
                                 || BaglantiTipi == "CariTaksit") //Taksit hareketleri de silinemesin
-                                FormKilitle(true);
+                                FormKilitle(false);
 
                             if (Convert.ToString(btnKaydiAc.Tag) == "CV")
                             {
@@ -189,11 +189,11 @@ namespace CalraBex
                                     txtKasa.Properties.View.FocusedRowHandle = txtKasa.Properties.GetIndexByKeyValue(txtKasa.EditValue);
                                     break;
                                 case "Kredi Kartı":
-                                    txtKrediKartiHesabi.EditValue = PosID;
+                                    txtKrediKartiHesabi.EditValue = KrediKartiID;
                                     txtKrediKartiHesabi.Properties.View.FocusedRowHandle = txtKrediKartiHesabi.Properties.GetIndexByKeyValue(txtKrediKartiHesabi.EditValue);
                                     break;
                                 case "Pos":
-                                    txtPosHesabi.EditValue = KrediKartiID;
+                                    txtPosHesabi.EditValue = PosID;
                                     txtPosHesabi.Properties.View.FocusedRowHandle = txtPosHesabi.Properties.GetIndexByKeyValue(txtPosHesabi.EditValue);
                                     break;
                                 case "Banka":
