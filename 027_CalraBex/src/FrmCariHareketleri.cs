@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -540,19 +541,26 @@ namespace CalraBex
                         {
                             Sorgu.Parameters.Clear();                           
                             Sorgu.CommandType = CommandType.Text;
-                            // This finds the entry whose UstID points at the one just deleted.
-                            // ExecuteScalar returns only the first match, so only one child row is
-                            // deleted. If there is no row, the null result converts to 0, and 0 is
-                            // passed as the ID.
+                            // This finds the entries whose UstID points at the one just deleted.
+                            // Every match is deleted. If there is no row, nothing more is
+                            // deleted.
                             Sorgu.CommandText = "Select CariHareketleriID from CariHareketleri where UstID=@ID";
                             Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(this.Tag));
-                            int CariHareketeisID =Convert.ToInt32(Sorgu.ExecuteScalar());
-                            Sorgu.Parameters.Clear();
-                            Sorgu.CommandType = CommandType.StoredProcedure;
-                            Sorgu.CommandText = "p_CariHareketiSil";
-                            Sorgu.Parameters.AddWithValue("@ID", CariHareketeisID);
-                            Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
-                            Sorgu.ExecuteNonQuery();
+                            List<int> altHareketIDleri = new List<int>();
+                            using (SqlDataReader SqlDataReader = Sorgu.ExecuteReader())
+                            {
+                                while (SqlDataReader.Read())
+                                    altHareketIDleri.Add(Convert.ToInt32(SqlDataReader["CariHareketleriID"]));
+                            }
+                            foreach (int CariHareketeisID in altHareketIDleri)
+                            {
+                                Sorgu.Parameters.Clear();
+                                Sorgu.CommandType = CommandType.StoredProcedure;
+                                Sorgu.CommandText = "p_CariHareketiSil";
+                                Sorgu.Parameters.AddWithValue("@ID", CariHareketeisID);
+                                Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
+                                Sorgu.ExecuteNonQuery();
+                            }
                         }
 
                         Temizle();
