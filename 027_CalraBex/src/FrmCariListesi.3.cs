@@ -105,7 +105,7 @@ namespace CalraBex.Listeler
                         // Without the staff-movement permission, CPY is appended to the type
                         // filter. Whatever the procedure does with it, the check happens here, so
                         // the permission test must stay before the query runs. The totals query
-                        // further down sends the type filter without this suffix.
+                        // further down sends the type filter with the same suffix.
                         Sorgu.Parameters.AddWithValue("@Tipi", Convert.ToString(txtTipi.EditValue) + ",CPY");
                     }
                     Sorgu.Parameters.AddWithValue("@RiskDurumu", Convert.ToString(txtRiskDurumu.EditValue));
@@ -170,7 +170,7 @@ namespace CalraBex.Listeler
                     Sorgu.Parameters.AddWithValue("@EMailOlanlar", Convert.ToString(txtEMailOlanlar.EditValue));
                     Sorgu.Parameters.AddWithValue("@BaslangicTarihi", txtKayitTarihiBaslangic.EditValue);
                     Sorgu.Parameters.AddWithValue("@BitisTarihi", txtKayitTarihiBitis.EditValue);
-                    Sorgu.Parameters.AddWithValue("@Tipi", Convert.ToString(txtTipi.EditValue));
+                    Sorgu.Parameters.AddWithValue("@Tipi", Convert.ToString(txtTipi.EditValue) + (yetki.CariPersonelHareketleri == true ? "" : ",CPY"));
                     Sorgu.Parameters.AddWithValue("@RiskDurumu", Convert.ToString(txtRiskDurumu.EditValue));
                     Sorgu.Parameters.AddWithValue("@RiskBas", Convert.ToDecimal(txtRiskBaslangic.Text));
                     Sorgu.Parameters.AddWithValue("@RiskBitis", Convert.ToDecimal(txtRiskBitis.Text));
@@ -414,7 +414,7 @@ namespace CalraBex.Listeler
                     Sorgu.Parameters.AddWithValue("@EMailOlanlar", Convert.ToString(txtEMailOlanlar.EditValue));
                     Sorgu.Parameters.AddWithValue("@BaslangicTarihi", txtKayitTarihiBaslangic.EditValue);
                     Sorgu.Parameters.AddWithValue("@BitisTarihi", txtKayitTarihiBitis.EditValue);
-                    Sorgu.Parameters.AddWithValue("@Tipi", Convert.ToString(txtTipi.EditValue));
+                    Sorgu.Parameters.AddWithValue("@Tipi", Convert.ToString(txtTipi.EditValue) + (yetki.CariPersonelHareketleri == true ? "" : ",CPY"));
                     Sorgu.Parameters.AddWithValue("@RiskDurumu", Convert.ToString(txtRiskDurumu.EditValue));
                     Sorgu.Parameters.AddWithValue("@RiskBas", Convert.ToDecimal(txtRiskBaslangic.Text));
                     Sorgu.Parameters.AddWithValue("@RiskBitis", Convert.ToDecimal(txtRiskBitis.Text));
