@@ -343,7 +343,7 @@ namespace CalraBex.Listeler
         private void txtCariKod_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             // Keeps the second code in step with the first while the user types in it.
-            txtCariKod2.Text = txtCariKod.Text;
+            txtCariKod2.Text = Convert.ToString(e.NewValue);
         }
         /// <summary>
         /// 13.02.2018
