@@ -290,32 +290,32 @@ namespace CalraBex
             cevap = MessageBox.Show("Kaydı silmek istediğinizden emin misiniz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (cevap == DialogResult.Yes)
             {
-                // Deletion goes ahead only when both movement IDs are positive.
-                if (Convert.ToInt32(lblCariHareketleriID.Text) > 0 && Convert.ToInt32(lblCariHareketleriID1.Text) > 0)
+                if (RefNo != "")
                 {
-                    if (RefNo != "")
+                    Sorgu.Parameters.Clear();
+                    Sorgu.CommandType = CommandType.StoredProcedure;
+                    Sorgu.CommandText = "p_CariVirmanHareketiGetir";
+                    Sorgu.Parameters.AddWithValue("@RefNo", RefNo);
+                    int adet = 0;
+                    using (SqlDataReader reader = Sorgu.ExecuteReader())
                     {
-                        Sorgu.Parameters.Clear();
-                        Sorgu.CommandType = CommandType.StoredProcedure;
-                        Sorgu.CommandText = "p_CariVirmanHareketiGetir";
-                        Sorgu.Parameters.AddWithValue("@RefNo", RefNo);
-                        int adet = 0;
-                        using (SqlDataReader reader = Sorgu.ExecuteReader())
+                        while (reader.Read())
                         {
-                            while (reader.Read())
+                            if (adet == 0)
                             {
-                                if (adet == 0)
-                                {
-                                    lblCariHareketleriID.Text = Convert.ToString(reader["CariHareketleriID"]);
-                                    adet++;
-                                }
-                                else
-                                {
-                                    lblCariHareketleriID1.Text = Convert.ToString(reader["CariHareketleriID"]);
-                                }
+                                lblCariHareketleriID.Text = Convert.ToString(reader["CariHareketleriID"]);
+                                adet++;
+                            }
+                            else
+                            {
+                                lblCariHareketleriID1.Text = Convert.ToString(reader["CariHareketleriID"]);
                             }
                         }
                     }
+                }
+                // Deletion goes ahead only when both movement IDs are positive.
+                if (lblCariHareketleriID.Text != "" && lblCariHareketleriID1.Text != "" && Convert.ToInt32(lblCariHareketleriID.Text) > 0 && Convert.ToInt32(lblCariHareketleriID1.Text) > 0)
+                {
                     Sorgu.Parameters.Clear();
                     Sorgu.CommandType = CommandType.StoredProcedure;
                     Sorgu.CommandText = "p_CariHareketiSil";
