@@ -158,8 +158,8 @@ namespace CalraBex.Listeler
                         dttHareketler.Rows.Clear();
                         dttHareketler.Columns.Clear();
 
-                        // When there are no open entries, the detail grid is not rebound and keeps
-                        // showing the previous account's rows.
+                        // When there are no open entries, the detail grid is bound to an empty
+                        // table so that the previous account's rows are not shown.
                         if (dtKayitlar.Rows.Count > 0)
                         {
                             // Yaşlandırma Detayı Tablosu
@@ -244,6 +244,10 @@ namespace CalraBex.Listeler
 
                             grKayitlarDetay.DataSource = dttHareketler;
                             gvKayitlarDetay.BestFitColumns();
+                        }
+                        else
+                        {
+                            grKayitlarDetay.DataSource = dttHareketler;
                         }
                     }
                 }
@@ -378,6 +382,7 @@ namespace CalraBex.Listeler
 
                         // Each of these group sums is shown under its own column's footer inside
                         // every group.
+                        gvCariFinansalKarZarar.GroupSummary.Clear();
                         GridGroupSummaryItem gridSummaryItem1 = new GridGroupSummaryItem();
                         gridSummaryItem1.FieldName = "AlisTutari";
                         gridSummaryItem1.SummaryType = DevExpress.Data.SummaryItemType.Sum;
