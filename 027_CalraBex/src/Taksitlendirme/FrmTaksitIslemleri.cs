@@ -163,8 +163,9 @@ namespace CalraBex.Taksitlendirme
             DialogResult dr = MessageBox.Show("Kaydı Silmek İstediğinizden Emin misiniz?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
-                int ID = Convert.ToInt32(gvCariHareket.GetRowCellValue(gvCariHareket.FocusedRowHandle, "ID"));
+                int ID = Convert.ToInt32(gvTaksitIslemleri.GetRowCellValue(gvTaksitIslemleri.FocusedRowHandle, "ID"));
                 Sorgu.Parameters.Clear();
+                Sorgu.CommandType = CommandType.StoredProcedure;
                 Sorgu.CommandText = "p_CariTaksitKalemSil";
                 Sorgu.Parameters.AddWithValue("@ID", ID);
                 Sorgu.Parameters.AddWithValue("@SilenKullanici", _Sirket.KullaniciAdi);
@@ -386,14 +387,14 @@ namespace CalraBex.Taksitlendirme
                     Sorgu.ExecuteNonQuery();
 
                     // A payment described as "Peşinat" is the plan's down payment. Removing it
-                    // sets the stored and displayed down payment to 0. The match is by BelgeNo, so
-                    // every CariTaksit row with that document number is reset.
+                    // sets the stored and displayed down payment to 0. The match is by the selected
+                    // plan's ID, so only that CariTaksit row is reset.
                     if (_Aciklama == "Peşinat")
                     {
                         Sorgu.Parameters.Clear();
                         Sorgu.CommandType = CommandType.Text;
-                        Sorgu.CommandText = "Update CariTaksit Set Pesinat = 0 Where BelgeNo = @BelgeNo";
-                        Sorgu.Parameters.AddWithValue("@BelgeNo", txtBelgeNo.GetColumnValue("BelgeNo").ToString());
+                        Sorgu.CommandText = "Update CariTaksit Set Pesinat = 0 Where ID = @TaksitID";
+                        Sorgu.Parameters.AddWithValue("@TaksitID", Convert.ToInt32(txtBelgeNo.GetColumnValue("ID")));
                         Sorgu.ExecuteNonQuery();
                         txtPesinat.Text = "0";
                     }
