@@ -203,6 +203,12 @@ namespace BRIRODOR
                     if (Convert.ToString(dt.Rows[i]["Tutar"]).Length > 0)
                     {
                         tutar = Convert.ToDecimal(dt.Rows[i]["Tutar"]);
+                        if (Convert.ToString(dt.Rows[i]["Iskonto1"]).Trim().Length == 0) dt.Rows[i]["Iskonto1"] = 0;
+                        if (Convert.ToString(dt.Rows[i]["Iskonto2"]).Trim().Length == 0) dt.Rows[i]["Iskonto2"] = 0;
+                        if (Convert.ToString(dt.Rows[i]["Iskonto3"]).Trim().Length == 0) dt.Rows[i]["Iskonto3"] = 0;
+                        if (Convert.ToString(dt.Rows[i]["Iskonto4"]).Trim().Length == 0) dt.Rows[i]["Iskonto4"] = 0;
+                        if (Convert.ToString(dt.Rows[i]["Iskonto5"]).Trim().Length == 0) dt.Rows[i]["Iskonto5"] = 0;
+                        if (Convert.ToString(dt.Rows[i]["Iskonto6"]).Trim().Length == 0) dt.Rows[i]["Iskonto6"] = 0;
                         if (tutar > 0)
                         {
                             tutar = Math.Round((tutar) * ((1 - Convert.ToDecimal(dt.Rows[i]["Iskonto1"]) / 100)), Convert.ToInt32(stokParametre.OndalikFiyat) + 1);
@@ -427,8 +433,7 @@ namespace BRIRODOR
                         decimal TevkifatPaydatemp = 0;
                         if (Convert.ToString(dataTable.Rows[i]["TevkifatPayda"].ToString()).Length > 0) TevkifatPaydatemp = Convert.ToDecimal(dataTable.Rows[i]["TevkifatPayda"].ToString());
 
-                        decimal Kdvtemp = Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString())
-                                , Convert.ToInt32(stokParametre.OndalikFiyat));
+                        decimal Kdvtemp = 0;
 
                         if (dataTable.Rows[i]["KdvTutari"].ToString().Length > 0) Kdvtemp = Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString())
                                 , Convert.ToInt32(stokParametre.OndalikFiyat));
@@ -455,8 +460,7 @@ namespace BRIRODOR
 
                         if (dataTable.Rows[i]["KdvDahil"].ToString() == "Dahil")
                         {
-                            fHesaplananKdv = fHesaplananKdv + Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString()),
-                                                               Convert.ToInt32(stokParametre.OndalikFiyat));
+                            fHesaplananKdv = fHesaplananKdv + Kdvtemp;
 
                             fToplam = Math.Round(fToplam - (Convert.ToDecimal(dataTable.Rows[i]["Tutar"].ToString()) -
                                                             KdvsizTutar_Dahil(Convert.ToDecimal(dataTable.Rows[i]["Tutar"].ToString()),
@@ -466,8 +470,7 @@ namespace BRIRODOR
                         }
                         else
                         {
-                            fHesaplananKdv = fHesaplananKdv + Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString()),
-                                                               Convert.ToInt32(stokParametre.OndalikFiyat));
+                            fHesaplananKdv = fHesaplananKdv + Kdvtemp;
                         }
 
                         if (dataTable.Rows[i]["Kur"].ToString().Trim().Length > 0)
@@ -480,7 +483,7 @@ namespace BRIRODOR
 
                         if (Convert.ToDecimal(dataTable.Rows[i]["Otv"]) > 0)
                         {
-                            fToplamOtv += Convert.ToDecimal(String.Format("{0:N" + stokParametre.OndalikFiyat + "}", Convert.ToDecimal(dataTable.Rows[i]["Otv"])));
+                            fToplamOtv += Convert.ToDecimal(String.Format("{0:N" + stokParametre.OndalikFiyat + "}", Convert.ToDecimal(dataTable.Rows[i]["OtvTutari"])));
                         }
                     }
                 }
@@ -542,6 +545,7 @@ namespace BRIRODOR
             }
             catch (Exception ex)
             {
+                throw;
             }
             return result;
         }
@@ -571,8 +575,7 @@ namespace BRIRODOR
                             decimal TevkifatPaydatemp = 0;
                             if (Convert.ToString(dataTable.Rows[i]["TevkifatPayda"].ToString()).Length > 0) TevkifatPaydatemp = Convert.ToDecimal(dataTable.Rows[i]["TevkifatPayda"].ToString());
 
-                            decimal Kdvtemp = Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString())
-                                    , Convert.ToInt32(stokParametre.OndalikFiyat));
+                            decimal Kdvtemp = 0;
 
                             if (dataTable.Rows[i]["KdvTutari"].ToString().Length > 0) Kdvtemp = Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString())
                                     , Convert.ToInt32(stokParametre.OndalikFiyat));
@@ -599,8 +602,7 @@ namespace BRIRODOR
 
                             if (dataTable.Rows[i]["KdvDahil"].ToString() == "Dahil")
                             {
-                                fHesaplananKdv = fHesaplananKdv + Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString()),
-                                                                   Convert.ToInt32(stokParametre.OndalikFiyat));
+                                fHesaplananKdv = fHesaplananKdv + Kdvtemp;
 
                                 fToplam = Math.Round(fToplam - (Convert.ToDecimal(dataTable.Rows[i]["Tutar"].ToString()) -
                                                                 KdvsizTutar_Dahil(Convert.ToDecimal(dataTable.Rows[i]["Tutar"].ToString()),
@@ -610,8 +612,7 @@ namespace BRIRODOR
                             }
                             else
                             {
-                                fHesaplananKdv = fHesaplananKdv + Math.Round(Convert.ToDecimal(dataTable.Rows[i]["KdvTutari"].ToString()),
-                                                                   Convert.ToInt32(stokParametre.OndalikFiyat));
+                                fHesaplananKdv = fHesaplananKdv + Kdvtemp;
                             }
 
                             if (dataTable.Rows[i]["Kur"].ToString().Trim().Length > 0)
@@ -702,6 +703,7 @@ namespace BRIRODOR
             }
             catch (Exception ex)
             {
+                throw;
             }
             return result;
         }
@@ -1029,10 +1031,10 @@ namespace BRIRODOR
                         Sorgu.Parameters.AddWithValue("@Aciklama", islem == MineTra.Fatura.FatIslem.Satis ? "SatisFaturasi | FATURAMIZ" : "AlisFaturasi | FATURAMIZ");
                         if (CariDovizHareketiTutar > 0) Sorgu.Parameters.AddWithValue("@Kur", CariDovizHareketiTutar / CariDovizHareketiKur); else Sorgu.Parameters.AddWithValue("@Kur", 0);
 
-                        Sorgu.Parameters.AddWithValue("@DovizBorc", Convert.ToDecimal(sonuc.txtDovizGenelToplam));
+                        Sorgu.Parameters.AddWithValue("@DovizBorc", islem == MineTra.Fatura.FatIslem.Satis ? Convert.ToDecimal(sonuc.txtDovizGenelToplam) : 0);
 
 
-                        Sorgu.Parameters.AddWithValue("@DovizAlacak", 0);
+                        Sorgu.Parameters.AddWithValue("@DovizAlacak", islem == MineTra.Fatura.FatIslem.Satis ? 0 : Convert.ToDecimal(sonuc.txtDovizGenelToplam));
                         Sorgu.Parameters.AddWithValue("@DovizID", DovizID);
                         Sorgu.Parameters.AddWithValue("@PlasiyerID", DBNull.Value);
                         Sorgu.Parameters.AddWithValue("@KayitYapanKullanici", Sirket.KullaniciAdi);
@@ -1129,6 +1131,7 @@ namespace BRIRODOR
             }
             catch (Exception ex)
             {
+                throw;
             }
             return result;
         }
