@@ -11,7 +11,7 @@ namespace BRIRODOR.Tests
 {
     public class YardimciTests
     {
-        // Job: instalment plan; the remainder of the division goes to the first instalment.
+        // Job: instalment plan; asked not to (false), the remainder of the division goes to the last instalment.
         [Theory]
         [InlineData('A', 0, "2024-01-15", "2024-02-15", "2024-03-15")] // monthly
         [InlineData('G', 10, "2024-01-15", "2024-01-25", "2024-02-04")] // every 10 days
@@ -21,7 +21,7 @@ namespace BRIRODOR.Tests
 
             List<GridTaksitYukle> plan = Taksit.Taksit.TaksitHesapla(sirket, 3, 1000, new DateTime(2024, 1, 15), false, tur, gunAraligi);
 
-            Assert.Equal(new double[] { 334, 333, 333 }, plan.Select(p => p.Tutar));
+            Assert.Equal(new double[] { 333, 333, 334 }, plan.Select(p => p.Tutar));
             Assert.Equal(new[] { t1, t2, t3 }, plan.Select(p => p.Tarih.ToString("yyyy-MM-dd")));
             Assert.Equal(new[] { "1/3", "2/3", "3/3" }, plan.Select(p => p.Aciklama));
             Assert.All(plan, p => Assert.Equal("kasiyer", p.KayitYapanKullanici));

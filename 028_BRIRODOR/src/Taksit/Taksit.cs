@@ -14,7 +14,6 @@ namespace BRIRODOR.Taksit
             List<GridTaksitYukle> taksitTutarlari = new List<GridTaksitYukle>();
             int i = 0;
             var TaksitSayisi1 = TaksitSayisi;
-            kusurat = true;
             DateTime taksitTarih = baslamatarihi;
             if (kusurat)
             {
