@@ -203,6 +203,18 @@ namespace AlveRo
             if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colTutar)).Length > 0)
             {
                 decimal Net = Convert.ToDecimal(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colTutar));
+                if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto1)).Trim().Length == 0)
+                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto1, 0);
+                if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto2)).Trim().Length == 0)
+                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto2, 0);
+                if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto3)).Trim().Length == 0)
+                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto3, 0);
+                if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto4)).Trim().Length == 0)
+                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto4, 0);
+                if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto5)).Trim().Length == 0)
+                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto5, 0);
+                if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto6)).Trim().Length == 0)
+                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colIskonto6, 0);
                 // When the amount is zero or negative the discounts are skipped, Net stays equal
                 // to Tutar, and the discount amount becomes zero.
                 if (Net > 0)
