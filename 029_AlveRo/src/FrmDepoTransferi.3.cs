@@ -27,9 +27,9 @@ namespace AlveRo
                 if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, "DovizKod")) != "TL")
                 {
                     decimal Kur = SatirDovizKurGetir();
-                    // An empty Kur cell is filled with the fetched rate and stored on the row; a
-                    // rate already on the row is kept and used as is.
-                    if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, "Kur")).Length == 0)
+                    // An empty or zero Kur cell is filled with the fetched rate and stored on the
+                    // row; a non-zero rate already on the row is kept and used as is.
+                    if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, "Kur")).Length == 0 || Convert.ToDecimal(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colKur)) == 0)
                     {
                         Kur = StokKurGetir(Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, "DovizKod")));
                         gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colKur, Kur);
@@ -38,8 +38,11 @@ namespace AlveRo
                         Kur = Convert.ToDecimal(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colKur));
                     // Foreign price = TL price / rate. For example, 100 at a rate of 25 gives 4.
                     // Amount is converted the same way.
-                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colDovizFiyat, Convert.ToDecimal(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colFiyat)) / Kur);
-                    gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colDovizTutari, Convert.ToDecimal(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colTutar)) / Kur);
+                    if (Kur != 0)
+                    {
+                        gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colDovizFiyat, Convert.ToDecimal(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colFiyat)) / Kur);
+                        gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colDovizTutari, Convert.ToDecimal(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colTutar)) / Kur);
+                    }
                 }
                 else
                 {
@@ -177,7 +180,7 @@ namespace AlveRo
                     // The three fields are copied into locals first because a closed reader can no
                     // longer be read.
                     Tablo.Close();
-                    YeniSatirEkle(stokKod, 1, -1);
+                    YeniSatirEkle(stokKod, miktar, -1);
                     // These values are written after YeniSatirEkle, so they overwrite whatever it
                     // put into the focused row.
                     gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colStokIsim, stokIsim);
