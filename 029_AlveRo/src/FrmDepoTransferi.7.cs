@@ -255,17 +255,18 @@ namespace AlveRo
                     GeciciID = "-1";
                     Sorgu.CommandType = CommandType.Text;
                     // Looks for a soft-deleted record (Silindi = 1) with the same number and type
+                    // (number only in Tumu and the other modes, as p_fat_FaturaVarmi is asked)
                     // that still holds serialized lines.
                     Sorgu.CommandText = "Select dtKalemler,dtFaturaKapali,FaturaID From Fatura F(NOLOCK) Where Silindi = 1  and dtKalemler IS NOT NULL and FaturaTuru = @FaturaTuru and FaturaNo = @FaturaNo";
 
                     switch (fatIslem)
                     {
                         case FatIslem.Tumu:
+                        default:
+                            Sorgu.CommandText = "Select dtKalemler,dtFaturaKapali,FaturaID From Fatura F(NOLOCK) Where Silindi = 1  and dtKalemler IS NOT NULL and FaturaNo = @FaturaNo";
                             break;
                         case FatIslem.DepoTransferi:
                             Sorgu.Parameters.AddWithValue("@FaturaTuru", "DT");
-                            break;
-                        default:
                             break;
                     }
 
