@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Data.SqlClient;
 using System.Data;
+using System.Globalization;
 using MineTra.Hata;
 using Genel = MineTra.Genel;
 
@@ -181,14 +182,14 @@ namespace FenteLor
                                         Sorgu.CommandText = "p_KurKaydet";
                                         Sorgu.Parameters.AddWithValue("@ID", Convert.ToInt32(dr2["KurID"]));
                                         Sorgu.Parameters.AddWithValue("@DovizID", DovizID);
-                                        // Empty values become 0. The dot is swapped for a comma
-                                        // before Convert.ToDecimal, which parses with the current
-                                        // culture, so "1.2345" is read as 1.2345 only where that
-                                        // culture's decimal separator is a comma.
-                                        Sorgu.Parameters.AddWithValue("@Alis", Convert.ToDecimal(dr[2].ToString().Length == 0 ? "0" : dr[2].ToString().Replace(".", ",")));
-                                        Sorgu.Parameters.AddWithValue("@Satis", Convert.ToDecimal(dr[3].ToString().Length == 0 ? "0" : dr[3].ToString().Replace(".", ",")));
-                                        Sorgu.Parameters.AddWithValue("@EfektifAlis", Convert.ToDecimal(dr[4].ToString().Length == 0 ? "0" : dr[4].ToString().Replace(".", ",")));
-                                        Sorgu.Parameters.AddWithValue("@EfektifSatis", Convert.ToDecimal(dr[5].ToString().Length == 0 ? "0" : dr[5].ToString().Replace(".", ",")));
+                                        // Empty values become 0. A comma is swapped for a dot
+                                        // before Convert.ToDecimal, which parses with the invariant
+                                        // culture, so "1.2345" is read as 1.2345 whatever the
+                                        // current culture is.
+                                        Sorgu.Parameters.AddWithValue("@Alis", Convert.ToDecimal(dr[2].ToString().Length == 0 ? "0" : dr[2].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
+                                        Sorgu.Parameters.AddWithValue("@Satis", Convert.ToDecimal(dr[3].ToString().Length == 0 ? "0" : dr[3].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
+                                        Sorgu.Parameters.AddWithValue("@EfektifAlis", Convert.ToDecimal(dr[4].ToString().Length == 0 ? "0" : dr[4].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
+                                        Sorgu.Parameters.AddWithValue("@EfektifSatis", Convert.ToDecimal(dr[5].ToString().Length == 0 ? "0" : dr[5].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
                                         Sorgu.Parameters.AddWithValue("@Tarih", tarih);
                                         // KurID is read into the parameters before dr2 is closed.
                                         // ExecuteNonQuery can't run while the reader is still
@@ -206,10 +207,10 @@ namespace FenteLor
                                         // p_KurKaydet.
                                         Sorgu.Parameters.AddWithValue("@ID", -1);
                                         Sorgu.Parameters.AddWithValue("@DovizID", DovizID);
-                                        Sorgu.Parameters.AddWithValue("@Alis", Convert.ToDecimal(dr[2].ToString().Length == 0 ? "0" : dr[2].ToString().Replace(".", ",")));
-                                        Sorgu.Parameters.AddWithValue("@Satis", Convert.ToDecimal(dr[3].ToString().Length == 0 ? "0" : dr[3].ToString().Replace(".", ",")));
-                                        Sorgu.Parameters.AddWithValue("@EfektifAlis", Convert.ToDecimal(dr[4].ToString().Length == 0 ? "0" : dr[4].ToString().Replace(".", ",")));
-                                        Sorgu.Parameters.AddWithValue("@EfektifSatis", Convert.ToDecimal(dr[5].ToString().Length == 0 ? "0" : dr[5].ToString().Replace(".", ",")));
+                                        Sorgu.Parameters.AddWithValue("@Alis", Convert.ToDecimal(dr[2].ToString().Length == 0 ? "0" : dr[2].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
+                                        Sorgu.Parameters.AddWithValue("@Satis", Convert.ToDecimal(dr[3].ToString().Length == 0 ? "0" : dr[3].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
+                                        Sorgu.Parameters.AddWithValue("@EfektifAlis", Convert.ToDecimal(dr[4].ToString().Length == 0 ? "0" : dr[4].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
+                                        Sorgu.Parameters.AddWithValue("@EfektifSatis", Convert.ToDecimal(dr[5].ToString().Length == 0 ? "0" : dr[5].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
                                         Sorgu.Parameters.AddWithValue("@Tarih", tarih);
                                         dr2.Close();
                                         Sorgu.ExecuteNonQuery();
