@@ -23,6 +23,7 @@ namespace DrameRex
         /// </summary>
         public void SatirHesapla()
         {
+            bool guardCleared = false;
             try
             {
                 if (satirhesaplaCalis)
@@ -46,6 +47,7 @@ namespace DrameRex
                     }
 
                     satirhesaplaCalis = false;
+                    guardCleared = true;
 
                     // The VAT mode is read before the unit, base quantity and amount steps run.
                     // Each branch then picks the discount and VAT routines that match how the
@@ -108,7 +110,8 @@ namespace DrameRex
             }
             finally
             {
-                satirhesaplaCalis = true;
+                if (guardCleared)
+                    satirhesaplaCalis = true;
             }
 
         }
