@@ -343,8 +343,10 @@ namespace QuaroVik
 
         private void btnEkle_Click(object sender, EventArgs e)
         {
-            // The current entry is saved first, then the form is cleared for the next one.
+            // The current entry is saved first; only a successful save (which turns Kaydet off)
+            // clears the form for the next one.
             btnKaydet_Click(null, null);
+            if (ykIslem.btnKaydet.Enabled) return;
             Temizle();
             ykIslem.btnEkle.Enabled = true;
             ykIslem.btnSil.Enabled = false;
@@ -459,12 +461,13 @@ namespace QuaroVik
                     //Kendi Banka Hareketini Silersin
                     Sorgu.Parameters.Clear();
                     Sorgu.CommandType = CommandType.Text;
-                    // Remove any bank movement mirrored from this entry, found through the stored
-                    // RefNo with Tip 'KH'. This runs on every save, so switching an entry away
+                    // Remove any bank movement mirrored from this entry, found through this
+                    // entry's ID, which the mirror stores as RefNo, with Tip 'KH'. This runs on
+                    // every save, so switching an entry away
                     // from "Banka" drops its mirror, and re-saving a "Banka" entry does not
                     // duplicate it. It must come after the save, which supplies the ID, and before
                     // the new mirror is written.
-                    Sorgu.CommandText = "Delete From BankaHareketleri Where RefNo = (Select K.RefNo From KasaHareketleri K(NOLOCK) Where K.KasaHareketleriID = @RefNo)  and Tip = 'KH'";
+                    Sorgu.CommandText = "Delete From BankaHareketleri Where RefNo = CONVERT(nvarchar(50), @RefNo)  and Tip = 'KH'";
                     Sorgu.Parameters.AddWithValue("@RefNo", RefNo);
                     Sorgu.ExecuteNonQuery();
 
@@ -923,15 +926,15 @@ namespace QuaroVik
             // here because the form's KeyPreview is on.
             if (e.Control && e.KeyCode == Keys.F2)
             {
-                btnEkle_Click(ykIslem.btnEkle, null);
+                if (ykIslem.btnEkle.Enabled) btnEkle_Click(ykIslem.btnEkle, null);
             }
             else if (e.KeyCode == Keys.F2)
             {
-                btnKaydet_Click(ykIslem.btnKaydet, null);
+                if (ykIslem.btnKaydet.Enabled) btnKaydet_Click(ykIslem.btnKaydet, null);
             }
             else if (e.KeyCode == Keys.F4)
             {
-                btnSil_Click(ykIslem.btnSil, null);
+                if (ykIslem.btnSil.Enabled) btnSil_Click(ykIslem.btnSil, null);
             }
             else if (e.KeyCode == Keys.Escape)
             {
