@@ -180,6 +180,7 @@ and F.FaturaTipi IN ('H') and F.FaturaTuru = 'SF' and ((@Kullanici <> '' and F.K
                 if (frm.posParametre.IngenicoYazarkasaKullan)
                     gvFaturaListesi.Columns["Aciklama1"].Caption = "Unique Id";
 
+                btnYenile.Enabled = true;
                 AdisyonDetayGoster();
             }
             catch (Exception Hata)
