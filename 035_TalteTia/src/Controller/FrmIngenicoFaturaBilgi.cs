@@ -57,7 +57,7 @@ namespace TalteTia.Controller
             }
             else
             {
-                secim = true;
+                secim = false;
             }
             verginumarasi = txtVergiNumarasi.Text;
             faturanumarasi = txtFaturaNumarasi.Text;
