@@ -59,9 +59,10 @@ namespace TalteTia
             Process open_drawer = new Process();
             open_drawer.StartInfo.FileName = "cmd.exe";
             // Redirecting echo to the port name writes the text to the drawer device.
-            open_drawer.StartInfo.Arguments = "/K echo CekmeceAc >" + ParaCekmecesiCom;
+            open_drawer.StartInfo.Arguments = "/C echo CekmeceAc >" + ParaCekmecesiCom;
             open_drawer.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             open_drawer.Start();
+            open_drawer.Dispose();
         }
 
         private void btnSanalKlavye_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
