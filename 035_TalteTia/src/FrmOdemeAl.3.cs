@@ -405,6 +405,11 @@ namespace TalteTia
                     catch (Exception ex)
                     {
                         YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                        // The payment rows copied for the device are dropped, so a retry does not
+                        // add them twice.
+                        anaForm.dtKasaHareketleri.Rows.Clear();
+                        KasaHareketYukle();
+                        return;
                     }
                     finally
                     {
@@ -582,6 +587,9 @@ namespace TalteTia
                                 {
                                     gWindow.Dispose();
                                     MessageBox.Show("Tum Alanları Doldurunuz");
+                                    anaForm.dtKasaHareketleri.Rows.Clear();
+                                    KasaHareketYukle();
+                                    return;
                                 }
                             }
                             // EĞER OPSİYONEL BİR ŞEKİLDE FATURA BİLGİLERİ DOLDURULMAK İSTENMEZ İSE İŞLEM İPTAL EDİLİYOR. BÖYLECE SONRAKİ İŞLEMLERDE FATURA BİLGİSİ İSTENMEZ.
@@ -648,6 +656,11 @@ namespace TalteTia
                     catch (Exception ex)
                     {
                         YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
+                        // The payment rows copied for the device are dropped, so a retry does not
+                        // add them twice.
+                        anaForm.dtKasaHareketleri.Rows.Clear();
+                        KasaHareketYukle();
+                        return;
                     }
                     finally
                     {
