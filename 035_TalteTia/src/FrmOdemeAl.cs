@@ -73,6 +73,7 @@ namespace TalteTia
                         }
                     }
                 }
+                decimal tahsilEdilenTutar = Convert.ToDecimal(txtTahsilEdilen.Text);
                 if (anaForm.posParametre.IngenicoYazarkasaKullan || anaForm.posParametre.HuginYazarkasaKullan)
                 {
                     decimal kasaDegeri = 0;
@@ -194,9 +195,9 @@ namespace TalteTia
 
                         // The commission is Deger percent of the amount taken. Example: Deger 5 on
                         // 200 gives 10 ₺. Deger is an int, so it can only be a whole percentage.
-                        PrimDegeri = Convert.ToString(Convert.ToDecimal((Deger * Convert.ToDecimal(txtTahsilEdilen.Text) / 100))) + " ₺";
+                        PrimDegeri = Convert.ToString(Convert.ToDecimal((Deger * tahsilEdilenTutar / 100))) + " ₺";
                     }
-                    f.OdemeBildirim("HizliSatis", "ÖDEME TÜRÜ : Nakit\nTAHSİL EDİLEN TUTAR : " + Convert.ToDecimal(txtTahsilEdilen.Text).ToString() + " ₺", PrimDegeri, PlasiyerID.ToString());
+                    f.OdemeBildirim("HizliSatis", "ÖDEME TÜRÜ : Nakit\nTAHSİL EDİLEN TUTAR : " + tahsilEdilenTutar.ToString() + " ₺", PrimDegeri, PlasiyerID.ToString());
                 }
             }
             catch (Exception hata)
@@ -239,6 +240,7 @@ namespace TalteTia
                             }
                         }
                     }
+                    decimal tahsilEdilenTutar = Convert.ToDecimal(txtTahsilEdilen.Text);
                     if (anaForm.posParametre.IngenicoYazarkasaKullan || anaForm.posParametre.HuginYazarkasaKullan)
                     {
                         decimal kasaDegeri = 0;
@@ -331,10 +333,10 @@ namespace TalteTia
                         {
                             int Deger = PrimHesapla(PlasiyerKomisyonTipi(PlasiyerID), PlasiyerID, -1);
 
-                            PrimDegeri = Convert.ToString(Convert.ToDecimal((Deger * Convert.ToDecimal(txtTahsilEdilen.Text) / 100))) + " ₺";
+                            PrimDegeri = Convert.ToString(Convert.ToDecimal((Deger * tahsilEdilenTutar / 100))) + " ₺";
                         }
 
-                        f.OdemeBildirim("HizliSatis", "ÖDEME TÜRÜ : Kredi Kartı\nTAHSİL EDİLEN TUTAR : " + Convert.ToDecimal(txtTahsilEdilen.Text).ToString() + " ₺", PrimDegeri, PlasiyerID.ToString());
+                        f.OdemeBildirim("HizliSatis", "ÖDEME TÜRÜ : Kredi Kartı\nTAHSİL EDİLEN TUTAR : " + tahsilEdilenTutar.ToString() + " ₺", PrimDegeri, PlasiyerID.ToString());
                     }
                 }
                 else
@@ -440,9 +442,9 @@ namespace TalteTia
                     dr10["KodID"] = Convert.ToInt32(defaultPos.KodID);
                     dr10["Kod"] = defaultPos.Kod;
                     dr10["Isim"] = defaultPos.Isim;
-                    // Unlike the quick path, the earlier Pos amount (kasaDegeri) is not added
-                    // here; the new row replaces it.
-                    dr10["Tutar"] = Convert.ToDecimal(txtTahsilEdilen.Text);
+                    // As in the quick path, the earlier Pos amount (kasaDegeri) is added to
+                    // this one.
+                    dr10["Tutar"] = Convert.ToDecimal(txtTahsilEdilen.Text) + kasaDegeri;
                     dr10["Tur"] = "Pos";
                     IngenicoOdemeHareketi.Rows.Add(dr10);
                     txtYazarKasaFisBilgisi.Clear();
