@@ -73,6 +73,7 @@ namespace TalteTia.Restaurant
             this.btnYazdirma.Size = new System.Drawing.Size(147, 36);
             this.btnYazdirma.TabIndex = 0;
             this.btnYazdirma.Text = "İptal Et";
+            this.btnYazdirma.Click += (sender, e) => this.Close();
             // 
             // panelControl2
             // 
