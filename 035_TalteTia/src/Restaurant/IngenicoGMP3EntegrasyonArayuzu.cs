@@ -249,6 +249,12 @@ namespace TalteTia.Restaurant
                 MessageBox.Show("Lütfen Bilgieri Doldurunuz.");
                 return 123;
             }
+            #region Tüm alanlar NULL olarak set edilerek Ingenico Cihazı kanalından FisIptal gönderiliyor.
+            k_Action = new RemoteIngenico.kAction();
+            k_Action.s_Islem = "FisIptal";
+            owner.IngenicoMesajGonder(k_Action);
+            #endregion
+
             // When the form choice is set, the number entered is treated as a personal id and the
             // tax number is left empty; exactly one of the two is sent.
             if (IstekdenTcVergi == true)
@@ -381,7 +387,7 @@ namespace TalteTia.Restaurant
         }
 
         /// <summary>
-        /// Like FaturaliNakit, but first cancels the open receipt so that the invoice is not opened
+        /// Like FaturaliNakit, it first cancels the open receipt so that the invoice is not opened
         /// on top of it.
         /// </summary>
         public uint? FaturaliKrediKarti(RemoteIngenico.kAction k_Action, DataTable IngenicoOdeme, uint kreditoplam, uint nakittoplam, decimal ToplamIndirim, SqlCommand Sorgu, Yeni.FrmRestaurant owner)
