@@ -318,11 +318,11 @@ namespace TalteTia.Restaurant.Yeni
 
 
 
-                        // This adds line amounts into dGenelIndirimToplam after the invoice header
-                        // was already saved with it. Only the account entry written later sees the
-                        // larger value.
-                        if (GetVal(dtAdisyonKalemler.Rows[i], "Indirim") > 0)
-                            dGenelIndirimToplam += GetVal(dtAdisyonKalemler.Rows[i], "Tutar");
+                        // This adds the discount part of partly discounted lines into
+                        // dGenelIndirimToplam after the invoice header was already saved with it.
+                        // Only the account entry written later sees the larger value.
+                        if (GetVal(dtAdisyonKalemler.Rows[i], "Indirim") > 0 && GetVal(dtAdisyonKalemler.Rows[i], "Indirim") < 100)
+                            dGenelIndirimToplam += GetVal(dtAdisyonKalemler.Rows[i], "Miktar") * GetVal(dtAdisyonKalemler.Rows[i], "Fiyat") - GetVal(dtAdisyonKalemler.Rows[i], "Tutar");
                         decimal urunGruptaMiktar = 1;
                         if (urungrubuID > 0)
                         {
@@ -533,7 +533,7 @@ namespace TalteTia.Restaurant.Yeni
                     Sorgu.Parameters.AddWithValue("@HareketTipi", "Fatura");
                     Sorgu.Parameters.AddWithValue("@BA", "B");
                     // Customer debit is the VAT-inclusive subtotal minus payment discounts,
-                    // including the 100 percent discounted line amounts added in the line loop.
+                    // including the discount part of partly discounted lines added in the line loop.
                     // The bill-level discount is not taken off here.
                     Sorgu.Parameters.AddWithValue("@Borc", dAraToplam - dGenelIndirimToplam);
                     Sorgu.Parameters.AddWithValue("@Alacak", 0);
