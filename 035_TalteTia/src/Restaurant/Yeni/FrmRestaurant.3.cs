@@ -627,7 +627,8 @@ namespace TalteTia.Restaurant.Yeni
             // here.
             serialPort?.Dispose();
             #endregion
-            _rawinput.KeyPressed -= OnKeyPressed;
+            if (_rawinput != null)
+                _rawinput.KeyPressed -= OnKeyPressed;
             StopListen();
             bool listenVarmi = true;
             // Closes every listener started by this or any other instance, because processes are
