@@ -32,7 +32,10 @@ public partial class FrmRestaurant : Form, IIncenico
                     // Closing the already open card keeps a single FrmCari instance, so only one
                     // FormClosed handler writes the customer back.
                     if (openForms.Count() == 1)
+                    {
+                        openForms.First().FormClosed -= FrmCari_FormClosed;
                         openForms.First().Close();
+                    }
 
                     FrmCari frmCari = new FrmCari(Sorgu, Baglanti, _Sirket, yetki);
 
