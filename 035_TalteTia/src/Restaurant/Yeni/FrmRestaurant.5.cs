@@ -79,6 +79,7 @@ namespace TalteTia.Restaurant.Yeni
                         // stream open for as long as the image is used.
                         MemoryStream ms = new MemoryStream(resimdataa, 0, resimdataa.Length);
                         ms.Write(resimdataa, 0, resimdataa.Length);
+                        ms.Position = 0;
                         resimmm = Image.FromStream(ms, true);
                     }
                 }
