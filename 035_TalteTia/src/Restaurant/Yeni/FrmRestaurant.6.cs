@@ -398,7 +398,7 @@ namespace TalteTia.Restaurant.Yeni
                 daUrunListesi.Fill(dsUrunListesi);
                 int x = 0;
                 int y = 0;
-                panelUrunListesi.Controls.Clear();
+                UrunButonlariniTemizle();
 
                 for (int i = 0; i < dsUrunListesi.Rows.Count; i++)
                 {
@@ -430,6 +430,7 @@ namespace TalteTia.Restaurant.Yeni
                             throw new Exception(" Ürün listesi ayarlarındaki ürün yükseklik ayarı yetersiz. ");
                         }
                         Bitmap bmp = new Bitmap(resim, new Size(btn.Width, (btn.Height - 35)));
+                        resim.Dispose();
                         btn.BackgroundImage = bmp;
                         btn.BackgroundImageLayout = ImageLayout.None;
                     }
@@ -477,6 +478,20 @@ namespace TalteTia.Restaurant.Yeni
                     btn.Click += new EventHandler(btnUrun_Click);
                     panelUrunListesi.Controls.Add(btn);
                 }
+            }
+        }
+
+        private void UrunButonlariniTemizle()
+        {
+            var eskiler = panelUrunListesi.Controls.OfType<YeniController.RestaurantUrun>().ToList();
+            panelUrunListesi.Controls.Clear();
+            foreach (var eski in eskiler)
+            {
+                System.Drawing.Image arka = eski.BackgroundImage;
+                System.Drawing.Font yazi = eski.Font;
+                eski.Dispose();
+                if (arka != null) arka.Dispose();
+                yazi.Dispose();
             }
         }
 
@@ -594,7 +609,7 @@ namespace TalteTia.Restaurant.Yeni
                             flowLayoutPanel1.Controls.Add(btn1);
                         }
                     }
-                    panelUrunListesi.Controls.Clear();
+                    UrunButonlariniTemizle();
                 }
                 else
                 {
