@@ -142,6 +142,8 @@ namespace TalteTia.Restaurant.Yeni
                             case "Kaynak hiç DataRow içermiyor.":
                                 new FrmTamam("Yazdırılacak ürün bulunamadı.").ShowDialog();
                                 break;
+                            default:
+                                throw;
                         }
                     }
                 }
@@ -165,6 +167,8 @@ namespace TalteTia.Restaurant.Yeni
                             case "Kaynak hiç DataRow içermiyor.":
                                 new FrmTamam("Yazdırılacak ürün bulunamadı.").ShowDialog();
                                 break;
+                            default:
+                                throw;
                         }
                     }
                 }
@@ -176,7 +180,7 @@ namespace TalteTia.Restaurant.Yeni
                     string MelraDorS = "";
                     Sorgu.Parameters.Clear();
                     Sorgu.CommandType = CommandType.Text;
-                    Sorgu.CommandText = "select ID from RestaurantAdisyonKalem WITH (NOLOCK) WHERE MasaID = @MasaID and AdisyonNo = @AdisyonNo and Miktar - ISNULL(Mars, 0) >= 0 and StokID IN(select K.UrunID from RestaurantUrunListesi K WITH(NOLOCK) Where K.KategoriID IN(Select M.GrupKodID From RestaurantKategoriMars M WITH(NOLOCK) Where M.Mars = 'Mars'))";
+                    Sorgu.CommandText = "select ID from RestaurantAdisyonKalem WITH (NOLOCK) WHERE MasaID = @MasaID and AdisyonNo = @AdisyonNo and Miktar - ISNULL(Mars, 0) > 0 and StokID IN(select K.UrunID from RestaurantUrunListesi K WITH(NOLOCK) Where K.KategoriID IN(Select M.GrupKodID From RestaurantKategoriMars M WITH(NOLOCK) Where M.Mars = 'Mars'))";
                     Sorgu.Parameters.AddWithValue("@MasaID", MasaID);
                     Sorgu.Parameters.AddWithValue("@AdisyonNo", AdisyonNo);
 
