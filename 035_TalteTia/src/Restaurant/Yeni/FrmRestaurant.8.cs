@@ -120,7 +120,7 @@ namespace TalteTia.Restaurant.Yeni {
                             break;
                         #endregion
 
-                        case "BankaRaporv":
+                        case "BankaRapor":
                             yetki.BankaRapor = Convert.ToBoolean(drm["Yetki"]);
                             break;
                         case "Banka":
@@ -870,10 +870,10 @@ namespace TalteTia.Restaurant.Yeni {
         /// <returns></returns>
         public DataTable KalemleriGetirOdemeAl() {
             // Rows whose Silindi equals 1 are left out of the list for payment. The result is a
-            // new table, so changes made to it do not reach dsAdisyonKalemler. CopyToDataTable
-            // throws InvalidOperationException when no row passes the filter, so an empty or fully
-            // deleted ticket raises an exception instead of returning an empty table.
-            DataTable tbl = dsAdisyonKalemler.Select("Silindi <> 1").CopyToDataTable();
+            // new table, so changes made to it do not reach dsAdisyonKalemler. When no row passes
+            // the filter, an empty table with the same columns is returned.
+            DataRow[] satirlar = dsAdisyonKalemler.Select("Silindi <> 1");
+            DataTable tbl = satirlar.Length > 0 ? satirlar.CopyToDataTable() : dsAdisyonKalemler.Clone();
             return tbl;
         }
     }
