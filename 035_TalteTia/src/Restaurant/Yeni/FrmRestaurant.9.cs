@@ -565,10 +565,10 @@ namespace TalteTia.Restaurant.Yeni
                             }
                             else
                             {
-                                // Here an incomplete form does not abort. The sale continues as an
-                                // invoice with whatever fields were already set.
+                                // An incomplete form aborts the payment here as well.
                                 frmIngenicoFaturaBilgi2.Dispose();
                                 MessageBox.Show("Tum Alanları Doldurunuz");
+                                return "";
                             }
                         }
                         else
