@@ -455,10 +455,11 @@ namespace TalteTia.Restaurant.Yeni
                             frmStok.txtKdvAlis.Text = frmStok.parametre.VarsayilanKdvOrani;
                             frmStok.txtKdvSatis.Text = frmStok.parametre.VarsayilanKdvOrani;
                             frmStok.ShowDialog();
-                            // After the stock form closes, the lookup runs again with the same
-                            // code. If the item still was not saved, the "not found" prompt shows
+                            // After the stock form closes, the scanned barcode is processed again,
+                            // so the lookup runs with the same code and the scanned quantity is
+                            // kept. If the item still was not saved, the "not found" prompt shows
                             // again, and this repeats until the user declines.
-                            KalemEkle(EAN);
+                            KalemEkle(barcode);
                         }
                     }
                 }
