@@ -41,7 +41,7 @@ namespace TalteTia.Restaurant.Yeni.Satislar
                      select ISNULL(SUM(RUK.Fiyat),0) Fiyat from RestaurantUrunGrubuKalem RUK(NOLOCK)
                      left join RestaurantAdisyonKalemExtra REK(NOLOCK)
                      on RUK.StokID = REK.ExtraID
-                     where REK.KalemID = @KalemID";
+                     where REK.KalemID = @KalemID and RUK.AnaStok = 0 and RUK.UrunGrupID = 0";
             Sorgu.Parameters.AddWithValue("@KalemID", urunid);
             // Sum the stored add-ons' catalog prices before the delete below removes the rows this
             // join reads. The WHERE on REK drops catalog rows with no stored add-on, so an empty
