@@ -228,6 +228,10 @@ namespace TalteTia.Restaurant.Yeni.YeniController
         /// </summary>
         public void TopluAdisyonKapat(FrmRestaurant.OdemeTipi odeme, string adisyonNo, string MasaID, decimal tutar, int CariID,int OdemeID)
         {
+            var islem = Baglanti.BeginTransaction();
+            Sorgu.Transaction = islem;
+            try
+            {
             #region Adisyonu Relationlayan Ödeme Kaydı
             if (odeme == FrmRestaurant.OdemeTipi.Nakit)
             {
@@ -299,11 +303,19 @@ namespace TalteTia.Restaurant.Yeni.YeniController
 
             }
             #endregion
+            }
+            catch
+            {
+                islem.Rollback();
+                islem.Dispose();
+                Sorgu.Transaction = null;
+                throw;
+            }
 
             // Each bill gets its own transaction. A failure here rolls back only this bill, and
             // the caller's loop carries on with the next selected bill. The payment row written
-            // above runs before this transaction starts, so a rollback leaves it in place.
-            using (var islem = Baglanti.BeginTransaction())
+            // above runs inside this transaction, so a rollback removes it as well.
+            using (islem)
             {
                 // A SqlCommand on a connection with a pending local transaction must have its
                 // Transaction set, or ExecuteX throws InvalidOperationException. The finally below
