@@ -340,29 +340,29 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                 // 3 rows of 130 give 405.
                 yukseklik = cSatır * yukseklik + cSatır * 5;
 
-                List<double> myDashArray = new List<double>();
-                myDashArray.Add(1);
-                myDashArray.Add(2);
-                // Two dashed outlines mark a dragged tile's start and current place; they are
-                // added after the tiles so they draw on top and are skipped by the Button checks
-                // in OtomatikDiz and LocationAndWidthKaydet.
-                FirstPosition = new Rectangle();
-                FirstPosition.Stroke = Brushes.DarkGray;
-                FirstPosition.StrokeDashArray = new DoubleCollection(myDashArray);
-                CurrentPosition = new Rectangle();
-                CurrentPosition.Stroke = Brushes.DarkGray;
-                CurrentPosition.StrokeDashArray = new DoubleCollection(myDashArray);
-
-                panel.Children.Add(FirstPosition);
-                panel.Children.Add(CurrentPosition);
-
 
 
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
+
+            List<double> myDashArray = new List<double>();
+            myDashArray.Add(1);
+            myDashArray.Add(2);
+            // Two dashed outlines mark a dragged tile's start and current place; they are
+            // added after the tiles so they draw on top and are skipped by the Button checks
+            // in OtomatikDiz and LocationAndWidthKaydet.
+            FirstPosition = new Rectangle();
+            FirstPosition.Stroke = Brushes.DarkGray;
+            FirstPosition.StrokeDashArray = new DoubleCollection(myDashArray);
+            CurrentPosition = new Rectangle();
+            CurrentPosition.Stroke = Brushes.DarkGray;
+            CurrentPosition.StrokeDashArray = new DoubleCollection(myDashArray);
+
+            panel.Children.Add(FirstPosition);
+            panel.Children.Add(CurrentPosition);
 
             // These handlers are added on every call, so calling IslemYap again on the same
             // control attaches them once more.
