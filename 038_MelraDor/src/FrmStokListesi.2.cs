@@ -466,9 +466,9 @@ namespace MelraDor
                             }
 
                         }
-                        // These two parameters are added after @StokID has already been set.
-                        // Changes made to StokID in the sort block above therefore do not reach
-                        // the procedure. Only yuruyenBakiye reflects them.
+                        // @StokID was added before the sort block, so it takes StokID's final
+                        // value here, in step with yuruyenBakiye.
+                        m_Sorgu.Parameters["@StokID"].Value = StokID;
                         m_Sorgu.Parameters.AddWithValue("@YuruyenBakiye", yuruyenBakiye);
                         m_Sorgu.Parameters.AddWithValue("@SiralamaMetni", siralamaSql);
 

@@ -162,6 +162,7 @@ namespace AlleTo.Depo
                         stokID = "-1";
                     }
                 }
+                this.Sorgu.Parameters["@StokID"].Value = (object)stokID;
                 // This gets the value after the sort override, so it can differ from the decision
                 // made at the top of the method.
                 this.Sorgu.Parameters.AddWithValue("@YuruyenBakiye", (object)yuruyenBakiye);
