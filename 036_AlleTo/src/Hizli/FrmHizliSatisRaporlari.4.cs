@@ -449,8 +449,13 @@ namespace AlleTo.Hizli
             DILExternal.ib.IDRapor uzakIDRaporDal = new DILExternal.ib.IDRapor();
 
             DateTime ilkTarih = Convert.ToDateTime(txtTarih.Text);
-            // EvrakTipi and FaturaIrsaliyeNo are read from the focused row, so a row must be
-            // focused. Both values are trimmed before the lookup.
+            // EvrakTipi and FaturaIrsaliyeNo are read from the focused row; with no row focused
+            // the detail grid is emptied. Both values are trimmed before the lookup.
+            if (gvFaturaIadeListesi.GetFocusedRowCellValue("EvrakTipi") == null)
+            {
+                grFaturaDetay.DataSource = null;
+                return;
+            }
             string evrakTipi = gvFaturaIadeListesi.GetFocusedRowCellValue("EvrakTipi").ToString().Trim();
             string faturaIrsaliyeNo = gvFaturaIadeListesi.GetFocusedRowCellValue("FaturaIrsaliyeNo").ToString().Trim();
 
