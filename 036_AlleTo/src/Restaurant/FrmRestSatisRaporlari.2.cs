@@ -290,14 +290,14 @@ namespace AlleTo.Restaurant
                                 RaporAktar.Aktar(RaporAktarTipi.Excel, grIkramlar);
                                 break;
                             case Islem.Mail:
-                                RaporAktar.Aktar(RaporAktarTipi.Excel, grIptalIkram);
-                                RaporAktar.Aktar(RaporAktarTipi.Excel, grMutfakIptaller);
-                                RaporAktar.Aktar(RaporAktarTipi.Excel, grIkramlar);
+                                RaporAktar.Aktar(RaporAktarTipi.Mail, grIptalIkram);
+                                RaporAktar.Aktar(RaporAktarTipi.Mail, grMutfakIptaller);
+                                RaporAktar.Aktar(RaporAktarTipi.Mail, grIkramlar);
                                 break;
                             case Islem.Pdf:
-                                RaporAktar.Aktar(RaporAktarTipi.Excel, grIptalIkram);
-                                RaporAktar.Aktar(RaporAktarTipi.Excel, grMutfakIptaller);
-                                RaporAktar.Aktar(RaporAktarTipi.Excel, grIkramlar);
+                                RaporAktar.Aktar(RaporAktarTipi.Pdf, grIptalIkram);
+                                RaporAktar.Aktar(RaporAktarTipi.Pdf, grMutfakIptaller);
+                                RaporAktar.Aktar(RaporAktarTipi.Pdf, grIkramlar);
                                 break;
                         }
                     }
