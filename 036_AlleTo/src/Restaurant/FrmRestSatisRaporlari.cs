@@ -220,12 +220,13 @@ namespace AlleTo.Restaurant
                     // rejected.
                     Sorgu.Parameters.Clear();
                     Sorgu.CommandType = CommandType.Text;
-                    // The discount is taken from all non-deleted invoices in the range, without
+                    // The discount is taken from all non-deleted invoices in the range, with
                     // the FaturaTipi and FaturaTuru filters used in the Salon and Masa Tipi
                     // queries.
                     Sorgu.CommandText = @"select CAST(Sum(AltIskonto) as DECIMAL(18,2))
                                         from Fatura F
-                                        where F.KayitTarihi BETWEEN @Baslangic and @Bitis and Silindi=0";
+                                        where F.KayitTarihi BETWEEN @Baslangic and @Bitis and Silindi=0
+                                        and F.FaturaTipi IN ('R') and F.FaturaTuru = 'SF'";
                     Sorgu.Parameters.AddWithValue("@Baslangic", this.txtTarih.DateTime.Year.ToString() + ("00" + this.txtTarih.DateTime.Month.ToString()).Substring(("00" + this.txtTarih.DateTime.Month.ToString()).Length - 2, 2) + ("00" + this.txtTarih.DateTime.Day.ToString()).Substring(("00" + this.txtTarih.DateTime.Day.ToString()).Length - 2, 2) + " " + this.txtSaat.Text + ":00.000");
                     Sorgu.Parameters.AddWithValue("@Bitis", this.txtTarih2.DateTime.Year.ToString() + ("00" + this.txtTarih2.DateTime.Month.ToString()).Substring(("00" + this.txtTarih2.DateTime.Month.ToString()).Length - 2, 2) + ("00" + this.txtTarih2.DateTime.Day.ToString()).Substring(("00" + this.txtTarih2.DateTime.Day.ToString()).Length - 2, 2) + " " + this.txtSaat2.Text + ":59.000");
                     // If no invoice matches, SUM returns NULL. ExecuteScalar then yields DBNull,
