@@ -167,11 +167,13 @@ namespace AlleTo.Uretim
                             Sorgu.CommandText = @"select ID,
                         FisNo,(select StokIsim from Stoklar where StokID=U.StokID) as StokIsim,
                         Miktar,OlcuBirimi,Isnull(MamulMaliyeti,0) as MamulMaliyeti,Isnull(ToplamMamulMaliyeti,0) as ToplamMamulMaliyeti,Tarih from UretimUst U 
-                        where U.Tarih BETWEEN @Baslangic and @Bitis and Silindi = 0 and StokID = @StokID";
+                        where U.Tarih BETWEEN @Baslangic and @Bitis and Silindi = 0 and StokID = @StokID
+                        and (OlcuBirimi = @OlcuBirimi or (OlcuBirimi is null and @OlcuBirimi is null))";
 
                             Sorgu.Parameters.AddWithValue("@Baslangic", dtivenTarihinitarihinitarihBaslangic);
                             Sorgu.Parameters.AddWithValue("@Bitis", dtivenTarihinitarihinitarihBitis);
                             Sorgu.Parameters.AddWithValue("@StokID", System.Convert.ToInt32(rowstablo[i]["StokID"]));
+                            Sorgu.Parameters.AddWithValue("@OlcuBirimi", rowstablo[i]["OlcuBirimi"]);
 
                             using (DataSet dsDeger = new DataSet())
                             {
