@@ -66,6 +66,12 @@ namespace MelraDor
                 // without Commit, and disposing the uncommitted transaction rolls back whatever
                 // already ran in it, the p_StokKoduOlustur call included. The text box keeps the
                 // generated code either way.
+                object eskiStokID = txtStokKodu.Tag;
+                DataTable eskiModelKartlari = ModelKartListesi.Copy();
+                DataTable eskiBirimler = birimler.Copy();
+                DataTable eskiFiyatlarAlis = fiyatlarAlis.Copy();
+                DataTable eskiFiyatlarSatis = fiyatlarSatis.Copy();
+                DataTable eskiTedarikciler = tedatikciler.Copy();
                 using (SqlTransaction myTrans = Baglanti.BeginTransaction())
                 {
                     Sorgu.Transaction = myTrans;
@@ -105,8 +111,8 @@ namespace MelraDor
                         ArrayList barkod = new ArrayList();
                         // Collects the main barcode and each unit row's barcode from the grid.
                         // Every value is compared with every entry, itself included, so a count
-                        // above 1 means a repeat. The first repeat throws and rolls the
-                        // transaction back.
+                        // above 1 means a repeat. Empty barcodes are not checked. The first repeat
+                        // throws and rolls the transaction back.
                         barkod.Add(txtBarkod.Text);
                         for (int i = 0; i < gvBirimler.RowCount; i++) barkod.Add(Convert.ToString(gvBirimler.GetRowCellValue(i, "Barkod")));
 
@@ -119,7 +125,7 @@ namespace MelraDor
                             {
                                 if (baz == baz2) sayi = sayi + 1;
                             }
-                            if (sayi > 1 && !tekrarlanan.Items.Contains(baz))
+                            if (sayi > 1 && baz.Length > 0 && !tekrarlanan.Items.Contains(baz))
                             {
                                 throw new Exception("Tekrarlanan barkod mevcut, lütfen kontrol ediniz.");
                             }
@@ -393,7 +399,7 @@ namespace MelraDor
                             SplashScreenManager.Default.SendCommand(WaitProcess.SplashScreenCommand.Caption, Convert.ToString(dr["StokIsim"]) + " alt stok oluşturuluyor!..");
                             // Only variant rows not yet saved (StokID -1) are inserted. Rows that
                             // already carry an ID are neither updated nor repriced by this loop.
-                            if (Convert.ToInt32(dr["StokID"]) == -1 || Convert.ToString(dr["StokID"]).Length == 0)
+                            if (Convert.ToString(dr["StokID"]).Length == 0 || Convert.ToInt32(dr["StokID"]) == -1)
                             {
                                 // A barcode is generated only when the option is checked and the
                                 // row has none. It is stored into the row so the variant insert
@@ -886,6 +892,12 @@ namespace MelraDor
                     {
                         // Any failure inside the transaction undoes all its database writes and is
                         // logged, not rethrown.
+                        txtStokKodu.Tag = eskiStokID;
+                        IDleriGeriYukle(ModelKartListesi, eskiModelKartlari, "StokID");
+                        IDleriGeriYukle(birimler, eskiBirimler, "StokBirimID", "StokID");
+                        IDleriGeriYukle(fiyatlarAlis, eskiFiyatlarAlis, "StokFiyatID", "StokID");
+                        IDleriGeriYukle(fiyatlarSatis, eskiFiyatlarSatis, "StokFiyatID", "StokID");
+                        IDleriGeriYukle(tedatikciler, eskiTedarikciler, "StokTedarikciID", "StokID");
                         myTrans.Rollback();
                         Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, System.Windows.Forms.Application.ProductVersion, ex.Message, ex.ToString());
                     }
@@ -905,6 +917,12 @@ namespace MelraDor
                 // required-field checks, the barcode handler and BeginTransaction itself.
                 Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, System.Windows.Forms.Application.ProductVersion, ex.Message, ex.ToString());
             }
+        }
+
+        private static void IDleriGeriYukle(DataTable hedef, DataTable kaynak, params string[] kolonlar)
+        {
+            for (int i = 0; i < hedef.Rows.Count && i < kaynak.Rows.Count; i++)
+                foreach (string kolon in kolonlar) hedef.Rows[i][kolon] = kaynak.Rows[i][kolon];
         }
     }
 }
