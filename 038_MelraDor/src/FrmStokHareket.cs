@@ -262,6 +262,7 @@ namespace MelraDor
                         if (dr["DovizID"] != null) DovizKod = Convert.ToString(dr["DovizKod"]);
                         string PlasiyerKod = "";
                         if (dr["Plasiyer"] != null) PlasiyerKod = Convert.ToString(dr["PlasiyerKod"]);
+                        string PlasiyerID = Convert.ToString(dr["Plasiyer"]);
                         string GC = Convert.ToString(dr["GC"]);
                         decimal Miktar = Convert.ToDecimal(dr["Miktar"]);
                         string Birim = Convert.ToString(dr["Birim"]);
@@ -330,6 +331,7 @@ namespace MelraDor
 
 
                         txtPlasiyer.Text = PlasiyerKod;
+                        txtPlasiyer.Tag = PlasiyerID.Length > 0 ? PlasiyerID : "-1";
 
                         if (GC == "G") txtGiris.Checked = true; else txtCikis.Checked = true;
                         txtMiktar.Text = Convert.ToString(Miktar);
@@ -339,7 +341,7 @@ namespace MelraDor
                         txtFiyat.Text = Convert.ToString(Fiyat);
                         txtTutar.Text = Convert.ToString(Tutar);
                         txtDepo.Text = DepoKod;
-                        txtDepo.Tag = DepoID;
+                        txtDepo.Tag = DepoID.Length > 0 ? DepoID : "-1";
                         txtAciklama.Text = Aciklama;
                         txtGrupKodu1.Tag = GrupKodu1ID;
                         txtGrupKodu1.Text = GrupKodu1;
@@ -459,6 +461,7 @@ namespace MelraDor
                 // "-1" marks an unsaved movement: Kaydet sends it as a new record and btnSil
                 // ignores it.
                 this.Tag = "-1";
+                KayitliTemelMiktar = 0;
 
             }
             finally
@@ -910,13 +913,15 @@ namespace MelraDor
                     if (!ZorunluAlan.KontrolEt(ModulTipi.Stok, this, Sorgu)) return;
 
                     // "EkleKaydet" commits the still-empty transaction, detaches it and runs the
-                    // normal save in a fresh one. It then clears the form for the next entry. The
+                    // normal save in a fresh one. If that save succeeds, it clears the form. The
                     // permission and required-field checks have already run once by this point.
                     if (deger == "EkleKaydet")
                     {
                         t.Commit();
                         this.Sorgu.Transaction = null;
+                        sonKayitBasarili = false;
                         Kaydet("Kaydet");
+                        if (!sonKayitBasarili) return;
                         Temizle();
                         btnKaydet.Enabled = true;
                         btnEkle.Enabled = true;
@@ -1137,6 +1142,8 @@ namespace MelraDor
 
                         // The procedure returns the saved movement's ID. It replaces Tag, so
                         // serial rows, a later save and a delete all refer to this record.
+                        object eskiTag = this.Tag;
+                        var eskiSeriIDleri = seriler.Select(s => s.ID).ToList();
                         this.Tag = Convert.ToInt32(Sorgu.ExecuteScalar());
 
 
@@ -1207,6 +1214,8 @@ namespace MelraDor
                             if (SeriMiktar < Convert.ToDecimal(txtTemelMiktar.Text))
                             {
                                 t.Rollback();
+                                this.Tag = eskiTag;
+                                for (int i = 0; i < seriler.Count; i++) seriler[i].ID = eskiSeriIDleri[i];
                                 MessageBox.Show("Stok miktarı ile seri miktarı uyuşmuyor.\n\nStok Kodu : " + Convert.ToString(txtStokKodu.Text) +
                                    " \nStok İsmi : " + Convert.ToString(txtStokIsmi.Text) +
                                    " \nStokMiktar : " + Convert.ToDecimal(txtTemelMiktar.Text) +
@@ -1217,6 +1226,9 @@ namespace MelraDor
                         }
 
                         t.Commit();                        
+
+                        KayitliTemelMiktar = Convert.ToDecimal(txtTemelMiktar.Text);
+                        sonKayitBasarili = true;
 
                         btnKaydet.Enabled = false;
                         btnSil.Enabled = true;
@@ -1414,7 +1426,7 @@ namespace MelraDor
                     {
                         // Currency needs rates for the selected date; with none, the box is forced
                         // off.
-                        if (!dr.Read())
+                        if (cbDoviz.Checked && !dr.Read())
                         {
                             MessageBox.Show("Günlük kurlar çekilmemiş, dövizli işlem yapamazsınız.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             cbDoviz.Checked = false;
@@ -1597,6 +1609,7 @@ namespace MelraDor
         }
 
         private bool kontrol2 = true;
+        private bool sonKayitBasarili = false;
         /// <summary>
         /// Set from the stock's GiristeSeriKullan. Serial rows are handled only when this and
         /// parametre.SeriTakibi are both true.
