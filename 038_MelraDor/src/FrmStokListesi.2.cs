@@ -450,9 +450,9 @@ namespace MelraDor
                             else
                             {
                                 // This compares the two Tag values, not the text boxes checked
-                                // earlier. StokID is taken from txtStokKod.Tag without rechecking
-                                // that it is non-empty.
-                                if (Convert.ToString(txtStokKod.Tag) != Convert.ToString(txtStokKod2.Tag))
+                                // earlier. StokID is taken from txtStokKod.Tag once it is known to
+                                // be non-empty.
+                                if (Convert.ToString(txtStokKod.Tag) == Convert.ToString(txtStokKod2.Tag) && Convert.ToString(txtStokKod.Tag) != "")
                                 {
                                     txtSayfalamaYapma.Checked = true;
                                     yuruyenBakiye = true;

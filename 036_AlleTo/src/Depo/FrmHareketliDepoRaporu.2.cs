@@ -140,8 +140,8 @@ namespace AlleTo.Depo
                 string siralamaStr = "";
                 // The sort text can override the running-balance decision made above. Without
                 // IslemTarihi in the sort, a running balance is never asked for. With it, the
-                // balance is switched on only when the two code fields carry different Tags, and
-                // then it uses the first field's ID.
+                // balance is switched on only when the two code fields carry the same non-empty
+                // Tag, and then it uses the first field's ID.
                 string str = this.SiralamaGetir(siralamaStr);
                 if (str != "")
                 {
@@ -150,7 +150,7 @@ namespace AlleTo.Depo
                         yuruyenBakiye = false;
                         stokID = "-1";
                     }
-                    else if (Convert.ToString(this.txtStokKod.Tag) != Convert.ToString(this.txtStokKod2.Tag))
+                    else if (Convert.ToString(this.txtStokKod.Tag) == Convert.ToString(this.txtStokKod2.Tag) && Convert.ToString(this.txtStokKod.Tag) != "")
                     {
                         this.txtSayfalamaYapma.Checked = true;
                         yuruyenBakiye = true;
