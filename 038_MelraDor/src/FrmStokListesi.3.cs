@@ -400,9 +400,9 @@ namespace MelraDor
 
                 m_Sorgu.Parameters.Clear();
                 m_Sorgu.CommandType = System.Data.CommandType.Text;
-                // AgirlikliOrtalama is sum(quantity * unit price) multiplied by sum(quantity). For
-                // example, quantities 2 and 3 at a price of 10 give 50 * 5 = 250.
-                m_Sorgu.CommandText = @"select C.CariKod,C.CariIsim,(SUM(SH.TemelMiktar)) ToplamMiktar,(SUM(SH.TemelMiktar * SH.KdvsizIndirimliBirimFiyat) * SUM(SH.TemelMiktar)) AgirlikliOrtalama
+                // AgirlikliOrtalama is sum(quantity * unit price) divided by sum(quantity). For
+                // example, quantities 2 and 3 at a price of 10 give 50 / 5 = 10.
+                m_Sorgu.CommandText = @"select C.CariKod,C.CariIsim,(SUM(SH.TemelMiktar)) ToplamMiktar,(SUM(SH.TemelMiktar * SH.KdvsizIndirimliBirimFiyat) / NULLIF(SUM(SH.TemelMiktar), 0)) AgirlikliOrtalama
 from vw_StokHareketListesi SH(NOLOCK) 
 left join Cariler C(NOLOCK)
 on C.CariID = (select F.CariID from Fatura F(NOLOCK) where F.Silindi = 0 and F.FaturaID = SH.UstID)
