@@ -190,7 +190,7 @@ from Stoklar S(NOLOCK) where S.Silindi = 0 and S.Hizmet = 0 and S.StokID = @Stok
             // movement detail tab is open.
             if (m_Islem == StokListesiIslem.Liste && m_StokFinansalIslem)
             {
-                if (xtraTabStokAnalizRaporu.SelectedTabPage == tabHareketDetayi && this.gvStoklar.IsRowVisible(gvStoklar.RowCount - 1) == RowVisibleState.Visible)
+                if (xtraTabStokAnalizRaporu.SelectedTabPage == tabHareketDetayi && ((GridView)sender).IsRowVisible(((GridView)sender).RowCount - 1) == RowVisibleState.Visible)
                 {
                     // The page counter is advanced before the call, so the call asks for the next
                     // page. Every qualifying scroll event loads one more page.
