@@ -351,6 +351,12 @@ namespace MelraDor
             }
             else
             {
+                decimal tutar;
+                if (!decimal.TryParse(txtTutar.Text, out tutar))
+                {
+                    new MineTra.FrmTamam("Lütfen geçerli bir tutar giriniz.").ShowDialog();
+                    return;
+                }
                 // Rows are handled one at a time, each with its own price read and its own write.
                 for (int i = 0; i < anaForm.gvStoklar.RowCount; i++)
                 {
@@ -453,9 +459,9 @@ namespace MelraDor
                     // with amount 5 and increase gives 105; with a sale target and KdvSatis 18 it
                     // becomes 105 × 1.18 = 123.90.
                     if (txtFiyatArtir.Checked)
-                        fiyat += Convert.ToDecimal(txtTutar.Text);
+                        fiyat += tutar;
                     else
-                        fiyat -= Convert.ToDecimal(txtTutar.Text);
+                        fiyat -= tutar;
 
                     // The VAT rate follows the target, not the source: KdvSatis for a sale target
                     // and KdvAlis for a purchase target, both read from the grid row.
@@ -494,6 +500,12 @@ namespace MelraDor
             }
             else
             {
+                decimal oran;
+                if (!decimal.TryParse(txtOran.Text, out oran))
+                {
+                    new MineTra.FrmTamam("Lütfen geçerli bir oran giriniz.").ShowDialog();
+                    return;
+                }
                 for (int i = 0; i < anaForm.gvStoklar.RowCount; i++)
                 {
                     decimal fiyat = 0;
@@ -588,9 +600,9 @@ namespace MelraDor
                     // gives 110 on increase and 90 on decrease; with a purchase target and KdvAlis
                     // 8, 90 becomes 90 × 1.08 = 97.20.
                     if (txtFiyatArtir.Checked)
-                        fiyat = fiyat + (fiyat * (Convert.ToDecimal(txtOran.Text) / Convert.ToDecimal(100)));
+                        fiyat = fiyat + (fiyat * (oran / Convert.ToDecimal(100)));
                     else
-                        fiyat = fiyat - (fiyat * (Convert.ToDecimal(txtOran.Text) / Convert.ToDecimal(100)));
+                        fiyat = fiyat - (fiyat * (oran / Convert.ToDecimal(100)));
 
                     if (txtKdvEkle.Checked)
                     {
