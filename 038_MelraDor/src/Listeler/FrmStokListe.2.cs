@@ -301,7 +301,7 @@ from Stoklar S(NOLOCK) where S.Silindi = 0 and S.Hizmet = 0 and S.StokID = @Stok
                     // Index 0 selects incoming movements and any other index selects outgoing
                     // ones. Only fixed literals are concatenated; the item still goes through
                     // @StokID.
-                    Sorgu.CommandText = @"select C.CariKod,C.CariIsim,(SUM(SH.TemelMiktar)) ToplamMiktar,(SUM(SH.TemelMiktar * SH.KdvsizIndirimliBirimFiyat) * SUM(SH.TemelMiktar)) AgirlikliOrtalama
+                    Sorgu.CommandText = @"select C.CariKod,C.CariIsim,(SUM(SH.TemelMiktar)) ToplamMiktar,(SUM(SH.TemelMiktar * SH.KdvsizIndirimliBirimFiyat) / NULLIF(SUM(SH.TemelMiktar), 0)) AgirlikliOrtalama
 from vw_StokHareketListesi SH(NOLOCK) 
 left join Cariler C(NOLOCK)
 on C.CariID = (select F.CariID from Fatura F(NOLOCK) where F.Silindi = 0 and F.FaturaID = SH.UstID)
