@@ -432,7 +432,7 @@ public partial class FrmStokListe : Form
 				// preview call uses this.Sorgu. Unlike the list case, no grid filter is applied
 				// here.
 				DataTable Sorgu = BRIRODOR.SelveNia.IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>(dataSource.QueryableSource.AsQueryable());
-				DataTable StokAltToplamlar = ((grDevirToplamlari.DataSource != null) ? BRIRODOR.SelveNia.ListToDataTable((BindingList<BRIRODOR.Stok.StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable());
+				DataTable StokAltToplamlar = ((grToplamlar.DataSource != null) ? BRIRODOR.SelveNia.ListToDataTable((BindingList<BRIRODOR.Stok.StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable());
 				DataTable DevirStokAltToplamlar = ((grDevirToplamlari.DataSource != null) ? BRIRODOR.SelveNia.ListToDataTable((BindingList<BRIRODOR.Stok.StokToplamBakiye>)grDevirToplamlari.DataSource, "DevirAltToplamlar") : new DataTable());
 				ds.Tables.Add(Sorgu);
 				ds.Tables.Add(StokAltToplamlar);

@@ -66,7 +66,7 @@ namespace MelraDor.Listeler
                         break;                        
                     case StokListesiIslem.StokHareketiRaporu:
                         DataTable dtStokHareketi = SelveNia.IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>(dataSource.QueryableSource.AsQueryable());
-                        DataTable dtToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable();
+                        DataTable dtToplam = grToplamlar.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable();
                         DataTable dtDevirToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource, "DevirAltToplamlar") : new DataTable();
                         ds.Tables.Add(dtStokHareketi);
                         ds.Tables.Add(dtToplam);
@@ -129,7 +129,7 @@ namespace MelraDor.Listeler
                         break;
                     case StokListesiIslem.StokHareketiRaporu:
                         DataTable dtStokHareketi = SelveNia.IQueryableConvert<BRIRODOR.FuncClass.StokHareketleri>(dataSource.QueryableSource.AsQueryable());
-                        DataTable dtAltToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable();
+                        DataTable dtAltToplam = grToplamlar.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grToplamlar.DataSource, "AltToplamlar") : new DataTable();
                         DataTable dtDevirAltToplam = grDevirToplamlari.DataSource != null ? SelveNia.ListToDataTable((BindingList<StokToplamBakiye>)grDevirToplamlari.DataSource, "DevirAltToplamlar") : new DataTable();
                         // The table is named so the print designer can find it by name.
                         dtStokHareketi.TableName = "StokHareketleri";
