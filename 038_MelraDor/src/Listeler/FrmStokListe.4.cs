@@ -154,17 +154,25 @@ namespace MelraDor.Listeler
         }
 
         /// <summary>
-        /// Copies the grid's Bakiye into the table by position. Row i of the grid is written to row
-        /// i of dt, so the table is expected to hold the rows in the grid's current order. Nothing
+        /// Copies the grid's Bakiye into the table, matching rows by StokHareketleriID, so the
+        /// table may hold the rows in any order. Nothing
         /// is copied while the Bakiye column is hidden.
         /// </summary>
         private DataTable StokHareketiBakiyeYukle(DataTable dt)
         {
-            for (int i = 0; i < gvStoklar.RowCount; i++)
+            for (int i = 0; i < gvStoklar.DataRowCount; i++)
             {
                 if (gvStoklar.Columns["Bakiye"].Visible)
                 {
-                    dt.Rows[i]["Bakiye"] = gvStoklar.GetRowCellValue(i, "Bakiye");
+                    object id = gvStoklar.GetRowCellValue(i, "StokHareketleriID");
+                    foreach (DataRow row in dt.Rows)
+                    {
+                        if (Equals(row["StokHareketleriID"], id))
+                        {
+                            row["Bakiye"] = gvStoklar.GetRowCellValue(i, "Bakiye");
+                            break;
+                        }
+                    }
                 }
             }
             return dt;
@@ -240,12 +248,15 @@ namespace MelraDor.Listeler
         private void BtnBakiyeyeEsitle_Click(object sender, EventArgs e)
         {
             SelveNia.LoadingShow("İşlem Yapılıyor. Lütfen Bekleyiniz!!");
+            try
+            {
             // Only rows that are selected and have a positive balance get Miktar set. Selection
             // itself is not required for a row to be deselected.
             for (int i = 0; i < gvStoklar.RowCount; i++)
             {
                 //stok bakiyesi 0 ile büyükse
-                if (Convert.ToDecimal(gvStoklar.GetRowCellValue(i, "Bakiye")) > 0)
+                object bakiye = gvStoklar.GetRowCellValue(i, "Bakiye");
+                if (bakiye != DBNull.Value && Convert.ToDecimal(bakiye) > 0)
                 {
                     //stok seçiliyse
                     if (Convert.ToBoolean(gvStoklar.IsRowSelected(i)))
@@ -262,7 +273,11 @@ namespace MelraDor.Listeler
                     gvStoklar.UnselectRow(i);
                 }
             }
-            SelveNia.LoadingHide();
+            }
+            finally
+            {
+                SelveNia.LoadingHide();
+            }
         }
 
         private void BtnKapat_ItemClick(object sender, ItemClickEventArgs e)
