@@ -205,6 +205,15 @@ namespace MelraDor.Listeler
                                             Barkod = Convert.ToString(read3["Barkod"]);
                                             read3.Close();
                                         }
+                                        else
+                                        {
+                                            read3.Close();
+                                            txtBarkodOkuma.Text = "";
+                                            MessageBox.Show("Sistemde böyle bir stok bulunamadı, lütfen tekrar deneyin.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            txtBarkodOkuma.Focus();
+                                            txtBarkodOkuma.Select();
+                                            return;
+                                        }
                                     }
                                 }
                                 else
