@@ -549,13 +549,15 @@ namespace MelraDor.Listeler
             if (e.KeyChar == (char)13)
             {
                 int sayac = 0;
+                int miktar;
+                if (!int.TryParse(txtTopluMiktarBelirle.Text, out miktar))
+                    return;
                 for (int i = 0; i < gvStoklar.RowCount; i++)
                 {
-                    // Convert.ToInt32 throws FormatException when the text is empty or not a whole
-                    // number, and no cell is changed in that case. With 3 rows and an entry of 5,
-                    // each row gets 5 and the label total becomes 15.
-                    gvStoklar.SetRowCellValue(i, "Miktar", Convert.ToInt32(txtTopluMiktarBelirle.Text));
-                    sayac += Convert.ToInt32(txtTopluMiktarBelirle.Text);
+                    // When the text is empty or not a whole number, no cell is changed. With 3
+                    // rows and an entry of 5, each row gets 5 and the label total becomes 15.
+                    gvStoklar.SetRowCellValue(i, "Miktar", miktar);
+                    sayac += miktar;
                 }
                 txtEtiketMiktari.Text = Convert.ToString(sayac);
             }
