@@ -168,7 +168,7 @@ namespace MelraDor.RenkBeden
                         // slot. Later code treats an empty cell as a variant that does not exist.
                         if (Convert.ToString(row[columnname]) == "False")
                         {
-                            row["temporary"] = null;
+                            row["temporary"] = DBNull.Value;
                         }
                         else
                         {
