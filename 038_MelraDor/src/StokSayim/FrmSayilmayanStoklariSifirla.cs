@@ -40,8 +40,27 @@ namespace MelraDor.StokSayim
         private void btnIslemYap_Click(object sender, EventArgs e)
         {
             // SayimIsle runs off the UI thread so the form keeps painting while the movements are
-            // posted. Each click starts another thread that uses the same Sorgu and Baglanti.
-            Thread iThread = new Thread(SayimIsle);
+            // posted. The controls that use Sorgu stay disabled until the thread finishes.
+            btnIslemYap.Enabled = false;
+            btnListe.Enabled = false;
+            txtDepo.Enabled = false;
+            Thread iThread = new Thread(() =>
+            {
+                try
+                {
+                    SayimIsle();
+                }
+                finally
+                {
+                    // A form closed meanwhile has no handle and nothing left to enable.
+                    if (IsHandleCreated) BeginInvoke(new MethodInvoker(() =>
+                    {
+                        btnIslemYap.Enabled = true;
+                        btnListe.Enabled = true;
+                        txtDepo.Enabled = true;
+                    }));
+                }
+            });
             iThread.Start();
         }
 
@@ -82,7 +101,13 @@ namespace MelraDor.StokSayim
                             where StokID=S.StokID and DepoID=@DepoID  group by DepoIsim,StokKodu),'a') <>'a' and
                             ISnull((SELECT ISNULL(sum(Miktar),0) as ToplamMiktar FROM vw_r_DepoBakiye    
                             where StokID=S.StokID and DepoID=@DepoID group by DepoIsim,StokKodu),0)<>0 and S.StokID NOT IN 
-                            (Select SS.StokID From StokSayim SS(NOLOCK) where SS.DepoID=@DepoID)";
+                            (Select SS.StokID From StokSayim SS(NOLOCK) where SS.DepoID=@DepoID)
+                            and (S.GrupKodu1ID IN (SELECT * from dbo.fnInOperationString(@Grup1)) OR @Grup1 IS NULL)
+                            and (S.GrupKodu2ID IN (SELECT * from dbo.fnInOperationString(@Grup2)) OR @Grup2 IS NULL)
+                            and (S.GrupKodu3ID IN (SELECT * from dbo.fnInOperationString(@Grup3)) OR @Grup3 IS NULL)
+                            and (S.GrupKodu4ID IN (SELECT * from dbo.fnInOperationString(@Grup4)) OR @Grup4 IS NULL)
+                            and (S.GrupKodu5ID IN (SELECT * from dbo.fnInOperationString(@Grup5)) OR @Grup5 IS NULL)
+                            and (S.GrupKodu6ID IN (SELECT * from dbo.fnInOperationString(@Grup6)) OR @Grup6 IS NULL)";
                         // An empty or whitespace-only selection becomes DBNull, which makes "OR
                         // @GrupN IS NULL" true. An untouched combo therefore filters nothing.
                         Sorgu.Parameters.AddWithValue("@Grup1", Convert.ToString(txtGrupKodu1.EditValue).Trim().Length == 0 ? DBNull.Value : txtGrupKodu1.EditValue);
@@ -455,7 +480,13 @@ namespace MelraDor.StokSayim
                             where StokID = S.StokID and DepoID = @DepoID  group by DepoIsim, StokKodu),'a') <> 'a' and
                             ISnull((SELECT ISNULL(sum(Miktar), 0) as ToplamMiktar FROM vw_r_DepoBakiye
                             where StokID = S.StokID and DepoID = @DepoID group by DepoIsim, StokKodu),0)<> 0 and S.StokID NOT IN
-                            (Select SS.StokID From StokSayim SS(NOLOCK) where SS.DepoID = @DepoID)";
+                            (Select SS.StokID From StokSayim SS(NOLOCK) where SS.DepoID = @DepoID)
+                            and (S.GrupKodu1ID IN (SELECT * from dbo.fnInOperationString(@Grup1)) OR @Grup1 IS NULL)
+                            and (S.GrupKodu2ID IN (SELECT * from dbo.fnInOperationString(@Grup2)) OR @Grup2 IS NULL)
+                            and (S.GrupKodu3ID IN (SELECT * from dbo.fnInOperationString(@Grup3)) OR @Grup3 IS NULL)
+                            and (S.GrupKodu4ID IN (SELECT * from dbo.fnInOperationString(@Grup4)) OR @Grup4 IS NULL)
+                            and (S.GrupKodu5ID IN (SELECT * from dbo.fnInOperationString(@Grup5)) OR @Grup5 IS NULL)
+                            and (S.GrupKodu6ID IN (SELECT * from dbo.fnInOperationString(@Grup6)) OR @Grup6 IS NULL)";
                     Sorgu.Parameters.AddWithValue("@Grup1", Convert.ToString(txtGrupKodu1.EditValue).Trim().Length == 0 ? DBNull.Value : txtGrupKodu1.EditValue);
                     Sorgu.Parameters.AddWithValue("@Grup2", Convert.ToString(txtGrupKodu2.EditValue).Trim().Length == 0 ? DBNull.Value : txtGrupKodu2.EditValue);
                     Sorgu.Parameters.AddWithValue("@Grup3", Convert.ToString(txtGrupKodu3.EditValue).Trim().Length == 0 ? DBNull.Value : txtGrupKodu3.EditValue);
