@@ -20,6 +20,7 @@ namespace MelraDor.StokSayim
         /// </summary>
         SqlCommand Sorgu;
         SqlConnection Baglanti;
+        int calisiyor;
         String KullaniciAdi;
         int SubeID;        
 
@@ -44,8 +45,10 @@ namespace MelraDor.StokSayim
 
         private void btnIslemYap_Click(object sender, EventArgs e)
         {
-            // Each click starts a new foreground thread that shares Sorgu and Baglanti with the
-            // form.
+            // Each click, unless a run is still in progress, starts a new foreground thread that
+            // shares Sorgu and Baglanti with the form.
+            if (Interlocked.CompareExchange(ref calisiyor, 1, 0) != 0)
+                return;
             Thread thread1 = new System.Threading.Thread(new ThreadStart(SayimIsle));
             thread1.Start();
         }
@@ -277,7 +280,8 @@ namespace MelraDor.StokSayim
                 {
                     // On failure, only the log entry records the error, and no message is shown to
                     // the user.
-                    sqlTransaction.Rollback();
+                    if (sqlTransaction.Connection != null)
+                        sqlTransaction.Rollback();
                     MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
                 }
                 finally
@@ -285,6 +289,7 @@ namespace MelraDor.StokSayim
                     // This runs on both the success and the failure path, so the loading indicator
                     // always closes.
                     SelveNia.LoadingHide();
+                    Interlocked.Exchange(ref calisiyor, 0);
                 }
             }
         }
