@@ -599,6 +599,7 @@ namespace ZalsaLor
                         gvSeriler.SetRowCellValue(rowHandle, gvSeriler.Columns[3], "");
                         gvSeriler.SetRowCellValue(rowHandle, gvSeriler.Columns[4], "");
                         gvSeriler.SetRowCellValue(rowHandle, gvSeriler.Columns[5], "");
+                        gvSeriler.SetRowCellValue(rowHandle, colGuidID, Convert.ToString(Guid.NewGuid()));
                     }
                 }
             }
