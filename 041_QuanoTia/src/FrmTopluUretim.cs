@@ -135,7 +135,7 @@ namespace QuanoTia
                     Sorgu.Parameters.AddWithValue("@Aciklama", "TOPLU ÜRETİM");
                     Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
                     Sorgu.Parameters.AddWithValue("@Maliyet", _Maliyet);
-                    Sorgu.Parameters.AddWithValue("@MaliyetHesaplamaTip", txtHesaplamaTuru.EditValue.ToString().Split('|')[0].Trim());
+                    Sorgu.Parameters.AddWithValue("@MaliyetHesaplamaTip", Convert.ToString(txtHesaplamaTuru.EditValue).Split('|')[0].Trim());
 
                     Convert.ToString(Sorgu.ExecuteScalar());
                 }
