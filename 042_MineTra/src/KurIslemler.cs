@@ -47,9 +47,8 @@ namespace MineTra
             XmlNodeList list6 = xmlDoc.SelectNodes("/Tarih_Date/Currency/ForexSelling");
             XmlNodeList list7 = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteBuying");
             XmlNodeList list8 = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteSelling");
-            // Reads exactly 0x13 (19) currencies; a file with fewer Currency elements makes
-            // Item(i) return null and throws.
-            int num = 0x13;
+            // Reads as many currencies as the file has Currency elements.
+            int num = xnList2.Count;
             for (int i = 0; i < num; i++)
             {
                 row = table.NewRow();
