@@ -34,9 +34,11 @@ namespace MineTra.MyControls
             this.KeyDown += new KeyEventHandler(YKTarih_KeyDown);
             this.Click += new EventHandler(YKTarih_Click);
             this.ParseEditValue += new ConvertEditValueEventHandler(YKTarih_ParseEditValue);
-            // Removes the default dropdown button and adds a single "T" glyph button instead. That
-            // new button sits at index 0.
+            this.ButtonClick += new ButtonPressedEventHandler(YKTarih_ButtonClick);
+            // Replaces the default buttons with a drop-down button and a "T" glyph button, which
+            // sits at index 1.
             this.Properties.Buttons.Clear();
+            this.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             EditorButton btn = new DevExpress.XtraEditors.Controls.EditorButton();
             btn.Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;
             btn.Caption = "T";
@@ -56,8 +58,7 @@ namespace MineTra.MyControls
         }
 
         /// <summary>
-        /// Clears the text when the button at index 1 is pressed. It is not subscribed in this
-        /// class and only one button exists.
+        /// Clears the text when the button at index 1, the "T" button, is pressed.
         /// </summary>
         private void YKTarih_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
@@ -126,7 +127,7 @@ namespace MineTra.MyControls
             {
                 // Only a filled-in date is checked. Answering No puts back today's date and keeps
                 // focus here, so the user cannot leave with the other year.
-                if (this.Text != "__.__.____")
+                if ((this.EditValue != null) && (this.Text != "__.__.____"))
                     if (!(this.DateTime.Year == DateTime.Now.Year))
                     {
                         DialogResult Sonuc = MessageBox.Show("Bulunduğunuz yıldan farklı bir yıl için işlem yapmaktasınız, devam etmek istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
