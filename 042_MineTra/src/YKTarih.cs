@@ -35,9 +35,11 @@ namespace MineTra
             this.KeyDown += new KeyEventHandler(YKTarih_KeyDown);
             this.Click += new EventHandler(YKTarih_Click);
             this.ParseEditValue += new ConvertEditValueEventHandler(YKTarih_ParseEditValue);
+            this.ButtonClick += new ButtonPressedEventHandler(YKTarih_ButtonClick);
 
-            // Replaces the default drop-down buttons with a single glyph button captioned "T".
+            // Replaces the default buttons with a drop-down button and a glyph button captioned "T".
             this.Properties.Buttons.Clear();
+            this.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             EditorButton btnToday = new EditorButton();
             btnToday.Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;
             btnToday.Caption = "T";
@@ -120,7 +122,7 @@ namespace MineTra
             {
                 // Only a filled date is compared; answering No resets it to today and keeps focus
                 // in the control.
-                if (this.Text != "__.__.____")
+                if (this.Text != "__.__.____" && this.EditValue != null)
                     if (this.DateTime.Year != DateTime.Now.Year)
                     {
                         DialogResult dResult = MessageBox.Show("Bulunduğunuz yıldan farklı bir yıl için işlem yapmaktasınız, devam etmek istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
