@@ -385,9 +385,9 @@ namespace DravaLor.Extensions
                         cmd.CommandTimeout = commandTimeout.Value;
 
                     // AddWithValue infers each parameter type from its value; a null value is
-                    // passed as-is, not converted to DBNull.
+                    // passed as DBNull.
                     if (args != null)
-                        args.Keys.ToList().ForEach(key => cmd.Parameters.AddWithValue(key, args[key]));
+                        args.Keys.ToList().ForEach(key => cmd.Parameters.AddWithValue(key, (object)args[key] ?? DBNull.Value));
 
                     return cmd;
                 }
