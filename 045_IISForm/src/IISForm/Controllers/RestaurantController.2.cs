@@ -21,8 +21,8 @@ namespace IISForm.Controllers
         {
             Model db = new Model();
 
-            // Groups by till code and name, but First returns only one group's total, and throws
-            // if no movement falls in the range. Both date bounds are inclusive.
+            // Totals the movements of all tills; an empty range gives a zero total. Both date
+            // bounds are inclusive.
             var toplam = (
             from c in db.KasaHareketleri
             
@@ -32,14 +32,13 @@ namespace IISForm.Controllers
              && z.Silindi != true
             && c.IslemTarihi >= _baslangic
            && c.IslemTarihi <= _bitis
-            group c by new { z.KasaKod, z.KasaIsim } into s
+            group c by 1 into s
             select new snfGiderlerToplam
             {
                 // Bakiye leaves out "G" movements, so a group whose movements are all "G" sums to
                 // zero or null.
-                Kasa = s.Key.KasaKod,
                 Bakiye = s.Where(t => t.HareketTipi != "G").Sum(t => t.Tutar)
-            }).First<snfGiderlerToplam>();
+            }).FirstOrDefault<snfGiderlerToplam>() ?? new snfGiderlerToplam { Bakiye = 0 };
 
             return toplam;
         }
@@ -84,15 +83,14 @@ namespace IISForm.Controllers
             Model db = new Model();
 
             // Uses KayitTarihi with exclusive bounds, unlike the till queries, which use
-            // IslemTarihi inclusively. Only the first account group's sum is returned. First
-            // throws when nothing matches.
+            // IslemTarihi inclusively. The sum covers all accounts; an empty range gives zero.
             var toplam = db.BankaHareketleri.Where(c => c.IslemTipi == "Pos" && c.GC == "G" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
-                .GroupBy(t => new { t.HesapID })
+                .GroupBy(t => 1)
                 .Select(s => new snfGunSonuGenelToplamPos
                 {
                     Hesap = "POS",
                     Toplam = s.Sum(t => t.Tutar)
-                }).First();
+                }).FirstOrDefault() ?? new snfGunSonuGenelToplamPos { Hesap = "POS", Toplam = 0 };
             return toplam;
         }
 
@@ -103,12 +101,12 @@ namespace IISForm.Controllers
 
             // Covers outgoing "C" movements that are not POS, yet still carries the "POS" label.
             var toplam = db.BankaHareketleri.Where(c => c.IslemTipi != "Pos" && c.GC == "C" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
-                .GroupBy(t => new { t.HesapID })
+                .GroupBy(t => 1)
                 .Select(s => new snfGunSonuGenelToplamPos
                 {
                     Hesap = "POS",
                     Toplam = s.Sum(t => t.Tutar)
-                }).First();
+                }).FirstOrDefault() ?? new snfGunSonuGenelToplamPos { Hesap = "POS", Toplam = 0 };
 
             return toplam;
         }
