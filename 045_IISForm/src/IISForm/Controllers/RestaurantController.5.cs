@@ -68,20 +68,20 @@ namespace IISForm.Controllers
                     CekTahsilatToplam = c.Sum(s => s.Tutar)
                 }).FirstOrDefault()?.CekTahsilatToplam ?? 0, new CancellationToken());
 
-                // No ToList here, so this returns a query rather than a list, and it runs only
-                // when the response is serialized. The card and transfer lists are grouped by bank
+                // ToList runs the query here, while the context is still open. The card and
+                // transfer lists are grouped by bank
                 // name, so two banks with the same name are merged into one row.
                 var pos = await Task.Run(() => db.RestaurantBankaCariHareketler.Where(x => x.Tarih >= _baslangic && x.Tarih <= _bitis && x.Silindi == false && x.KasaTuru == "R" && x.KasaID == 500002 && x.Tip == "C").GroupBy(x => x.Banka.BankaAdi).Select(x => new snfBankaHareketleriToplami
                 {
                     BankaAdi = x.Key,
                     HareketTutari = x.Sum(o => o.Tutar)
-                }), new CancellationToken());
+                }).ToList(), new CancellationToken());
 
                 var gelir_eft_havale = await Task.Run(() => db.RestaurantBankaCariHareketler.Where(x => x.Tarih >= _baslangic && x.Tarih <= _bitis && x.Silindi == false && x.KasaTuru == "R" && x.KasaID == 500003 && x.Tip == "C").GroupBy(x => x.Banka.BankaAdi).Select(x => new snfBankaHareketleriToplami
                 {
                     BankaAdi = x.Key,
                     HareketTutari = x.Sum(o => o.Tutar)
-                }), new CancellationToken());
+                }).ToList(), new CancellationToken());
 
                 // The total is card plus transfer plus cash, each taken from its own query, so it
                 // must run after the cash total above. An empty part adds 0; for example card 700,
@@ -103,17 +103,17 @@ namespace IISForm.Controllers
                     GiderToplam = c.Sum(s => s.Tutar)
                 }).FirstOrDefault()?.GiderToplam ?? 0), new CancellationToken());
 
-                var gider_pos = await Task.Run(() => db.RestaurantBankaCariHareketler.Where(x => x.Tarih >= _baslangic && x.Tarih <= _bitis && x.Silindi == false && x.KasaTuru == "R" && x.KasaID == 600002 && x.Tip == "B").GroupBy(x => x.Banka.BankaAdi).Select(x => new snfBankaHareketleriToplami
+                var gider_pos = await Task.Run(() => db.RestaurantBankaCariHareketler.Where(x => x.Tarih >= _baslangic && x.Tarih <= _bitis && x.Silindi == false && x.KasaTuru == "R" && x.KasaID == 500002 && x.Tip == "B").GroupBy(x => x.Banka.BankaAdi).Select(x => new snfBankaHareketleriToplami
                 {
                     BankaAdi = x.Key,
                     HareketTutari = x.Sum(o => o.Tutar)
-                }), new CancellationToken());
+                }).ToList(), new CancellationToken());
 
                 var gider_eft_havale = await Task.Run(() => db.RestaurantBankaCariHareketler.Where(x => x.Tarih >= _baslangic && x.Tarih <= _bitis && x.Silindi == false && x.KasaTuru == "R" && x.KasaID == 500003 && x.Tip == "B").GroupBy(x => x.Banka.BankaAdi).Select(x => new snfBankaHareketleriToplami
                 {
                     BankaAdi = x.Key,
                     HareketTutari = x.Sum(o => o.Tutar)
-                }), new CancellationToken());
+                }).ToList(), new CancellationToken());
 
                 var gider_genel_toplam = await Task.Run(() => (db.RestaurantBankaCariHareketler.Where(x => x.Tarih >= _baslangic && x.Tarih <= _bitis && x.Silindi == false && x.KasaTuru == "R" && x.KasaID == 500002 && x.Tip == "B").GroupBy(c => 1).Select(c => new
                 {
@@ -133,8 +133,8 @@ namespace IISForm.Controllers
                 var veresiye = await Task.Run(() => db.Fatura.Where(x => x.KayitTarihi >= _baslangic && x.KayitTarihi <= _bitis && x.OdemeTipi == "V" && x.Silindi == 0 && x.FaturaTuru == "SF" && x.FaturasiIptal == false).GroupBy(x => x.Cari.CariIsim).Select(x => new snfVeresiye
                 {
                     CariIsmi = x.Key,
-                    Toplam = Convert.ToInt64(x.Sum(o => o.GenelToplam))
-                }), new CancellationToken());
+                    Toplam = Math.Round(x.Sum(o => o.GenelToplam) ?? 0)
+                }).ToList(), new CancellationToken());
 
                 var indirimler_toplami = await Task.Run(() => db.Fatura.Where(c => c.KayitTarihi >= _baslangic && c.KayitTarihi <= _bitis && c.Silindi == 0 && c.FaturaTuru == "SF" && c.FaturasiIptal == false).Select(c => new
                 {
