@@ -239,6 +239,7 @@ namespace SYDENOR.SFSystem.SFData
             Column.Identity = this.Identity;
             Column.IsReturnColumn = this.IsReturnColumn;
             Column.IsAutoCode = this.IsAutoCode;
+            Column.Logical = this.Logical;
             return Column;
         }
     }
