@@ -365,7 +365,8 @@ namespace SYDENOR.SFSystem.SFData
         /// </summary>
         public void Dispose()
         {
-            GC.SuppressFinalize(ReturnObject);
+            if (ReturnObject != null)
+                GC.SuppressFinalize(ReturnObject);
             GC.SuppressFinalize(this);
         }
     }
