@@ -434,9 +434,9 @@ namespace SYDENOR.SFSystem.SFData.Helpers
 
                 if (Cnn_.IsTransactionable && Cnn_.Transaction != null)
                 {
-                    // ToString on the scalar result throws if the query returns nothing (null),
-                    // and the catch below turns that into a failed Returned.
-                    iRetValue_ = Helper.ExecuteScalar(Cnn_.Transaction as T, CommandType.Text, Command_, retValue_).ToString();
+                    // A scalar result of nothing (null) becomes an empty string, so the output
+                    // value can still be read below.
+                    iRetValue_ = Convert.ToString(Helper.ExecuteScalar(Cnn_.Transaction as T, CommandType.Text, Command_, retValue_));
                     if (retValue_ != null)
                         iRetValue_ = retValue_.Value.ToString();
                     
@@ -444,7 +444,7 @@ namespace SYDENOR.SFSystem.SFData.Helpers
                 }
                 else
                 {
-                    iRetValue_ = Helper.ExecuteScalar(Cnn_.OpenedConnection as C, CommandType.Text, Command_, retValue_).ToString();
+                    iRetValue_ = Convert.ToString(Helper.ExecuteScalar(Cnn_.OpenedConnection as C, CommandType.Text, Command_, retValue_));
                     if (retValue_ != null)
                         iRetValue_ = retValue_.Value.ToString();
 
