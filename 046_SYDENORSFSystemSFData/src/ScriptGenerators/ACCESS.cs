@@ -213,7 +213,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                     case DbType.String:
                         return string.Format("'{0}'", Value_.ToString().Replace("'", "''"));
                     case DbType.StringFixedLength:
-                        break;
+                        return string.Format("'{0}'", Value_.ToString().Replace("'", "''"));
                     case DbType.Time:
                         break;
                     case DbType.UInt16:
