@@ -224,7 +224,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                             return Value_.ToString().Replace(",", ".");
                         return Value_.ToString().Replace(",", ".");
                     case DbType.Guid:
-                        return Value_.ToString();
+                        return "'" + Value_.ToString().Replace("'", "''") + "'";
                     case DbType.Int16:
                         if (Value_.ToString() == "")
                             return null;
@@ -238,13 +238,13 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                             return null;
                         return Value_.ToString();
                     case DbType.Object:
-                        return Value_.ToString();
+                        return "N'" + Value_.ToString().Replace("'", "''") + "'";
                     case DbType.SByte:
                         return Value_.ToString();
                     case DbType.Single:
                         return Value_.ToString();
                     default:
-                        return Value_.ToString();
+                        return "N'" + Value_.ToString().Replace("'", "''") + "'";
                 }
             }
             catch (Exception ex)
