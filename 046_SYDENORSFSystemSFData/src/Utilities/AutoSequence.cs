@@ -58,7 +58,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                     }
 
                     // Seeds a self-referencing row for the sequence table itself, with AUSE_ID
-                    // forced to 1.
+                    // of 1.
                     DoInsertAutoSequence(Cnn_, "SMNG_AUTOSEQUENCE", "AUSE_ID", "1");
                 }
 
@@ -74,10 +74,10 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                     }
                     else //tabloda bu alan için değer yoksa insert et
                     {
-                        // The new row is keyed by ObjectName and Column.Name even when a custom
-                        // table/field pair was used for the lookup, so a custom pair is never
-                        // seeded here.
-                        DoInsertAutoSequence((Connection)Cnn_.Clone(), DBObject_.ObjectName, Column_.Name, "1");
+                        // The new row is keyed by the same custom-or-default pair used for the
+                        // lookup.
+                        bool IsCustom = !string.IsNullOrEmpty(DBObject_.CustomAutoSequenceFieldName) && !string.IsNullOrEmpty(DBObject_.CustomAutoSequenceTableName);
+                        DoInsertAutoSequence((Connection)Cnn_.Clone(), IsCustom ? DBObject_.CustomAutoSequenceTableName : DBObject_.ObjectName, IsCustom ? DBObject_.CustomAutoSequenceFieldName : Column_.Name, "1");
                         return 1;
                     }
                 }
@@ -166,9 +166,9 @@ namespace SYDENOR.SFSystem.SFData.Utilities
         {
             using (ColumnCollection Cols = new ColumnCollection())
             {
-                // The seed row for the sequence table gets an explicit id of 1; every other row
-                // leaves AUSE_ID to the database identity.
-                if (ObjectName_ == "SMNG_AUTOSEQUENCE")
+                // The seed row for the sequence table gets an explicit id of 1 except on SQL
+                // Server; every other row leaves AUSE_ID to the database identity.
+                if (ObjectName_ == "SMNG_AUTOSEQUENCE" && Cnn_.ProviderType != PROVIDER_TYPE.SQLSERVER2008)
                     Cols.AddInsertColumn("AUSE_ID", DbType.Int64, 1);
                 else
                 {
@@ -199,8 +199,16 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                 Cols.AddSelectColumn("AUSE_LASTVALUE");
                 using (ColumnCollection WCols = new ColumnCollection())
                 {
-                    WCols.AddWhereColumn("AUSE_TABLENAME", DbType.String, DBObject_.ObjectName);
-                    WCols.AddWhereColumn("AUSE_FIELDNAME", DbType.String, Column_.Name);
+                    if (!string.IsNullOrEmpty(DBObject_.CustomAutoSequenceFieldName) && !string.IsNullOrEmpty(DBObject_.CustomAutoSequenceTableName))
+                    {
+                        WCols.AddWhereColumn("AUSE_TABLENAME", DbType.String, DBObject_.CustomAutoSequenceTableName);
+                        WCols.AddWhereColumn("AUSE_FIELDNAME", DbType.String, DBObject_.CustomAutoSequenceFieldName);
+                    }
+                    else
+                    {
+                        WCols.AddWhereColumn("AUSE_TABLENAME", DbType.String, DBObject_.ObjectName);
+                        WCols.AddWhereColumn("AUSE_FIELDNAME", DbType.String, Column_.Name);
+                    }
                     using (DBObject DBObject = new DBObject(DBOBJECT_TYPE.UPDATE, "SMNG_AUTOSEQUENCE", Cols, WCols))
                     {
                         using (DataTable tbl = (DataTable)Helpers.Helper.Select(Cnn_, DBObject))
@@ -250,8 +258,8 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                         Int64 Result = (Int64)Helpers.Helper.Update(Cnn_, DBObject);
                         if (Cnn_.ProviderType == PROVIDER_TYPE.ACCESS)
                         {
-                            // The Access reread always uses ObjectName and Column.Name, not the
-                            // custom pair chosen above.
+                            // The Access reread uses the same custom-or-default pair chosen
+                            // above.
                             Result = GetAccessLastValue((Connection)Cnn_.Clone(), DBObject_, Column_);
                         }
                         return Result;
@@ -296,10 +304,22 @@ namespace SYDENOR.SFSystem.SFData.Utilities
         {
             if (Column_.IsAutoCode)
             {
-                // Unlike the numeric path, this checks on the caller's connection and always
-                // issues the SQL Server DDL, whatever the provider.
+                // Unlike the numeric path, this checks on the caller's connection and issues the
+                // SQL Server DDL for every provider except Access.
                 if (!IsCreateAutoSequenceTable(Cnn_))
                 {
+                    if (Cnn_.ProviderType == PROVIDER_TYPE.ACCESS)
+                        Cnn_.HelperManager.ExecuteNonQuery(Cnn_, "CREATE TABLE SMNG_AUTOSEQUENCE ("
+                          + "AUSE_ID int identity, "
+                          + "AUSE_TABLENAME nvarchar(100), "
+                          + "AUSE_FIELDNAME nvarchar(50), "
+                          + "AUSE_PREFIX nvarchar(10), "
+                          + "AUSE_LASTVALUE LONG, "
+                        + "CONSTRAINT PK_SMNG_AUTOSEQUENCE PRIMARY KEY "
+                      + "("
+                        + "AUSE_ID" +
+                        "))");
+                    else
                     Cnn_.HelperManager.ExecuteNonQuery(Cnn_, "CREATE TABLE [dbo].[SMNG_AUTOSEQUENCE]( "
                           + "[AUSE_ID] [bigint] IDENTITY(1,1) NOT NULL, "
                           + "[AUSE_TABLENAME] [nvarchar](100) NULL, "
@@ -322,12 +342,13 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                         Int64 NewValue = DoUpdateAutoSequence((Connection)Cnn_.Clone(), DBObject_, Column_);
                         Result = Convert.ToString(NewValue);
                         if (!(dt.Rows[0]["AUSE_PREFIX"] is DBNull))
-                            Result = dt.Rows[0]["AUSE_PREFIX"].ToString() + NewValue;
+                            Result = dt.Rows[0]["AUSE_PREFIX"].ToString().TrimEnd() + NewValue;
                         return Result;
                     }
                     else //tabloda bu alan için değer yoksa insert et
                     {
-                        DoInsertAutoSequence((Connection)Cnn_.Clone(), DBObject_.ObjectName, Column_.Name, "1");
+                        bool IsCustom = !string.IsNullOrEmpty(DBObject_.CustomAutoSequenceFieldName) && !string.IsNullOrEmpty(DBObject_.CustomAutoSequenceTableName);
+                        DoInsertAutoSequence((Connection)Cnn_.Clone(), IsCustom ? DBObject_.CustomAutoSequenceTableName : DBObject_.ObjectName, IsCustom ? DBObject_.CustomAutoSequenceFieldName : Column_.Name, "1");
                         return "1";
                     }
                 }
