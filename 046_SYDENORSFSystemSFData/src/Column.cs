@@ -301,12 +301,11 @@ namespace SYDENOR.SFSystem.SFData
 
 
         /// <summary>
-        /// The Alias_ argument is not passed on; select columns are always stored with an empty
-        /// alias.
+        /// Select columns keep the given alias.
         /// </summary>
         public void AddSelectColumn(string Name_,DbType DbType_, object ActualValue_,string Alias_,OPERATORS Operator_)
         {
-            AddColumn(Name_, DbType_, ActualValue_, null, string.Empty, true, false, false, LOGICAL.AND, Operator_, CONDITION.EQUALS);
+            AddColumn(Name_, DbType_, ActualValue_, null, Alias_, true, false, false, LOGICAL.AND, Operator_, CONDITION.EQUALS);
         }
 
         public void AddSelectColumn(string Name_, DbType DbType_, object ActualValue_,string Alias_)

@@ -64,9 +64,9 @@ namespace SYDENOR.SFSystem.SFData
 
         public void AddSelectColumn(string Name_, DbType DbType_, object ActualValue_, string Alias_, OPERATORS Operator_)
         {
-            // The Alias_ argument is not used here: select columns always get an empty alias, are
-            // nullable, and compare with EQUALS joined by AND.
-            AddColumn(Name_, DbType_, ActualValue_, null, string.Empty, true, false, false,
+            // Select columns keep the given alias, are nullable, and compare with EQUALS joined
+            // by AND.
+            AddColumn(Name_, DbType_, ActualValue_, null, Alias_, true, false, false,
                 LOGICAL.AND, Operator_, CONDITION.EQUALS);
         }
 
