@@ -10,15 +10,14 @@ namespace DortaLix
     {
         /// <summary>
         /// Builds despatch advice documents with fixed sample content, sends each one as soon as it
-        /// is built, and returns all of them. The loop bound is inclusive, so the method builds
-        /// count + 1 documents, numbered startdespatchserial through startdespatchserial + count. A
-        /// count of 0 still builds and sends one document.
+        /// is built, and returns all of them: count documents, numbered startdespatchserial through
+        /// startdespatchserial + count - 1.
         /// </summary>
         public List<DespatchAdviceType> CreateDespatchAdviceTypeTestObject(string serial, int startdespatchserial, int count)
         {
             List<DespatchAdviceType> despatchs = new List<DespatchAdviceType>();
 
-            for (int j = startdespatchserial; j <= startdespatchserial + count; j++)
+            for (int j = startdespatchserial; j < startdespatchserial + count; j++)
             {
                 // The ID is serial, then the current year, then j left-padded with zeros to 9
                 // digits. For example, serial "ABC" with j = 42 gives "ABC", the year, then

@@ -147,7 +147,7 @@ public class TesterSelsaVikTests
         var edm = EdmSunucu.Baslat();
         try
         {
-            var despatch = Assert.Single(LoggedIn(edm).CreateDespatchAdviceTypeTestObject("IRS", 1, 0));
+            var despatch = Assert.Single(LoggedIn(edm).CreateDespatchAdviceTypeTestObject("IRS", 1, 1));
 
             var irsaliye = new EIrsaliyeEDMConnectorLibrary(edm.Adres + "EFaturaEDM21ea/EIrsaliyeEDM.svc") { EDMLogin = "kullanici", EDMPassw = "sifre" };
             irsaliye.EDMGetSession();
