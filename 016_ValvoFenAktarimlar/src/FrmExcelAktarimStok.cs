@@ -1083,10 +1083,7 @@ namespace ValvoFen.Aktarimlar
                                 if (Convert.ToString(kayitlar.Select($" Bilgi = 'DevirGiris' ")[0]["Deger"]).Trim().Length > 0)
                                 {
                                     //Eğer devir girilmediyse işlemi atlıyoruz
-                                    if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'DevirGiris' ")[0]["Deger"])]) == "")
-                                    {
-                                        continue;
-                                    }
+                                    if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'DevirGiris' ")[0]["Deger"])]) != "")
                                     // Only positive quantities create an entry movement; zero or
                                     // negative values are ignored. When the cell is text, the
                                     // conversion follows the machine's culture. For example, "1,5"
@@ -1260,7 +1257,7 @@ namespace ValvoFen.Aktarimlar
                         }
                         txtBilgi.Text += "İşlemler geri alındı.";
                     }
-                    else if (txtIslemiGeriAl.Checked)
+                    else if (txtIslemiGeriAl.Checked && !txtIslemiKes.Checked)
                     {
                         if (transaction.Connection != null)
                         {
