@@ -206,4 +206,58 @@ public class TesterSelsaVikTests
         Assert.Equal(2, inv.InvoiceLine.Length);
         Assert.Equal("TEMELFATURA", inv.ProfileID.Value);
     }
+
+    // Issue 42: a taxpayer number with no user is a completed, empty lookup; a count of 2 sends two
+    // despatches, numbered one after the other.
+    [Fact]
+    public void Unknown_taxpayer_is_an_empty_lookup_and_a_count_of_two_sends_two_despatches()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var tester = LoggedIn(edm);
+            tester.Current_CheckUser_byIdentifier("9999999999");
+            Assert.Equal("Kullanıcı arama tamamlandı..", FormValues.checkUserEnter);
+            Assert.Empty(FormValues.vknUser);
+
+            Assert.Equal(new[] { "000000001", "000000002" }, tester.CreateDespatchAdviceTypeTestObject("IRS", 1, 2).Select(d => d.ID.Value.Substring(7)));
+            var irsaliye = new EIrsaliyeEDMConnectorLibrary(edm.Adres + "EFaturaEDM21ea/EIrsaliyeEDM.svc") { EDMLogin = "kullanici", EDMPassw = "sifre" };
+            irsaliye.EDMGetSession();
+            Assert.Equal(2, irsaliye.Test_GetDespatch().Length);
+        }
+        finally { edm.Stop(); }
+    }
+
+    // Issue 42: the invoice list shows the buyer's name under AliciAdi.
+    [Fact]
+    public void Invoice_list_shows_the_buyer_under_AliciAdi()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var tester = LoggedIn(edm);
+            Send(tester, "ABC2024000000001", new DateTime(2024, 3, 5), 118m);
+            tester.Current_GetInvoice();
+            Assert.Equal("Alıcı Ltd.", Assert.Single(tester.FaturaListesi.Rows.Cast<System.Data.DataRow>())["AliciAdi"]);
+        }
+        finally { edm.Stop(); }
+    }
+
+    // Issue 42: the sender signs; each line carries its own withholding; an excise line keeps its VAT.
+    [Fact]
+    public void Sender_signs_and_each_line_keeps_its_own_withholding_and_its_VAT_beside_excise()
+    {
+        TwoLineInvoice();
+        FaturaBilgisi.GondericiTcNo_Vkn = "1111111111"; FaturaBilgisi.ZarfVknNo = "2222222222";
+        FaturaBilgisi.StokTevkifatToplami = 27; FaturaBilgisi.StokOtvKodu[0] = "0071";
+        var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        new TesterSelsaVik("kullanici", "sifre", "http://127.0.0.1:1/EFaturaEDM.svc").CreateInvoiceTypeTestObject("TST2024000000001", "TST", 1, 1, "XmlKaydet", dir);
+        var inv = InvoiceType.Deserialize(File.ReadAllText(Path.Combine(dir, "TST2024000000001.xml")));
+        Directory.Delete(dir, true);
+
+        Assert.Equal("1111111111", inv.Signature[0].ID.Value);
+        Assert.Equal(new[] { 18m, 9m }, inv.InvoiceLine.Select(l => l.WithholdingTaxTotal[0].TaxAmount.Value));
+        Assert.Equal(new[] { "0015", "0071" }, inv.InvoiceLine[0].TaxTotal.TaxSubtotal.Select(t => t.TaxCategory.TaxScheme.TaxTypeCode.Value));
+    }
 }
