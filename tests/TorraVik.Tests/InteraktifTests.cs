@@ -133,6 +133,32 @@ namespace TorraVik.Tests
             }
         }
 
+        // Issue 42: the PDF view of a sent invoice stops at the read of its XSLT (no database); the error is shown
+        // and the wait form is closed.
+        [Fact]
+        public void Pdf_SunucudaDurunca_BeklemeFormuKapanir()
+        {
+            var kullanici = new InteraktifService();
+            Assert.True(kullanici.OturumAc("kullanici", "sifre").IslemDurum);
+            Gonder(kullanici, "1111111111", "2222222222", new DateTime(2024, 3, 5));
+            using (var frm = new FrmInteraktif(sorgu))
+            {
+                bool bekliyor = true;
+                var acilanlar = Ekran.Goster(frm, f =>
+                {
+                    Assert.True(Ekran.Alan<InteraktifService>(f, "ınteraktifService").OturumAc("kullanici", "sifre").IslemDurum);
+                    Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, "txtGidenBaslangicTarih").EditValue = new DateTime(2024, 3, 1);
+                    Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, "txtGidenBitisTarih").EditValue = new DateTime(2024, 3, 31);
+                    Ekran.Calistir(f, "btnGidenListele_Click", f, EventArgs.Empty);
+                    Ekran.Calistir(f, "rpsGidenPdfGoruntuleme_Click", f, EventArgs.Empty);
+                    bekliyor = DevExpress.XtraSplashScreen.SplashScreenManager.IsSplashFormVisible;
+                });
+                Assert.StartsWith("GidenPdfGoruntuleme", acilanlar.Last());
+                Assert.Contains("ExecuteReader", acilanlar.Last());
+                Assert.False(bekliyor);
+            }
+        }
+
         // Job: the drafts tab lists the drafts of the chosen dates from SQL Server
         // (p_InteraktifTaslakListesi); here it stops there and the grid stays unfilled.
         [Fact]
