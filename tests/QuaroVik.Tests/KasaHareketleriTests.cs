@@ -79,5 +79,24 @@ namespace QuaroVik.Tests
                 if (sorgu.Length > 0) Assert.Equal(7, k.Parameters["@ID"].Value);
             }
         }
+
+        // Issue 42: an entry of another module is loaded and locked (its buttons off); F4 and F2
+        // must not delete or save it past the disabled buttons.
+        [Fact]
+        public void KilitliKayit_KisayollarCalismaz()
+        {
+            using (var frm = Ekran(new Yetki { Lisans = new LisansYetki(), KasaHareketiSil = true, KasaHareketiKaydet = true }))
+            {
+                frm.Tag = "7";
+                Ortak.Cagir(frm, "FormKilitle", false);
+                var pencereler = Ortak.Pencereler(() =>
+                {
+                    Ortak.Cagir(frm, "FrmKasaHareketleri_KeyUp", null, new KeyEventArgs(Keys.F4));
+                    Ortak.Cagir(frm, "FrmKasaHareketleri_KeyUp", null, new KeyEventArgs(Keys.F2));
+                }, DialogResult.Yes);
+                Assert.Empty(pencereler);
+                Assert.Equal("", Ortak.Alan<SqlCommand>(frm, "Sorgu").CommandText);
+            }
+        }
     }
 }
