@@ -46,5 +46,14 @@ namespace DravaLor.Tests
                 Assert.Throws<SqlException>(() => conn.UpdateDbStatus(rec));
             Assert.Null(rec.ID);
         }
+
+        // Issue 42: a stored procedure argument given as null is sent as NULL, not left unsupplied.
+        [Fact]
+        public void GetSpCommand_NullArgumentIsSentAsNull()
+        {
+            using (var conn = new SqlConnection(NoServer))
+            using (var cmd = conn.GetSpCommand("p_ParametreKaydet", args: new ParamList { ["@Deger"] = null }))
+                Assert.Equal(DBNull.Value, cmd.Parameters["@Deger"].Value);
+        }
     }
 }
