@@ -132,5 +132,40 @@ namespace AlveRo.Tests
                 Assert.Equal(316m, kutu("txtTLGenelToplam"));
             }
         }
+
+        // Issue 42: a VAT-exclusive line of 1000 with 10 % in the first discount and the other
+        // discount cells left empty, as in a new row, gets its discount: 100 off, 900 left.
+        [Fact]
+        public void KdvHaricIndirim_BosIskontoSifirSayilir()
+        {
+            using (var frm = Ekran())
+            {
+                var dt = new DataTable();
+                foreach (var c in new[] { "StokKod", "Tutar", "Iskonto1", "Iskonto2", "Iskonto3", "Iskonto4", "Iskonto5", "Iskonto6", "IndirimTutari", "IndirimliTutar" })
+                    dt.Columns.Add(c);
+                dt.Rows.Add("", 1000, 10, "", "", "", "", "");
+                Ortak.Pencereler(() => Ortak.Alan<GridControl>(frm, "grKalemler").DataSource = dt);
+                Ortak.Cagir(frm, "StokIndirimHesapla_KdvHaric");
+                Assert.Equal(100m, Convert.ToDecimal(dt.Rows[0]["IndirimTutari"]));
+                Assert.Equal(900m, Convert.ToDecimal(dt.Rows[0]["IndirimliTutar"]));
+            }
+        }
+
+        // Issue 42: a line set to a foreign currency while no rate is known (rate 0) keeps its
+        // foreign amounts unset instead of failing with a division by zero.
+        [Fact]
+        public void DovizliSatir_KurSifirkenHataVermez()
+        {
+            using (var frm = Ekran())
+            {
+                var dt = new DataTable();
+                foreach (var c in new[] { "StokKod", "DovizKod", "Kur", "Fiyat", "Tutar", "DovizFiyat", "DovizTutar" })
+                    dt.Columns.Add(c);
+                dt.Rows.Add("", "USD", "", 100, 100);
+                Ortak.Pencereler(() => Ortak.Alan<GridControl>(frm, "grKalemler").DataSource = dt);
+                Ortak.Cagir(frm, "SatirDovizHesapla");
+                Assert.Equal(0m, Convert.ToDecimal(dt.Rows[0]["Kur"]));
+            }
+        }
     }
 }
