@@ -36,6 +36,27 @@ namespace MineTra.Tests
             }
         }
 
+        // Issue 42: with blanks allowed and the other-year warning on, leaving the box empty keeps
+        // it empty and asks nothing.
+        [Fact]
+        public void YKTarih_BosIzinliyseBosKalirVeSormaz()
+        {
+            using (Form frm = new Form())
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                YKTarih tarih = new YKTarih { BosGecilebilsin = true };
+                frm.Controls.Add(tarih);
+                tarih.EditValue = null;
+                bool soruldu = false;
+                t.Tick += (s, e) => { for (int i = Application.OpenForms.Count - 1; i >= 0; i--) if (Application.OpenForms[i] != frm && Application.OpenForms[i].Visible) { soruldu = true; Application.OpenForms[i].DialogResult = DialogResult.No; } };
+                t.Start();
+
+                Olay(tarih, "OnLeave", EventArgs.Empty);
+                Assert.False(soruldu);
+                Assert.Null(tarih.EditValue);
+            }
+        }
+
         /// <summary>
         /// With the other-year warning off, a date in another year is kept as typed.
         /// </summary>
