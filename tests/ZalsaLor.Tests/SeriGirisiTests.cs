@@ -157,5 +157,26 @@ namespace ZalsaLor.Tests
                 Assert.Equal(new[] { "X08", "X09", "X10" }, liste.Select(s => s.SeriNo));
             }
         }
+
+        // Issue 42: two bulk entries from the same first serial give X08 and X09 twice; Tamam
+        // refuses the repeated serials instead of saving them.
+        [Fact]
+        public void TopluGiris_TekrarlananSeriReddedilir()
+        {
+            var liste = new List<StokSeri>();
+            using (var frm = Ac(4, liste))
+            {
+                for (int k = 0; k < 2; k++)
+                    Ortak.Pencereler(() => Ortak.Tikla(frm, "btnTopluSeriNoGirisi"), f =>
+                    {
+                        Ortak.Alan<DevExpress.XtraEditors.TextEdit>(f, "txtAdet").Text = "2";
+                        Ortak.Alan<DevExpress.XtraEditors.TextEdit>(f, "txtIlkSeri").Text = "X08";
+                        Ortak.Tikla(f, "btnTamam");
+                    });
+
+                Assert.Single(Ortak.Pencereler(() => Ortak.Tikla(frm, "btnTamam")));
+                Assert.Empty(liste);
+            }
+        }
     }
 }
