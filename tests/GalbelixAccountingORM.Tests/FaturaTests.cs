@@ -105,5 +105,35 @@ namespace GalbelixAccountingORM.Tests
             Assert.Equal(5.5m, f.OivTutari);
             Assert.Equal(135.3m, f.GenelToplam);                         // 100 + 19.8 + 10 + 5.5
         }
+
+        [Fact]
+        public void A_new_line_without_quantity_reads_zero_totals()
+        {
+            var line = Line(100, 0, 18); line.Iskonto1 = 10;
+
+            Assert.Equal(90m, line.Iskonto1SonrasiTutar);
+            Assert.Equal(0m, Invoice("SF", line).GenelToplam);
+        }
+
+        [Theory]
+        [InlineData(0, 0, 36, 0)]                                         // no withholding
+        [InlineData(10, 10, 0, 36)]                                       // full withholding
+        public void Withholding_ratio_splits_collected_and_withheld_vat(decimal pay, decimal payda, decimal tahsil, decimal tevkifat)
+        {
+            var line = Line(100, 2, 18); line.TevkifatPay = pay; line.TevkifatPayda = payda;
+
+            Assert.Equal(tahsil, line.TahsilEdilecekKdv);
+            Assert.Equal(tevkifat, Invoice("SF", line).TevkifatTutari);
+        }
+
+        [Fact]
+        public void Oiv_total_follows_the_oiv_switch_and_otv_base_is_the_net_amount()
+        {
+            var oiv = Line(100, 1, 18); oiv.Oiv = 5; oiv.OivKullan = true;
+            var otv = Line(110, 1, 18); otv.OtvDahilHaric = true; otv.Otv = 10;
+
+            Assert.Equal(105m, oiv.OivliTutar);
+            Assert.Equal(100m, otv.OtvMatrahi);
+        }
     }
 }
