@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -57,6 +58,29 @@ namespace NordaZo.Tests
 
                 Assert.StartsWith(mesaj, Assert.Single(mesajlar));
                 Assert.Equal("SUBE1", Ortak.Alan<TextBox>(ekran, "SubeAdi").Text);
+            }
+        }
+
+        // F2 with no own-server row (Load read an empty KendiServerim table) asks the admin password
+        // and reports the failed check instead of crashing on the missing server fields.
+        [Fact]
+        public void F2_KendiServerKaydiYokkenYetkiyiReddeder()
+        {
+            using (var anaSayfa = new Form { IsMdiContainer = true })
+            {
+                var ekran = new SubeFaturaCekmeAyarlari(Ortak.Sirket(), Ortak.Baglanti());
+                Ortak.Ac(anaSayfa, ekran);
+                ekran.GetType().GetField("srv_bilgileri", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ekran, new ServerBilgilerics());
+                var f2 = ekran.GetType().GetMethod("gridControl1_ProcessGridKey", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                var mesajlar = Ortak.Pencereler(() => f2.Invoke(ekran, new object[] { Ortak.Alan<object>(ekran, "gridControl1"), new KeyEventArgs(Keys.F2) }), f =>
+                {
+                    var sor = (frmSifreGoster)f;
+                    sor.txtKulSifre.Text = "1234";
+                    sor.sifreGoster.PerformClick();
+                });
+
+                Assert.Equal(new[] { "Server Bağlantı Bilgileriniz Düzenleyiniz", "Bu İşlem İçin Yetkiniz Yok" }, mesajlar);
             }
         }
     }
