@@ -154,5 +154,34 @@ namespace LanriTia.Tests
                 Assert.False(RestaurantBilgiler.RestaurantDurum);
             }
         }
+
+        [Fact]
+        public void Platforma_ulasilamazsa_restoran_ve_kurye_kapatilamadi_der()
+        {
+            // No stand-in listens: the connection is refused.
+            Ortak.Hazirla();
+            Ortak.Parametre("Token", "t");
+            bool restoran = true, kurye = true;
+            Ortak.Pencereler(() => { restoran = GetirIslemler.RestaurantDurumunuKapat(); kurye = GetirIslemler.KuryeDurumunuDevreDisiBirak(); });
+            Assert.False(restoran);
+            Assert.False(kurye);
+        }
+
+        [Fact]
+        public void Yanlis_anahtarla_kurye_kapatilamadi_der_ve_platformda_acik_kalir()
+        {
+            using (var getir = Ortak.Getir())
+            {
+                Ortak.Hazirla();
+                Ortak.Parametre("ApiSecretKey", "yanlis");
+                bool kurye = true;
+                var pencereler = Ortak.Pencereler(() => kurye = GetirIslemler.KuryeDurumunuDevreDisiBirak());
+                Assert.False(kurye);
+                Assert.StartsWith("OturumAc: ", Assert.Single(pencereler));
+                Ortak.Parametre("ApiSecretKey", "getir-app-secret");
+                Ortak.Pencereler(() => GetirIslemler.OturumAc());
+                Assert.True(RestaurantBilgiler.KuryeDurum);
+            }
+        }
     }
 }

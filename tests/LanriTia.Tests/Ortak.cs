@@ -63,10 +63,6 @@ namespace LanriTia.Tests
             RestaurantBilgiler.RestaurantDurum = false;
             RestaurantBilgiler.KuryeDurum = false;
             RestaurantBilgiler.RestaurantAdi = null;
-            // Several calls of GetirIslemler never close their response, and each holds one of
-            // the two connections a host gets by default until it is collected; the tests make
-            // more calls in one process than that.
-            System.Net.ServicePointManager.FindServicePoint(new Uri(Adres)).ConnectionLimit = 1000;
             return sorgu;
         }
 
