@@ -110,5 +110,17 @@ namespace GalviVan.Tests
                 frm.Close();
             }
         }
+
+        [Fact]
+        public void Platforma_ulasilamazsa_onay_basarisiz_sayilir()
+        {
+            // No stand-in listens: the connection is refused.
+            Ortak.Anahtarlar();
+            bool g = true, t = true;
+            var pencereler = Ortak.Pencereler(() => { g = new GalviVan.Services.GetirYemek().OrderAccept("G1001"); t = new GalviVan.Services.TrendyolYemek().OrderAccept("T1", "20"); });
+            Assert.False(g);
+            Assert.False(t);
+            Assert.Equal(new[] { "GETİR YEMEK: Restaurant Oturum Hatası", "GETİR YEMEK: İşlem Başarısız", "TRENDYOL YEMEK: İşlem Başarısız" }, pencereler);
+        }
     }
 }
