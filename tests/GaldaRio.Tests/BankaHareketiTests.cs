@@ -67,6 +67,26 @@ namespace GaldaRio.Tests
             }
         }
 
+        // A new entry asked for over unsaved edits, answered Yes, keeps the edits when their save
+        // is refused (here: no account chosen).
+        [Fact]
+        public void YeniKayit_KaydedilemeyenGirisEkrandaKalir()
+        {
+            using (Ortak.AnaSayfa())
+            {
+                var frm = Ac(Ortak.Sorgu());
+                Ortak.Alan<ButtonEdit>(frm, "txtHesapKodu").Tag = "-1";
+                Ortak.Alan<TextEdit>(frm, "txtTutar").Text = "100";
+                Ortak.Alan<TextEdit>(frm, "txtAciklama").Text = "Kira";
+
+                var pencereler = Ortak.Pencereler(() => Ortak.Tikla(frm, "btnEkle_Click"), DialogResult.Yes);
+
+                Assert.Equal(new[] { "Değişiklik kaydedilsin mi?", "Lütfen bir hesap seçiniz." }, pencereler);
+                Assert.Equal("Kira", Ortak.Alan<TextEdit>(frm, "txtAciklama").Text);
+                frm.Dispose();
+            }
+        }
+
         // Under a DEMO licence every action first counts the undeleted movements, so nothing is
         // saved until the database has answered that the limit of 100 is not passed.
         [Fact]

@@ -38,7 +38,10 @@ namespace GaldaRio.Tests
         /// Runs the action while a timer closes every error window (MineTra.Hata.Hata) and message
         /// box it opens; returns what each said, in order ("modul: hata" or the message text).
         /// </summary>
-        public static List<string> Pencereler(Action islem)
+        public static List<string> Pencereler(Action islem) => Pencereler(islem, DialogResult.None);
+
+        /// <summary>The same, answering each message box with cevap.</summary>
+        public static List<string> Pencereler(Action islem, DialogResult cevap)
         {
             var goruldu = new List<string>();
             using (Timer t = new Timer { Interval = 100 })
@@ -52,7 +55,8 @@ namespace GaldaRio.Tests
                         else if (f.GetType().Name == "MessageBoxForm")
                             goruldu.Add(Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)));
                         else continue;
-                        f.Close();
+                        if (cevap != DialogResult.None && !(f is MineTra.Hata.Hata)) f.DialogResult = cevap;
+                        else f.Close();
                     }
                 };
                 t.Start();
