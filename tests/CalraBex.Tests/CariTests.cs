@@ -35,7 +35,7 @@ namespace CalraBex.Tests
         /// Runs the action while a timer closes each error window of YKHata.Kaydet ("modul: hata") and
         /// message box (its text); returns them in order.
         /// </summary>
-        static List<string> Pencereler(Action islem)
+        static List<string> Pencereler(Action islem, DialogResult cevap = DialogResult.None)
         {
             var goruldu = new List<string>();
             using (var t = new Timer { Interval = 100 })
@@ -48,7 +48,8 @@ namespace CalraBex.Tests
                         else if (f.GetType().Name == "MessageBoxForm")
                             goruldu.Add((string)f.GetType().GetField("msgbox_text", Gizli).GetValue(f));
                         else continue;
-                        f.Close();
+                        if (cevap != DialogResult.None && !(f is MineTra.Hata.Hata)) f.DialogResult = cevap;
+                        else f.Close();
                     }
                 };
                 t.Start();
@@ -309,6 +310,44 @@ namespace CalraBex.Tests
                 Cagir(frm, "gvBakiye_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal(taraf, frm.cbBA.SelectedIndex);
                 Assert.Equal(Convert.ToDecimal(tutar), Convert.ToDecimal(frm.txtTutar.EditValue));
+            }
+        }
+
+        // Deleting an instalment from the instalment grid sends that instalment's ID to its
+        // delete procedure, whatever the payment grid shows.
+        [Fact]
+        public void TaksitSil_TaksitSatirininKimliginiGonderir()
+        {
+            var s = new SqlCommand("", Baglanti());
+            using (var frm = new Taksitlendirme.FrmTaksitIslemleri(s, Baglanti(), Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            {
+                var taksit = new DataTable(); taksit.Columns.Add("ID", typeof(int)); taksit.Rows.Add(7);
+                var odeme = new DataTable(); odeme.Columns.Add("ID", typeof(int)); odeme.Rows.Add(3);
+                Alan<GridControl>(frm, "grTaksitIslemleri").DataSource = taksit;
+                Alan<GridControl>(frm, "grCariHareket").DataSource = odeme;
+
+                Pencereler(() => Record.Exception(() => Cagir(frm, "Sil")), DialogResult.Yes);
+
+                Assert.Equal("p_CariTaksitKalemSil", s.CommandText);
+                Assert.Equal(CommandType.StoredProcedure, s.CommandType);
+                Assert.Equal(7, s.Parameters["@ID"].Value);
+            }
+        }
+
+        // Delete on a transfer not saved yet (no movements behind it) does nothing and does not
+        // crash the screen.
+        [Fact]
+        public void Virman_KaydedilmemisVirmanSilinirkenCokmez()
+        {
+            var s = new SqlCommand("", Baglanti());
+            using (var frm = new FrmCariVirman(s, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            {
+                Exception ex = null;
+                var pencereler = Pencereler(() => ex = Record.Exception(() => Cagir(frm, "BtnSil_Click", null, EventArgs.Empty)), DialogResult.Yes);
+
+                Assert.Null(ex);
+                Assert.Equal(new[] { "Kaydı silmek istediğinizden emin misiniz?" }, pencereler);
+                Assert.Equal("", s.CommandText);
             }
         }
     }
