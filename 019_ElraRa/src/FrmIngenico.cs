@@ -1289,6 +1289,7 @@ namespace ElraRa
             }
             catch (Exception)
             {
+                errorResponseReturning = error = 0xFFFF;
             }
         }
 
