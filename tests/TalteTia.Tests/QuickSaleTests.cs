@@ -151,6 +151,41 @@ namespace TalteTia.Tests
             odeme.Dispose();
             frm.Dispose();
         }
+
+        // With a register, a second card payment through an account button adds to the first
+        // card row the register gets (10 then 5 give one card payment of 15), as the quick card
+        // path does; it used to replace it.
+        [Fact]
+        public void KartHesabi_IkinciKartOdemesiIlkiniKorur()
+        {
+            var frm = HizliSatis();
+            HizliSatisOrtak.Pencereler(() => frm.Show());
+            frm.posParametre.IngenicoYazarkasaKullan = true;
+            var odeme = new FrmOdemeAl(HizliSatisOrtak.Alan<SqlCommand>(frm, "Sorgu"), new SqlConnection(), frm._Sirket, frm.yetki) { Owner = frm };
+            HizliSatisOrtak.Pencereler(() => odeme.Show());
+            HizliSatisOrtak.Alan<HizliSatis_DefaultPos>(odeme, "defaultPos").KodID = "3";
+            odeme.txtGenelToplam.Text = odeme.txtKalan.Text = "45";
+            foreach (string tutar in new[] { "10", "5" })
+            {
+                odeme.txtTahsilEdilen.Text = tutar;
+                HizliSatisOrtak.Cagir(odeme, "btn_Click", new Button { Tag = 3, Text = "POS" }, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "Pos 15" }, odeme.IngenicoOdemeHareketi.Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.##}", r["Tur"], r["Tutar"])));
+            odeme.Dispose();
+            frm.Dispose();
+        }
+
+        // The invoice details window left at its default "Vergi No Kullan" reports a tax number,
+        // not a national id, so the register gets it as the tax number.
+        [Fact]
+        public void FaturaBilgisi_VarsayilanSecimVergiNumarasidir()
+        {
+            using (var bilgi = new TalteTia.Controller.FrmIngenicoFaturaBilgi("Ingenico"))
+            {
+                HizliSatisOrtak.Cagir(bilgi, "btnTamam_Click", null, EventArgs.Empty);
+                Assert.False(bilgi.secim);
+            }
+        }
     }
 
     /// <summary>Helpers of the quick-sale tests.</summary>

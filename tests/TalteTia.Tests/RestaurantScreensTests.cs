@@ -247,6 +247,21 @@ namespace TalteTia.Tests
             }
         }
 
+        // Paying a check whose lines are all deleted hands the save an empty list of lines with
+        // the check's columns, instead of throwing out of the payment.
+        [Fact]
+        public void Odeme_SilinmisKalemlerleBosListeAlir()
+        {
+            using (var restaurant = Restoran(Sorgu()))
+            {
+                restaurant.dsAdisyonKalemler.Columns.Add("Silindi", typeof(bool));
+                restaurant.dsAdisyonKalemler.Rows.Add(true);
+                DataTable kalemler = restaurant.KalemleriGetirOdemeAl();
+                Assert.Equal(0, kalemler.Rows.Count);
+                Assert.True(kalemler.Columns.Contains("Silindi"));
+            }
+        }
+
         // "Adisyon Yazdır" prints the check through the main screen's Yazdır with its design (p_DizaynGetir,
         // up to SQL Server here); a failed print, as with no design stored or no printer, goes to the error
         // window instead of out of the handler, which would close the program.
