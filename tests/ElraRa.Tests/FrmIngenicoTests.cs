@@ -73,5 +73,28 @@ namespace ElraRa.Tests
             Assert.True(gonderim.Join(10000));
             Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
         }
+
+        [Fact]
+        public void An_invoice_whose_number_does_not_fit_the_device_field_answers_an_error_not_success()
+        {
+            var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ondalik.SetValue(kopru.Form, "0");
+            try
+            {
+                string uniqid = Kopru.Gonder("UNIQ").uniqid;
+                RemoteIngenico.kResponse cevap = Kopru.Gonder(new RemoteIngenico.kAction
+                {
+                    s_Islem = "BilgiFisi",
+                    uniqid = uniqid,
+                    FaturaNo = new string('1', 30),
+                    vknNo = "1234567890",
+                    dataTable = Kopru.Kalemler(new object[] { "AYRAN", "869", 250u, 1, 3u }),
+                    NakitToplam = 750,
+                });
+                Assert.NotEqual(0u, cevap.s_Result);
+                Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+            }
+            finally { ondalik.SetValue(kopru.Form, ""); }
+        }
     }
 }
