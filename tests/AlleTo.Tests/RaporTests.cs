@@ -3,6 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using AlleTo.Depo;
 using AlleTo.Hizli;
@@ -157,6 +159,41 @@ namespace AlleTo.Tests
             Assert.Throws<SqlException>(() => new FrmHareketliDepoRaporu(sorgu, sorgu.Connection, Ortak.Sirket(), Ortak.Yetki(depo: true)));
             Assert.Equal("p_DepolarGetir", sorgu.CommandText);
             Assert.Equal("admin", sorgu.Parameters["@Kullanici"].Value);
+        }
+
+        /// <summary>
+        /// 007's btnHareketliDepoRaporu: one item picked in both code boxes and sorted by the
+        /// transaction date asks p_StokHareketListesi for its running balance; sorted by another
+        /// column it asks for none and for no single item. The constructor first reads the branches
+        /// from SQL Server, so the form is built as its Designer builds it.
+        /// </summary>
+        [Theory]
+        [InlineData("IslemTarihi", "7", true)]
+        [InlineData("BelgeNo", "-1", false)]
+        public void HareketliDepo_TekStokSiralamayaGoreYuruyenBakiye(string kolon, string stokID, bool yuruyenBakiye)
+        {
+            SqlCommand sorgu = Ortak.Sorgu();
+            var frm = (FrmHareketliDepoRaporu)FormatterServices.GetUninitializedObject(typeof(FrmHareketliDepoRaporu));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(frm, null);
+            var gizli = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(FrmHareketliDepoRaporu).GetMethod("InitializeComponent", gizli).Invoke(frm, null);
+            foreach (var alan in new (string, object)[] { ("Sorgu", sorgu), ("_Sirket", Ortak.Sirket()), ("yetki", Ortak.Yetki()), ("sonuc", new DataTable()) })
+                typeof(FrmHareketliDepoRaporu).GetField(alan.Item1, gizli).SetValue(frm, alan.Item2);
+            foreach (ButtonEdit kutu in new[] { frm.txtStokKod, frm.txtStokKod2 })
+            {
+                kutu.Text = "A01";
+                kutu.Tag = 7;
+            }
+            Ortak.Alan<ComboBoxEdit>(frm, "txtSiralamaKolon1").Properties.Items.Add(kolon);
+            Ortak.Alan<ComboBoxEdit>(frm, "txtSiralamaKolon1").Text = kolon;
+            // The failed listing is logged (the values are read then); the saved layouts load
+            // after it, outside its try, on the same command.
+            string istek = null;
+            using (frm)
+                Assert.IsType<InvalidOperationException>(Record.Exception(() => Ortak.PencereyiKapat<MineTra.Hata.Hata>(frm, () => frm.Yenile(0),
+                    h => istek = sorgu.CommandText + " " + sorgu.Parameters["@StokID"].Value + " " + sorgu.Parameters["@YuruyenBakiye"].Value)));
+
+            Assert.Equal("p_StokHareketListesi " + stokID + " " + yuruyenBakiye, istek);
         }
 
         /// <summary>
