@@ -247,5 +247,20 @@ namespace MelraDor.Tests
                 Assert.Equal("", Alan<SqlCommand>(frm, "Sorgu").CommandText);
             }
         }
+
+        // A blank amount is asked for again before any price is read.
+        [Fact]
+        public void TopluFiyat_BosTutarSorulur()
+        {
+            using (var frm = Toplu(7))
+            {
+                Alan<ComboBoxEdit>(frm, "txtKaynakFiyat").Text = "Alış Fiyat 1";
+                Alan<ComboBoxEdit>(frm, "txtHedefFiyat").Text = "Satış Fiyat 1";
+                Alan<ButtonEdit>(frm, "txtTutar").Text = "";
+                var pencereler = Pencereler(() => Cagir(frm, "txtTutar_ButtonClick", null, null));
+                Assert.Equal(new[] { "Lütfen geçerli bir tutar giriniz." }, pencereler.ToArray());
+                Assert.Equal("", Alan<SqlCommand>(frm, "Sorgu").CommandText);
+            }
+        }
     }
 }

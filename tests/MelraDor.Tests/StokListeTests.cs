@@ -186,6 +186,29 @@ namespace MelraDor.Tests
             }
         }
 
+        // Movement report print: each movement gets the balance the grid shows for it, whatever
+        // order the user sorted the grid in.
+        [Fact]
+        public void Liste_YazdirilanBakiyeHareketinkidir()
+        {
+            using (var frm = Liste(StokListesiIslem.StokHareketiRaporu))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("StokHareketleriID", typeof(int));
+                dt.Columns.Add("Bakiye", typeof(decimal));
+                dt.Rows.Add(1, 5m);
+                dt.Rows.Add(2, 2m);
+                dt.Rows.Add(3, 6m);
+                Alan<GridControl>(frm, "grStoklar").DataSource = dt;
+                frm.gvStoklar.PopulateColumns();
+                frm.gvStoklar.Columns["StokHareketleriID"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                var rapor = dt.Clone();
+                foreach (DataRow r in dt.Rows) rapor.Rows.Add(r["StokHareketleriID"]);
+                Cagir(frm, "StokHareketiBakiyeYukle", rapor);
+                Assert.Equal(new object[] { 5m, 2m, 6m }, rapor.Rows.Cast<DataRow>().Select(r => r["Bakiye"]));
+            }
+        }
+
         // Job: 007 opens the movement slip modally; loading reads the currencies through the shared
         // command up to SQL Server and logs the failure. Saving starts its transaction on the closed
         // connection.
