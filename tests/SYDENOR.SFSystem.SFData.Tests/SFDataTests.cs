@@ -142,12 +142,36 @@ public class SFDataTests
     [InlineData(PROVIDER_TYPE.ACCESS, DbType.DateTime, "2024-01-02 03:04:05", "tr-TR", "'2024-01-02 03:04:05'")]
     [InlineData(PROVIDER_TYPE.SQLSERVER2008, DbType.Double, 12.5, "tr-TR", "12.5")]
     [InlineData(PROVIDER_TYPE.ACCESS, DbType.Double, 12.5, "tr-TR", "12.5")]
+    [InlineData(PROVIDER_TYPE.ACCESS, DbType.StringFixedLength, "AB", "en-US", "'AB'")]
+    [InlineData(PROVIDER_TYPE.SQLSERVER2008, DbType.Object, "Ali", "en-US", "N'Ali'")]
     public void QuotesValues(PROVIDER_TYPE provider, DbType type, object value, string culture, string expected)
     {
         var cols = new ColumnCollection();
         cols.AddInsertColumn("V", type, value);
         using (var o = new DBObject(DBOBJECT_TYPE.INSERT, "T", cols))
             Assert.Equal("insert into T(V) values(" + expected + ")", InCulture(culture, () => Kinds(provider)[0](o)));
+    }
+
+    // A select column keeps its alias, also from the web service form; a copied OR filter stays OR.
+    [Fact]
+    public void KeepsAliasAndLogical()
+    {
+        var w = new WebServiceColumnCollection();
+        w.AddSelectColumn("CODE", DbType.String, null, "Kod");
+        var cols = new ColumnCollection();
+        cols.AddSelectColumn("NAME", DbType.String, null, "Ad");
+        cols.Add((Column)w[0]);
+        var where = new ColumnCollection();
+        where.AddWhereColumn("ID", DbType.Int32, 7);
+        where.Add((Column)new Column("NAME", DbType.Int32, null, 3, "", OPERATORS.NONE, CONDITION.NOT_EQUALS) { Logical = LOGICAL.OR }.Clone());
+        using (var o = new DBObject(DBOBJECT_TYPE.SELECT, "CARI", cols, where))
+            Assert.Equal("Select NAME as Ad,CODE as Kod from CARI WHERE (ID = 7)  AND (NAME <> 3)", Sql.Select(o));
+    }
+
+    [Fact]
+    public void DisposesEmptyResult()
+    {
+        new Returned().Dispose();
     }
 
     // SQLIDENTITY is left to the database; SFIDENTITY and auto codes are drawn from
