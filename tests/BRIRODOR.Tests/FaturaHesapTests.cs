@@ -50,6 +50,44 @@ namespace BRIRODOR.Tests
             Assert.Equal(172m, D(t.txtFaturaToplami));
         }
 
+        // A line whose VAT amount cell is empty counts no VAT; the totals are still computed.
+        [Fact]
+        public void BosKdvTutari()
+        {
+            var dt = Kalemler();
+            Kalem(dt, "Hariç", 100m, 18m, 18m, 118m);
+            Kalem(dt, "Hariç", 50m, 0m, 0m, 50m);
+            dt.Rows[1]["KdvTutari"] = DBNull.Value;
+            foreach (var t in new[] { SelveNia.AltToplamlariHesapla(dt, 0m, Parametre), SelveNia.AltToplamlariHesaplaHizli(dt, 0m, Parametre) })
+            {
+                Assert.Equal(150m, D(t.txtToplam));
+                Assert.Equal(18m, D(t.txtHesaplananKdv));
+            }
+        }
+
+        // An empty cell that the totals cannot do without stops them with an error, not with empty totals.
+        [Fact]
+        public void BosKdvOrani_Hata()
+        {
+            var dt = Kalemler();
+            Kalem(dt, "Dahil", 118m, 18m, 18m, 118m);
+            dt.Rows[0]["Kdv"] = DBNull.Value;
+            Assert.Throws<FormatException>(() => SelveNia.AltToplamlariHesapla(dt, 0m, Parametre));
+            Assert.Throws<FormatException>(() => SelveNia.AltToplamlariHesaplaHizli(dt, 0m, Parametre));
+        }
+
+        // The OTV total adds the lines' OTV amounts, not their rates.
+        [Fact]
+        public void OtvTutarlari()
+        {
+            var dt = Kalemler();
+            dt.Columns.Add("OtvTutari", typeof(decimal));
+            Kalem(dt, "Hariç", 50m, 18m, 9m, 59m);
+            dt.Rows[0]["Otv"] = 20m;
+            dt.Rows[0]["OtvTutari"] = 10m;
+            Assert.Equal(10m, D(SelveNia.AltToplamlariHesapla(dt, 0m, Parametre).txtOtvTutari));
+        }
+
         public enum Durum { Haric, Dahil, Tevkifat, SatirIskonto, AltIskonto, Yuvarlama, Iptal }
 
         // Toplam, AraToplam, HesaplananKdv, TevkifatTutari, Yuvarlama, TLGenelToplam.
