@@ -84,9 +84,10 @@ namespace IXDENIA
                     if (dialogResult == DialogResult.No)
                     {
                         e.Cancel = true;
+                        return;
                     }
-                    // This update runs whenever the connection is open, whatever the answer to the
-                    // prompt above was.
+                    // This update runs whenever the connection is open, once the prompt above was
+                    // answered Yes.
                     if (Baglanti.State==System.Data.ConnectionState.Open)
                     {
                         // m_Sorgu is a shared command. Its parameters are cleared so leftovers
@@ -314,8 +315,10 @@ namespace IXDENIA
                 }
                
                 // The main page reloads for the new company first, then the cached GalbelixModel
-                // instance is dropped so the next use builds a new one.
+                // instance is dropped so the next use builds a new one. A failed reload closes
+                // the application, as a failed load does.
                 LoadOlayi();
+                if (!m_GirisKontrol) { Application.Exit(); return; }
                 BRIRODOR.GalbelixModel.RemoveInstance();
             }
             else

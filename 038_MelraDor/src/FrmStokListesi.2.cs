@@ -450,9 +450,9 @@ namespace MelraDor
                             else
                             {
                                 // This compares the two Tag values, not the text boxes checked
-                                // earlier. StokID is taken from txtStokKod.Tag without rechecking
-                                // that it is non-empty.
-                                if (Convert.ToString(txtStokKod.Tag) != Convert.ToString(txtStokKod2.Tag))
+                                // earlier. StokID is taken from txtStokKod.Tag once it is known to
+                                // be non-empty.
+                                if (Convert.ToString(txtStokKod.Tag) == Convert.ToString(txtStokKod2.Tag) && Convert.ToString(txtStokKod.Tag) != "")
                                 {
                                     txtSayfalamaYapma.Checked = true;
                                     yuruyenBakiye = true;
@@ -466,9 +466,9 @@ namespace MelraDor
                             }
 
                         }
-                        // These two parameters are added after @StokID has already been set.
-                        // Changes made to StokID in the sort block above therefore do not reach
-                        // the procedure. Only yuruyenBakiye reflects them.
+                        // @StokID was added before the sort block, so it takes StokID's final
+                        // value here, in step with yuruyenBakiye.
+                        m_Sorgu.Parameters["@StokID"].Value = StokID;
                         m_Sorgu.Parameters.AddWithValue("@YuruyenBakiye", yuruyenBakiye);
                         m_Sorgu.Parameters.AddWithValue("@SiralamaMetni", siralamaSql);
 
