@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -155,25 +156,22 @@ namespace MelraDor.Listeler
 
         /// <summary>
         /// Copies the grid's Bakiye into the table, matching rows by StokHareketleriID, so the
-        /// table may hold the rows in any order. Nothing
-        /// is copied while the Bakiye column is hidden.
+        /// table may hold the rows in any order. The table's rows are indexed by that ID once, so
+        /// a long list is not scanned again for every grid row. Nothing is copied while the
+        /// Bakiye column is hidden.
         /// </summary>
         private DataTable StokHareketiBakiyeYukle(DataTable dt)
         {
+            if (!gvStoklar.Columns["Bakiye"].Visible) return dt;
+            Dictionary<object, DataRow> satirlar = new Dictionary<object, DataRow>();
+            foreach (DataRow row in dt.Rows)
+                if (!satirlar.ContainsKey(row["StokHareketleriID"])) satirlar.Add(row["StokHareketleriID"], row);
             for (int i = 0; i < gvStoklar.DataRowCount; i++)
             {
-                if (gvStoklar.Columns["Bakiye"].Visible)
-                {
-                    object id = gvStoklar.GetRowCellValue(i, "StokHareketleriID");
-                    foreach (DataRow row in dt.Rows)
-                    {
-                        if (Equals(row["StokHareketleriID"], id))
-                        {
-                            row["Bakiye"] = gvStoklar.GetRowCellValue(i, "Bakiye");
-                            break;
-                        }
-                    }
-                }
+                object id = gvStoklar.GetRowCellValue(i, "StokHareketleriID");
+                DataRow satir;
+                if (id != null && satirlar.TryGetValue(id, out satir))
+                    satir["Bakiye"] = gvStoklar.GetRowCellValue(i, "Bakiye");
             }
             return dt;
         }
