@@ -56,6 +56,9 @@ namespace DevExpress.XtraEditors
                 popupControl = CreatePopupControl();
                 if (popupControl == null) return;
                 var host = new ToolStripControlHost(popupControl) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = popupControl.Size };
+                // The last closed popup is disposed only now: Mono's message loop can still hold it as
+                // its keyboard capture until another popup takes that over.
+                dropDown?.Dispose();
                 dropDown = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty, Size = new Size(popupControl.Width + 2, popupControl.Height + 2) };
                 dropDown.Items.Add(host);
                 dropDown.Closed += DropDown_Closed;
@@ -75,8 +78,8 @@ namespace DevExpress.XtraEditors
 
         void DropDown_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
-            var dd = dropDown; var pc = popupControl;
-            if (!KeepPopupControl) { dropDown = null; popupControl = null; }
+            var pc = popupControl;
+            if (!KeepPopupControl) popupControl = null;
             bool accept = closeMode != PopupCloseMode.Cancel;
             object value = accept ? GetPopupValue(pc) : EditValue;
             var cu = new CloseUpEventArgs(value, accept, closeMode);
@@ -84,7 +87,6 @@ namespace DevExpress.XtraEditors
             if (cu.AcceptValue) SetEditValue(cu.Value, true);
             UpdateDisplay();
             Properties.RaiseClosed(this, new ClosedEventArgs(closeMode));
-            if (dd != null && !KeepPopupControl) BeginInvokeSafe(() => dd.Dispose());
             MaskBox.Focus();
         }
 
@@ -94,8 +96,6 @@ namespace DevExpress.XtraEditors
             if (disposing && dropDown != null) { var dd = dropDown; dropDown = null; popupControl = null; dd.Dispose(); }
             base.Dispose(disposing);
         }
-
-        void BeginInvokeSafe(Action a) { if (IsHandleCreated) BeginInvoke(a); else a(); }
 
         /// <summary>Closes the popup taking its value.</summary>
         public virtual void ClosePopup() { ClosePopup(PopupCloseMode.Normal); }
