@@ -309,6 +309,11 @@ namespace UBLMaker
             w.Type = (JsonInvoice.GetValue("invoiceType")?.ToString() ?? "");
             var sentto = (JsonInvoice.GetValue("sentType")?.ToString()) ?? "";
             var sentearto = (JsonInvoice.GetValue("earsivSentType")?.ToString()) ?? "";
+            // The text must match "yyyy-MM-dd HH:mm:ss" exactly: four-digit year, 24-hour clock,
+            // one space. A missing value becomes "" and ParseExact throws FormatException.
+            w.Date = DateTime.ParseExact((JsonInvoice.GetValue("invoiceDate")?.ToString() ?? ""), "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"));
+            // Time is read from the same invoiceDate text.
+            w.Time = DateTime.ParseExact((JsonInvoice.GetValue("invoiceDate")?.ToString() ?? ""), "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"));
             // Exact, case-sensitive match on this spelling. The e-archive send type is carried in
             // DocType.
             if (sentto == "E_ARCHIEVE")
@@ -319,15 +324,10 @@ namespace UBLMaker
 
             // Convert.ToBoolean of a missing key (null) gives false.
             var adin = System.Convert.ToBoolean(JsonInvoice.GetValue("addDespatchNote"));
-            // The text must match "yyyy-MM-dd HH:mm:ss" exactly: four-digit year, 24-hour clock,
-            // one space. A missing value becomes "" and ParseExact throws FormatException.
-            w.Date = DateTime.ParseExact((JsonInvoice.GetValue("invoiceDate")?.ToString() ?? ""), "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"));
             if (adin)
             {
                 var de = new DocumentReference { ID = Guid.NewGuid().ToString(), IssueDate = w.Date, DocTypeCode = "ADD_DESPATCH_NOTE", DocType = adin.ToString() ?? "" };
                 w.DocumentReferences.Add(de.DocumentRefType);
-                // Time is read from the same invoiceDate text and is assigned only in this branch.
-                w.Time = DateTime.ParseExact((JsonInvoice.GetValue("invoiceDate")?.ToString() ?? ""), "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"));
             }
             else
             {
