@@ -785,7 +785,7 @@ GETDATE(),'GALBELIX',0,0
             {
                 // Sorgu.CommandText still holds the last statement sent, so the message shows the
                 // command that failed.
-                MessageBox.Show(String.Format("Sorgu:{0}\nBağlantı:{1}\n"+ex.Message, Sorgu.CommandText, Sorgu.Connection.ConnectionString));
+                MessageBox.Show(String.Format("Sorgu:{0}\nBağlantı:{1}\n{2}", Sorgu.CommandText, Sorgu.Connection.ConnectionString, ex.Message));
             }
         }
 
