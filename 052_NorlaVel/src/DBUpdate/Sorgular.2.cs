@@ -468,8 +468,8 @@ Select
       ,[Aciklama6]
 	  ,(Select C1.CariKod From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) AnaCariKod
 	  ,(Select C1.CariIsim From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) AnaCariIsim
-	  ,(Select C1.CariKod From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) DagitimCariKod
-	  ,(Select C1.CariIsim From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) DagitimCariIsim
+	  ,(Select C1.CariKod From Cariler C1 (NOLOCK) Where C1.CariID = C.DagitimCariID) DagitimCariKod
+	  ,(Select C1.CariIsim From Cariler C1 (NOLOCK) Where C1.CariID = C.DagitimCariID) DagitimCariIsim
 	  ,AnaCariID
 	  ,DagitimCariID
 	  ,GrupKodu1ID
@@ -700,8 +700,8 @@ Select
       ,[Aciklama6]
 	  ,(Select C1.CariKod From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) AnaCariKod
 	  ,(Select C1.CariIsim From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) AnaCariIsim
-	  ,(Select C1.CariKod From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) DagitimCariKod
-	  ,(Select C1.CariIsim From Cariler C1 (NOLOCK) Where C1.CariID = C.AnaCariID) DagitimCariIsim
+	  ,(Select C1.CariKod From Cariler C1 (NOLOCK) Where C1.CariID = C.DagitimCariID) DagitimCariKod
+	  ,(Select C1.CariIsim From Cariler C1 (NOLOCK) Where C1.CariID = C.DagitimCariID) DagitimCariIsim
 	  ,AnaCariID
 	  ,DagitimCariID
 	  ,GrupKodu1ID
