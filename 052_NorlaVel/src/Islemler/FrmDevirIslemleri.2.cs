@@ -19,6 +19,7 @@ namespace NorlaVel.Islemler
     {
         private void StartDevir()
         {
+            string EklenenSirketKodu = null;
             try
             {
                 // The start control is disabled for the whole run so a second click cannot begin
@@ -139,6 +140,7 @@ namespace NorlaVel.Islemler
                 // date. For example, 2023-12-31 gives 2024.
                 AnaSayfa.Sorgu.Parameters.AddWithValue("@Yil", txtSonIslemTarihi.DateTime.Year + 1);
                 AnaSayfa.Sorgu.ExecuteNonQuery();
+                EklenenSirketKodu = YeniSirketKodu;
 
                 progressBar1.Value++;
                 lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Yeni Şirket Yapılandırılıyor...(Bu işlem uzun sürebilir.)";
@@ -506,7 +508,7 @@ namespace NorlaVel.Islemler
 		'Devir' HareketTipi,
 		CASE WHEN  @Bakiye >= 0 THEN 'B' ELSE 'A' END BA,
         CASE WHEN @Bakiye >= 0 and @DovizID = '' THEN @Bakiye ELSE 0 END Borc,
-       CASE WHEN @Bakiye >= 0 and @DovizID = '' THEN 0 ELSE @Bakiye * -1 END Alacak,CASE WHEN @Bakiye >= 0 and @DovizID <> '' THEN @Bakiye ELSE 0 END DovizBorc,CASE WHEN @Bakiye >= 0 and @DovizID <> '' THEN 0 ELSE @Bakiye * -1 END DovizAlacak,
+       CASE WHEN @Bakiye < 0 and @DovizID = '' THEN @Bakiye * -1 ELSE 0 END Alacak,CASE WHEN @Bakiye >= 0 and @DovizID <> '' THEN @Bakiye ELSE 0 END DovizBorc,CASE WHEN @Bakiye < 0 and @DovizID <> '' THEN @Bakiye * -1 ELSE 0 END DovizAlacak,
 		0 Kur,@DovizID DovizID,CASE WHEN @DovizID = '' THEN 0 ELSE 1 END DovizHareketineIsle,
 		'DEVİR KAYDI' Aciklama,
 		NULL GrupKodu1ID,
@@ -567,7 +569,7 @@ namespace NorlaVel.Islemler
                             lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "İlgili servis geçmiş yıl kayıtları siliniyor...";
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
-                            AnaSayfa.Sorgu.CommandText = @"Delete from ServisFisIslemleri Where ServisFisID NOT IN (Select ID from ServisKayitlari Where ID IN (select UstID from CariHareketleri Where CAST(Tarih as date) <= @Tarih and Tip IN('SR')) " + (txtServisAktar.Text == "Faturalaştırılmamış Servis Fişlerini Aktar" && ServisFisID != "" ? "and ID NOT IN (" + ServisFisID + ")" : "") + @")
+                            AnaSayfa.Sorgu.CommandText = @"Delete from ServisFisIslemleri Where ServisFisID IN (Select ID from ServisKayitlari Where ID IN (select UstID from CariHareketleri Where CAST(Tarih as date) <= @Tarih and Tip IN('SR')) " + (txtServisAktar.Text == "Faturalaştırılmamış Servis Fişlerini Aktar" && ServisFisID != "" ? "and ID NOT IN (" + ServisFisID + ")" : "") + @")
                                                             Delete from ServisKayitlari Where ID IN (select UstID from CariHareketleri Where CAST(Tarih as date) <= @Tarih and Tip IN('SR')) " + (txtServisAktar.Text == "Faturalaştırılmamış Servis Fişlerini Aktar" && ServisFisID != "" ? "and ID NOT IN (" + ServisFisID + ")" : "");
                             AnaSayfa.Sorgu.Parameters.AddWithValue("@Tarih", txtSonIslemTarihi.DateTime.ToString("yyyy-MM-dd"));
                             AnaSayfa.Sorgu.ExecuteNonQuery();
@@ -852,7 +854,7 @@ Having SUM(CASE WHEN HareketTipi='G' THEN Tutar ELSE -1*Tutar END) <> 0
                                     lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...";
                                     AnaSayfa.Sorgu.Parameters.Clear();
                                     AnaSayfa.Sorgu.CommandType = CommandType.Text;
-                                    // The signed amount goes into Tutar, and HareketTipi gives its
+                                    // The absolute amount goes into Tutar, and HareketTipi gives its
                                     // direction. A NULL currency marks the row as non-foreign.
                                     // Rows are grouped by SubeID and KasaID, so a box with several
                                     // currencies gets one insert per currency row from the outer
@@ -897,7 +899,7 @@ Having SUM(CASE WHEN HareketTipi='G' THEN Tutar ELSE -1*Tutar END) <> 0
 	 'Devir' IslemTipi,
 	 '' BelgeNo,
 	 'DEVİR KAYDI' Aciklama,
-	 @Bakiye Tutar,
+	 ABS(@Bakiye) Tutar,
 	 (CASE WHEN @DovizID IS NULL THEN 0 ELSE 1 END) Dovizli,
 	 0 DovizTutar,
 	 @DovizID DovizID,
@@ -1000,12 +1002,12 @@ Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0
                                     AnaSayfa.Sorgu.Parameters.AddWithValue("@Tarih", txtSonIslemTarihi.DateTime.ToString("yyyy-MM-dd"));
                                     AnaSayfa.Sorgu.Parameters.AddWithValue("@HesapID", Convert.ToInt32(BakiyeKasa["HesapID"]));
                                     AnaSayfa.Sorgu.Parameters.AddWithValue("@DevirTarihi", txtSonIslemTarihi.DateTime.AddDays(1).ToString("yyyy-MM-dd"));
-                                    // Unlike cash, a bank carry-forward stores the absolute
+                                    // As with cash, a bank carry-forward stores the absolute
                                     // amount, with direction in GC. For example, -250 gives GC 'C'
                                     // and Tutar 250. All bank carry-forward rows are written
                                     // without a currency.
                                     AnaSayfa.Sorgu.Parameters.AddWithValue("@Bakiye", Math.Abs(Convert.ToDecimal(BakiyeKasa["Bakiye"])));
-                                    AnaSayfa.Sorgu.Parameters.AddWithValue("@HareketTipi", (Convert.ToDecimal(BakiyeKasa["Bakiye"]) >= 0 ? 'G' : 'C'));
+                                    AnaSayfa.Sorgu.Parameters.AddWithValue("@HareketTipi", (Convert.ToDecimal(BakiyeKasa["Bakiye"]) >= 0 ? "G" : "C"));
                                     AnaSayfa.Sorgu.ExecuteNonQuery();
                                 }
                             }
@@ -1200,7 +1202,16 @@ order by DovizID";
             catch (Exception Hata)
             {
                 // This catches failures before the transaction starts, such as configuration,
-                // backup, company insert or restore. This handler removes nothing.
+                // backup, company insert or restore. This handler removes the one Sirket row it inserted,
+                // so an earlier row of the same code stays.
+                if (EklenenSirketKodu != null)
+                {
+                    AnaSayfa.Sorgu.Parameters.Clear();
+                    AnaSayfa.Sorgu.CommandType = CommandType.Text;
+                    AnaSayfa.Sorgu.CommandText = @"Delete top (1) from GALBELIX.dbo.Sirket where SirketKodu = @YeniSirketKodu";
+                    AnaSayfa.Sorgu.Parameters.AddWithValue("@YeniSirketKodu", EklenenSirketKodu);
+                    AnaSayfa.Sorgu.ExecuteNonQuery();
+                }
                 WZ_control.SelectedPage = completionWizardPage1;
                 completionWizardPage1.AllowBack = true;
                 Error(Hata.ToString());
