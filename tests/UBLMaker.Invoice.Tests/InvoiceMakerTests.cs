@@ -83,6 +83,7 @@ public class InvoiceMakerTests
         Assert.Throws<FormatException>(() => InvoiceMaker.FromJson(Json(j => j["addDespatchNote"] = false), Design));
         var inv = Make(Json(j => { j["addDespatchNote"] = false; j["DespatchID"] = "IRS1"; j["DespatchDate"] = "2024-03-01 10:00:00"; }));
         Assert.Single(inv.AdditionalDocumentReference);
+        Assert.Equal(new TimeSpan(14, 30, 0), inv.IssueTime.Value.TimeOfDay);
     }
 
     [Theory]
@@ -92,6 +93,7 @@ public class InvoiceMakerTests
     {
         var inv = Make(Json(j => { j["sentType"] = sentType; j["earsivSentType"] = "ELEKTRONIK"; }));
         Assert.Equal(secondReference, inv.AdditionalDocumentReference[1].DocumentTypeCode.Value);
+        Assert.Equal(new DateTime(2024, 3, 5), inv.AdditionalDocumentReference[1].IssueDate.Value.Date);
     }
 
     [Theory]
