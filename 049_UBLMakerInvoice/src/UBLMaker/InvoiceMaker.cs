@@ -312,8 +312,8 @@ namespace UBLMaker
             // The text must match "yyyy-MM-dd HH:mm:ss" exactly: four-digit year, 24-hour clock,
             // one space. A missing value becomes "" and ParseExact throws FormatException.
             w.Date = DateTime.ParseExact((JsonInvoice.GetValue("invoiceDate")?.ToString() ?? ""), "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"));
-            // Time is read from the same invoiceDate text.
-            w.Time = DateTime.ParseExact((JsonInvoice.GetValue("invoiceDate")?.ToString() ?? ""), "yyyy-MM-dd HH:mm:ss", CultureInfo.GetCultureInfo("tr"));
+            // Time comes from the same invoiceDate value.
+            w.Time = w.Date;
             // Exact, case-sensitive match on this spelling. The e-archive send type is carried in
             // DocType.
             if (sentto == "E_ARCHIEVE")
