@@ -133,7 +133,7 @@ namespace AlveRo.Tests
             }
         }
 
-        // Issue 42: a VAT-exclusive line of 1000 with 10 % in the first discount and the other
+        // A VAT-exclusive line of 1000 with 10 % in the first discount and the other
         // discount cells left empty, as in a new row, gets its discount: 100 off, 900 left.
         [Fact]
         public void KdvHaricIndirim_BosIskontoSifirSayilir()
@@ -151,7 +151,7 @@ namespace AlveRo.Tests
             }
         }
 
-        // Issue 42: a line set to a foreign currency while no rate is known (rate 0) keeps its
+        // A line set to a foreign currency while no rate is known (rate 0) keeps its
         // foreign amounts unset instead of failing with a division by zero.
         [Fact]
         public void DovizliSatir_KurSifirkenHataVermez()

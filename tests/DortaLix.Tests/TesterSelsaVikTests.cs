@@ -207,7 +207,7 @@ public class TesterSelsaVikTests
         Assert.Equal("TEMELFATURA", inv.ProfileID.Value);
     }
 
-    // Issue 42: a taxpayer number with no user is a completed, empty lookup; a count of 2 sends two
+    // A taxpayer number with no user is a completed, empty lookup; a count of 2 sends two
     // despatches, numbered one after the other.
     [Fact]
     public void Unknown_taxpayer_is_an_empty_lookup_and_a_count_of_two_sends_two_despatches()
@@ -228,7 +228,7 @@ public class TesterSelsaVikTests
         finally { edm.Stop(); }
     }
 
-    // Issue 42: the invoice list shows the buyer's name under AliciAdi.
+    // The invoice list shows the buyer's name under AliciAdi.
     [Fact]
     public void Invoice_list_shows_the_buyer_under_AliciAdi()
     {
@@ -243,7 +243,7 @@ public class TesterSelsaVikTests
         finally { edm.Stop(); }
     }
 
-    // Issue 42: the sender signs; each line carries its own withholding; an excise line keeps its VAT.
+    // The sender signs; each line carries its own withholding; an excise line keeps its VAT.
     [Fact]
     public void Sender_signs_and_each_line_keeps_its_own_withholding_and_its_VAT_beside_excise()
     {

@@ -47,7 +47,7 @@ namespace DravaLor.Tests
             Assert.Null(rec.ID);
         }
 
-        // Issue 42: a stored procedure argument given as null is sent as NULL, not left unsupplied.
+        // A stored procedure argument given as null is sent as NULL, not left unsupplied.
         [Fact]
         public void GetSpCommand_NullArgumentIsSentAsNull()
         {

@@ -36,7 +36,7 @@ namespace MineTra.Tests
             }
         }
 
-        // Issue 42: with blanks allowed and the other-year warning on, leaving the box empty keeps
+        // With blanks allowed and the other-year warning on, leaving the box empty keeps
         // it empty and asks nothing.
         [Fact]
         public void YKTarih_BosIzinliyseBosKalirVeSormaz()

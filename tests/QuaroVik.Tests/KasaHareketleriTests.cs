@@ -80,7 +80,7 @@ namespace QuaroVik.Tests
             }
         }
 
-        // Issue 42: an entry of another module is loaded and locked (its buttons off); F4 and F2
+        // An entry of another module is loaded and locked (its buttons off); F4 and F2
         // must not delete or save it past the disabled buttons.
         [Fact]
         public void KilitliKayit_KisayollarCalismaz()

@@ -133,7 +133,7 @@ namespace TorraVik.Tests
             }
         }
 
-        // Issue 42: the PDF view of a sent invoice stops at the read of its XSLT (no database); the error is shown
+        // The PDF view of a sent invoice stops at the read of its XSLT (no database); the error is shown
         // and the wait form is closed.
         [Fact]
         public void Pdf_SunucudaDurunca_BeklemeFormuKapanir()

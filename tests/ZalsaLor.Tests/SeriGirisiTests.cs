@@ -158,7 +158,7 @@ namespace ZalsaLor.Tests
             }
         }
 
-        // Issue 42: two bulk entries from the same first serial give X08 and X09 twice; Tamam
+        // Two bulk entries from the same first serial give X08 and X09 twice; Tamam
         // refuses the repeated serials instead of saving them.
         [Fact]
         public void TopluGiris_TekrarlananSeriReddedilir()
