@@ -73,13 +73,13 @@ namespace CalraBex.Listeler
         private void FrmCariListesi_FormClosing(object sender, FormClosingEventArgs e)
         {
             //Kaydettiklerimiz********************************************
-            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet((int) panelToplam.Height, this.ToString(),
+            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet(panelToplam.Height, this.ToString(),
                 "CariListesiToplamlarYuksekligi", Sorgu, _Sirket.KullaniciID);
-            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet((int) pnlCariFinansalAnaliz.Height, this.ToString(),
+            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet(pnlCariFinansalAnaliz.Height, this.ToString(),
                 "CariListesiFinansalanaliz", Sorgu, _Sirket.KullaniciID);
-            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet((int) grCariDetay.Height, this.ToString(),
+            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet(grCariDetay.Height, this.ToString(),
                 "CariListesigrCariDetay", Sorgu, _Sirket.KullaniciID);
-            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet((int) grCariler.Height, this.ToString(),
+            MineTra.Genel.KaydetYukseklikAyari.KaydetYukseklikAyariKaydet(grCariler.Height, this.ToString(),
                 "CariListesigrCariler", Sorgu, _Sirket.KullaniciID);
             MineTra.Genel.GridAyari.GridAyarKaydet(gvCariler, this.ToString(), DizaynKodu, Sorgu, _Sirket.KullaniciID);
 
