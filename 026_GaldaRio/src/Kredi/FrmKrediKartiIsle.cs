@@ -57,8 +57,7 @@ namespace GaldaRio.Kredi
             this.txtKrediKartiHesabi.Properties.View.FocusedRowHandle = ((RepositoryItemGridLookUpEditBase)this.txtKrediKartiHesabi.Properties).GetIndexByKeyValue(this.txtKrediKartiHesabi.EditValue);
             // Running the leave handler resolves the prefilled code into Tag and the customer
             // name. Without it Tag stays "-1" and posting is refused.
-            bool flag = this.anaForm.CariKod.Trim().Length <= 0;
-            if (!flag)
+            if (this.anaForm.CariKod.Trim().Length > 0)
             {
                 this.txtCariKodu.Text = this.anaForm.CariKod;
                 this.txtCariKodu_Leave(null, null);
@@ -69,8 +68,7 @@ namespace GaldaRio.Kredi
         {
             // Tag is an int CariID, the int -1 or the string "-1", depending on which handler set
             // it. Convert.ToInt32 maps all of them, and -1 means no customer is resolved.
-            bool flag = Convert.ToInt32(this.txtCariKodu.Tag) == -1;
-            if (flag)
+            if (Convert.ToInt32(this.txtCariKodu.Tag) == -1)
             {
                 new FrmTamam("Cari seçmelisiniz.").ShowDialog();
             }
@@ -78,8 +76,7 @@ namespace GaldaRio.Kredi
             {
                 // Convert.ToString turns a null EditValue into an empty string, so having no card
                 // selected fails here.
-                bool flag2 = Convert.ToString(this.txtKrediKartiHesabi.EditValue).Trim().Length == 0;
-                if (flag2)
+                if (Convert.ToString(this.txtKrediKartiHesabi.EditValue).Trim().Length == 0)
                 {
                     new FrmTamam("Kredi kartı seçmelisiniz.").ShowDialog();
                 }
@@ -133,8 +130,7 @@ namespace GaldaRio.Kredi
                             // With an invoice number the debit goes to the owner's CariID on the
                             // owner's Tarih. Without one it goes to the customer picked here,
                             // dated by the first installment row.
-                            bool flag5 = this.anaForm.FaturaNo.Length > 0;
-                            if (flag5)
+                            if (this.anaForm.FaturaNo.Length > 0)
                             {
                                 this.Sorgu.Parameters.Clear();
                                 this.Sorgu.CommandType = CommandType.StoredProcedure;
@@ -216,8 +212,7 @@ namespace GaldaRio.Kredi
                             // After Commit or Rollback, or once the connection has broken,
                             // Connection is null. Calling Rollback then would throw and replace
                             // the original exception.
-                            bool flag6 = sqlTransaction.Connection != null;
-                            if (flag6)
+                            if (sqlTransaction.Connection != null)
                             {
                                 sqlTransaction.Rollback();
                             }
@@ -254,8 +249,7 @@ namespace GaldaRio.Kredi
         private void Ulkefrm2_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmHesapKrediRehber frmHesapKrediRehber = (FrmHesapKrediRehber)sender;
-            bool flag = frmHesapKrediRehber.hesapID.Trim().Length > 0;
-            if (flag)
+            if (frmHesapKrediRehber.hesapID.Trim().Length > 0)
             {
                 this.txtKrediKartiHesabi.Tag = frmHesapKrediRehber.hesapID;
                 this.HesapBilgileriniGetir2(Convert.ToInt32(frmHesapKrediRehber.hesapID));
@@ -277,8 +271,7 @@ namespace GaldaRio.Kredi
                 this.Sorgu.Parameters.AddWithValue("@HesapTipi", "Kredi");
                 using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                 {
-                    bool flag = sqlDataReader.Read();
-                    if (flag)
+                    if (sqlDataReader.Read())
                     {
                         this.txtKrediKartiHesabi.Tag = Convert.ToString(sqlDataReader["ID"]);
                         this.txtKrediKartiHesabi.Text = Convert.ToString(sqlDataReader["HesapKodu"]);
@@ -298,8 +291,7 @@ namespace GaldaRio.Kredi
         /// </summary>
         private void txtKrediHesabi_Leave(object sender, EventArgs e)
         {
-            bool flag = this.txtKrediKartiHesabi.Text.Trim().Length <= 0;
-            if (flag)
+            if (this.txtKrediKartiHesabi.Text.Trim().Length <= 0)
             {
                 this.txtKrediKartiHesabi.Tag = -1;
                 this.txtKrediKartiHesabi.Text = "";
@@ -315,8 +307,7 @@ namespace GaldaRio.Kredi
                     this.Sorgu.Parameters.AddWithValue("@HesapTipi", "Kredi");
                     using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                     {
-                        bool flag2 = sqlDataReader.Read();
-                        if (flag2)
+                        if (sqlDataReader.Read())
                         {
                             this.txtKrediKartiHesabi.Tag = Convert.ToString(sqlDataReader["ID"]);
                             this.txtKrediKartiHesabi.Text = Convert.ToString(sqlDataReader["HesapKodu"]);
@@ -354,8 +345,7 @@ namespace GaldaRio.Kredi
         private void frm_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmRehCariRehber frmRehCariRehber = (FrmRehCariRehber)sender;
-            bool flag = frmRehCariRehber.ID >= 0;
-            if (flag)
+            if (frmRehCariRehber.ID >= 0)
             {
                 this.CariBilgileriniGetir(frmRehCariRehber.ID);
                 this.txtCariKodu.Focus();
@@ -372,8 +362,7 @@ namespace GaldaRio.Kredi
                 this.Sorgu.Parameters.AddWithValue("@ID", ID);
                 using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                 {
-                    bool flag = sqlDataReader.Read();
-                    if (flag)
+                    if (sqlDataReader.Read())
                     {
                         this.txtCariKodu.Tag = Convert.ToInt32(sqlDataReader["CariID"]);
                         this.txtCariKodu.Text = Convert.ToString(sqlDataReader["CariKod"]);
@@ -393,8 +382,7 @@ namespace GaldaRio.Kredi
         /// </summary>
         private void txtCariKodu_Leave(object sender, EventArgs e)
         {
-            bool flag = this.txtCariKodu.Text.Trim().Length == 0;
-            if (flag)
+            if (this.txtCariKodu.Text.Trim().Length == 0)
             {
                 this.txtCariKodu.Tag = -1;
             }
@@ -408,8 +396,7 @@ namespace GaldaRio.Kredi
                     this.Sorgu.Parameters.AddWithValue("@CariKodu", this.txtCariKodu.Text);
                     using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                     {
-                        bool flag2 = sqlDataReader.Read();
-                        if (flag2)
+                        if (sqlDataReader.Read())
                         {
                             this.txtCariKodu.Tag = Convert.ToInt32(sqlDataReader["CariID"]);
                             this.txtCariIsmi.Text = Convert.ToString(sqlDataReader["CariIsim"]);
