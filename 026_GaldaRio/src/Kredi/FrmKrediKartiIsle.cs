@@ -98,9 +98,8 @@ namespace GaldaRio.Kredi
                             // Each row of the owner's kalemler must supply Tarih, Taksit and
                             // Aciklama, and becomes one bank movement on the selected card
                             // account.
-                            foreach (object obj in this.anaForm.kalemler.Rows)
+                            foreach (DataRow dataRow in this.anaForm.kalemler.Rows)
                             {
-                                DataRow dataRow = (DataRow)obj;
                                 this.Sorgu.Parameters.Clear();
                                 this.Sorgu.CommandType = CommandType.StoredProcedure;
                                 this.Sorgu.CommandText = "p_BankaHareketiKaydet";
