@@ -86,7 +86,7 @@ namespace GaldaRio.Kredi
                     // there is no invoice number it also goes to the customer movement, so all
                     // rows of one posting share a reference. Each bank row additionally gets its
                     // own fresh @Guid.
-                    string value = Guid.NewGuid().ToString();
+                    string ReferansNo = Guid.NewGuid().ToString();
                     using (SqlTransaction sqlTransaction = this.Baglanti.BeginTransaction())
                     {
                         // SqlClient rejects commands on a connection with a pending local
@@ -122,7 +122,7 @@ namespace GaldaRio.Kredi
                                 this.Sorgu.Parameters.AddWithValue("@DovizTutar", 0);
                                 this.Sorgu.Parameters.AddWithValue("@DovizKod", "");
                                 this.Sorgu.Parameters.AddWithValue("@Kur", 0);
-                                this.Sorgu.Parameters.AddWithValue("@RefNo", value);
+                                this.Sorgu.Parameters.AddWithValue("@RefNo", ReferansNo);
                                 this.Sorgu.Parameters.AddWithValue("@Guid", Guid.NewGuid().ToString());
                                 this.Sorgu.ExecuteNonQuery();
                             }
@@ -194,7 +194,7 @@ namespace GaldaRio.Kredi
                                 this.Sorgu.Parameters.AddWithValue("@UstID", null);
                                 this.Sorgu.Parameters.AddWithValue("@GuidID", null);
                                 this.Sorgu.Parameters.AddWithValue("@Baglanti", "KrediKarti");
-                                this.Sorgu.Parameters.AddWithValue("@RefNo", value);
+                                this.Sorgu.Parameters.AddWithValue("@RefNo", ReferansNo);
                                 this.Sorgu.Parameters.AddWithValue("@Tip", "CH");
                                 this.Sorgu.Parameters.AddWithValue("@GrupKodu1ID", null);
                                 this.Sorgu.ExecuteNonQuery();
