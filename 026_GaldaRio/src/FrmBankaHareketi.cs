@@ -708,13 +708,13 @@ namespace GaldaRio
         private void txtHesapKodu_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             var frm = new FrmHesapRehberFull(Sorgu);
-            frm.FormClosing += Ulkefrm_FormClosing;
+            frm.FormClosing += HesapRehber_FormClosing;
             frm.ShowDialog();
             txtBanka.Focus();
             txtBanka.SelectAll();
         }
 
-        private void Ulkefrm_FormClosing(object sender, FormClosingEventArgs e)
+        private void HesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             var frm = (FrmHesapRehberFull)sender;
 

@@ -230,13 +230,13 @@ namespace GaldaRio.Kredi
         {
             // The picker is limited to current accounts. Its choice is read in the FormClosing
             // handler, before the dialog is disposed.
-            FrmHesapKrediRehber ulke = new FrmHesapKrediRehber(Sorgu);
-            ulke.HesapTipi = "Vadesiz";
-            ulke.FormClosing += new FormClosingEventHandler(Ulkefrm_FormClosing);
-            ulke.ShowDialog();
+            FrmHesapKrediRehber frmHesapKrediRehber = new FrmHesapKrediRehber(Sorgu);
+            frmHesapKrediRehber.HesapTipi = "Vadesiz";
+            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(VadesizHesapRehber_FormClosing);
+            frmHesapKrediRehber.ShowDialog();
         }
 
-        void Ulkefrm_FormClosing(object sender, FormClosingEventArgs e)
+        void VadesizHesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmHesapKrediRehber frm = (FrmHesapKrediRehber)sender;
             // An empty hesapID means nothing was picked, so the field is left as it was.
@@ -331,13 +331,13 @@ namespace GaldaRio.Kredi
         /// </summary>
         private void txtKrediHesabi_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            FrmHesapKrediRehber ulke = new FrmHesapKrediRehber(Sorgu);
-            ulke.HesapTipi = "Kredi";
-            ulke.FormClosing += new FormClosingEventHandler(Ulkefrm2_FormClosing);
-            ulke.ShowDialog();
+            FrmHesapKrediRehber frmHesapKrediRehber = new FrmHesapKrediRehber(Sorgu);
+            frmHesapKrediRehber.HesapTipi = "Kredi";
+            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(KrediHesapRehber_FormClosing);
+            frmHesapKrediRehber.ShowDialog();
         }
 
-        void Ulkefrm2_FormClosing(object sender, FormClosingEventArgs e)
+        void KrediHesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmHesapKrediRehber frm = (FrmHesapKrediRehber)sender;
             if (frm.hesapID.Trim().Length > 0)

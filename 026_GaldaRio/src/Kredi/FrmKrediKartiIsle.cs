@@ -231,13 +231,13 @@ namespace GaldaRio.Kredi
        
         /// <summary>
         /// Opens the account lookup limited to HesapTipi "Kredi"; the choice is read back in
-        /// Ulkefrm2_FormClosing.
+        /// KrediHesapRehber_FormClosing.
         /// </summary>
         private void txtKrediHesabi_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             FrmHesapKrediRehber frmHesapKrediRehber = new FrmHesapKrediRehber(this.Sorgu);
             frmHesapKrediRehber.HesapTipi = "Kredi";
-            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(this.Ulkefrm2_FormClosing);
+            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(this.KrediHesapRehber_FormClosing);
             frmHesapKrediRehber.ShowDialog();
         }
 
@@ -245,7 +245,7 @@ namespace GaldaRio.Kredi
         /// An empty hesapID means the lookup closed without a pick. A non-numeric one throws here,
         /// since this method has no catch.
         /// </summary>
-        private void Ulkefrm2_FormClosing(object sender, FormClosingEventArgs e)
+        private void KrediHesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmHesapKrediRehber frmHesapKrediRehber = (FrmHesapKrediRehber)sender;
             if (frmHesapKrediRehber.hesapID.Trim().Length > 0)
