@@ -491,7 +491,7 @@ namespace CalraBex
                 // "SF" is the invoice-type code passed to YeniFaturaAc. The order is type, account
                 // ID, command, connection, company and permissions.
                 t.InvokeMember("YeniFaturaAc", BindingFlags.InvokeMethod, null, o, new object[] {
-                    Convert.ToString("SF"),
+                    "SF",
                     Convert.ToInt32(txtCariKodu.Tag),
                     m_Sorgu,
                     m_Baglanti,
@@ -518,7 +518,7 @@ namespace CalraBex
                 // "AF" is the invoice-type code passed here. Apart from it, the arguments are the
                 // same as for the "SF" call.
                 t.InvokeMember("YeniFaturaAc", BindingFlags.InvokeMethod, null, o, new object[] {
-                    Convert.ToString("AF"),
+                    "AF",
                     Convert.ToInt32(txtCariKodu.Tag),
                     m_Sorgu,
                     m_Baglanti,
@@ -647,7 +647,7 @@ namespace CalraBex
             {
                 NorreMex.FrmStokOzellik frm = new NorreMex.FrmStokOzellik(m_Sorgu, m_Sirket.KullaniciAdi);
                 frm.Baslik = "Marka";
-                frm.t = Convert.ToString("UrununMarkasi");
+                frm.t = "UrununMarkasi";
                 frm.ShowDialog();
                 // Both the brand and model lists are reloaded, so a value added here shows up in
                 // the editor right away.
@@ -662,7 +662,7 @@ namespace CalraBex
             {
                 NorreMex.FrmStokOzellik frm = new NorreMex.FrmStokOzellik(m_Sorgu, m_Sirket.KullaniciAdi);
                 frm.Baslik = "Model";
-                frm.t = Convert.ToString("UrununModeli");
+                frm.t = "UrununModeli";
                 frm.ShowDialog();
                 // Both lists are reloaded after the model form closes, as they are after the brand
                 // form.
