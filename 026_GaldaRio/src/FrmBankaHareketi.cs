@@ -574,7 +574,7 @@ namespace GaldaRio
                 {
                     var _Aciklama = Convert.ToString(dr["Aciklama"]);
                     var _BelgeNo = Convert.ToString(dr["BelgeNo"]);
-                    var _Plasiyer = Convert.ToString("");
+                    var _Plasiyer = "";
                     var _RaporKodu = Convert.ToString(dr["RaporKodu1"]);
                     var _RaporKoduID = -1;
                     if (Convert.ToString(dr["RaporKodu1ID"]).Trim().Length > 0)

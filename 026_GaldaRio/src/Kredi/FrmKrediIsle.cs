@@ -431,7 +431,7 @@ namespace GaldaRio.Kredi
                     // The yyyy-MM-dd round trip cuts the due time to midnight, so a due time of
                     // 14:30 becomes 00:00 of the same day. Start and end are the same day. The
                     // subject shows the instalment exactly as the plan cell converts to text.
-                    BRIRODOR.SelveNia.AppointmentsInsert(Sorgu, 0, Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), true, Tutar + " TL Kredi Ödemeniz Var...", "", StrNot, 0, Convert.ToInt32(1), 0, "", HatirlatmaSuresi, "", "", HatirlatilacakKullanicilar, "Beklemede", Convert.ToString(ID), "CS");
+                    BRIRODOR.SelveNia.AppointmentsInsert(Sorgu, 0, Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), true, Tutar + " TL Kredi Ödemeniz Var...", "", StrNot, 0, 1, 0, "", HatirlatmaSuresi, "", "", HatirlatilacakKullanicilar, "Beklemede", Convert.ToString(ID), "CS");
                 }
             }
         }
