@@ -309,7 +309,7 @@ namespace ZalsaLor
                             svar2.Aciklama3 = Convert.ToString(drn["Aciklama3"]);
                             svar2.Aciklama4 = Convert.ToString(drn["Aciklama4"]);
 
-                            svar2.Birim = Convert.ToString("AD");
+                            svar2.Birim = "AD";
                             svar2.GC = Convert.ToChar(SeriGirisi ? "G" : "C");
                             // The new serial gets a fresh GuidID, not the grid row's GuidID.
                             svar2.GuidID = Convert.ToString(Guid.NewGuid());
