@@ -574,7 +574,7 @@ namespace GaldaRio
                 {
                     var _Aciklama = Convert.ToString(dr["Aciklama"]);
                     var _BelgeNo = Convert.ToString(dr["BelgeNo"]);
-                    var _Plasiyer = Convert.ToString("");
+                    var _Plasiyer = "";
                     var _RaporKodu = Convert.ToString(dr["RaporKodu1"]);
                     var _RaporKoduID = -1;
                     if (Convert.ToString(dr["RaporKodu1ID"]).Trim().Length > 0)
@@ -708,13 +708,13 @@ namespace GaldaRio
         private void txtHesapKodu_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             var frm = new FrmHesapRehberFull(Sorgu);
-            frm.FormClosing += Ulkefrm_FormClosing;
+            frm.FormClosing += HesapRehber_FormClosing;
             frm.ShowDialog();
             txtBanka.Focus();
             txtBanka.SelectAll();
         }
 
-        private void Ulkefrm_FormClosing(object sender, FormClosingEventArgs e)
+        private void HesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             var frm = (FrmHesapRehberFull)sender;
 

@@ -230,13 +230,13 @@ namespace GaldaRio.Kredi
         {
             // The picker is limited to current accounts. Its choice is read in the FormClosing
             // handler, before the dialog is disposed.
-            FrmHesapKrediRehber ulke = new FrmHesapKrediRehber(Sorgu);
-            ulke.HesapTipi = "Vadesiz";
-            ulke.FormClosing += new FormClosingEventHandler(Ulkefrm_FormClosing);
-            ulke.ShowDialog();
+            FrmHesapKrediRehber frmHesapKrediRehber = new FrmHesapKrediRehber(Sorgu);
+            frmHesapKrediRehber.HesapTipi = "Vadesiz";
+            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(VadesizHesapRehber_FormClosing);
+            frmHesapKrediRehber.ShowDialog();
         }
 
-        void Ulkefrm_FormClosing(object sender, FormClosingEventArgs e)
+        void VadesizHesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmHesapKrediRehber frm = (FrmHesapKrediRehber)sender;
             // An empty hesapID means nothing was picked, so the field is left as it was.
@@ -331,13 +331,13 @@ namespace GaldaRio.Kredi
         /// </summary>
         private void txtKrediHesabi_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            FrmHesapKrediRehber ulke = new FrmHesapKrediRehber(Sorgu);
-            ulke.HesapTipi = "Kredi";
-            ulke.FormClosing += new FormClosingEventHandler(Ulkefrm2_FormClosing);
-            ulke.ShowDialog();
+            FrmHesapKrediRehber frmHesapKrediRehber = new FrmHesapKrediRehber(Sorgu);
+            frmHesapKrediRehber.HesapTipi = "Kredi";
+            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(KrediHesapRehber_FormClosing);
+            frmHesapKrediRehber.ShowDialog();
         }
 
-        void Ulkefrm2_FormClosing(object sender, FormClosingEventArgs e)
+        void KrediHesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmHesapKrediRehber frm = (FrmHesapKrediRehber)sender;
             if (frm.hesapID.Trim().Length > 0)
@@ -431,7 +431,7 @@ namespace GaldaRio.Kredi
                     // The yyyy-MM-dd round trip cuts the due time to midnight, so a due time of
                     // 14:30 becomes 00:00 of the same day. Start and end are the same day. The
                     // subject shows the instalment exactly as the plan cell converts to text.
-                    BRIRODOR.SelveNia.AppointmentsInsert(Sorgu, 0, Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), true, Tutar + " TL Kredi Ödemeniz Var...", "", StrNot, 0, Convert.ToInt32(1), 0, "", HatirlatmaSuresi, "", "", HatirlatilacakKullanicilar, "Beklemede", Convert.ToString(ID), "CS");
+                    BRIRODOR.SelveNia.AppointmentsInsert(Sorgu, 0, Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), Convert.ToDateTime(Convert.ToDateTime(Tarih).ToString("yyyy-MM-dd")), true, Tutar + " TL Kredi Ödemeniz Var...", "", StrNot, 0, 1, 0, "", HatirlatmaSuresi, "", "", HatirlatilacakKullanicilar, "Beklemede", Convert.ToString(ID), "CS");
                 }
             }
         }

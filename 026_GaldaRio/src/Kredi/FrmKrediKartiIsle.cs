@@ -57,8 +57,7 @@ namespace GaldaRio.Kredi
             this.txtKrediKartiHesabi.Properties.View.FocusedRowHandle = ((RepositoryItemGridLookUpEditBase)this.txtKrediKartiHesabi.Properties).GetIndexByKeyValue(this.txtKrediKartiHesabi.EditValue);
             // Running the leave handler resolves the prefilled code into Tag and the customer
             // name. Without it Tag stays "-1" and posting is refused.
-            bool flag = this.anaForm.CariKod.Trim().Length <= 0;
-            if (!flag)
+            if (this.anaForm.CariKod.Trim().Length > 0)
             {
                 this.txtCariKodu.Text = this.anaForm.CariKod;
                 this.txtCariKodu_Leave(null, null);
@@ -69,8 +68,7 @@ namespace GaldaRio.Kredi
         {
             // Tag is an int CariID, the int -1 or the string "-1", depending on which handler set
             // it. Convert.ToInt32 maps all of them, and -1 means no customer is resolved.
-            bool flag = Convert.ToInt32(this.txtCariKodu.Tag) == -1;
-            if (flag)
+            if (Convert.ToInt32(this.txtCariKodu.Tag) == -1)
             {
                 new FrmTamam("Cari seçmelisiniz.").ShowDialog();
             }
@@ -78,8 +76,7 @@ namespace GaldaRio.Kredi
             {
                 // Convert.ToString turns a null EditValue into an empty string, so having no card
                 // selected fails here.
-                bool flag2 = Convert.ToString(this.txtKrediKartiHesabi.EditValue).Trim().Length == 0;
-                if (flag2)
+                if (Convert.ToString(this.txtKrediKartiHesabi.EditValue).Trim().Length == 0)
                 {
                     new FrmTamam("Kredi kartı seçmelisiniz.").ShowDialog();
                 }
@@ -89,7 +86,7 @@ namespace GaldaRio.Kredi
                     // there is no invoice number it also goes to the customer movement, so all
                     // rows of one posting share a reference. Each bank row additionally gets its
                     // own fresh @Guid.
-                    string value = Guid.NewGuid().ToString();
+                    string ReferansNo = Guid.NewGuid().ToString();
                     using (SqlTransaction sqlTransaction = this.Baglanti.BeginTransaction())
                     {
                         // SqlClient rejects commands on a connection with a pending local
@@ -101,9 +98,8 @@ namespace GaldaRio.Kredi
                             // Each row of the owner's kalemler must supply Tarih, Taksit and
                             // Aciklama, and becomes one bank movement on the selected card
                             // account.
-                            foreach (object obj in this.anaForm.kalemler.Rows)
+                            foreach (DataRow dataRow in this.anaForm.kalemler.Rows)
                             {
-                                DataRow dataRow = (DataRow)obj;
                                 this.Sorgu.Parameters.Clear();
                                 this.Sorgu.CommandType = CommandType.StoredProcedure;
                                 this.Sorgu.CommandText = "p_BankaHareketiKaydet";
@@ -126,15 +122,14 @@ namespace GaldaRio.Kredi
                                 this.Sorgu.Parameters.AddWithValue("@DovizTutar", 0);
                                 this.Sorgu.Parameters.AddWithValue("@DovizKod", "");
                                 this.Sorgu.Parameters.AddWithValue("@Kur", 0);
-                                this.Sorgu.Parameters.AddWithValue("@RefNo", value);
+                                this.Sorgu.Parameters.AddWithValue("@RefNo", ReferansNo);
                                 this.Sorgu.Parameters.AddWithValue("@Guid", Guid.NewGuid().ToString());
                                 this.Sorgu.ExecuteNonQuery();
                             }
                             // With an invoice number the debit goes to the owner's CariID on the
                             // owner's Tarih. Without one it goes to the customer picked here,
                             // dated by the first installment row.
-                            bool flag5 = this.anaForm.FaturaNo.Length > 0;
-                            if (flag5)
+                            if (this.anaForm.FaturaNo.Length > 0)
                             {
                                 this.Sorgu.Parameters.Clear();
                                 this.Sorgu.CommandType = CommandType.StoredProcedure;
@@ -199,7 +194,7 @@ namespace GaldaRio.Kredi
                                 this.Sorgu.Parameters.AddWithValue("@UstID", null);
                                 this.Sorgu.Parameters.AddWithValue("@GuidID", null);
                                 this.Sorgu.Parameters.AddWithValue("@Baglanti", "KrediKarti");
-                                this.Sorgu.Parameters.AddWithValue("@RefNo", value);
+                                this.Sorgu.Parameters.AddWithValue("@RefNo", ReferansNo);
                                 this.Sorgu.Parameters.AddWithValue("@Tip", "CH");
                                 this.Sorgu.Parameters.AddWithValue("@GrupKodu1ID", null);
                                 this.Sorgu.ExecuteNonQuery();
@@ -216,8 +211,7 @@ namespace GaldaRio.Kredi
                             // After Commit or Rollback, or once the connection has broken,
                             // Connection is null. Calling Rollback then would throw and replace
                             // the original exception.
-                            bool flag6 = sqlTransaction.Connection != null;
-                            if (flag6)
+                            if (sqlTransaction.Connection != null)
                             {
                                 sqlTransaction.Rollback();
                             }
@@ -237,13 +231,13 @@ namespace GaldaRio.Kredi
        
         /// <summary>
         /// Opens the account lookup limited to HesapTipi "Kredi"; the choice is read back in
-        /// Ulkefrm2_FormClosing.
+        /// KrediHesapRehber_FormClosing.
         /// </summary>
         private void txtKrediHesabi_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             FrmHesapKrediRehber frmHesapKrediRehber = new FrmHesapKrediRehber(this.Sorgu);
             frmHesapKrediRehber.HesapTipi = "Kredi";
-            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(this.Ulkefrm2_FormClosing);
+            frmHesapKrediRehber.FormClosing += new FormClosingEventHandler(this.KrediHesapRehber_FormClosing);
             frmHesapKrediRehber.ShowDialog();
         }
 
@@ -251,11 +245,10 @@ namespace GaldaRio.Kredi
         /// An empty hesapID means the lookup closed without a pick. A non-numeric one throws here,
         /// since this method has no catch.
         /// </summary>
-        private void Ulkefrm2_FormClosing(object sender, FormClosingEventArgs e)
+        private void KrediHesapRehber_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmHesapKrediRehber frmHesapKrediRehber = (FrmHesapKrediRehber)sender;
-            bool flag = frmHesapKrediRehber.hesapID.Trim().Length > 0;
-            if (flag)
+            if (frmHesapKrediRehber.hesapID.Trim().Length > 0)
             {
                 this.txtKrediKartiHesabi.Tag = frmHesapKrediRehber.hesapID;
                 this.HesapBilgileriniGetir2(Convert.ToInt32(frmHesapKrediRehber.hesapID));
@@ -277,8 +270,7 @@ namespace GaldaRio.Kredi
                 this.Sorgu.Parameters.AddWithValue("@HesapTipi", "Kredi");
                 using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                 {
-                    bool flag = sqlDataReader.Read();
-                    if (flag)
+                    if (sqlDataReader.Read())
                     {
                         this.txtKrediKartiHesabi.Tag = Convert.ToString(sqlDataReader["ID"]);
                         this.txtKrediKartiHesabi.Text = Convert.ToString(sqlDataReader["HesapKodu"]);
@@ -298,8 +290,7 @@ namespace GaldaRio.Kredi
         /// </summary>
         private void txtKrediHesabi_Leave(object sender, EventArgs e)
         {
-            bool flag = this.txtKrediKartiHesabi.Text.Trim().Length <= 0;
-            if (flag)
+            if (this.txtKrediKartiHesabi.Text.Trim().Length <= 0)
             {
                 this.txtKrediKartiHesabi.Tag = -1;
                 this.txtKrediKartiHesabi.Text = "";
@@ -315,8 +306,7 @@ namespace GaldaRio.Kredi
                     this.Sorgu.Parameters.AddWithValue("@HesapTipi", "Kredi");
                     using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                     {
-                        bool flag2 = sqlDataReader.Read();
-                        if (flag2)
+                        if (sqlDataReader.Read())
                         {
                             this.txtKrediKartiHesabi.Tag = Convert.ToString(sqlDataReader["ID"]);
                             this.txtKrediKartiHesabi.Text = Convert.ToString(sqlDataReader["HesapKodu"]);
@@ -354,8 +344,7 @@ namespace GaldaRio.Kredi
         private void frm_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmRehCariRehber frmRehCariRehber = (FrmRehCariRehber)sender;
-            bool flag = frmRehCariRehber.ID >= 0;
-            if (flag)
+            if (frmRehCariRehber.ID >= 0)
             {
                 this.CariBilgileriniGetir(frmRehCariRehber.ID);
                 this.txtCariKodu.Focus();
@@ -372,8 +361,7 @@ namespace GaldaRio.Kredi
                 this.Sorgu.Parameters.AddWithValue("@ID", ID);
                 using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                 {
-                    bool flag = sqlDataReader.Read();
-                    if (flag)
+                    if (sqlDataReader.Read())
                     {
                         this.txtCariKodu.Tag = Convert.ToInt32(sqlDataReader["CariID"]);
                         this.txtCariKodu.Text = Convert.ToString(sqlDataReader["CariKod"]);
@@ -393,8 +381,7 @@ namespace GaldaRio.Kredi
         /// </summary>
         private void txtCariKodu_Leave(object sender, EventArgs e)
         {
-            bool flag = this.txtCariKodu.Text.Trim().Length == 0;
-            if (flag)
+            if (this.txtCariKodu.Text.Trim().Length == 0)
             {
                 this.txtCariKodu.Tag = -1;
             }
@@ -408,8 +395,7 @@ namespace GaldaRio.Kredi
                     this.Sorgu.Parameters.AddWithValue("@CariKodu", this.txtCariKodu.Text);
                     using (SqlDataReader sqlDataReader = this.Sorgu.ExecuteReader())
                     {
-                        bool flag2 = sqlDataReader.Read();
-                        if (flag2)
+                        if (sqlDataReader.Read())
                         {
                             this.txtCariKodu.Tag = Convert.ToInt32(sqlDataReader["CariID"]);
                             this.txtCariIsmi.Text = Convert.ToString(sqlDataReader["CariIsim"]);
