@@ -2,7 +2,7 @@ namespace AlleTo.Hizli
 {
     partial class FrmHizliSatisRaporlari
     {
-        // The form's design, as FrmHizliSatisRaporlari.4.cs (left out of the build) lays it out,
+        // The form's design, as FrmHizliSatisRaporlari.SatisAnalizleri.cs (left out of the build) lays it out,
         // wired to the handlers of the built version; the button images are not in the tree.
         private System.ComponentModel.IContainer components = null;
 
