@@ -96,47 +96,47 @@ namespace AlleTo.Depo
                 // was stored.
                 if (this.txtSayfalamaYapma.Checked)
                     this.sayfalama = 0;
-                this.Sorgu.Parameters.AddWithValue("@Sayfa", (object)this.sayfalama);
-                this.Sorgu.Parameters.AddWithValue("@Gosterim", (object)this.gosterim);
-                this.Sorgu.Parameters.AddWithValue("@Durum", (object)Convert.ToString(this.txtDurumu.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@Sube", (object)Convert.ToString(this.txtSube.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@Kod", (object)this.txtStokKod.Text);
-                this.Sorgu.Parameters.AddWithValue("@Kod2", (object)this.txtStokKod2.Text);
-                this.Sorgu.Parameters.AddWithValue("@Isim", (object)this.txtStokIsim.Text);
-                this.Sorgu.Parameters.AddWithValue("@Barkod", (object)this.txtBarkod.Text);
-                this.Sorgu.Parameters.AddWithValue("@UreticiKodu", (object)this.txtUreticiKodu.Text);
-                this.Sorgu.Parameters.AddWithValue("@GrupKodu1", (object)Convert.ToString(this.txtGrupKodu1.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@GrupKodu2", (object)Convert.ToString(this.txtGrupKodu2.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@GrupKodu3", (object)Convert.ToString(this.txtGrupKodu3.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@GrupKodu4", (object)Convert.ToString(this.txtGrupKodu4.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@GrupKodu5", (object)Convert.ToString(this.txtGrupKodu5.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@GrupKodu6", (object)Convert.ToString(this.txtGrupKodu6.EditValue));
-                this.Sorgu.Parameters.AddWithValue("@KilitliOlanlar", (object)Convert.ToString(this.txtKilitliOlanlar.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@Sayfa", this.sayfalama);
+                this.Sorgu.Parameters.AddWithValue("@Gosterim", this.gosterim);
+                this.Sorgu.Parameters.AddWithValue("@Durum", Convert.ToString(this.txtDurumu.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@Sube", Convert.ToString(this.txtSube.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@Kod", this.txtStokKod.Text);
+                this.Sorgu.Parameters.AddWithValue("@Kod2", this.txtStokKod2.Text);
+                this.Sorgu.Parameters.AddWithValue("@Isim", this.txtStokIsim.Text);
+                this.Sorgu.Parameters.AddWithValue("@Barkod", this.txtBarkod.Text);
+                this.Sorgu.Parameters.AddWithValue("@UreticiKodu", this.txtUreticiKodu.Text);
+                this.Sorgu.Parameters.AddWithValue("@GrupKodu1", Convert.ToString(this.txtGrupKodu1.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@GrupKodu2", Convert.ToString(this.txtGrupKodu2.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@GrupKodu3", Convert.ToString(this.txtGrupKodu3.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@GrupKodu4", Convert.ToString(this.txtGrupKodu4.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@GrupKodu5", Convert.ToString(this.txtGrupKodu5.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@GrupKodu6", Convert.ToString(this.txtGrupKodu6.EditValue));
+                this.Sorgu.Parameters.AddWithValue("@KilitliOlanlar", Convert.ToString(this.txtKilitliOlanlar.EditValue));
                 // Dates are sent as yyyyMMdd text, for example 2-Mar-2024 becomes "20240302".
-                this.Sorgu.Parameters.AddWithValue("@BaslangicTarihi", (object)this.txtKayitTarihiBas2.DateTime.ToString("yyyyMMdd"));
-                this.Sorgu.Parameters.AddWithValue("@BitisTarihi", (object)this.txtKayitTarihiBit2.DateTime.ToString("yyyyMMdd"));
-                this.Sorgu.Parameters.AddWithValue("@KaydedenKullanici", (object)kaydedenKullanici);
-                this.Sorgu.Parameters.AddWithValue("@DuzenleyenKullanici", (object)duzenleyenKullanici);
-                this.Sorgu.Parameters.AddWithValue("@SilinenKayitlariGoster", (object)this.txtSilinenKayitlar.Checked);
-                this.Sorgu.Parameters.AddWithValue("@BelgeNo", (object)this.txtBelgeNo.Text);
-                this.Sorgu.Parameters.AddWithValue("@GC", (object)gc);
+                this.Sorgu.Parameters.AddWithValue("@BaslangicTarihi", this.txtKayitTarihiBas2.DateTime.ToString("yyyyMMdd"));
+                this.Sorgu.Parameters.AddWithValue("@BitisTarihi", this.txtKayitTarihiBit2.DateTime.ToString("yyyyMMdd"));
+                this.Sorgu.Parameters.AddWithValue("@KaydedenKullanici", kaydedenKullanici);
+                this.Sorgu.Parameters.AddWithValue("@DuzenleyenKullanici", duzenleyenKullanici);
+                this.Sorgu.Parameters.AddWithValue("@SilinenKayitlariGoster", this.txtSilinenKayitlar.Checked);
+                this.Sorgu.Parameters.AddWithValue("@BelgeNo", this.txtBelgeNo.Text);
+                this.Sorgu.Parameters.AddWithValue("@GC", gc);
                 // Convert.ToInt32 turns a null Tag into 0. A non-numeric Tag throws, and the outer
                 // catch logs it.
                 this.Sorgu.Parameters.AddWithValue("@Cari", Convert.ToInt32(this.txtCari.Tag));
-                this.Sorgu.Parameters.AddWithValue("@DevirHareketi", (object)yirHareketi);
-                this.Sorgu.Parameters.AddWithValue("@BelgeTipi", (object)belgeTipi);
+                this.Sorgu.Parameters.AddWithValue("@DevirHareketi", yirHareketi);
+                this.Sorgu.Parameters.AddWithValue("@BelgeTipi", belgeTipi);
                 // Empty or non-numeric range text makes Convert.ToDecimal throw. Nothing is listed
                 // then, and the error is only logged.
-                this.Sorgu.Parameters.AddWithValue("@Miktar1", (object)Convert.ToDecimal(this.txtMiktar1.Text));
-                this.Sorgu.Parameters.AddWithValue("@Miktar2", (object)Convert.ToDecimal(this.txtMiktar2.Text));
-                this.Sorgu.Parameters.AddWithValue("@IslemTarihi1", (object)this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd"));
-                this.Sorgu.Parameters.AddWithValue("@IslemTarihi2", (object)this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd"));
-                this.Sorgu.Parameters.AddWithValue("@Fiyat1", (object)Convert.ToDecimal(this.txtFiyat1.Text));
-                this.Sorgu.Parameters.AddWithValue("@Fiyat2", (object)Convert.ToDecimal(this.txtFiyat2.Text));
-                this.Sorgu.Parameters.AddWithValue("@Tutar1", (object)Convert.ToDecimal(this.txtTutar1.Text));
-                this.Sorgu.Parameters.AddWithValue("@Tutar2", (object)Convert.ToDecimal(this.txtTutar2.Text));
+                this.Sorgu.Parameters.AddWithValue("@Miktar1", Convert.ToDecimal(this.txtMiktar1.Text));
+                this.Sorgu.Parameters.AddWithValue("@Miktar2", Convert.ToDecimal(this.txtMiktar2.Text));
+                this.Sorgu.Parameters.AddWithValue("@IslemTarihi1", this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd"));
+                this.Sorgu.Parameters.AddWithValue("@IslemTarihi2", this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd"));
+                this.Sorgu.Parameters.AddWithValue("@Fiyat1", Convert.ToDecimal(this.txtFiyat1.Text));
+                this.Sorgu.Parameters.AddWithValue("@Fiyat2", Convert.ToDecimal(this.txtFiyat2.Text));
+                this.Sorgu.Parameters.AddWithValue("@Tutar1", Convert.ToDecimal(this.txtTutar1.Text));
+                this.Sorgu.Parameters.AddWithValue("@Tutar2", Convert.ToDecimal(this.txtTutar2.Text));
                 this.Sorgu.Parameters.AddWithValue("@DepoID", this.txtDepoSec.EditValue);
-                this.Sorgu.Parameters.AddWithValue("@StokID", (object)stokID);
+                this.Sorgu.Parameters.AddWithValue("@StokID", stokID);
                 string siralamaStr = "";
                 // The sort text can override the running-balance decision made above. Without
                 // IslemTarihi in the sort, a running balance is never asked for. With it, the
@@ -162,17 +162,17 @@ namespace AlleTo.Depo
                         stokID = "-1";
                     }
                 }
-                this.Sorgu.Parameters["@StokID"].Value = (object)stokID;
+                this.Sorgu.Parameters["@StokID"].Value = stokID;
                 // This gets the value after the sort override, so it can differ from the decision
                 // made at the top of the method.
-                this.Sorgu.Parameters.AddWithValue("@YuruyenBakiye", (object)yuruyenBakiye);
-                this.Sorgu.Parameters.AddWithValue("@SiralamaMetni", (object)str);
+                this.Sorgu.Parameters.AddWithValue("@YuruyenBakiye", yuruyenBakiye);
+                this.Sorgu.Parameters.AddWithValue("@SiralamaMetni", str);
                 // Page 0 starts a fresh list. Later pages are added under the rows already shown,
                 // so the page index must only grow after a page-0 call.
                 if (sayfa == 0)
                     this.sonuc.Rows.Clear();
                 new SqlDataAdapter(this.Sorgu).Fill(this.sonuc);
-                this.grStoklar.DataSource = (object)this.sonuc;
+                this.grStoklar.DataSource = this.sonuc;
                 // Column rules, totals and the sort list are set once per new search. Later pages
                 // reuse the grid as it is.
                 if (sayfa == 0)
@@ -207,41 +207,41 @@ namespace AlleTo.Depo
                     this.Sorgu.Parameters.Clear();
                     this.Sorgu.CommandType = CommandType.StoredProcedure;
                     this.Sorgu.CommandText = "p_StokHareketListesiToplam";
-                    this.Sorgu.Parameters.AddWithValue("@Durum", (object)Convert.ToString(this.txtDurumu.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@Sube", (object)Convert.ToString(this.txtSube.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@Kod", (object)this.txtStokKod.Text);
-                    this.Sorgu.Parameters.AddWithValue("@Kod2", (object)this.txtStokKod2.Text);
-                    this.Sorgu.Parameters.AddWithValue("@Isim", (object)this.txtStokIsim.Text);
-                    this.Sorgu.Parameters.AddWithValue("@Barkod", (object)this.txtBarkod.Text);
-                    this.Sorgu.Parameters.AddWithValue("@UreticiKodu", (object)this.txtUreticiKodu.Text);
-                    this.Sorgu.Parameters.AddWithValue("@GrupKodu1", (object)Convert.ToString(this.txtGrupKodu1.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@GrupKodu2", (object)Convert.ToString(this.txtGrupKodu2.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@GrupKodu3", (object)Convert.ToString(this.txtGrupKodu3.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@GrupKodu4", (object)Convert.ToString(this.txtGrupKodu4.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@GrupKodu5", (object)Convert.ToString(this.txtGrupKodu5.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@GrupKodu6", (object)Convert.ToString(this.txtGrupKodu6.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@KilitliOlanlar", (object)Convert.ToString(this.txtKilitliOlanlar.EditValue));
-                    this.Sorgu.Parameters.AddWithValue("@BaslangicTarihi", (object)this.txtKayitTarihiBas2.DateTime.ToString("yyyyMMdd"));
-                    this.Sorgu.Parameters.AddWithValue("@BitisTarihi", (object)this.txtKayitTarihiBit2.DateTime.ToString("yyyyMMdd"));
-                    this.Sorgu.Parameters.AddWithValue("@KaydedenKullanici", (object)kaydedenKullanici);
-                    this.Sorgu.Parameters.AddWithValue("@DuzenleyenKullanici", (object)duzenleyenKullanici);
-                    this.Sorgu.Parameters.AddWithValue("@SilinenKayitlariGoster", (object)this.txtSilinenKayitlar.Checked);
-                    this.Sorgu.Parameters.AddWithValue("@BelgeNo", (object)this.txtBelgeNo.Text);
-                    this.Sorgu.Parameters.AddWithValue("@GC", (object)gc);
+                    this.Sorgu.Parameters.AddWithValue("@Durum", Convert.ToString(this.txtDurumu.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@Sube", Convert.ToString(this.txtSube.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@Kod", this.txtStokKod.Text);
+                    this.Sorgu.Parameters.AddWithValue("@Kod2", this.txtStokKod2.Text);
+                    this.Sorgu.Parameters.AddWithValue("@Isim", this.txtStokIsim.Text);
+                    this.Sorgu.Parameters.AddWithValue("@Barkod", this.txtBarkod.Text);
+                    this.Sorgu.Parameters.AddWithValue("@UreticiKodu", this.txtUreticiKodu.Text);
+                    this.Sorgu.Parameters.AddWithValue("@GrupKodu1", Convert.ToString(this.txtGrupKodu1.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@GrupKodu2", Convert.ToString(this.txtGrupKodu2.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@GrupKodu3", Convert.ToString(this.txtGrupKodu3.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@GrupKodu4", Convert.ToString(this.txtGrupKodu4.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@GrupKodu5", Convert.ToString(this.txtGrupKodu5.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@GrupKodu6", Convert.ToString(this.txtGrupKodu6.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@KilitliOlanlar", Convert.ToString(this.txtKilitliOlanlar.EditValue));
+                    this.Sorgu.Parameters.AddWithValue("@BaslangicTarihi", this.txtKayitTarihiBas2.DateTime.ToString("yyyyMMdd"));
+                    this.Sorgu.Parameters.AddWithValue("@BitisTarihi", this.txtKayitTarihiBit2.DateTime.ToString("yyyyMMdd"));
+                    this.Sorgu.Parameters.AddWithValue("@KaydedenKullanici", kaydedenKullanici);
+                    this.Sorgu.Parameters.AddWithValue("@DuzenleyenKullanici", duzenleyenKullanici);
+                    this.Sorgu.Parameters.AddWithValue("@SilinenKayitlariGoster", this.txtSilinenKayitlar.Checked);
+                    this.Sorgu.Parameters.AddWithValue("@BelgeNo", this.txtBelgeNo.Text);
+                    this.Sorgu.Parameters.AddWithValue("@GC", gc);
                     this.Sorgu.Parameters.AddWithValue("@Cari", Convert.ToInt32(this.txtCari.Tag));
-                    this.Sorgu.Parameters.AddWithValue("@DevirHareketi", (object)yirHareketi);
-                    this.Sorgu.Parameters.AddWithValue("@BelgeTipi", (object)belgeTipi);
-                    this.Sorgu.Parameters.AddWithValue("@Miktar1", (object)Convert.ToDecimal(this.txtMiktar1.Text));
-                    this.Sorgu.Parameters.AddWithValue("@Miktar2", (object)Convert.ToDecimal(this.txtMiktar2.Text));
-                    this.Sorgu.Parameters.AddWithValue("@IslemTarihi1", (object)this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd"));
-                    this.Sorgu.Parameters.AddWithValue("@IslemTarihi2", (object)this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd"));
-                    this.Sorgu.Parameters.AddWithValue("@Fiyat1", (object)Convert.ToDecimal(this.txtFiyat1.Text));
-                    this.Sorgu.Parameters.AddWithValue("@Fiyat2", (object)Convert.ToDecimal(this.txtFiyat2.Text));
-                    this.Sorgu.Parameters.AddWithValue("@Tutar1", (object)Convert.ToDecimal(this.txtTutar1.Text));
-                    this.Sorgu.Parameters.AddWithValue("@Tutar2", (object)Convert.ToDecimal(this.txtTutar2.Text));
+                    this.Sorgu.Parameters.AddWithValue("@DevirHareketi", yirHareketi);
+                    this.Sorgu.Parameters.AddWithValue("@BelgeTipi", belgeTipi);
+                    this.Sorgu.Parameters.AddWithValue("@Miktar1", Convert.ToDecimal(this.txtMiktar1.Text));
+                    this.Sorgu.Parameters.AddWithValue("@Miktar2", Convert.ToDecimal(this.txtMiktar2.Text));
+                    this.Sorgu.Parameters.AddWithValue("@IslemTarihi1", this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd"));
+                    this.Sorgu.Parameters.AddWithValue("@IslemTarihi2", this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd"));
+                    this.Sorgu.Parameters.AddWithValue("@Fiyat1", Convert.ToDecimal(this.txtFiyat1.Text));
+                    this.Sorgu.Parameters.AddWithValue("@Fiyat2", Convert.ToDecimal(this.txtFiyat2.Text));
+                    this.Sorgu.Parameters.AddWithValue("@Tutar1", Convert.ToDecimal(this.txtTutar1.Text));
+                    this.Sorgu.Parameters.AddWithValue("@Tutar2", Convert.ToDecimal(this.txtTutar2.Text));
                     this.Sorgu.Parameters.AddWithValue("@DepoID", this.txtDepoSec.EditValue);
                     new SqlDataAdapter(this.Sorgu).Fill(dataTable);
-                    this.grStokHareketleriToplam.DataSource = (object)dataTable;
+                    this.grStokHareketleriToplam.DataSource = dataTable;
                     this.SiralamaDoldur();
                 }
                 // These ID and helper columns are re-hidden on every page, since the grid rebinds
@@ -356,28 +356,28 @@ namespace AlleTo.Depo
                         this.Sorgu.Parameters.AddWithValue("@StokID", this.txtStokKod.Tag);
                         // An empty date editor gives DateTime.MinValue, which formats as
                         // "00010101". That is sent as null so the procedure sees no lower bound.
-                        this.Sorgu.Parameters.AddWithValue("@Baslangic", (object)(this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd") == "00010101" ? (string)null : this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd")));
+                        this.Sorgu.Parameters.AddWithValue("@Baslangic", this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd") == "00010101" ? (string)null : this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd"));
                         // Same rule for the end date: an empty editor means no upper bound.
-                        this.Sorgu.Parameters.AddWithValue("@Bitis", (object)(this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd") == "00010101" ? (string)null : this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd")));
-                        this.Sorgu.Parameters.AddWithValue("@HesaplamaTipi", (object)str1);
-                        this.Sorgu.Parameters.AddWithValue("@StokIsim", (object)"");
+                        this.Sorgu.Parameters.AddWithValue("@Bitis", this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd") == "00010101" ? (string)null : this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd"));
+                        this.Sorgu.Parameters.AddWithValue("@HesaplamaTipi", str1);
+                        this.Sorgu.Parameters.AddWithValue("@StokIsim", "");
                         this.Sorgu.Parameters.AddWithValue("@SifirDahil", false);
                         this.Sorgu.Parameters.AddWithValue("@EksiDahil", false);
                         // A blank group code is sent as null instead of an empty string. For the
                         // inventory procedure a blank code means no filter on that group.
-                        this.Sorgu.Parameters.AddWithValue("@GrupKodu1MelraDor", Convert.ToString(this.txtGrupKodu1.EditValue).Trim().Length == 0 ? (object)null : this.txtGrupKodu1.EditValue);
-                        this.Sorgu.Parameters.AddWithValue("@GrupKodu2MelraDor", Convert.ToString(this.txtGrupKodu2.EditValue).Trim().Length == 0 ? (object)null : this.txtGrupKodu2.EditValue);
-                        this.Sorgu.Parameters.AddWithValue("@GrupKodu3MelraDor", Convert.ToString(this.txtGrupKodu3.EditValue).Trim().Length == 0 ? (object)null : this.txtGrupKodu3.EditValue);
-                        this.Sorgu.Parameters.AddWithValue("@GrupKodu4MelraDor", Convert.ToString(this.txtGrupKodu4.EditValue).Trim().Length == 0 ? (object)null : this.txtGrupKodu4.EditValue);
-                        this.Sorgu.Parameters.AddWithValue("@GrupKodu5MelraDor", Convert.ToString(this.txtGrupKodu5.EditValue).Trim().Length == 0 ? (object)null : this.txtGrupKodu5.EditValue);
-                        this.Sorgu.Parameters.AddWithValue("@GrupKodu6MelraDor", Convert.ToString(this.txtGrupKodu6.EditValue).Trim().Length == 0 ? (object)null : this.txtGrupKodu6.EditValue);
-                        this.Sorgu.Parameters.AddWithValue("@DepoID", (object)depoID);
+                        this.Sorgu.Parameters.AddWithValue("@GrupKodu1MelraDor", Convert.ToString(this.txtGrupKodu1.EditValue).Trim().Length == 0 ? null : this.txtGrupKodu1.EditValue);
+                        this.Sorgu.Parameters.AddWithValue("@GrupKodu2MelraDor", Convert.ToString(this.txtGrupKodu2.EditValue).Trim().Length == 0 ? null : this.txtGrupKodu2.EditValue);
+                        this.Sorgu.Parameters.AddWithValue("@GrupKodu3MelraDor", Convert.ToString(this.txtGrupKodu3.EditValue).Trim().Length == 0 ? null : this.txtGrupKodu3.EditValue);
+                        this.Sorgu.Parameters.AddWithValue("@GrupKodu4MelraDor", Convert.ToString(this.txtGrupKodu4.EditValue).Trim().Length == 0 ? null : this.txtGrupKodu4.EditValue);
+                        this.Sorgu.Parameters.AddWithValue("@GrupKodu5MelraDor", Convert.ToString(this.txtGrupKodu5.EditValue).Trim().Length == 0 ? null : this.txtGrupKodu5.EditValue);
+                        this.Sorgu.Parameters.AddWithValue("@GrupKodu6MelraDor", Convert.ToString(this.txtGrupKodu6.EditValue).Trim().Length == 0 ? null : this.txtGrupKodu6.EditValue);
+                        this.Sorgu.Parameters.AddWithValue("@DepoID", depoID);
                         DataTable dataTable = new DataTable();
                         new SqlDataAdapter(this.Sorgu).Fill(dataTable);
                         // Clearing the source first makes the grid drop the old column set before
                         // it binds the new table.
-                        this.grEnvanter.DataSource = (object)null;
-                        this.grEnvanter.DataSource = (object)dataTable;
+                        this.grEnvanter.DataSource = null;
+                        this.grEnvanter.DataSource = dataTable;
                         this.gvEnvanter.BestFitColumns();
                     }
                     catch (Exception ex)
