@@ -453,7 +453,7 @@ namespace MelraDor
             // An empty or whitespace-only text resets Tag to -1, boxed as an int, which marks "no
             // production place selected". A non-empty text leaves Tag as it was, so typing does
             // not change the stored selection. Only a selection elsewhere that sets Tag does.
-            if (btnEditUretimYeri.Text.Trim().Length == 0) btnEditUretimYeri.Tag = (int)-1;
+            if (btnEditUretimYeri.Text.Trim().Length == 0) btnEditUretimYeri.Tag = -1;
         }
         #endregion
 
