@@ -71,11 +71,11 @@ namespace AlleTo.Depo
                     gosterim = 99999999;
                 else
                     gosterim = 150;
-                string yirHareketi = "";
+                string devirHareketi = "";
                 if (Convert.ToString(this.txtDevirHareketi.EditValue).Length > 0)
                 {
-                    yirHareketi = Convert.ToString(this.txtDevirHareketi.EditValue);
-                    yirHareketi = yirHareketi.Trim();
+                    devirHareketi = Convert.ToString(this.txtDevirHareketi.EditValue);
+                    devirHareketi = devirHareketi.Trim();
                 }
                 string belgeTipi = "";
                 if (Convert.ToString(this.txtBelgeTipi.EditValue).Length > 0)
@@ -123,7 +123,7 @@ namespace AlleTo.Depo
                 // Convert.ToInt32 turns a null Tag into 0. A non-numeric Tag throws, and the outer
                 // catch logs it.
                 this.Sorgu.Parameters.AddWithValue("@Cari", Convert.ToInt32(this.txtCari.Tag));
-                this.Sorgu.Parameters.AddWithValue("@DevirHareketi", yirHareketi);
+                this.Sorgu.Parameters.AddWithValue("@DevirHareketi", devirHareketi);
                 this.Sorgu.Parameters.AddWithValue("@BelgeTipi", belgeTipi);
                 // Empty or non-numeric range text makes Convert.ToDecimal throw. Nothing is listed
                 // then, and the error is only logged.
@@ -142,10 +142,10 @@ namespace AlleTo.Depo
                 // IslemTarihi in the sort, a running balance is never asked for. With it, the
                 // balance is switched on only when the two code fields carry the same non-empty
                 // Tag, and then it uses the first field's ID.
-                string str = this.SiralamaGetir(siralamaStr);
-                if (str != "")
+                string siralamaMetni = this.SiralamaGetir(siralamaStr);
+                if (siralamaMetni != "")
                 {
-                    if (str.IndexOf("IslemTarihi") == -1)
+                    if (siralamaMetni.IndexOf("IslemTarihi") == -1)
                     {
                         yuruyenBakiye = false;
                         stokID = "-1";
@@ -166,7 +166,7 @@ namespace AlleTo.Depo
                 // This gets the value after the sort override, so it can differ from the decision
                 // made at the top of the method.
                 this.Sorgu.Parameters.AddWithValue("@YuruyenBakiye", yuruyenBakiye);
-                this.Sorgu.Parameters.AddWithValue("@SiralamaMetni", str);
+                this.Sorgu.Parameters.AddWithValue("@SiralamaMetni", siralamaMetni);
                 // Page 0 starts a fresh list. Later pages are added under the rows already shown,
                 // so the page index must only grow after a page-0 call.
                 if (sayfa == 0)
@@ -229,7 +229,7 @@ namespace AlleTo.Depo
                     this.Sorgu.Parameters.AddWithValue("@BelgeNo", this.txtBelgeNo.Text);
                     this.Sorgu.Parameters.AddWithValue("@GC", gc);
                     this.Sorgu.Parameters.AddWithValue("@Cari", Convert.ToInt32(this.txtCari.Tag));
-                    this.Sorgu.Parameters.AddWithValue("@DevirHareketi", yirHareketi);
+                    this.Sorgu.Parameters.AddWithValue("@DevirHareketi", devirHareketi);
                     this.Sorgu.Parameters.AddWithValue("@BelgeTipi", belgeTipi);
                     this.Sorgu.Parameters.AddWithValue("@Miktar1", Convert.ToDecimal(this.txtMiktar1.Text));
                     this.Sorgu.Parameters.AddWithValue("@Miktar2", Convert.ToDecimal(this.txtMiktar2.Text));
@@ -349,7 +349,7 @@ namespace AlleTo.Depo
                             depoID = Convert.ToString(this.txtDepoSec.EditValue);
                         // SelectedIndex must point at an item. A value of -1 throws here, and the
                         // error is logged by the catch below.
-                        string str1 = Convert.ToString(this.txtHesaplamaTipi.Properties.Items[this.txtHesaplamaTipi.SelectedIndex].Value);
+                        string hesaplamaTipi = Convert.ToString(this.txtHesaplamaTipi.Properties.Items[this.txtHesaplamaTipi.SelectedIndex].Value);
                         this.Sorgu.Parameters.Clear();
                         this.Sorgu.CommandType = CommandType.StoredProcedure;
                         this.Sorgu.CommandText = "pr_StokEnvanterRaporu";
@@ -359,7 +359,7 @@ namespace AlleTo.Depo
                         this.Sorgu.Parameters.AddWithValue("@Baslangic", this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd") == "00010101" ? (string)null : this.txtIslemTarihi1.DateTime.ToString("yyyyMMdd"));
                         // Same rule for the end date: an empty editor means no upper bound.
                         this.Sorgu.Parameters.AddWithValue("@Bitis", this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd") == "00010101" ? (string)null : this.txtIslemTarihi2.DateTime.ToString("yyyyMMdd"));
-                        this.Sorgu.Parameters.AddWithValue("@HesaplamaTipi", str1);
+                        this.Sorgu.Parameters.AddWithValue("@HesaplamaTipi", hesaplamaTipi);
                         this.Sorgu.Parameters.AddWithValue("@StokIsim", "");
                         this.Sorgu.Parameters.AddWithValue("@SifirDahil", false);
                         this.Sorgu.Parameters.AddWithValue("@EksiDahil", false);
