@@ -58,12 +58,12 @@ namespace AlleTo.Uretim
                 Kisit = "";
                 // The time of day is dropped, so both bounds are at midnight when compared with
                 // BETWEEN.
-                DateTime dtivenTarihinitarihinitarihBaslangic = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
-                DateTime dtivenTarihinitarihinitarihBitis = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
+                DateTime baslangicTarihi = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
+                DateTime bitisTarihi = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
                 // An empty editor widens the range to the full span SQL Server datetime accepts,
                 // from 1753-01-01 to 9999-12-31.
-                if (txtBaslangicTarihi.Text == "") dtivenTarihinitarihinitarihBaslangic = Convert.ToDateTime("1753-01-01");
-                if (txtBitisTarihi.Text == "") dtivenTarihinitarihinitarihBitis = Convert.ToDateTime("9999-12-31");
+                if (txtBaslangicTarihi.Text == "") baslangicTarihi = Convert.ToDateTime("1753-01-01");
+                if (txtBitisTarihi.Text == "") bitisTarihi = Convert.ToDateTime("9999-12-31");
 
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.Text;
@@ -76,8 +76,8 @@ namespace AlleTo.Uretim
             Sum(Miktar) as Miktar,OlcuBirimi,Isnull(AVG(MamulMaliyeti),0) as MamulMaliyeti ,Isnull(SUM(ToplamMamulMaliyeti),0) as ToplamMamulMaliyeti from UretimUst U 
             where U.Tarih BETWEEN @Baslangic and @Bitis and Silindi = 0 group by U.StokID,U.OlcuBirimi";
 
-                Sorgu.Parameters.AddWithValue("@Baslangic", dtivenTarihinitarihinitarihBaslangic);
-                Sorgu.Parameters.AddWithValue("@Bitis", dtivenTarihinitarihinitarihBitis);
+                Sorgu.Parameters.AddWithValue("@Baslangic", baslangicTarihi);
+                Sorgu.Parameters.AddWithValue("@Bitis", bitisTarihi);
 
                 using (DataSet ds = new DataSet())
                 {
@@ -170,8 +170,8 @@ namespace AlleTo.Uretim
                         where U.Tarih BETWEEN @Baslangic and @Bitis and Silindi = 0 and StokID = @StokID
                         and (OlcuBirimi = @OlcuBirimi or (OlcuBirimi is null and @OlcuBirimi is null))";
 
-                            Sorgu.Parameters.AddWithValue("@Baslangic", dtivenTarihinitarihinitarihBaslangic);
-                            Sorgu.Parameters.AddWithValue("@Bitis", dtivenTarihinitarihinitarihBitis);
+                            Sorgu.Parameters.AddWithValue("@Baslangic", baslangicTarihi);
+                            Sorgu.Parameters.AddWithValue("@Bitis", bitisTarihi);
                             Sorgu.Parameters.AddWithValue("@StokID", System.Convert.ToInt32(rowstablo[i]["StokID"]));
                             Sorgu.Parameters.AddWithValue("@OlcuBirimi", rowstablo[i]["OlcuBirimi"]);
 
@@ -342,10 +342,10 @@ namespace AlleTo.Uretim
         {
             try
             {
-                DateTime dtivenTarihinitarihinitarihBaslangic1 = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
-                DateTime dtivenTarihinitarihinitarihBitis1 = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
-                if (txtBaslangicTarihi.Text == "") dtivenTarihinitarihinitarihBaslangic1 = Convert.ToDateTime("1753-01-01");
-                if (txtBitisTarihi.Text == "") dtivenTarihinitarihinitarihBitis1 = Convert.ToDateTime("9999-12-31");
+                DateTime baslangicTarihi1 = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
+                DateTime bitisTarihi1 = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
+                if (txtBaslangicTarihi.Text == "") baslangicTarihi1 = Convert.ToDateTime("1753-01-01");
+                if (txtBitisTarihi.Text == "") bitisTarihi1 = Convert.ToDateTime("9999-12-31");
                 // Kisit is whatever the last listing produced. It is empty if nothing has been
                 // listed since the form opened.
                 string kisit = Kisit;
@@ -365,10 +365,10 @@ namespace AlleTo.Uretim
         {
             try
             {
-                DateTime dtivenTarihinitarihinitarihBaslangic2 = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
-                DateTime dtivenTarihinitarihinitarihBitis2 = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
-                if (txtBaslangicTarihi.Text == "") dtivenTarihinitarihinitarihBaslangic2 = Convert.ToDateTime("1753-01-01");
-                if (txtBitisTarihi.Text == "") dtivenTarihinitarihinitarihBitis2 = Convert.ToDateTime("9999-12-31");
+                DateTime baslangicTarihi2 = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
+                DateTime bitisTarihi2 = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
+                if (txtBaslangicTarihi.Text == "") baslangicTarihi2 = Convert.ToDateTime("1753-01-01");
+                if (txtBitisTarihi.Text == "") bitisTarihi2 = Convert.ToDateTime("9999-12-31");
                 string kisit =  Kisit;
 
 
@@ -390,10 +390,10 @@ namespace AlleTo.Uretim
         {
             try
             {
-                DateTime dtivenTarihinitarihinitarihBaslangic3 = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
-                DateTime dtivenTarihinitarihinitarihBitis3 = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
-                if (txtBaslangicTarihi.Text == "") dtivenTarihinitarihinitarihBaslangic3 = Convert.ToDateTime("1753-01-01");
-                if (txtBitisTarihi.Text == "") dtivenTarihinitarihinitarihBitis3 = Convert.ToDateTime("9999-12-31");
+                DateTime baslangicTarihi3 = Convert.ToDateTime(txtBaslangicTarihi.DateTime.ToString("yyyy -MM-dd"));
+                DateTime bitisTarihi3 = Convert.ToDateTime(txtBitisTarihi.DateTime.ToString("yyyy-MM-dd"));
+                if (txtBaslangicTarihi.Text == "") baslangicTarihi3 = Convert.ToDateTime("1753-01-01");
+                if (txtBitisTarihi.Text == "") bitisTarihi3 = Convert.ToDateTime("9999-12-31");
                 string kisit = Kisit;
 
                 MineTra.YKUtilss.HizliMenuOnizleme(kisit, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "", null, 0);
