@@ -209,59 +209,59 @@ namespace MelraDor
         private void btnVarsayilanSatisFiyatAktar_Click(object sender, EventArgs e)
         {
             // The unit falls back to the parameter default only when the unit box is empty.
-            string bir = parametre.Varsayilan_OlcuBirimi;
+            string birim = parametre.Varsayilan_OlcuBirimi;
             if (txtOlcuBirimi.Text != "")
             {
-                bir = txtOlcuBirimi.Text;
+                birim = txtOlcuBirimi.Text;
             }
 
             // Appends four sales price rows with Sira 1-4 on every click. Existing rows are not
             // checked, so two clicks give eight.
             for (int i = 0; i < 4; i++)
             {
-                var xsf = fiyatlarSatis.NewRow();
-                xsf["StokFiyatID"] = "";
-                xsf["StokID"] = "";
-                xsf["Sira"] = i + 1; ;
-                xsf["DovizKod"] = "TL";
-                xsf["Fiyat"] = "0";
-                xsf["BirimKodu"] = bir;
-                xsf["BirimAdi"] = bir;
-                xsf["Tip"] = "S";
-                xsf["KaynakTuru"] = "";
-                xsf["KarMarji"] = "0";
-                xsf["Tutar"] = "0";
-                xsf["Sil"] = "Sil";
-                fiyatlarSatis.Rows.Add(xsf);
+                var fiyatSatiri = fiyatlarSatis.NewRow();
+                fiyatSatiri["StokFiyatID"] = "";
+                fiyatSatiri["StokID"] = "";
+                fiyatSatiri["Sira"] = i + 1; ;
+                fiyatSatiri["DovizKod"] = "TL";
+                fiyatSatiri["Fiyat"] = "0";
+                fiyatSatiri["BirimKodu"] = birim;
+                fiyatSatiri["BirimAdi"] = birim;
+                fiyatSatiri["Tip"] = "S";
+                fiyatSatiri["KaynakTuru"] = "";
+                fiyatSatiri["KarMarji"] = "0";
+                fiyatSatiri["Tutar"] = "0";
+                fiyatSatiri["Sil"] = "Sil";
+                fiyatlarSatis.Rows.Add(fiyatSatiri);
             }
 
         }
 
         private void btnVarsayilanAlisFiyatAktar_Click(object sender, EventArgs e)
         {
-            string bir = parametre.Varsayilan_OlcuBirimi;
+            string birim = parametre.Varsayilan_OlcuBirimi;
             if (txtOlcuBirimi.Text != "")
             {
-                bir = txtOlcuBirimi.Text;
+                birim = txtOlcuBirimi.Text;
             }
 
             // Same as the sales rows but with Tip "A". Tutar is left empty here instead of "0".
             for (int i = 0; i < 4; i++)
             {
-                var xsf = fiyatlarAlis.NewRow();
-                xsf["StokFiyatID"] = "";
-                xsf["StokID"] = "";
-                xsf["Sira"] = i + 1; ;
-                xsf["DovizKod"] = "TL";
-                xsf["Fiyat"] = "0";
-                xsf["BirimKodu"] = bir;
-                xsf["BirimAdi"] = bir;
-                xsf["Tip"] = "A";
-                xsf["KaynakTuru"] = "";
-                xsf["KarMarji"] = "0";
-                xsf["Tutar"] = "";
-                xsf["Sil"] = "Sil";
-                fiyatlarAlis.Rows.Add(xsf);
+                var fiyatSatiri = fiyatlarAlis.NewRow();
+                fiyatSatiri["StokFiyatID"] = "";
+                fiyatSatiri["StokID"] = "";
+                fiyatSatiri["Sira"] = i + 1; ;
+                fiyatSatiri["DovizKod"] = "TL";
+                fiyatSatiri["Fiyat"] = "0";
+                fiyatSatiri["BirimKodu"] = birim;
+                fiyatSatiri["BirimAdi"] = birim;
+                fiyatSatiri["Tip"] = "A";
+                fiyatSatiri["KaynakTuru"] = "";
+                fiyatSatiri["KarMarji"] = "0";
+                fiyatSatiri["Tutar"] = "";
+                fiyatSatiri["Sil"] = "Sil";
+                fiyatlarAlis.Rows.Add(fiyatSatiri);
             }
 
         }
