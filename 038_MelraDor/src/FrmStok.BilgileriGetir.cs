@@ -243,9 +243,8 @@ namespace MelraDor
                         if (dr["ModelDataTable"] != DBNull.Value)
                         {
                             var b = (byte[])dr["ModelDataTable"];
-                            DataTable z = MineTra.DrameRel.Yardimci.DTDeserialize(b);
 
-                            ModelKartListesiYukle(z);
+                            ModelKartListesiYukle(MineTra.DrameRel.Yardimci.DTDeserialize(b));
                         }
                         txtModelFiyatTipi.SelectedIndex = Convert.ToInt32(dr["FiyatTipi"]);
                         // An AnaStokKod Tag above -1 marks this item as a variant of a main item.

@@ -405,8 +405,7 @@ namespace MelraDor
                 if (resim == "Evet")
                 {
                     string deneme = Convert.ToString(gvBelgeler.GetRowCellValue(gvBelgeler.FocusedRowHandle, "Belge"));
-                    byte[] returnmsg = (byte[])gvBelgeler.GetRowCellValue(gvBelgeler.FocusedRowHandle, "Belge");
-                    Image m = MineTra.YKUtilss.ByteToImage(returnmsg);
+                    Image m = MineTra.YKUtilss.ByteToImage((byte[])gvBelgeler.GetRowCellValue(gvBelgeler.FocusedRowHandle, "Belge"));
                     txtResimOnizleme.Image = m;
                 }
                 else

@@ -337,8 +337,7 @@ namespace MelraDor
                     // Every branch is added already checked, so the first listing covers all
                     // branches until the user narrows the choice. The item value is the SubelerID
                     // as a string, and the text shown is "code - name".
-                    DevExpress.XtraEditors.Controls.CheckedListBoxItem item = new DevExpress.XtraEditors.Controls.CheckedListBoxItem(Convert.ToString(dt["SubelerID"]), dt["SubeKodu"] + " - " + dt["SubeAdi"], CheckState.Checked);
-                    txtSube.Properties.Items.Add(item);
+                    txtSube.Properties.Items.Add(new DevExpress.XtraEditors.Controls.CheckedListBoxItem(Convert.ToString(dt["SubelerID"]), dt["SubeKodu"] + " - " + dt["SubeAdi"], CheckState.Checked));
                 }
             }
             m_Sorgu.Parameters.Clear();

@@ -420,8 +420,7 @@ public partial class FrmStokListe : Form
 				// Only the table handed to the report is sorted by name. The restriction below is
 				// built from the unsorted table, which holds the same rows.
 				view.Sort = "StokIsim asc";
-				DataTable sortedDt = view.ToTable();
-				ds.Tables.Add(sortedDt);
+				ds.Tables.Add(view.ToTable());
 				string kisit = BRIRODOR.SelveNia.KisitOlustur(dt, "StokID");
 				YKUtilss.HizliMenuOnizlemeYeni(ds, kisit, DizaynKodu, false, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "", 1);
 				break;

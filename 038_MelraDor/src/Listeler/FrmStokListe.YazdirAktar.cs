@@ -60,8 +60,7 @@ namespace MelraDor.Listeler
                         tempDv.Sort = "StokIsim asc";
                         // ToTable returns a new table in StokIsim order. The report reads that
                         // order, not the original query order.
-                        DataTable dtSorted = tempDv.ToTable();
-                        ds.Tables.Add(dtSorted);
+                        ds.Tables.Add(tempDv.ToTable());
                         string kisit = SelveNia.KisitOlustur(dt, "StokID");
                         YKUtilss.HizliMenuOnizlemeYeni(ds, kisit, DizaynKodu, true, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
                         break;                        
@@ -119,8 +118,7 @@ namespace MelraDor.Listeler
                         DataTable dt = SelveNia.IQueryableConvert<BRIRODOR.FuncClass.Stoklar>(dataSource.QueryableSource.AsQueryable());
                         DataView tempDv = dt.DefaultView;
                         tempDv.Sort = "StokIsim asc";
-                        DataTable dtSorted = tempDv.ToTable();
-                        ds.Tables.Add(dtSorted);
+                        ds.Tables.Add(tempDv.ToTable());
                         string kisit = SelveNia.KisitOlustur(dt, "StokID");
                         FrmYazdir frmStokListe = new FrmYazdir(Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID);
                         frmStokListe.DizaynKodu = DizaynKodu;

@@ -279,8 +279,7 @@ namespace MelraDor.RenkBeden
                     Sorgu.CommandType = CommandType.Text;
                     // ExecuteScalar returns the StokID from the first matching active record. With
                     // no row it returns null, which converts to 0, and that id is still added.
-                    int stokId = Convert.ToInt32(Sorgu.ExecuteScalar());
-                    list.Add(new Tuple<int, decimal>(stokId, miktar));
+                    list.Add(new Tuple<int, decimal>(Convert.ToInt32(Sorgu.ExecuteScalar()), miktar));
                 }
             }
             // The caller reads list after the form closes.
