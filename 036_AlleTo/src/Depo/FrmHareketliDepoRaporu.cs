@@ -371,8 +371,7 @@ namespace AlleTo.Depo
 			{
 				while (sorgu4.Read())
 				{
-					CheckedListBoxItem value = new CheckedListBoxItem(Convert.ToString(sorgu4["SubelerID"]), sorgu4["SubeKodu"] + " - " + sorgu4["SubeAdi"], CheckState.Checked);
-					txtSube.Properties.Items.Add(value);
+					txtSube.Properties.Items.Add(new CheckedListBoxItem(Convert.ToString(sorgu4["SubelerID"]), sorgu4["SubeKodu"] + " - " + sorgu4["SubeAdi"], CheckState.Checked));
 				}
 			}
 

@@ -176,8 +176,7 @@ namespace AlleTo.Hizli
                     // number sets the layout.
                     for (int j = 0; j < 2; j++)
                     {
-                        DataRow DRNew10 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew10);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew8 = DTKasaTahsilat.NewRow();
@@ -238,8 +237,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew20 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew20);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew21 = DTKasaTahsilat.NewRow();
@@ -264,8 +262,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew26 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew26);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew27 = DTKasaTahsilat.NewRow();
@@ -278,8 +275,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew28 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew28);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew30 = DTKasaTahsilat.NewRow();
@@ -299,8 +295,7 @@ namespace AlleTo.Hizli
                     }
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew20 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew20);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
                     // Unlike the till section, the bank heading is hidden along with its lines
                     // when the box is checked.
@@ -323,8 +318,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 2; l++)
                     {
-                        DataRow DRNew20 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew20);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew33 = DTKasaTahsilat.NewRow();
@@ -347,8 +341,7 @@ namespace AlleTo.Hizli
 
                     for (int y = 0; y < 5; y++)
                     {
-                        DataRow DRNew35 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew35);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
                     gvKasaTahsilat.BestFitColumns();
                 }

@@ -170,8 +170,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 2; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
                     #endregion
 
@@ -243,8 +242,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     // The balance rows are hidden when this box is checked.
@@ -272,8 +270,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     DataRow SatisFaturasi = dtKasaTahsilat.NewRow();
@@ -285,8 +282,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     #endregion
@@ -313,8 +309,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     if (!txtBankaToplamlariGosterme.Checked)
@@ -340,8 +335,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 2; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     DataRow veresiye = dtKasaTahsilat.NewRow();
@@ -387,8 +381,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 5; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
                     #endregion
                     // Called again after filling because the first fit ran on an empty table.
