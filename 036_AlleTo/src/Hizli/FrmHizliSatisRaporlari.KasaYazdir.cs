@@ -437,17 +437,17 @@ namespace AlleTo.Hizli
                 // tab prints the combined end-of-day report.
                 if (xtraTabControl1.SelectedTabPage == tabPlasiyerKomisyon)
                 {
-                    DataSet dsKOMsyon = new DataSet();
-                    DataTable dtKomsiyon = new DataTable();
-                    dtKomsiyon.Columns.Add("Tarih");
-                    DataRow newRowKomsyon = dtKomsiyon.NewRow();
-                    newRowKomsyon["Tarih"] = DateTime.Now;
-                    dtKomsiyon.Rows.Add(newRowKomsyon);
-                    dsKOMsyon.Tables.Add(dtKomsiyon);
-                    dsKOMsyon.Tables[0].TableName = "Tarih";
-                    dsKOMsyon.Tables.Add(((DataTable)grPlasiyerRaporu.DataSource).Copy());
-                    dsKOMsyon.Tables[1].TableName = "PlasiyerRaporu";
-                    YKUtilss.HizliMenuOnizlemeDT(dsKOMsyon, "PlasiyerRapru", false, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
+                    DataSet dsKomisyon = new DataSet();
+                    DataTable dtKomisyon = new DataTable();
+                    dtKomisyon.Columns.Add("Tarih");
+                    DataRow newRowKomisyon = dtKomisyon.NewRow();
+                    newRowKomisyon["Tarih"] = DateTime.Now;
+                    dtKomisyon.Rows.Add(newRowKomisyon);
+                    dsKomisyon.Tables.Add(dtKomisyon);
+                    dsKomisyon.Tables[0].TableName = "Tarih";
+                    dsKomisyon.Tables.Add(((DataTable)grPlasiyerRaporu.DataSource).Copy());
+                    dsKomisyon.Tables[1].TableName = "PlasiyerRaporu";
+                    YKUtilss.HizliMenuOnizlemeDT(dsKomisyon, "PlasiyerRapru", false, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
                 }
                 else
                 {

@@ -357,7 +357,7 @@ namespace AlleTo.Restaurant
                     using (DataSet dsVeresiye = new DataSet())
                     {
                         DataTable dtVeresiye = new DataTable();
-                        SqlDataAdapter davere = new SqlDataAdapter(Sorgu);
+                        SqlDataAdapter daVeresiye = new SqlDataAdapter(Sorgu);
                         // The fill goes through the first adapter "da", which holds the same Sorgu
                         // command object. That command has just been switched to the credit-sales
                         // text query, so this reads that query's result and not the stored
@@ -366,15 +366,15 @@ namespace AlleTo.Restaurant
                         DataTable tbVeresiye = dsVeresiye.Tables[0];
                         for (int i = 0; i < tbVeresiye.Rows.Count; i++)
                         {
-                            DataRow ver = dtKasaTahsilat.NewRow();
-                            ver[1] = Convert.ToString(tbVeresiye.Rows[i]["CariIsim"]);
-                            ver[2] = String.Format("{0:N2}", Convert.ToDecimal(tbVeresiye.Rows[i]["Tutar"]));
+                            DataRow veresiyeSatiri = dtKasaTahsilat.NewRow();
+                            veresiyeSatiri[1] = Convert.ToString(tbVeresiye.Rows[i]["CariIsim"]);
+                            veresiyeSatiri[2] = String.Format("{0:N2}", Convert.ToDecimal(tbVeresiye.Rows[i]["Tutar"]));
                             // Rows with no customer name are skipped, including those whose header
                             // fell outside the date range. Tutar is still converted first, so a
                             // NULL amount throws even on a row that would be skipped.
                             if (Convert.ToString(tbVeresiye.Rows[i]["CariIsim"]) != "")
                             {
-                                dtKasaTahsilat.Rows.Add(ver);
+                                dtKasaTahsilat.Rows.Add(veresiyeSatiri);
                             }
                         }
                     }
