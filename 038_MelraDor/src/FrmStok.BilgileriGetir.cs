@@ -282,7 +282,7 @@ namespace MelraDor
                         StokEkBilgilerGetir(ID);
                         StokBirimleriGetir(ID);
                         StokFiyatlariGetir(ID);
-                        StokTedatikcileriGetir(ID);
+                        StokTedarikcileriGetir(ID);
                         OzelAlanBilgileriniTemizle();
                         OzelAlanBilgileriniGetir(ID);
                         Bakiyeler(ID);
@@ -398,7 +398,7 @@ namespace MelraDor
                 }
             }
         }
-        private void StokTedatikcileriGetir(int ID)
+        private void StokTedarikcileriGetir(int ID)
         {
             // The table is cleared before refilling, so an item without suppliers shows an empty
             // grid.

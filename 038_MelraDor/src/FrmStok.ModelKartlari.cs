@@ -149,8 +149,8 @@ namespace MelraDor
         #endregion
         private void btnIstatistik_Click(object sender, EventArgs e)
         {
-            var StokKartiIstataistik = Activator.CreateInstanceFrom("DalneDor.dll", "DalneDor.Fatura");
-            Object obj1 = StokKartiIstataistik.Unwrap();
+            var StokKartiIstatistik = Activator.CreateInstanceFrom("DalneDor.dll", "DalneDor.Fatura");
+            Object obj1 = StokKartiIstatistik.Unwrap();
             Type t = obj1.GetType();
             // Late-bound call. The argument order must match StokIstatistik in DalneDor.Fatura, or
             // InvokeMember throws at run time.
@@ -554,14 +554,14 @@ namespace MelraDor
             else
             {
                 FrmUretimYerleriRehber fr = new FrmUretimYerleriRehber(Sorgu);
-                fr.FormClosing += new FormClosingEventHandler(FrmUretimYerleriRehber_Closibg);
+                fr.FormClosing += new FormClosingEventHandler(FrmUretimYerleriRehber_Closing);
                 fr.TopMost = true;
                 fr.BringToFront();
                 fr.ShowDialog();
             }
         }
 
-        void FrmUretimYerleriRehber_Closibg(object sender, FormClosingEventArgs e)
+        void FrmUretimYerleriRehber_Closing(object sender, FormClosingEventArgs e)
         {
             FrmUretimYerleriRehber dr = (FrmUretimYerleriRehber)sender;
             // Only a chosen code changes the field. The name is shown and the ID kept in Tag.
@@ -578,7 +578,7 @@ namespace MelraDor
             if (e.Button.Index == 0)
             {
                 var fr = new NorreMex.FrmFaturaIstisnaKodu(Sorgu);
-                fr.FormClosing += new FormClosingEventHandler(FrmIstisnaRehber_Closibg);
+                fr.FormClosing += new FormClosingEventHandler(FrmIstisnaRehber_Closing);
                 // Grubu selects which code list the shared lookup form shows.
                 fr.Grubu = "İstisna";
                 fr.TopMost = true;
@@ -592,7 +592,7 @@ namespace MelraDor
             }
         }
 
-        void FrmIstisnaRehber_Closibg(object sender, FormClosingEventArgs e)
+        void FrmIstisnaRehber_Closing(object sender, FormClosingEventArgs e)
         {
             var fr = (NorreMex.FrmFaturaIstisnaKodu)sender;
             if (fr.IstisnaKodu.Trim().Length > 0)
