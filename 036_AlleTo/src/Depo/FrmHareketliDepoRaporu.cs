@@ -367,11 +367,11 @@ namespace AlleTo.Depo
 			Sorgu.Parameters.Clear();
 			Sorgu.CommandType = CommandType.StoredProcedure;
 			Sorgu.CommandText = "p_Subeler";
-			using (SqlDataReader sorgu4 = Sorgu.ExecuteReader())
+			using (SqlDataReader subeler = Sorgu.ExecuteReader())
 			{
-				while (sorgu4.Read())
+				while (subeler.Read())
 				{
-					txtSube.Properties.Items.Add(new CheckedListBoxItem(Convert.ToString(sorgu4["SubelerID"]), sorgu4["SubeKodu"] + " - " + sorgu4["SubeAdi"], CheckState.Checked));
+					txtSube.Properties.Items.Add(new CheckedListBoxItem(Convert.ToString(subeler["SubelerID"]), subeler["SubeKodu"] + " - " + subeler["SubeAdi"], CheckState.Checked));
 				}
 			}
 
