@@ -170,8 +170,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 2; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
                     #endregion
 
@@ -243,8 +242,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     // The balance rows are hidden when this box is checked.
@@ -272,8 +270,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     DataRow SatisFaturasi = dtKasaTahsilat.NewRow();
@@ -285,8 +282,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     #endregion
@@ -313,8 +309,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 1; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     if (!txtBankaToplamlariGosterme.Checked)
@@ -340,8 +335,7 @@ namespace AlleTo.Restaurant
 
                     for (int i = 0; i < 2; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
 
                     DataRow veresiye = dtKasaTahsilat.NewRow();
@@ -363,7 +357,7 @@ namespace AlleTo.Restaurant
                     using (DataSet dsVeresiye = new DataSet())
                     {
                         DataTable dtVeresiye = new DataTable();
-                        SqlDataAdapter davere = new SqlDataAdapter(Sorgu);
+                        SqlDataAdapter daVeresiye = new SqlDataAdapter(Sorgu);
                         // The fill goes through the first adapter "da", which holds the same Sorgu
                         // command object. That command has just been switched to the credit-sales
                         // text query, so this reads that query's result and not the stored
@@ -372,23 +366,22 @@ namespace AlleTo.Restaurant
                         DataTable tbVeresiye = dsVeresiye.Tables[0];
                         for (int i = 0; i < tbVeresiye.Rows.Count; i++)
                         {
-                            DataRow ver = dtKasaTahsilat.NewRow();
-                            ver[1] = Convert.ToString(tbVeresiye.Rows[i]["CariIsim"]);
-                            ver[2] = String.Format("{0:N2}", Convert.ToDecimal(tbVeresiye.Rows[i]["Tutar"]));
+                            DataRow veresiyeSatiri = dtKasaTahsilat.NewRow();
+                            veresiyeSatiri[1] = Convert.ToString(tbVeresiye.Rows[i]["CariIsim"]);
+                            veresiyeSatiri[2] = String.Format("{0:N2}", Convert.ToDecimal(tbVeresiye.Rows[i]["Tutar"]));
                             // Rows with no customer name are skipped, including those whose header
                             // fell outside the date range. Tutar is still converted first, so a
                             // NULL amount throws even on a row that would be skipped.
                             if (Convert.ToString(tbVeresiye.Rows[i]["CariIsim"]) != "")
                             {
-                                dtKasaTahsilat.Rows.Add(ver);
+                                dtKasaTahsilat.Rows.Add(veresiyeSatiri);
                             }
                         }
                     }
 
                     for (int i = 0; i < 5; i++)
                     {
-                        DataRow satirtahsilat = dtKasaTahsilat.NewRow();
-                        dtKasaTahsilat.Rows.Add(satirtahsilat);
+                        dtKasaTahsilat.Rows.Add(dtKasaTahsilat.NewRow());
                     }
                     #endregion
                     // Called again after filling because the first fit ran on an empty table.

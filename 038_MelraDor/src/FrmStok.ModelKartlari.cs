@@ -149,8 +149,8 @@ namespace MelraDor
         #endregion
         private void btnIstatistik_Click(object sender, EventArgs e)
         {
-            var StokKartiIstataistik = Activator.CreateInstanceFrom("DalneDor.dll", "DalneDor.Fatura");
-            Object obj1 = StokKartiIstataistik.Unwrap();
+            var StokKartiIstatistik = Activator.CreateInstanceFrom("DalneDor.dll", "DalneDor.Fatura");
+            Object obj1 = StokKartiIstatistik.Unwrap();
             Type t = obj1.GetType();
             // Late-bound call. The argument order must match StokIstatistik in DalneDor.Fatura, or
             // InvokeMember throws at run time.
@@ -209,59 +209,59 @@ namespace MelraDor
         private void btnVarsayilanSatisFiyatAktar_Click(object sender, EventArgs e)
         {
             // The unit falls back to the parameter default only when the unit box is empty.
-            string bir = parametre.Varsayilan_OlcuBirimi;
+            string birim = parametre.Varsayilan_OlcuBirimi;
             if (txtOlcuBirimi.Text != "")
             {
-                bir = txtOlcuBirimi.Text;
+                birim = txtOlcuBirimi.Text;
             }
 
             // Appends four sales price rows with Sira 1-4 on every click. Existing rows are not
             // checked, so two clicks give eight.
             for (int i = 0; i < 4; i++)
             {
-                var xsf = fiyatlarSatis.NewRow();
-                xsf["StokFiyatID"] = "";
-                xsf["StokID"] = "";
-                xsf["Sira"] = i + 1; ;
-                xsf["DovizKod"] = "TL";
-                xsf["Fiyat"] = "0";
-                xsf["BirimKodu"] = bir;
-                xsf["BirimAdi"] = bir;
-                xsf["Tip"] = "S";
-                xsf["KaynakTuru"] = "";
-                xsf["KarMarji"] = "0";
-                xsf["Tutar"] = "0";
-                xsf["Sil"] = "Sil";
-                fiyatlarSatis.Rows.Add(xsf);
+                var fiyatSatiri = fiyatlarSatis.NewRow();
+                fiyatSatiri["StokFiyatID"] = "";
+                fiyatSatiri["StokID"] = "";
+                fiyatSatiri["Sira"] = i + 1; ;
+                fiyatSatiri["DovizKod"] = "TL";
+                fiyatSatiri["Fiyat"] = "0";
+                fiyatSatiri["BirimKodu"] = birim;
+                fiyatSatiri["BirimAdi"] = birim;
+                fiyatSatiri["Tip"] = "S";
+                fiyatSatiri["KaynakTuru"] = "";
+                fiyatSatiri["KarMarji"] = "0";
+                fiyatSatiri["Tutar"] = "0";
+                fiyatSatiri["Sil"] = "Sil";
+                fiyatlarSatis.Rows.Add(fiyatSatiri);
             }
 
         }
 
         private void btnVarsayilanAlisFiyatAktar_Click(object sender, EventArgs e)
         {
-            string bir = parametre.Varsayilan_OlcuBirimi;
+            string birim = parametre.Varsayilan_OlcuBirimi;
             if (txtOlcuBirimi.Text != "")
             {
-                bir = txtOlcuBirimi.Text;
+                birim = txtOlcuBirimi.Text;
             }
 
             // Same as the sales rows but with Tip "A". Tutar is left empty here instead of "0".
             for (int i = 0; i < 4; i++)
             {
-                var xsf = fiyatlarAlis.NewRow();
-                xsf["StokFiyatID"] = "";
-                xsf["StokID"] = "";
-                xsf["Sira"] = i + 1; ;
-                xsf["DovizKod"] = "TL";
-                xsf["Fiyat"] = "0";
-                xsf["BirimKodu"] = bir;
-                xsf["BirimAdi"] = bir;
-                xsf["Tip"] = "A";
-                xsf["KaynakTuru"] = "";
-                xsf["KarMarji"] = "0";
-                xsf["Tutar"] = "";
-                xsf["Sil"] = "Sil";
-                fiyatlarAlis.Rows.Add(xsf);
+                var fiyatSatiri = fiyatlarAlis.NewRow();
+                fiyatSatiri["StokFiyatID"] = "";
+                fiyatSatiri["StokID"] = "";
+                fiyatSatiri["Sira"] = i + 1; ;
+                fiyatSatiri["DovizKod"] = "TL";
+                fiyatSatiri["Fiyat"] = "0";
+                fiyatSatiri["BirimKodu"] = birim;
+                fiyatSatiri["BirimAdi"] = birim;
+                fiyatSatiri["Tip"] = "A";
+                fiyatSatiri["KaynakTuru"] = "";
+                fiyatSatiri["KarMarji"] = "0";
+                fiyatSatiri["Tutar"] = "";
+                fiyatSatiri["Sil"] = "Sil";
+                fiyatlarAlis.Rows.Add(fiyatSatiri);
             }
 
         }
@@ -554,14 +554,14 @@ namespace MelraDor
             else
             {
                 FrmUretimYerleriRehber fr = new FrmUretimYerleriRehber(Sorgu);
-                fr.FormClosing += new FormClosingEventHandler(FrmUretimYerleriRehber_Closibg);
+                fr.FormClosing += new FormClosingEventHandler(FrmUretimYerleriRehber_Closing);
                 fr.TopMost = true;
                 fr.BringToFront();
                 fr.ShowDialog();
             }
         }
 
-        void FrmUretimYerleriRehber_Closibg(object sender, FormClosingEventArgs e)
+        void FrmUretimYerleriRehber_Closing(object sender, FormClosingEventArgs e)
         {
             FrmUretimYerleriRehber dr = (FrmUretimYerleriRehber)sender;
             // Only a chosen code changes the field. The name is shown and the ID kept in Tag.
@@ -578,7 +578,7 @@ namespace MelraDor
             if (e.Button.Index == 0)
             {
                 var fr = new NorreMex.FrmFaturaIstisnaKodu(Sorgu);
-                fr.FormClosing += new FormClosingEventHandler(FrmIstisnaRehber_Closibg);
+                fr.FormClosing += new FormClosingEventHandler(FrmIstisnaRehber_Closing);
                 // Grubu selects which code list the shared lookup form shows.
                 fr.Grubu = "İstisna";
                 fr.TopMost = true;
@@ -592,7 +592,7 @@ namespace MelraDor
             }
         }
 
-        void FrmIstisnaRehber_Closibg(object sender, FormClosingEventArgs e)
+        void FrmIstisnaRehber_Closing(object sender, FormClosingEventArgs e)
         {
             var fr = (NorreMex.FrmFaturaIstisnaKodu)sender;
             if (fr.IstisnaKodu.Trim().Length > 0)

@@ -176,8 +176,7 @@ namespace AlleTo.Hizli
                     // number sets the layout.
                     for (int j = 0; j < 2; j++)
                     {
-                        DataRow DRNew10 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew10);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew8 = DTKasaTahsilat.NewRow();
@@ -238,8 +237,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew20 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew20);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew21 = DTKasaTahsilat.NewRow();
@@ -264,8 +262,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew26 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew26);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew27 = DTKasaTahsilat.NewRow();
@@ -278,8 +275,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew28 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew28);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew30 = DTKasaTahsilat.NewRow();
@@ -299,8 +295,7 @@ namespace AlleTo.Hizli
                     }
                     for (int l = 0; l < 1; l++)
                     {
-                        DataRow DRNew20 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew20);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
                     // Unlike the till section, the bank heading is hidden along with its lines
                     // when the box is checked.
@@ -323,8 +318,7 @@ namespace AlleTo.Hizli
 
                     for (int l = 0; l < 2; l++)
                     {
-                        DataRow DRNew20 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew20);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
 
                     DataRow DRNew33 = DTKasaTahsilat.NewRow();
@@ -347,8 +341,7 @@ namespace AlleTo.Hizli
 
                     for (int y = 0; y < 5; y++)
                     {
-                        DataRow DRNew35 = DTKasaTahsilat.NewRow();
-                        DTKasaTahsilat.Rows.Add(DRNew35);
+                        DTKasaTahsilat.Rows.Add(DTKasaTahsilat.NewRow());
                     }
                     gvKasaTahsilat.BestFitColumns();
                 }
@@ -444,17 +437,17 @@ namespace AlleTo.Hizli
                 // tab prints the combined end-of-day report.
                 if (xtraTabControl1.SelectedTabPage == tabPlasiyerKomisyon)
                 {
-                    DataSet dsKOMsyon = new DataSet();
-                    DataTable dtKomsiyon = new DataTable();
-                    dtKomsiyon.Columns.Add("Tarih");
-                    DataRow newRowKomsyon = dtKomsiyon.NewRow();
-                    newRowKomsyon["Tarih"] = DateTime.Now;
-                    dtKomsiyon.Rows.Add(newRowKomsyon);
-                    dsKOMsyon.Tables.Add(dtKomsiyon);
-                    dsKOMsyon.Tables[0].TableName = "Tarih";
-                    dsKOMsyon.Tables.Add(((DataTable)grPlasiyerRaporu.DataSource).Copy());
-                    dsKOMsyon.Tables[1].TableName = "PlasiyerRaporu";
-                    YKUtilss.HizliMenuOnizlemeDT(dsKOMsyon, "PlasiyerRapru", false, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
+                    DataSet dsKomisyon = new DataSet();
+                    DataTable dtKomisyon = new DataTable();
+                    dtKomisyon.Columns.Add("Tarih");
+                    DataRow newRowKomisyon = dtKomisyon.NewRow();
+                    newRowKomisyon["Tarih"] = DateTime.Now;
+                    dtKomisyon.Rows.Add(newRowKomisyon);
+                    dsKomisyon.Tables.Add(dtKomisyon);
+                    dsKomisyon.Tables[0].TableName = "Tarih";
+                    dsKomisyon.Tables.Add(((DataTable)grPlasiyerRaporu.DataSource).Copy());
+                    dsKomisyon.Tables[1].TableName = "PlasiyerRaporu";
+                    YKUtilss.HizliMenuOnizlemeDT(dsKomisyon, "PlasiyerRapru", false, Sorgu, _Sirket.KullaniciAdi, _Sirket.SirketKodu, _Sirket.SubeID, "");
                 }
                 else
                 {

@@ -243,9 +243,8 @@ namespace MelraDor
                         if (dr["ModelDataTable"] != DBNull.Value)
                         {
                             var b = (byte[])dr["ModelDataTable"];
-                            DataTable z = MineTra.DrameRel.Yardimci.DTDeserialize(b);
 
-                            ModelKartListesiYukle(z);
+                            ModelKartListesiYukle(MineTra.DrameRel.Yardimci.DTDeserialize(b));
                         }
                         txtModelFiyatTipi.SelectedIndex = Convert.ToInt32(dr["FiyatTipi"]);
                         // An AnaStokKod Tag above -1 marks this item as a variant of a main item.
@@ -283,7 +282,7 @@ namespace MelraDor
                         StokEkBilgilerGetir(ID);
                         StokBirimleriGetir(ID);
                         StokFiyatlariGetir(ID);
-                        StokTedatikcileriGetir(ID);
+                        StokTedarikcileriGetir(ID);
                         OzelAlanBilgileriniTemizle();
                         OzelAlanBilgileriniGetir(ID);
                         Bakiyeler(ID);
@@ -399,7 +398,7 @@ namespace MelraDor
                 }
             }
         }
-        private void StokTedatikcileriGetir(int ID)
+        private void StokTedarikcileriGetir(int ID)
         {
             // The table is cleared before refilling, so an item without suppliers shows an empty
             // grid.
