@@ -72,18 +72,18 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
                 this.Sorgu.Parameters.Clear();
                 this.Sorgu.CommandType = CommandType.Text;
                 this.Sorgu.CommandText = "Select * from GrupKodlari (NOLOCK) Where Tur = @Tur";
-                this.Sorgu.Parameters.AddWithValue("@Tur", Convert.ToString((object)GrupKoduTur.MasaKategori));
+                this.Sorgu.Parameters.AddWithValue("@Tur", Convert.ToString(GrupKoduTur.MasaKategori));
                 DataTable dataTable = new DataTable();
                 new SqlDataAdapter(this.Sorgu).Fill(dataTable);
-                this.txtKategori.Properties.DataSource = (object)dataTable;
+                this.txtKategori.Properties.DataSource = dataTable;
 
                 this.Sorgu.Parameters.Clear();
                 this.Sorgu.CommandType = CommandType.Text;
                 this.Sorgu.CommandText = "Select * from GrupKodlari (NOLOCK) Where Tur = @Tur";
-                this.Sorgu.Parameters.AddWithValue("@Tur", Convert.ToString((object)GrupKoduTur.MasaKategoriIcGrup));
+                this.Sorgu.Parameters.AddWithValue("@Tur", Convert.ToString(GrupKoduTur.MasaKategoriIcGrup));
                 DataTable icGrupTablosu = new DataTable();
                 new SqlDataAdapter(this.Sorgu).Fill(icGrupTablosu);
-                this.txtMasaKategoriIcGrup.Properties.DataSource = (object)icGrupTablosu;
+                this.txtMasaKategoriIcGrup.Properties.DataSource = icGrupTablosu;
             }
             catch (Exception ex)
             {
@@ -113,18 +113,18 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
                             // prefix "Masa", number 7 and width 2 this gives "Masa 07". A number
                             // longer than the width keeps only its last digits, so 123 with width
                             // 2 gives "23".
-                            string str = this.txtYeniMasaAdi.Text.Trim() + " " + ("000000000000000000000000000000000" + (object)masaNo).Substring(("000000000000000000000000000000000" + (object)masaNo).Length - Convert.ToInt32(this.txtTamamla.Text), Convert.ToInt32(this.txtTamamla.Text));
+                            string str = this.txtYeniMasaAdi.Text.Trim() + " " + ("000000000000000000000000000000000" + masaNo).Substring(("000000000000000000000000000000000" + masaNo).Length - Convert.ToInt32(this.txtTamamla.Text), Convert.ToInt32(this.txtTamamla.Text));
                             // The command object is shared, so parameters must be cleared on each
                             // pass or they would pile up.
                             this.Sorgu.Parameters.Clear();
                             this.Sorgu.CommandType = CommandType.StoredProcedure;
                             this.Sorgu.CommandText = "p_RestaurantTopluMasaEkle";
-                            this.Sorgu.Parameters.AddWithValue("@MasaAdi", (object)str);
-                            this.Sorgu.Parameters.AddWithValue("@GrupKodID", (object)Convert.ToInt32(this.txtKategori.EditValue));
-                            this.Sorgu.Parameters.AddWithValue("@MasaKategoriIcGrupID", (object)Convert.ToInt32(this.txtMasaKategoriIcGrup.EditValue));
-                            this.Sorgu.Parameters.AddWithValue("@KisiSayisi", (object)Convert.ToInt32(this.txtKisiSayisi.Text));
-                            this.Sorgu.Parameters.AddWithValue("@X", (object)0);
-                            this.Sorgu.Parameters.AddWithValue("@Y", (object)0);
+                            this.Sorgu.Parameters.AddWithValue("@MasaAdi", str);
+                            this.Sorgu.Parameters.AddWithValue("@GrupKodID", Convert.ToInt32(this.txtKategori.EditValue));
+                            this.Sorgu.Parameters.AddWithValue("@MasaKategoriIcGrupID", Convert.ToInt32(this.txtMasaKategoriIcGrup.EditValue));
+                            this.Sorgu.Parameters.AddWithValue("@KisiSayisi", Convert.ToInt32(this.txtKisiSayisi.Text));
+                            this.Sorgu.Parameters.AddWithValue("@X", 0);
+                            this.Sorgu.Parameters.AddWithValue("@Y", 0);
                             this.Sorgu.ExecuteNonQuery();
                             // Stopping on equality before incrementing means an end of
                             // int.MaxValue never wraps around. The end number is re-read on every
@@ -190,21 +190,21 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.txtKategori.Properties.BeginInit();
             this.gridLookUpEdit1View.BeginInit();
             this.SuspendLayout();
-            this.panelControl1.Controls.Add((Control)this.txtMasaKategoriIcGrup);
-            this.panelControl1.Controls.Add((Control)this.labelControl7);
-            this.panelControl1.Controls.Add((Control)this.txtKisiSayisi);
-            this.panelControl1.Controls.Add((Control)this.labelControl6);
-            this.panelControl1.Controls.Add((Control)this.txtTamamla);
-            this.panelControl1.Controls.Add((Control)this.labelControl5);
-            this.panelControl1.Controls.Add((Control)this.txtBitisNo);
-            this.panelControl1.Controls.Add((Control)this.labelControl4);
-            this.panelControl1.Controls.Add((Control)this.txtBaslangicNo);
-            this.panelControl1.Controls.Add((Control)this.labelControl3);
-            this.panelControl1.Controls.Add((Control)this.btnEkle);
-            this.panelControl1.Controls.Add((Control)this.txtYeniMasaAdi);
-            this.panelControl1.Controls.Add((Control)this.labelControl2);
-            this.panelControl1.Controls.Add((Control)this.labelControl1);
-            this.panelControl1.Controls.Add((Control)this.txtKategori);
+            this.panelControl1.Controls.Add(this.txtMasaKategoriIcGrup);
+            this.panelControl1.Controls.Add(this.labelControl7);
+            this.panelControl1.Controls.Add(this.txtKisiSayisi);
+            this.panelControl1.Controls.Add(this.labelControl6);
+            this.panelControl1.Controls.Add(this.txtTamamla);
+            this.panelControl1.Controls.Add(this.labelControl5);
+            this.panelControl1.Controls.Add(this.txtBitisNo);
+            this.panelControl1.Controls.Add(this.labelControl4);
+            this.panelControl1.Controls.Add(this.txtBaslangicNo);
+            this.panelControl1.Controls.Add(this.labelControl3);
+            this.panelControl1.Controls.Add(this.btnEkle);
+            this.panelControl1.Controls.Add(this.txtYeniMasaAdi);
+            this.panelControl1.Controls.Add(this.labelControl2);
+            this.panelControl1.Controls.Add(this.labelControl1);
+            this.panelControl1.Controls.Add(this.txtKategori);
             this.panelControl1.Dock = DockStyle.Fill;
             this.panelControl1.Location = new System.Drawing.Point(0, 0);
             this.panelControl1.Name = "panelControl1";
@@ -251,7 +251,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.labelControl7.Size = new System.Drawing.Size(111, 24);
             this.labelControl7.TabIndex = 13;
             this.labelControl7.Text = "Masa İç Grup";
-            this.txtKisiSayisi.EditValue = (object)"1";
+            this.txtKisiSayisi.EditValue = "1";
             this.txtKisiSayisi.Location = new System.Drawing.Point(361, 162);
             this.txtKisiSayisi.Name = "txtKisiSayisi";
             this.txtKisiSayisi.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
@@ -269,7 +269,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.labelControl6.Size = new System.Drawing.Size(82, 24);
             this.labelControl6.TabIndex = 11;
             this.labelControl6.Text = "Kişi Sayısı";
-            this.txtTamamla.EditValue = (object)"2";
+            this.txtTamamla.EditValue = "2";
             this.txtTamamla.Location = new System.Drawing.Point(159, 163);
             this.txtTamamla.Name = "txtTamamla";
             this.txtTamamla.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
@@ -287,7 +287,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.labelControl5.Size = new System.Drawing.Size(78, 24);
             this.labelControl5.TabIndex = 9;
             this.labelControl5.Text = "Tamamla";
-            this.txtBitisNo.EditValue = (object)"10";
+            this.txtBitisNo.EditValue = "10";
             this.txtBitisNo.Location = new System.Drawing.Point(361, 127);
             this.txtBitisNo.Name = "txtBitisNo";
             this.txtBitisNo.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
@@ -305,7 +305,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.labelControl4.Size = new System.Drawing.Size(63, 24);
             this.labelControl4.TabIndex = 7;
             this.labelControl4.Text = "Bitiş No";
-            this.txtBaslangicNo.EditValue = (object)"1";
+            this.txtBaslangicNo.EditValue = "1";
             this.txtBaslangicNo.Location = new System.Drawing.Point(159, 127);
             this.txtBaslangicNo.Name = "txtBaslangicNo";
             this.txtBaslangicNo.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
@@ -331,7 +331,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.btnEkle.TabIndex = 4;
             this.btnEkle.Text = "Ekle";
             this.btnEkle.Click += new EventHandler(this.btnEkle_Click);
-            this.txtYeniMasaAdi.EditValue = (object)"Masa";
+            this.txtYeniMasaAdi.EditValue = "Masa";
             this.txtYeniMasaAdi.Location = new System.Drawing.Point(159, 91);
             this.txtYeniMasaAdi.Name = "txtYeniMasaAdi";
             this.txtYeniMasaAdi.Properties.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
@@ -388,7 +388,7 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(481, 270);
-            this.Controls.Add((Control)this.panelControl1);
+            this.Controls.Add(this.panelControl1);
             this.KeyPreview = true;
             this.Name = "FrmRestaurantYeniTopluMasaEkle";
             this.Text = "Yeni Masa Ekle";
