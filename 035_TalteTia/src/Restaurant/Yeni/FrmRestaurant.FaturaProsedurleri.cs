@@ -268,8 +268,7 @@ namespace TalteTia.Restaurant.Yeni
             // The sales invoice ID is stored as text so the depot document can be found from the
             // sale.
             Sorgu.Parameters.AddWithValue("@BaglantiBelgeNo", faturaID.ToString());
-            int yeniFaturaID = Convert.ToInt32(Sorgu.ExecuteScalar());
-            return yeniFaturaID;
+            return Convert.ToInt32(Sorgu.ExecuteScalar());
         }
 
         private DataTable MenuKalemleriniGetir(int _StokID)
@@ -435,8 +434,7 @@ namespace TalteTia.Restaurant.Yeni
             Sorgu.Parameters.AddWithValue("@GelenIrsaliye", false);
             Sorgu.Parameters.AddWithValue("@Gecici", false);
             Sorgu.Parameters.AddWithValue("@GeciciID", -1);
-            int yeniFaturaID = Convert.ToInt32(Sorgu.ExecuteScalar());
-            return yeniFaturaID;
+            return Convert.ToInt32(Sorgu.ExecuteScalar());
         }
 
         public int proc_KasaHareketleriniDuzenle(decimal bakiye, int varSayilanID, string varSayilanKod, string varSayilanIsim, FrmRestaurant.OdemeTipi odemeTipi)

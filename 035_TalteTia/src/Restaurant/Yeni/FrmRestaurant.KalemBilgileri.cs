@@ -257,8 +257,7 @@ namespace TalteTia.Restaurant.Yeni
         private string VirgulToNokta(string donusturulecekDeger)
         {
 
-            string text = donusturulecekDeger.Replace(",", ".");
-            return text;
+            return donusturulecekDeger.Replace(",", ".");
         }
         private string ConvertToHumanDateToEpoch(string adisyonAcilisTarihi)
         {

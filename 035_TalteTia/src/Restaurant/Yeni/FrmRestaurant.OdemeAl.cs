@@ -684,8 +684,7 @@ namespace TalteTia.Restaurant.Yeni
             {
                 durum = "OK";
             }
-            Tuple<DataTable, decimal, string> result = new Tuple<DataTable, decimal, string>(IngenicoOdeme, toplamIndirim, durum);
-            return result;
+            return new Tuple<DataTable, decimal, string>(IngenicoOdeme, toplamIndirim, durum);
         }
 
         private void btnHizliStokKartiAc_Click(object sender, EventArgs e)

@@ -873,8 +873,7 @@ namespace TalteTia.Restaurant.Yeni {
             // new table, so changes made to it do not reach dsAdisyonKalemler. When no row passes
             // the filter, an empty table with the same columns is returned.
             DataRow[] satirlar = dsAdisyonKalemler.Select("Silindi <> 1");
-            DataTable tbl = satirlar.Length > 0 ? satirlar.CopyToDataTable() : dsAdisyonKalemler.Clone();
-            return tbl;
+            return satirlar.Length > 0 ? satirlar.CopyToDataTable() : dsAdisyonKalemler.Clone();
         }
     }
 }

@@ -515,8 +515,7 @@ namespace TalteTia.Restaurant.Yeni
             // table's unsorted row order, or -1 if it is not there.
             if (Eid > 0)
                 filtered = dsAdisyonKalemler.Select(EAdisyonKalem.ID + " = " + "'" + Eid + "'").CopyToDataTable().Rows[0];
-            int y = new DataView(dsAdisyonKalemler).ToTable(false, EAdisyonKalem.ID).AsEnumerable().Select(x => x.Field<int>(EAdisyonKalem.ID)).ToList<int>().FindIndex(col => col == Eid);
-            return y;
+            return new DataView(dsAdisyonKalemler).ToTable(false, EAdisyonKalem.ID).AsEnumerable().Select(x => x.Field<int>(EAdisyonKalem.ID)).ToList<int>().FindIndex(col => col == Eid);
         }
 
         public void BtnVazgec_Click(object sender, EventArgs e)

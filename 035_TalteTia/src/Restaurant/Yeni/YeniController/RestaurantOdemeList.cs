@@ -189,8 +189,7 @@ namespace TalteTia.Restaurant.Yeni.YeniController
             DataRow result = id > 0 ? frm.anaForm.dsAdisyonKalemler.Select("ID = '" + id + "'").CopyToDataTable().Rows[0] : null;
             // The index is the row's position in dsAdisyonKalemler. The view has no sort or
             // filter, so it matches Rows order and is used to index Rows directly below.
-            int index = new DataView(frm.anaForm.dsAdisyonKalemler).ToTable(false, "ID").AsEnumerable().Select(x => x.Field<int>("ID")).ToList().FindIndex(col => col == id);
-            return index;
+            return new DataView(frm.anaForm.dsAdisyonKalemler).ToTable(false, "ID").AsEnumerable().Select(x => x.Field<int>("ID")).ToList().FindIndex(col => col == id);
         }
 
         #endregion

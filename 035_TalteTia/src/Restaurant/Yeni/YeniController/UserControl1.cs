@@ -118,8 +118,7 @@ namespace TalteTia.Restaurant.Yeni.YeniController
         {
             int selectID = Convert.ToInt32(tile.Items.FirstOrDefault(x => x.Checked == true)?.Tag ?? 0);
             DataRow rowSelectKalem = selectID > 0 ? frm.anaForm.dsAdisyonKalemler.Select($"ID = '{selectID}'").CopyToDataTable().Rows[0] : null;
-            int gridIndex = new DataView(frm.anaForm.dsAdisyonKalemler, "", "", DataViewRowState.CurrentRows).ToTable(false, "ID").AsEnumerable().Select(x => x.Field<int>("ID")).ToList().FindIndex(col => col == selectID);
-            return gridIndex;
+            return new DataView(frm.anaForm.dsAdisyonKalemler, "", "", DataViewRowState.CurrentRows).ToTable(false, "ID").AsEnumerable().Select(x => x.Field<int>("ID")).ToList().FindIndex(col => col == selectID);
         }
 
         private void tileContainer1_Click(object sender, TileClickEventArgs e)
