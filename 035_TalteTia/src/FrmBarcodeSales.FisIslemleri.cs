@@ -496,8 +496,8 @@ namespace TalteTia
             Sorgu.Parameters.AddWithValue("@FaturaID", FaturaID);
             // The check procedure returns false when the invoice has not been taken back yet. Only
             // then are its linked records removed and its lines loaded again.
-            bool b = Convert.ToBoolean(Sorgu.ExecuteScalar());
-            if (b == false)
+            bool geriAlindi = Convert.ToBoolean(Sorgu.ExecuteScalar());
+            if (geriAlindi == false)
             {
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.StoredProcedure;

@@ -17,8 +17,8 @@ namespace TalteTia.Restaurant.Yeni
         #region Kalemlere Not Ekleme
         private void btnKalemIndirim_Click(object sender, EventArgs e)
         {
-            int a = restlist.tileContainer1.CheckedTiles.Count();
-            if (a == 0)
+            int seciliKalemSayisi = restlist.tileContainer1.CheckedTiles.Count();
+            if (seciliKalemSayisi == 0)
             {
                 new MineTra.FrmTamam("Ürün seçmelisiniz.").ShowDialog();
                 return;
@@ -74,8 +74,8 @@ namespace TalteTia.Restaurant.Yeni
         #region Ürün Açıklaması
         private void btnUrunAciklamasi_Click(object sender, EventArgs e)
         {
-            int a = restlist.tileContainer1.CheckedTiles.Count();
-            if (a == 0)
+            int seciliKalemSayisi = restlist.tileContainer1.CheckedTiles.Count();
+            if (seciliKalemSayisi == 0)
             {
                 new MineTra.FrmTamam("Ürün seçmelisiniz.").ShowDialog();
                 return;
@@ -112,8 +112,8 @@ namespace TalteTia.Restaurant.Yeni
 
         private void btnMutfakDurumlari_Click(object sender, EventArgs e)
         {
-            int a = restlist.tileContainer1.CheckedTiles.Count();
-            if (a == 0)
+            int seciliKalemSayisi = restlist.tileContainer1.CheckedTiles.Count();
+            if (seciliKalemSayisi == 0)
             {
                 new MineTra.FrmTamam("Ürün seçmelisiniz.").ShowDialog();
                 return;

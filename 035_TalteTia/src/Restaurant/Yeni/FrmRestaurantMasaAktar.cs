@@ -681,11 +681,11 @@ namespace TalteTia.Restaurant.Yeni
         /// </summary>
         private void MasaAktarımMutfakKalemiDuzenle(int i, int KalemID)
         {
-            int num = Convert.ToInt32(gvAdisyonKalemlerYeni.GetRowCellValue(i, "ID"));
+            int eskiKalemID = Convert.ToInt32(gvAdisyonKalemlerYeni.GetRowCellValue(i, "ID"));
             Sorgu.Parameters.Clear();
             Sorgu.CommandType = CommandType.StoredProcedure;
             Sorgu.CommandText = "p_RestaurantMasaAktarMutfakKalemleriDuzenle";
-            Sorgu.Parameters.AddWithValue("@EskiKalemID", num);
+            Sorgu.Parameters.AddWithValue("@EskiKalemID", eskiKalemID);
             Sorgu.Parameters.AddWithValue("@YeniKalemID", KalemID);
             Sorgu.ExecuteNonQuery();
         }

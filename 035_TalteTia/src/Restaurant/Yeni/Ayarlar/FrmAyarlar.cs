@@ -636,16 +636,16 @@ public partial class FrmAyarlar : Form
 		Sorgu.CommandType = CommandType.StoredProcedure;
 		Sorgu.CommandText = "p_KasalarGetir";
 		Sorgu.Parameters.AddWithValue("@Aktif", true);
-		using (DataTable dataTable = new DataTable())
+		using (DataTable kasalar = new DataTable())
 		{
 			sqlDataAdapter = new SqlDataAdapter(Sorgu);
-			sqlDataAdapter.Fill(dataTable);
-			txtHS_VarsayilanKasa.Properties.DataSource = dataTable;
+			sqlDataAdapter.Fill(kasalar);
+			txtHS_VarsayilanKasa.Properties.DataSource = kasalar;
 			// A stored value is selected only when the list has rows and a value was saved;
 			// otherwise the editor stays empty. FocusedRowHandle moves the popup grid to the
 			// matching row. GetIndexByKeyValue gives a negative index when the saved code is no
 			// longer in the list, for example after a till has been made inactive.
-			if (dataTable.Rows.Count > 0 && varsayilanKasa.Length > 0)
+			if (kasalar.Rows.Count > 0 && varsayilanKasa.Length > 0)
 			{
 				txtHS_VarsayilanKasa.EditValue = varsayilanKasa;
 				txtHS_VarsayilanKasa.Properties.View.FocusedRowHandle = txtHS_VarsayilanKasa.Properties.GetIndexByKeyValue(txtHS_VarsayilanKasa.EditValue);
@@ -657,12 +657,12 @@ public partial class FrmAyarlar : Form
 		Sorgu.CommandType = CommandType.StoredProcedure;
 		Sorgu.CommandText = "p_KasalarGetir";
 		Sorgu.Parameters.AddWithValue("@Aktif", true);
-		using (DataTable dataTable2 = new DataTable())
+		using (DataTable tsmKasalar = new DataTable())
 		{
 			sqlDataAdapter = new SqlDataAdapter(Sorgu);
-			sqlDataAdapter.Fill(dataTable2);
-			TSM_GridLookUp_VarsayilanKasa.Properties.DataSource = dataTable2;
-			if (dataTable2.Rows.Count > 0 && tsmVarsayilanKasa.Length > 0)
+			sqlDataAdapter.Fill(tsmKasalar);
+			TSM_GridLookUp_VarsayilanKasa.Properties.DataSource = tsmKasalar;
+			if (tsmKasalar.Rows.Count > 0 && tsmVarsayilanKasa.Length > 0)
 			{
 				TSM_GridLookUp_VarsayilanKasa.EditValue = tsmVarsayilanKasa;
 				TSM_GridLookUp_VarsayilanKasa.Properties.View.FocusedRowHandle = TSM_GridLookUp_VarsayilanKasa.Properties.GetIndexByKeyValue(TSM_GridLookUp_VarsayilanKasa.EditValue);
@@ -673,12 +673,12 @@ public partial class FrmAyarlar : Form
 		Sorgu.CommandText = "p_BankaPoslariGetir";
 		// @ID is passed as -1 for both card terminal lookups.
 		Sorgu.Parameters.AddWithValue("@ID", -1);
-		using (DataTable dataTable3 = new DataTable())
+		using (DataTable tsmPoslar = new DataTable())
 		{
 			sqlDataAdapter = new SqlDataAdapter(Sorgu);
-			sqlDataAdapter.Fill(dataTable3);
-			TSM_GridLookUp_VarsayilanPos.Properties.DataSource = dataTable3;
-			if (dataTable3.Rows.Count > 0 && tsmVarsayilanPos.Length > 0)
+			sqlDataAdapter.Fill(tsmPoslar);
+			TSM_GridLookUp_VarsayilanPos.Properties.DataSource = tsmPoslar;
+			if (tsmPoslar.Rows.Count > 0 && tsmVarsayilanPos.Length > 0)
 			{
 				TSM_GridLookUp_VarsayilanPos.EditValue = tsmVarsayilanPos;
 				TSM_GridLookUp_VarsayilanPos.Properties.View.FocusedRowHandle = TSM_GridLookUp_VarsayilanPos.Properties.GetIndexByKeyValue(TSM_GridLookUp_VarsayilanPos.EditValue);
@@ -688,12 +688,12 @@ public partial class FrmAyarlar : Form
 		Sorgu.CommandType = CommandType.StoredProcedure;
 		Sorgu.CommandText = "p_BankaPoslariGetir";
 		Sorgu.Parameters.AddWithValue("@ID", -1);
-		using (DataTable dataTable4 = new DataTable())
+		using (DataTable poslar = new DataTable())
 		{
 			sqlDataAdapter = new SqlDataAdapter(Sorgu);
-			sqlDataAdapter.Fill(dataTable4);
-			txtHS_VarsayilanPos.Properties.DataSource = dataTable4;
-			if (dataTable4.Rows.Count > 0 && varsayilanPos.Length > 0)
+			sqlDataAdapter.Fill(poslar);
+			txtHS_VarsayilanPos.Properties.DataSource = poslar;
+			if (poslar.Rows.Count > 0 && varsayilanPos.Length > 0)
 			{
 				txtHS_VarsayilanPos.EditValue = varsayilanPos;
 				txtHS_VarsayilanPos.Properties.View.FocusedRowHandle = txtHS_VarsayilanPos.Properties.GetIndexByKeyValue(txtHS_VarsayilanPos.EditValue);
@@ -710,33 +710,33 @@ public partial class FrmAyarlar : Form
 			// throws here.
 			Sorgu.CommandText = "Select COALESCE(Deger,0) from Parametreler where ParametreAdi = 'VarsayilanDepo' and Modul = 'Restaurant' and KullaniciAdi = @KullaniciAdi";
 			Sorgu.Parameters.AddWithValue("@KullaniciAdi", _Sirket.KullaniciAdi);
-			int num = Convert.ToInt32(Sorgu.ExecuteScalar());
+			int varsayilanDepoID = Convert.ToInt32(Sorgu.ExecuteScalar());
 			// When a store is saved, its name is fetched separately so the editor can show the
 			// name as Text.
-			if (num != 0)
+			if (varsayilanDepoID != 0)
 			{
 				Sorgu.Parameters.Clear();
 				Sorgu.CommandType = CommandType.Text;
 				Sorgu.CommandText = "select DepoIsim from Depolar where DepoID = @DepoID";
-				Sorgu.Parameters.AddWithValue("@DepoID", num);
+				Sorgu.Parameters.AddWithValue("@DepoID", varsayilanDepoID);
 				depoAdi = Convert.ToString(Sorgu.ExecuteScalar());
 				Sorgu.Parameters.Clear();
 				Sorgu.CommandType = CommandType.StoredProcedure;
 				Sorgu.CommandText = "p_DepolarGetir";
 				Sorgu.Parameters.AddWithValue("@Aktif", true);
 				Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
-				using (DataTable dataTable5 = new DataTable())
+				using (DataTable depolar = new DataTable())
 				{
 					sqlDataAdapter = new SqlDataAdapter(Sorgu);
-					sqlDataAdapter.Fill(dataTable5);
-					txtVarsayilanDepo.Properties.DataSource = dataTable5;
-					if (dataTable5.Rows.Count > 0 && depoAdi.Length > 0)
+					sqlDataAdapter.Fill(depolar);
+					txtVarsayilanDepo.Properties.DataSource = depolar;
+					if (depolar.Rows.Count > 0 && depoAdi.Length > 0)
 					{
 						// Text is set before EditValue so the store name shows even before the
 						// popup grid is opened. EditValue carries the DepoID that the list is
 						// keyed on.
 						txtVarsayilanDepo.Text = depoAdi;
-						txtVarsayilanDepo.EditValue = num;
+						txtVarsayilanDepo.EditValue = varsayilanDepoID;
 						txtVarsayilanDepo.Properties.View.FocusedRowHandle = txtVarsayilanDepo.Properties.GetIndexByKeyValue(txtVarsayilanDepo.EditValue);
 					}
 				}
@@ -748,15 +748,15 @@ public partial class FrmAyarlar : Form
 				Sorgu.CommandText = "p_DepolarGetir";
 				Sorgu.Parameters.AddWithValue("@Aktif", true);
 				Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
-				using (DataTable dataTable6 = new DataTable())
+				using (DataTable depolar = new DataTable())
 				{
 					sqlDataAdapter = new SqlDataAdapter(Sorgu);
-					sqlDataAdapter.Fill(dataTable6);
-					txtVarsayilanDepo.Properties.DataSource = dataTable6;
-					if (dataTable6.Rows.Count > 0 && depoAdi.Length > 0)
+					sqlDataAdapter.Fill(depolar);
+					txtVarsayilanDepo.Properties.DataSource = depolar;
+					if (depolar.Rows.Count > 0 && depoAdi.Length > 0)
 					{
 						txtVarsayilanDepo.Text = depoAdi;
-						txtVarsayilanDepo.EditValue = num;
+						txtVarsayilanDepo.EditValue = varsayilanDepoID;
 						txtVarsayilanDepo.Properties.View.FocusedRowHandle = txtVarsayilanDepo.Properties.GetIndexByKeyValue(txtVarsayilanDepo.EditValue);
 					}
 				}
@@ -793,10 +793,10 @@ public partial class FrmAyarlar : Form
 		// Yazici is null when none is saved.
 		Sorgu.CommandText = "select GrupKodID ID,GrupKod Kategori,(Select top(1) Y.Yazici From RestaurantKategoriYazici Y(NOLOCK) Where Y.GrupKodID = GrupKodlari.GrupKodID and Y.Kullanici = @Kullanici) Yazici from GrupKodlari (NOLOCK) Where (Tur = '" + Genel.GrupKoduTur.RestaurantUrunKategori + "' or Tur = '" + Genel.GrupKoduTur.RestaurantUrunKategoriAlt + "')";
 		Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
-		DataTable dataTable7 = new DataTable();
+		DataTable kategoriYazicilari = new DataTable();
 		sqlDataAdapter = new SqlDataAdapter(Sorgu);
-		sqlDataAdapter.Fill(dataTable7);
-		grDizaynListesi.DataSource = dataTable7;
+		sqlDataAdapter.Fill(kategoriYazicilari);
+		grDizaynListesi.DataSource = kategoriYazicilari;
 		// The empty first entry lets the user clear a printer assignment. It comes before the
 		// installed printers, so it is always at the top of the list.
 		rpsYazici.Items.Add("");
@@ -812,37 +812,37 @@ public partial class FrmAyarlar : Form
 		}
 		// These grids start with empty tables that already define their columns, so the grid has a
 		// schema to edit before any rows exist.
-		DataTable dataTable8 = new DataTable();
-		dataTable8.Columns.Add("MasaKategorisi", typeof(string));
-		dataTable8.Columns.Add("Yazici", typeof(string));
-		grAdisyonMasaBazliYazdirma.DataSource = dataTable8;
-		DataTable dataTable9 = new DataTable();
-		dataTable9.Columns.Add("MasaKategorisi", typeof(string));
-		dataTable9.Columns.Add("UrunKategorisi", typeof(string));
-		dataTable9.Columns.Add("Yazici", typeof(string));
-		grMasaKategorisineGöreYaziciAyarlari.DataSource = dataTable9;
+		DataTable masaBazliYazicilar = new DataTable();
+		masaBazliYazicilar.Columns.Add("MasaKategorisi", typeof(string));
+		masaBazliYazicilar.Columns.Add("Yazici", typeof(string));
+		grAdisyonMasaBazliYazdirma.DataSource = masaBazliYazicilar;
+		DataTable masaKategoriYazicilari = new DataTable();
+		masaKategoriYazicilari.Columns.Add("MasaKategorisi", typeof(string));
+		masaKategoriYazicilari.Columns.Add("UrunKategorisi", typeof(string));
+		masaKategoriYazicilari.Columns.Add("Yazici", typeof(string));
+		grMasaKategorisineGöreYaziciAyarlari.DataSource = masaKategoriYazicilari;
 		Sorgu.Parameters.Clear();
 		Sorgu.CommandType = CommandType.Text;
 		Sorgu.CommandText = "SELECT GrupKodID,GrupKod,GrupIsim FROM GrupKodlari WHERE Tur = 'RestaurantMasaKategori'";
 		// The same table is given to both repository items, so both table category editors offer
 		// the same list from a single fetch.
-		DataTable dataTable10 = new DataTable();
+		DataTable masaKategorileri = new DataTable();
 		using (SqlDataAdapter sqlDataAdapter2 = new SqlDataAdapter(Sorgu))
 		{
-			sqlDataAdapter2.Fill(dataTable10);
-			rpsMasaKategorileri.DataSource = dataTable10;
-			rpsAdisyonMasaBazliMasaKategorileri.DataSource = dataTable10;
+			sqlDataAdapter2.Fill(masaKategorileri);
+			rpsMasaKategorileri.DataSource = masaKategorileri;
+			rpsAdisyonMasaBazliMasaKategorileri.DataSource = masaKategorileri;
 		}
 		Sorgu.Parameters.Clear();
 		Sorgu.CommandType = CommandType.Text;
 		// The literal Tur values here select the same product and sub-product categories as the
 		// printer grid above.
 		Sorgu.CommandText = "SELECT GrupKodID,GrupKod,GrupIsim FROM GrupKodlari WHERE Tur = 'RestaurantUrunKategori' or Tur = 'RestaurantUrunKategoriAlt'";
-		DataTable dataTable11 = new DataTable();
+		DataTable urunKategorileri = new DataTable();
 		using (SqlDataAdapter sqlDataAdapter3 = new SqlDataAdapter(Sorgu))
 		{
-			sqlDataAdapter3.Fill(dataTable11);
-			rpsUrunKategorileri.DataSource = dataTable11;
+			sqlDataAdapter3.Fill(urunKategorileri);
+			rpsUrunKategorileri.DataSource = urunKategorileri;
 		}
 	}
 }

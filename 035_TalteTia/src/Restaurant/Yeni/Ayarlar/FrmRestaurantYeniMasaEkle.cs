@@ -65,9 +65,9 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
                 this.Sorgu.CommandType = CommandType.Text;
                 this.Sorgu.CommandText = "Select * from GrupKodlari (NOLOCK) Where Tur = @Tur";
                 this.Sorgu.Parameters.AddWithValue("@Tur", Convert.ToString(GrupKoduTur.MasaKategori));
-                DataTable dataTable = new DataTable();
-                new SqlDataAdapter(this.Sorgu).Fill(dataTable);
-                this.txtKategori.Properties.DataSource = dataTable;
+                DataTable kategoriTablosu = new DataTable();
+                new SqlDataAdapter(this.Sorgu).Fill(kategoriTablosu);
+                this.txtKategori.Properties.DataSource = kategoriTablosu;
 
                 this.Sorgu.Parameters.Clear();
                 this.Sorgu.CommandType = CommandType.Text;

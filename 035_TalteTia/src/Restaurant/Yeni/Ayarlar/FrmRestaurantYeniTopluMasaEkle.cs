@@ -73,9 +73,9 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
                 this.Sorgu.CommandType = CommandType.Text;
                 this.Sorgu.CommandText = "Select * from GrupKodlari (NOLOCK) Where Tur = @Tur";
                 this.Sorgu.Parameters.AddWithValue("@Tur", Convert.ToString(GrupKoduTur.MasaKategori));
-                DataTable dataTable = new DataTable();
-                new SqlDataAdapter(this.Sorgu).Fill(dataTable);
-                this.txtKategori.Properties.DataSource = dataTable;
+                DataTable kategoriTablosu = new DataTable();
+                new SqlDataAdapter(this.Sorgu).Fill(kategoriTablosu);
+                this.txtKategori.Properties.DataSource = kategoriTablosu;
 
                 this.Sorgu.Parameters.Clear();
                 this.Sorgu.CommandType = CommandType.Text;
@@ -113,13 +113,13 @@ namespace TalteTia.Restaurant.Yeni.Ayarlar
                             // prefix "Masa", number 7 and width 2 this gives "Masa 07". A number
                             // longer than the width keeps only its last digits, so 123 with width
                             // 2 gives "23".
-                            string str = this.txtYeniMasaAdi.Text.Trim() + " " + ("000000000000000000000000000000000" + masaNo).Substring(("000000000000000000000000000000000" + masaNo).Length - Convert.ToInt32(this.txtTamamla.Text), Convert.ToInt32(this.txtTamamla.Text));
+                            string masaAdi = this.txtYeniMasaAdi.Text.Trim() + " " + ("000000000000000000000000000000000" + masaNo).Substring(("000000000000000000000000000000000" + masaNo).Length - Convert.ToInt32(this.txtTamamla.Text), Convert.ToInt32(this.txtTamamla.Text));
                             // The command object is shared, so parameters must be cleared on each
                             // pass or they would pile up.
                             this.Sorgu.Parameters.Clear();
                             this.Sorgu.CommandType = CommandType.StoredProcedure;
                             this.Sorgu.CommandText = "p_RestaurantTopluMasaEkle";
-                            this.Sorgu.Parameters.AddWithValue("@MasaAdi", str);
+                            this.Sorgu.Parameters.AddWithValue("@MasaAdi", masaAdi);
                             this.Sorgu.Parameters.AddWithValue("@GrupKodID", Convert.ToInt32(this.txtKategori.EditValue));
                             this.Sorgu.Parameters.AddWithValue("@MasaKategoriIcGrupID", Convert.ToInt32(this.txtMasaKategoriIcGrup.EditValue));
                             this.Sorgu.Parameters.AddWithValue("@KisiSayisi", Convert.ToInt32(this.txtKisiSayisi.Text));
