@@ -671,8 +671,7 @@ namespace TalteTia.Restaurant.Yeni
             Sorgu.Parameters.AddWithValue("@MasaID", Convert.ToInt32(txtMasalar.EditValue));
             Sorgu.Parameters.AddWithValue("@AdisyonNo", yeniAdisyonNo);
             // Convert.ToInt32 turns a null result into 0.
-            int num = Convert.ToInt32(Sorgu.ExecuteScalar());
-            return Convert.ToInt32(num);
+            return Convert.ToInt32(Sorgu.ExecuteScalar());
         }
 
         /// <summary>
@@ -727,8 +726,7 @@ namespace TalteTia.Restaurant.Yeni
             Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
             Sorgu.Parameters.AddWithValue("@EskiMasaID", EskiMasaID);
             Sorgu.Parameters.AddWithValue("@EskiAdisyonNo", EskiAdisyonNo);
-            string text = Convert.ToString(Sorgu.ExecuteScalar());
-            return Convert.ToString(text);
+            return Convert.ToString(Sorgu.ExecuteScalar());
         }
 
         /// <summary>
