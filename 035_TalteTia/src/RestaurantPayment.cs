@@ -90,7 +90,7 @@ namespace TalteTia
                     if (xAdisyonSummaries != null)
                     {
                         xAdisyonSummaryResponse.SummaryList = xAdisyonSummaries;
-                        xAdisyonSummaryResponse.ResultCode = 0;
+                        xAdisyonSummaryResponse.ResultCode = (int)ResultCodeType.OK;
                     }
                     else
                     {
@@ -254,7 +254,7 @@ namespace TalteTia
                             }
 
                             xGetAdisyonResponse.Detail = xAdisyonDetail;
-                            xGetAdisyonResponse.ResultCode = 0;
+                            xGetAdisyonResponse.ResultCode = (int)ResultCodeType.OK;
                             xGetAdisyonResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.OK);
                         }
                         catch (Exception)
@@ -398,7 +398,7 @@ namespace TalteTia
                                 }
                             }
                             RestaurantOdemeKaydet(Convert.ToInt32(xAdisyonID));
-                            xSendAdisyonPaymentResponse.ResultCode = 0;
+                            xSendAdisyonPaymentResponse.ResultCode = (int)ResultCodeType.OK;
                             xSendAdisyonPaymentResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.OK);
                         }
                         catch (Exception)
@@ -449,13 +449,13 @@ namespace TalteTia
                     if (xStatus == "1")
                     {
                         AdisyonTSMDuzenle(1, xAdisyonID);
-                        xSetStatusResponse.ResultCode = 0;
+                        xSetStatusResponse.ResultCode = (int)ResultCodeType.OK;
                         xSetStatusResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.OK);
                     }
                     else if (xStatus == "2")
                     {
                         AdisyonTSMDuzenle(2, xAdisyonID);
-                        xSetStatusResponse.ResultCode = 0;
+                        xSetStatusResponse.ResultCode = (int)ResultCodeType.OK;
                         xSetStatusResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.OK);
 
                         Sorgu.Parameters.Clear();
@@ -484,7 +484,7 @@ namespace TalteTia
                         Sorgu.CommandType = CommandType.StoredProcedure;
                         Sorgu.CommandText = "p_MasalaraDonSqlDependency";
                         Sorgu.ExecuteNonQuery();
-                        xSetStatusResponse.ResultCode = 0;
+                        xSetStatusResponse.ResultCode = (int)ResultCodeType.OK;
                         xSetStatusResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.OK);
                     }
                     else
