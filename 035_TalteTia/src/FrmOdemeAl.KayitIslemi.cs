@@ -387,7 +387,7 @@ namespace TalteTia
                                         // The commission is the rate as a percent of the line
                                         // total. For example, a rate of 5 on a Tutar of 200 gives
                                         // 10. The rate is 0 when there is no salesperson.
-                                        Sorgu.Parameters.AddWithValue("@PlasiyerAldigiKomisyon", (decimal)komisyonOrani * Convert.ToDecimal(dtSorucu.Rows[k]["Tutar"]) / new decimal(100));
+                                        Sorgu.Parameters.AddWithValue("@PlasiyerAldigiKomisyon", komisyonOrani * Convert.ToDecimal(dtSorucu.Rows[k]["Tutar"]) / new decimal(100));
                         Convert.ToInt32(Sorgu.ExecuteScalar());
                     }
                 }
