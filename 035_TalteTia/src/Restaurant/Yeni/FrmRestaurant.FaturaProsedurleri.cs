@@ -142,7 +142,7 @@ namespace TalteTia.Restaurant.Yeni
             this.yetki = yetki;
             CheckForIllegalCrossThreadCalls = false;
             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
-            this.Shown += new EventHandler(Form1_Shown);
+            this.Shown += new EventHandler(FrmRestaurant_Shown);
         }
 
         private void proc_AmbarGirisCikisStokHareketiKaydet(int faturaID, DataRow rowMenuIcıUrun, DataRow rows, string AmbarFaturaNo, int faturaID_OtomatikUretilen, decimal anaMenuMiktari)
@@ -614,7 +614,7 @@ namespace TalteTia.Restaurant.Yeni
         /// Runs once the form is visible. It opens the tables view, starts the pairing, and only
         /// then hides the loading screen.
         /// </summary>
-        private void Form1_Shown(object sender, EventArgs e)
+        private void FrmRestaurant_Shown(object sender, EventArgs e)
         {
             MasalaraGec();
             EslesmeBaslat();
