@@ -671,8 +671,7 @@ namespace TalteTia.Restaurant.Yeni
             Sorgu.Parameters.AddWithValue("@MasaID", Convert.ToInt32(txtMasalar.EditValue));
             Sorgu.Parameters.AddWithValue("@AdisyonNo", yeniAdisyonNo);
             // Convert.ToInt32 turns a null result into 0.
-            int num = Convert.ToInt32(Sorgu.ExecuteScalar());
-            return Convert.ToInt32(num);
+            return Convert.ToInt32(Sorgu.ExecuteScalar());
         }
 
         /// <summary>
@@ -681,11 +680,11 @@ namespace TalteTia.Restaurant.Yeni
         /// </summary>
         private void MasaAktarımMutfakKalemiDuzenle(int i, int KalemID)
         {
-            int num = Convert.ToInt32(gvAdisyonKalemlerYeni.GetRowCellValue(i, "ID"));
+            int eskiKalemID = Convert.ToInt32(gvAdisyonKalemlerYeni.GetRowCellValue(i, "ID"));
             Sorgu.Parameters.Clear();
             Sorgu.CommandType = CommandType.StoredProcedure;
             Sorgu.CommandText = "p_RestaurantMasaAktarMutfakKalemleriDuzenle";
-            Sorgu.Parameters.AddWithValue("@EskiKalemID", num);
+            Sorgu.Parameters.AddWithValue("@EskiKalemID", eskiKalemID);
             Sorgu.Parameters.AddWithValue("@YeniKalemID", KalemID);
             Sorgu.ExecuteNonQuery();
         }
@@ -727,8 +726,7 @@ namespace TalteTia.Restaurant.Yeni
             Sorgu.Parameters.AddWithValue("@Kullanici", _Sirket.KullaniciAdi);
             Sorgu.Parameters.AddWithValue("@EskiMasaID", EskiMasaID);
             Sorgu.Parameters.AddWithValue("@EskiAdisyonNo", EskiAdisyonNo);
-            string text = Convert.ToString(Sorgu.ExecuteScalar());
-            return Convert.ToString(text);
+            return Convert.ToString(Sorgu.ExecuteScalar());
         }
 
         /// <summary>

@@ -142,7 +142,7 @@ namespace TalteTia.Restaurant.Yeni
             this.yetki = yetki;
             CheckForIllegalCrossThreadCalls = false;
             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
-            this.Shown += new EventHandler(Form1_Shown);
+            this.Shown += new EventHandler(FrmRestaurant_Shown);
         }
 
         private void proc_AmbarGirisCikisStokHareketiKaydet(int faturaID, DataRow rowMenuIcıUrun, DataRow rows, string AmbarFaturaNo, int faturaID_OtomatikUretilen, decimal anaMenuMiktari)
@@ -268,8 +268,7 @@ namespace TalteTia.Restaurant.Yeni
             // The sales invoice ID is stored as text so the depot document can be found from the
             // sale.
             Sorgu.Parameters.AddWithValue("@BaglantiBelgeNo", faturaID.ToString());
-            int yeniFaturaID = Convert.ToInt32(Sorgu.ExecuteScalar());
-            return yeniFaturaID;
+            return Convert.ToInt32(Sorgu.ExecuteScalar());
         }
 
         private DataTable MenuKalemleriniGetir(int _StokID)
@@ -435,8 +434,7 @@ namespace TalteTia.Restaurant.Yeni
             Sorgu.Parameters.AddWithValue("@GelenIrsaliye", false);
             Sorgu.Parameters.AddWithValue("@Gecici", false);
             Sorgu.Parameters.AddWithValue("@GeciciID", -1);
-            int yeniFaturaID = Convert.ToInt32(Sorgu.ExecuteScalar());
-            return yeniFaturaID;
+            return Convert.ToInt32(Sorgu.ExecuteScalar());
         }
 
         public int proc_KasaHareketleriniDuzenle(decimal bakiye, int varSayilanID, string varSayilanKod, string varSayilanIsim, FrmRestaurant.OdemeTipi odemeTipi)
@@ -616,7 +614,7 @@ namespace TalteTia.Restaurant.Yeni
         /// Runs once the form is visible. It opens the tables view, starts the pairing, and only
         /// then hides the loading screen.
         /// </summary>
-        private void Form1_Shown(object sender, EventArgs e)
+        private void FrmRestaurant_Shown(object sender, EventArgs e)
         {
             MasalaraGec();
             EslesmeBaslat();
