@@ -99,7 +99,7 @@ namespace DrameRex.Tests
         }
 
         // Job: the totals of given lines through the form's own calculation (AltToplamlariHesapla
-        // of Sat_rHesapla): VAT out of or into the net, line discounts, withholding, rounding.
+        // in FrmFatura.SatirHesapla.cs): VAT out of or into the net, line discounts, withholding, rounding.
         [Theory]
         [MemberData(nameof(Toplamlar))]
         public void AltToplamlar_VerilenSatirlardan(FatIslem tur, object[][] satirlar, decimal toplam, decimal hesaplananKdv, decimal odenenKdv, decimal tevkifat, decimal yuvarlama, decimal genelToplam)
