@@ -1276,7 +1276,7 @@ namespace IXDENIA
             Page.Name  = "Ana Sayfa";
             Page.tileItem5.Visible = Yetki.Restaurant;
             Page.tileItem6.Visible = Yetki.HizliSatis;
-            ((Control)Page.Tl_OzelRapor).Visible = !Yetki.AyarlarOzelRaporlar;
+            Page.Tl_OzelRapor.Visible = !Yetki.AyarlarOzelRaporlar;
             // Like the Tl_OzelRapor tile just above, this group shows when AyarlarOzelRaporlar is
             // false. A row that sets the right to true hides both. The admin object sets it false,
             // so admin sees them.
