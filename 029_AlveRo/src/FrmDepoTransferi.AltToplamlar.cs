@@ -191,7 +191,7 @@ namespace AlveRo
                 {
                     Tablo.Close();
                     // An ID already on the row is kept; -1 is set only when the cell is empty.
-                    if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colID)).Length == 0) gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colID, (Int32)(-1));
+                    if (Convert.ToString(gvKalemler.GetRowCellValue(gvKalemler.FocusedRowHandle, colID)).Length == 0) gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colID, -1);
                     gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colStokKodu, "");
                     gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colMiktar, miktar);
                     gvKalemler.SetRowCellValue(gvKalemler.FocusedRowHandle, colBirim, "AD");

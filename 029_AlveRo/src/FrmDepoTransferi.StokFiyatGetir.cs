@@ -27,7 +27,7 @@ namespace AlveRo
             if (dt.Rows.Count == 0) return;
             DataRow r = dt.Rows[0];
             int h = gvKalemler.FocusedRowHandle;
-            if (Convert.ToString(gvKalemler.GetRowCellValue(h, colID)).Length == 0) gvKalemler.SetRowCellValue(h, colID, (Int32)(-1));
+            if (Convert.ToString(gvKalemler.GetRowCellValue(h, colID)).Length == 0) gvKalemler.SetRowCellValue(h, colID, -1);
             gvKalemler.SetRowCellValue(h, colStokKodu, Convert.ToString(r["StokKod"]));
             gvKalemler.SetRowCellValue(h, colStokIsim, Convert.ToString(r["StokIsim"]));
             gvKalemler.SetRowCellValue(h, colBarkod, Convert.ToString(r["Barkod"]));
