@@ -387,7 +387,7 @@ namespace DravaLor.Extensions
                     // AddWithValue infers each parameter type from its value; a null value is
                     // passed as DBNull.
                     if (args != null)
-                        args.Keys.ToList().ForEach(key => cmd.Parameters.AddWithValue(key, (object)args[key] ?? DBNull.Value));
+                        args.Keys.ToList().ForEach(key => cmd.Parameters.AddWithValue(key, args[key] ?? DBNull.Value));
 
                     return cmd;
                 }
