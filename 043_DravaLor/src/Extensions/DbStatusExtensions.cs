@@ -29,8 +29,7 @@ namespace DravaLor.Extensions
                 // The code is passed as a Dapper parameter, not spliced into the text, so only the
                 // table name comes from the string. Returns null when no row matches; with
                 // duplicate codes, top(1) without an order gives no fixed choice of row.
-                var result = connection.QueryFirstOrDefault<DbStatusRecord>($"select top(1) * from {StatusTableName} where Code=@code", new { code });
-                return result;
+                return connection.QueryFirstOrDefault<DbStatusRecord>($"select top(1) * from {StatusTableName} where Code=@code", new { code });
             }
             catch (Exception error)
             {

@@ -418,8 +418,7 @@ namespace DravaLor.Extensions
                 if (cmd == null)
                     throw new ArgumentNullException(nameof(cmd));
 
-                var adapter = new SqlDataAdapter(cmd);
-                return adapter;
+                return new SqlDataAdapter(cmd);
             }
             catch (Exception error)
             {
