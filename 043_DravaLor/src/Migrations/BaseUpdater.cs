@@ -67,9 +67,7 @@ namespace DravaLor.Migrations
                     Status.Status = Error;
                     Status.StatusLog += e.Message;
                     tran.Rollback();
-                    var message = e.Message;
-                    Exception ex = e;
-                    AnotarLogger.ErrorException("Method: 'Void Execute()'. Line: ~45. " + message, ex);
+                    AnotarLogger.ErrorException("Method: 'Void Execute()'. Line: ~45. " + e.Message, e);
                 }
             }
 
@@ -85,9 +83,7 @@ namespace DravaLor.Migrations
             }
             catch (Exception e)
             {
-                var message = e.Message;
-                Exception ex = e;
-                AnotarLogger.ErrorException("Method: 'Void UpdateStatus()'. Line: ~59. " + message, ex);
+                AnotarLogger.ErrorException("Method: 'Void UpdateStatus()'. Line: ~59. " + e.Message, e);
             }
         }
 
