@@ -295,8 +295,7 @@ namespace CalleDor
                     foreach (DataRow row in dataTable.Rows)
                     {
                         // A DBNull NCR value is written as an empty line.
-                        var value = Convert.ToString(row["NCR"]);
-                        streamWriter.WriteLine(value);
+                        streamWriter.WriteLine(Convert.ToString(row["NCR"]));
                     }
 
                     // The writer is closed only on the normal path; an exception while writing
