@@ -782,8 +782,7 @@ namespace IXDENIA
 
         private void btnHareketliDepoRaporu_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var frm = new AlleTo.Depo.FrmHareketliDepoRaporu(m_Sorgu, Baglanti, m_Sirket, Yetki);
-            WindowManager.Context.Show(frm);
+            WindowManager.Context.Show(new AlleTo.Depo.FrmHareketliDepoRaporu(m_Sorgu, Baglanti, m_Sirket, Yetki));
         }
 
         private void btnCariFinansalAnaliz_ItemClick(object sender, ItemClickEventArgs e)
