@@ -35,10 +35,10 @@ namespace IXDENIA
                         // FrmCariListe serves several menu items. The CariListesiAcilisTipi value
                         // picks the content, and a distinct Name per item keeps the instances
                         // distinguishable.
-                        FrmCariListe frm4 = new FrmCariListe(CariListesiAcilisTipi.CariHesaplar, m_Sorgu, Baglanti, m_Sirket, Yetki);
-                        frm4.Name = "FrmCariListesi";
+                        FrmCariListe frmCariListesi = new FrmCariListe(CariListesiAcilisTipi.CariHesaplar, m_Sorgu, Baglanti, m_Sirket, Yetki);
+                        frmCariListesi.Name = "FrmCariListesi";
 
-                        WindowManager.Context.Show(frm4);
+                        WindowManager.Context.Show(frmCariListesi);
 
                         break;
                     case MenuIslem.SubeFaturaCekmeAyarlari:
@@ -74,14 +74,14 @@ namespace IXDENIA
                         WindowManager.Context.Show(new IDRapor.Stok.FrmStokFiyatDesigimi(m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.TalepTeklifListesi:
-                        DrameRex.FrmFaturaListesi frm90 = new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null);
-                        frm90.Name = "FrmTalepTeklifListesi";
+                        DrameRex.FrmFaturaListesi frmTalepTeklif = new DrameRex.FrmFaturaListesi(m_Sorgu, Baglanti, m_Sirket, Yetki, null, null);
+                        frmTalepTeklif.Name = "FrmTalepTeklifListesi";
                         // fatTru is set after construction but before Show, in the same way as the
                         // initializer cases. Moving the assignment after Show would let the form
                         // appear with the default list type.
-                        frm90.fatTru = FatIslem.Talep;
+                        frmTalepTeklif.fatTru = FatIslem.Talep;
 
-                        WindowManager.Context.Show(frm90);
+                        WindowManager.Context.Show(frmTalepTeklif);
                         break;
                     case MenuIslem.TalepTeklif:
 
@@ -241,16 +241,16 @@ namespace IXDENIA
                         WindowManager.Context.Show(new CalraBex.FrmFinansalIslemMerkezi(m_Sorgu, Baglanti, m_Sirket, Yetki));
                         break;
                     case MenuIslem.CariFinansalAnalizRaporu:
-                        FrmCariListe frm615 = new FrmCariListe(CariListesiAcilisTipi.CariFinansalAnalizRaporu, m_Sorgu, Baglanti, m_Sirket, Yetki);
-                        frm615.Name = "FrmCariFinansalAnalizRaporu";
+                        FrmCariListe frmCariFinansalAnaliz = new FrmCariListe(CariListesiAcilisTipi.CariFinansalAnalizRaporu, m_Sorgu, Baglanti, m_Sirket, Yetki);
+                        frmCariFinansalAnaliz.Name = "FrmCariFinansalAnalizRaporu";
 
-                        WindowManager.Context.Show(frm615);
+                        WindowManager.Context.Show(frmCariFinansalAnaliz);
                         break;
                     case MenuIslem.StokAnalizRaporu:
-                        MelraDor.Listeler.FrmStokListe frm616 = new MelraDor.Listeler.FrmStokListe(StokListesiIslem.StokAnalizRaporu, m_Sorgu, Baglanti, m_Sirket, Yetki);
-                        frm616.Name = "FrmStokAnalizRaporu";
+                        MelraDor.Listeler.FrmStokListe frmStokAnaliz = new MelraDor.Listeler.FrmStokListe(StokListesiIslem.StokAnalizRaporu, m_Sorgu, Baglanti, m_Sirket, Yetki);
+                        frmStokAnaliz.Name = "FrmStokAnalizRaporu";
 
-                        WindowManager.Context.Show(frm616);
+                        WindowManager.Context.Show(frmStokAnaliz);
                         break;
                     case MenuIslem.DepoTransferi:
                         bool bValue = true;
