@@ -443,14 +443,14 @@ namespace AlveRo
         /// </summary>
         private bool BosSatirKontrol()
         {
-            bool scr = true;
+            bool sonuc = true;
             for (int i = 0; i < gvKalemler.RowCount; i++)
                 if (Convert.ToString(gvKalemler.GetRowCellValue(i, colStokIsim)).Length == 0 && Convert.ToString(gvKalemler.GetRowCellValue(i, colStokKodu)).Length == 0)
                 {
                     gvKalemler.DeleteRow(Convert.ToInt32(i));
-                    scr = false;
+                    sonuc = false;
                 }
-            return scr;
+            return sonuc;
         }
 
         private void btnBul_ItemClick(object sender, ItemClickEventArgs e)
