@@ -188,10 +188,10 @@ namespace CalleDor
             else if (tip == "NCR")
             {
                 result.Columns.Add("Satir");
-                var num = 0;
+                var satirSayaci = 0;
                 while (reader.Peek() > 0)
                 {
-                    var num2 = 0;
+                    var kalanSatir = 0;
                     var array3 = reader.ReadLine().Split('\n');
                     if (array3[0].Substring(0, 1) == "H")
                     {
@@ -200,22 +200,22 @@ namespace CalleDor
                             // For header lines of type "01" or "02", the 4-digit count at offset
                             // 39 minus one is stored; "0000" gives -1, which drops the header line
                             // itself.
-                            num2 = Convert.ToInt32(array3[0].Substring(39, 4)) - 1;
+                            kalanSatir = Convert.ToInt32(array3[0].Substring(39, 4)) - 1;
                         }
                     }
 
-                    // num2 is reset to 0 for every line, so every non-header line and every
+                    // kalanSatir is reset to 0 for every line, so every non-header line and every
                     // non-01/02 header is kept; the decrement has no effect on later lines. A
                     // non-numeric count at offset 39 throws FormatException.
-                    if (num2 > -1)
+                    if (kalanSatir > -1)
                     {
                         DataRow row3 = result.NewRow();
                         row3["Satir"] = array3[0];
                         result.Rows.Add(row3);
-                        num2--;
+                        kalanSatir--;
                     }
 
-                    num++;
+                    satirSayaci++;
                 }
 
                 reader.Close();
