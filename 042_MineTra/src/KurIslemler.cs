@@ -39,28 +39,28 @@ namespace MineTra
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(reader);
-            XmlNode node2 = xmlDoc.SelectSingleNode("/Tarih_Date/@Tarih");
-            XmlNodeList xnList2 = xmlDoc.SelectNodes("/Tarih_Date/Currency");
-            XmlNodeList xnList3 = xmlDoc.SelectNodes("/Tarih_Date/Currency/Isim");
-            XmlNodeList xnList4 = xmlDoc.SelectNodes("/Tarih_Date/Currency/@Kod");
-            XmlNodeList list5 = xmlDoc.SelectNodes("/Tarih_Date/Currency/ForexBuying");
-            XmlNodeList list6 = xmlDoc.SelectNodes("/Tarih_Date/Currency/ForexSelling");
-            XmlNodeList list7 = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteBuying");
-            XmlNodeList list8 = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteSelling");
+            XmlNode tarih = xmlDoc.SelectSingleNode("/Tarih_Date/@Tarih");
+            XmlNodeList kurlar = xmlDoc.SelectNodes("/Tarih_Date/Currency");
+            XmlNodeList isimler = xmlDoc.SelectNodes("/Tarih_Date/Currency/Isim");
+            XmlNodeList kodlar = xmlDoc.SelectNodes("/Tarih_Date/Currency/@Kod");
+            XmlNodeList dovizAlislari = xmlDoc.SelectNodes("/Tarih_Date/Currency/ForexBuying");
+            XmlNodeList dovizSatislari = xmlDoc.SelectNodes("/Tarih_Date/Currency/ForexSelling");
+            XmlNodeList efektifAlislari = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteBuying");
+            XmlNodeList efektifSatislari = xmlDoc.SelectNodes("/Tarih_Date/Currency/BanknoteSelling");
             // Reads as many currencies as the file has Currency elements.
-            int num = xnList2.Count;
-            for (int i = 0; i < num; i++)
+            int kurSayisi = kurlar.Count;
+            for (int i = 0; i < kurSayisi; i++)
             {
                 row = table.NewRow();
                 // Every list is indexed by the same i, so the rows only line up if each Currency
                 // has all of these children.
-                row[0] = xnList3.Item(i).InnerText.ToString();
-                row[1] = xnList4.Item(i).InnerText.ToString();
+                row[0] = isimler.Item(i).InnerText.ToString();
+                row[1] = kodlar.Item(i).InnerText.ToString();
                 // An empty rate becomes "0" so the column never holds a blank string.
-                row[2] = ((list5.Item(i).InnerText.Length == 0) ? "0" : list5.Item(i).InnerText);
-                row[3] = ((list6.Item(i).InnerText.Length == 0) ? "0" : list6.Item(i).InnerText);
-                row[4] = ((list7.Item(i).InnerText.Length == 0) ? "0" : list7.Item(i).InnerText);
-                row[5] = ((list8.Item(i).InnerText.Length == 0) ? "0" : list8.Item(i).InnerText);
+                row[2] = ((dovizAlislari.Item(i).InnerText.Length == 0) ? "0" : dovizAlislari.Item(i).InnerText);
+                row[3] = ((dovizSatislari.Item(i).InnerText.Length == 0) ? "0" : dovizSatislari.Item(i).InnerText);
+                row[4] = ((efektifAlislari.Item(i).InnerText.Length == 0) ? "0" : efektifAlislari.Item(i).InnerText);
+                row[5] = ((efektifSatislari.Item(i).InnerText.Length == 0) ? "0" : efektifSatislari.Item(i).InnerText);
                 table.Rows.Add(row);
             }
             return table;
