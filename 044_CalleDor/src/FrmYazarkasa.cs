@@ -75,55 +75,55 @@ namespace CalleDor
                 while (reader.Peek() > 0)
                 {
                     // ReadLine already strips the line terminator, so this split yields a single
-                    // element and array[0] is the whole line.
-                    var array = reader.ReadLine().Split('\n');
+                    // element and parcalar[0] is the whole line.
+                    var parcalar = reader.ReadLine().Split('\n');
                     // Only document types " 1", " 2" and " 3" at offset 264 are kept. A line
                     // shorter than 266 characters throws ArgumentOutOfRangeException here and
                     // aborts the whole read without closing the reader.
-                    if (array[0].Substring(264, 2) == " 1" || array[0].Substring(264, 2) == " 2" ||
-                        array[0].Substring(264, 2) == " 3")
+                    if (parcalar[0].Substring(264, 2) == " 1" || parcalar[0].Substring(264, 2) == " 2" ||
+                        parcalar[0].Substring(264, 2) == " 3")
                     {
                         DataRow row = result.NewRow();
-                        row["POSID"] = array[0].Substring(0, 5);
-                        row["TARIH"] = array[0].Substring(5, 8);
-                        row["BELGESIRANO"] = array[0].Substring(13, 6);
+                        row["POSID"] = parcalar[0].Substring(0, 5);
+                        row["TARIH"] = parcalar[0].Substring(5, 8);
+                        row["BELGESIRANO"] = parcalar[0].Substring(13, 6);
                         // Quote characters are removed from serial and customer code, so these two
                         // fields can be shorter than their 10 and 18 character slots.
-                        row["SERIVENO"] = array[0].Substring(19, 10).Replace("\"", "");
-                        row["MUSTERIKODU"] = array[0].Substring(29, 18).Replace("\"", "");
-                        row["KASIYERNO"] = array[0].Substring(47, 5);
-                        row["SATISBASSAATI"] = array[0].Substring(52, 4);
-                        row["TOPLAMSATIRADEDI"] = array[0].Substring(56, 4);
-                        row["TOPLAMBRUTTUTAR"] = array[0].Substring(60, 12);
-                        row["BELGEINDIRIMTOPLAMI"] = array[0].Substring(72, 12);
-                        row["KALEMINDIRIMTOPLAMI"] = array[0].Substring(84, 12);
-                        row["KDVTOPLAMI"] = array[0].Substring(96, 12);
-                        row["NETTOPLAM"] = array[0].Substring(108, 12);
+                        row["SERIVENO"] = parcalar[0].Substring(19, 10).Replace("\"", "");
+                        row["MUSTERIKODU"] = parcalar[0].Substring(29, 18).Replace("\"", "");
+                        row["KASIYERNO"] = parcalar[0].Substring(47, 5);
+                        row["SATISBASSAATI"] = parcalar[0].Substring(52, 4);
+                        row["TOPLAMSATIRADEDI"] = parcalar[0].Substring(56, 4);
+                        row["TOPLAMBRUTTUTAR"] = parcalar[0].Substring(60, 12);
+                        row["BELGEINDIRIMTOPLAMI"] = parcalar[0].Substring(72, 12);
+                        row["KALEMINDIRIMTOPLAMI"] = parcalar[0].Substring(84, 12);
+                        row["KDVTOPLAMI"] = parcalar[0].Substring(96, 12);
+                        row["NETTOPLAM"] = parcalar[0].Substring(108, 12);
                         // Ten payment slots of 14 characters each, a 2-character type code then a
                         // 12-character amount: slot n starts at 120 + 14*(n-1), e.g. slot 3 at
                         // 148, slot 10 at 246, ending at 260 where the store code begins.
-                        row["ODEMETIPIKODU-1"] = array[0].Substring(120, 2);
-                        row["ODEMETUTARI-1"] = array[0].Substring(122, 12);
-                        row["ODEMETIPIKODU-2"] = array[0].Substring(134, 2);
-                        row["ODEMETUTARI-2"] = array[0].Substring(136, 12);
-                        row["ODEMETIPIKODU-3"] = array[0].Substring(148, 2);
-                        row["ODEMETUTARI-3"] = array[0].Substring(150, 12);
-                        row["ODEMETIPIKODU-4"] = array[0].Substring(162, 2);
-                        row["ODEMETUTARI-4"] = array[0].Substring(164, 12);
-                        row["ODEMETIPIKODU-5"] = array[0].Substring(176, 2);
-                        row["ODEMETUTARI-5"] = array[0].Substring(178, 12);
-                        row["ODEMETIPIKODU-6"] = array[0].Substring(190, 2);
-                        row["ODEMETUTARI-6"] = array[0].Substring(192, 12);
-                        row["ODEMETIPIKODU-7"] = array[0].Substring(204, 2);
-                        row["ODEMETUTARI-7"] = array[0].Substring(206, 12);
-                        row["ODEMETIPIKODU-8"] = array[0].Substring(218, 2);
-                        row["ODEMETUTARI-8"] = array[0].Substring(220, 12);
-                        row["ODEMETIPIKODU-9"] = array[0].Substring(232, 2);
-                        row["ODEMETUTARI-9"] = array[0].Substring(234, 12);
-                        row["ODEMETIPIKODU-10"] = array[0].Substring(246, 2);
-                        row["ODEMETUTARI-10"] = array[0].Substring(248, 12);
-                        row["MAGAZAKODU"] = array[0].Substring(260, 4);
-                        row["BELGETIPI"] = array[0].Substring(264, 2);
+                        row["ODEMETIPIKODU-1"] = parcalar[0].Substring(120, 2);
+                        row["ODEMETUTARI-1"] = parcalar[0].Substring(122, 12);
+                        row["ODEMETIPIKODU-2"] = parcalar[0].Substring(134, 2);
+                        row["ODEMETUTARI-2"] = parcalar[0].Substring(136, 12);
+                        row["ODEMETIPIKODU-3"] = parcalar[0].Substring(148, 2);
+                        row["ODEMETUTARI-3"] = parcalar[0].Substring(150, 12);
+                        row["ODEMETIPIKODU-4"] = parcalar[0].Substring(162, 2);
+                        row["ODEMETUTARI-4"] = parcalar[0].Substring(164, 12);
+                        row["ODEMETIPIKODU-5"] = parcalar[0].Substring(176, 2);
+                        row["ODEMETUTARI-5"] = parcalar[0].Substring(178, 12);
+                        row["ODEMETIPIKODU-6"] = parcalar[0].Substring(190, 2);
+                        row["ODEMETUTARI-6"] = parcalar[0].Substring(192, 12);
+                        row["ODEMETIPIKODU-7"] = parcalar[0].Substring(204, 2);
+                        row["ODEMETUTARI-7"] = parcalar[0].Substring(206, 12);
+                        row["ODEMETIPIKODU-8"] = parcalar[0].Substring(218, 2);
+                        row["ODEMETUTARI-8"] = parcalar[0].Substring(220, 12);
+                        row["ODEMETIPIKODU-9"] = parcalar[0].Substring(232, 2);
+                        row["ODEMETUTARI-9"] = parcalar[0].Substring(234, 12);
+                        row["ODEMETIPIKODU-10"] = parcalar[0].Substring(246, 2);
+                        row["ODEMETUTARI-10"] = parcalar[0].Substring(248, 12);
+                        row["MAGAZAKODU"] = parcalar[0].Substring(260, 4);
+                        row["BELGETIPI"] = parcalar[0].Substring(264, 2);
                         result.Rows.Add(row);
                     }
                 }
@@ -153,34 +153,34 @@ namespace CalleDor
                 result.Columns.Add("BELGETIPI");
                 while (reader.Peek() > 0)
                 {
-                    var array2 = reader.ReadLine().Split('\n');
+                    var parcalar = reader.ReadLine().Split('\n');
                     // Line-item records carry the document type at offset 138, so each line must
                     // be at least 140 characters long.
-                    if (array2[0].Substring(138, 2) == " 1" || array2[0].Substring(138, 2) == " 2" ||
-                        array2[0].Substring(138, 2) == " 3")
+                    if (parcalar[0].Substring(138, 2) == " 1" || parcalar[0].Substring(138, 2) == " 2" ||
+                        parcalar[0].Substring(138, 2) == " 3")
                     {
-                        DataRow row2 = result.NewRow();
-                        row2["POSID"] = array2[0].Substring(0, 5);
-                        row2["TARIH"] = array2[0].Substring(5, 8);
-                        row2["SATIRBASLANGICSAATI"] = array2[0].Substring(13, 4);
-                        row2["BELGESIRANO"] = array2[0].Substring(17, 6);
-                        row2["SATIRNO"] = array2[0].Substring(23, 4);
-                        row2["FATURASAYFANO"] = array2[0].Substring(27, 2);
-                        row2["MALKODU"] = array2[0].Substring(29, 22).Replace("\"", "");
-                        row2["SATISMIKTARI"] = array2[0].Substring(51, 9);
-                        row2["SATISTUTARI"] = array2[0].Substring(60, 12);
-                        row2["KDVYUZDESI"] = array2[0].Substring(72, 5);
-                        row2["INDIRIMTUTARI"] = array2[0].Substring(77, 12);
-                        row2["P_TIPKODU"] = array2[0].Substring(89, 5);
-                        row2["P_KODU"] = array2[0].Substring(94, 10);
-                        row2["P_MIKTARI"] = array2[0].Substring(104, 9);
-                        row2["P_TIPKODU2"] = array2[0].Substring(113, 5);
-                        row2["P_KODU2"] = array2[0].Substring(118, 10);
+                        DataRow row = result.NewRow();
+                        row["POSID"] = parcalar[0].Substring(0, 5);
+                        row["TARIH"] = parcalar[0].Substring(5, 8);
+                        row["SATIRBASLANGICSAATI"] = parcalar[0].Substring(13, 4);
+                        row["BELGESIRANO"] = parcalar[0].Substring(17, 6);
+                        row["SATIRNO"] = parcalar[0].Substring(23, 4);
+                        row["FATURASAYFANO"] = parcalar[0].Substring(27, 2);
+                        row["MALKODU"] = parcalar[0].Substring(29, 22).Replace("\"", "");
+                        row["SATISMIKTARI"] = parcalar[0].Substring(51, 9);
+                        row["SATISTUTARI"] = parcalar[0].Substring(60, 12);
+                        row["KDVYUZDESI"] = parcalar[0].Substring(72, 5);
+                        row["INDIRIMTUTARI"] = parcalar[0].Substring(77, 12);
+                        row["P_TIPKODU"] = parcalar[0].Substring(89, 5);
+                        row["P_KODU"] = parcalar[0].Substring(94, 10);
+                        row["P_MIKTARI"] = parcalar[0].Substring(104, 9);
+                        row["P_TIPKODU2"] = parcalar[0].Substring(113, 5);
+                        row["P_KODU2"] = parcalar[0].Substring(118, 10);
                         // P_KODU2_2 is declared but never filled, so it stays DBNull in every row.
-                        row2["KALEMINDIRIMTOPLAMI"] = array2[0].Substring(128, 6);
-                        row2["MAGAZAKODU"] = array2[0].Substring(134, 4);
-                        row2["BELGETIPI"] = array2[0].Substring(138, 2);
-                        result.Rows.Add(row2);
+                        row["KALEMINDIRIMTOPLAMI"] = parcalar[0].Substring(128, 6);
+                        row["MAGAZAKODU"] = parcalar[0].Substring(134, 4);
+                        row["BELGETIPI"] = parcalar[0].Substring(138, 2);
+                        result.Rows.Add(row);
                     }
                 }
                 reader.Close();
@@ -192,15 +192,15 @@ namespace CalleDor
                 while (reader.Peek() > 0)
                 {
                     var kalanSatir = 0;
-                    var array3 = reader.ReadLine().Split('\n');
-                    if (array3[0].Substring(0, 1) == "H")
+                    var parcalar = reader.ReadLine().Split('\n');
+                    if (parcalar[0].Substring(0, 1) == "H")
                     {
-                        if (array3[0].Substring(24, 2) == "01" || array3[0].Substring(24, 2) == "02")
+                        if (parcalar[0].Substring(24, 2) == "01" || parcalar[0].Substring(24, 2) == "02")
                         {
                             // For header lines of type "01" or "02", the 4-digit count at offset
                             // 39 minus one is stored; "0000" gives -1, which drops the header line
                             // itself.
-                            kalanSatir = Convert.ToInt32(array3[0].Substring(39, 4)) - 1;
+                            kalanSatir = Convert.ToInt32(parcalar[0].Substring(39, 4)) - 1;
                         }
                     }
 
@@ -209,9 +209,9 @@ namespace CalleDor
                     // non-numeric count at offset 39 throws FormatException.
                     if (kalanSatir > -1)
                     {
-                        DataRow row3 = result.NewRow();
-                        row3["Satir"] = array3[0];
-                        result.Rows.Add(row3);
+                        DataRow row = result.NewRow();
+                        row["Satir"] = parcalar[0];
+                        result.Rows.Add(row);
                         kalanSatir--;
                     }
 
