@@ -66,9 +66,9 @@ namespace SYDENOR.SFSystem.SFData.Helpers
             }
             catch (Exception ex)
             {
-                // On failure the error is handed back through Returned's explicit conversion to
+                // On failure the error is handed back through Returned's implicit conversion to
                 // String, so callers get text instead of an exception.
-                return (String)new Returned(ex, command_, -1, DateTime.Now, false);
+                return new Returned(ex, command_, -1, DateTime.Now, false);
             }
         }
 
@@ -86,7 +86,7 @@ namespace SYDENOR.SFSystem.SFData.Helpers
             }
             catch (Exception ex)
             {
-                return (String)new Returned(ex, command_, -1, DateTime.Now, false);
+                return new Returned(ex, command_, -1, DateTime.Now, false);
             }
         }
 
@@ -104,7 +104,7 @@ namespace SYDENOR.SFSystem.SFData.Helpers
             }
             catch (Exception ex)
             {
-                return (String)new Returned(ex, command_, -1, DateTime.Now, false);
+                return new Returned(ex, command_, -1, DateTime.Now, false);
             }
         }
 
@@ -291,7 +291,7 @@ namespace SYDENOR.SFSystem.SFData.Helpers
             }
             catch (Exception ex)
             {
-                return (String)new Returned(ex, command_, -1, DateTime.Now, false);
+                return new Returned(ex, command_, -1, DateTime.Now, false);
             }
         }
 

@@ -151,7 +151,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                 Cols.AddWhereColumn(FieldName, DbType.String, "SMNG_AUTOSEQUENCE");
                 using (DBObject DBObject = new DBObject(DBOBJECT_TYPE.SELECT, ObjectName, null, Cols))
                 {
-                    using (DataTable tbl = (DataTable)Helpers.Helper.Select(Cnn_, DBObject))
+                    using (DataTable tbl = Helpers.Helper.Select(Cnn_, DBObject))
                     {
                         bool Result = tbl.Rows.Count > 0;
                         if (Result)
@@ -211,7 +211,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                     }
                     using (DBObject DBObject = new DBObject(DBOBJECT_TYPE.UPDATE, "SMNG_AUTOSEQUENCE", Cols, WCols))
                     {
-                        using (DataTable tbl = (DataTable)Helpers.Helper.Select(Cnn_, DBObject))
+                        using (DataTable tbl = Helpers.Helper.Select(Cnn_, DBObject))
                         {
                             if (tbl != null && tbl.Rows.Count > 0)
                                 return Convert.ToInt64(tbl.Rows[0][0]);
@@ -255,7 +255,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                     }
                     using (DBObject DBObject = new DBObject(DBOBJECT_TYPE.UPDATE, "SMNG_AUTOSEQUENCE", Cols, WCols))
                     {
-                        Int64 Result = (Int64)Helpers.Helper.Update(Cnn_, DBObject);
+                        Int64 Result = Helpers.Helper.Update(Cnn_, DBObject);
                         if (Cnn_.ProviderType == PROVIDER_TYPE.ACCESS)
                         {
                             // The Access reread uses the same custom-or-default pair chosen
@@ -290,7 +290,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                 }
                 using (DBObject DBObject = new DBObject(DBOBJECT_TYPE.SELECT, "SMNG_AUTOSEQUENCE", null, Cols))
                 {
-                    DataTable dt = (DataTable)Helpers.Helper.Select(Cnn_, DBObject);
+                    DataTable dt = Helpers.Helper.Select(Cnn_, DBObject);
                     return dt;
                 }
             }
