@@ -63,8 +63,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
         public override string GenerateSelectScript(DBObject DBObject_, string SelectColumn_, string WhereString_, string GroupBy_)
         {
             string tempStr = (DBObject_.IsDistict ? " Distinct " : "") + (DBObject_.Top > -1 ? " Top " + DBObject_.Top.ToString() + " " : "");
-            string returnStr = "Select " + tempStr + SelectColumn_ + " from " + DBObject_.ObjectName + WhereString_ + GroupBy_;
-            return returnStr;
+            return "Select " + tempStr + SelectColumn_ + " from " + DBObject_.ObjectName + WhereString_ + GroupBy_;
         }
 
         public override string GenerateSelectGroupByString(string Str_)
@@ -76,8 +75,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
 
         public override string GenerateInsertScript(DBObject DBObject_, string Columns_, string Values_)
         {
-            string returnStr = "insert into " + DBObject_.ObjectName + "(" + Columns_ + ") values(" + Values_ + ")";
-            return returnStr;
+            return "insert into " + DBObject_.ObjectName + "(" + Columns_ + ") values(" + Values_ + ")";
         }
 
         public override string GenerateUpdateScript(DBObject DBObject_, string setString_, string WhereString_)

@@ -65,10 +65,8 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
         {
             string tempStr = (DBObject_.IsDistict ? " Distinct " : "") + (DBObject_.Top > -1 ? " Top " + DBObject_.Top.ToString() + " " : "");
 
-            string returnStr = "Select " + tempStr + SelectColumn_
+            return "Select " + tempStr + SelectColumn_
                     + " from " + DBObject_.ObjectName + WhereString_ + GroupBy_ + DBObject_.OrderByScript;
-
-            return returnStr;
         }
 
         public override string GenerateSelectGroupByString(string Str_)

@@ -218,9 +218,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
             // clause.
             string GroupBy_ = (DBObject_.Columns != null && DBObject_.Columns.IsGrouped()) ? GenerateGroupByColumn(DBObject_) : "";
 
-            string Scipt_ = GenerateSelectScript(DBObject_, strOutput, strWhereColumn, GroupBy_);
-
-            return Scipt_;
+            return GenerateSelectScript(DBObject_, strOutput, strWhereColumn, GroupBy_);
         }
 
         #endregion
@@ -248,9 +246,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
             // get the script still uses up those numbers.
             string Values_ = GenerateInsertValues(DBObject_);
 
-            string Script_ = GenerateInsertScript(DBObject_, ColumnName_, Values_);
-
-            return Script_;
+            return GenerateInsertScript(DBObject_, ColumnName_, Values_);
         }
 
         #endregion
@@ -265,8 +261,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
         {
             // The WHERE string can come back empty when no where columns are set. Whether that
             // turns into an unrestricted DELETE depends on GenereteDeleteScript.
-            string WhereColumn_ = GenerateWhereColumn(DBObject_);
-            return GenereteDeleteScript(DBObject_, WhereColumn_);
+            return GenereteDeleteScript(DBObject_, GenerateWhereColumn(DBObject_));
         }
 
         #endregion
@@ -290,9 +285,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
 
             string WhereColumn_ = GenerateWhereColumn(DBObject_);
 
-            string Script_ = GenerateUpdateScript(DBObject_, setColumn_, WhereColumn_);
-
-            return Script_;
+            return GenerateUpdateScript(DBObject_, setColumn_, WhereColumn_);
         }
 
         #endregion
@@ -387,9 +380,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
         {
             ArrayList AddedFieldList_ = new ArrayList();
 
-            string output = GenerateSelectFieldString(DBObject_, DBObject_.Columns, AddedFieldList_);
-
-            return output;
+            return GenerateSelectFieldString(DBObject_, DBObject_.Columns, AddedFieldList_);
         }
         /// <summary>
         /// This method is used to get THE column information required for the select statement.
@@ -429,8 +420,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                 // An inner-select column is emitted as "(subquery) alias". In WHERE use, or with
                 // an empty alias, the column name is appended instead. Alias is trimmed without a
                 // null check, so it is expected to be non-null here.
-                string strReturn = "(" + Select(Column_.ActualValue as DBObject) + ")" + ((Column_.Alias.Trim().Length > 0 && !IsWhereColumn_) ? " " + Column_.Alias.Trim() : " " + Column_.Name);
-                return strReturn;
+                return "(" + Select(Column_.ActualValue as DBObject) + ")" + ((Column_.Alias.Trim().Length > 0 && !IsWhereColumn_) ? " " + Column_.Alias.Trim() : " " + Column_.Name);
             }
             else
             {
@@ -675,9 +665,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                 {
                     //Auto generate Column value based on the Column_data type
                     string value = SFData.Utilities.AutoSequence.DoCreateAutoCode(Cnn_, DBObject_, Column_);
-                    string retValue = GetColumnValue(DBObject_, Column_, value, false);
-
-                    return retValue;
+                    return GetColumnValue(DBObject_, Column_, value, false);
                 }
             }
             else

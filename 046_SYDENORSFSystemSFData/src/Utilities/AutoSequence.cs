@@ -69,8 +69,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                     // DBObject).
                     if (dt.Rows.Count > 0)//eğer tabloda bu alan için değer varsa
                     {
-                        Int64 NewValue = DoUpdateAutoSequence((Connection)Cnn_.Clone(), DBObject_, Column_);
-                        return NewValue;
+                        return DoUpdateAutoSequence((Connection)Cnn_.Clone(), DBObject_, Column_);
                     }
                     else //tabloda bu alan için değer yoksa insert et
                     {
@@ -290,8 +289,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                 }
                 using (DBObject DBObject = new DBObject(DBOBJECT_TYPE.SELECT, "SMNG_AUTOSEQUENCE", null, Cols))
                 {
-                    DataTable dt = Helpers.Helper.Select(Cnn_, DBObject);
-                    return dt;
+                    return Helpers.Helper.Select(Cnn_, DBObject);
                 }
             }
         }

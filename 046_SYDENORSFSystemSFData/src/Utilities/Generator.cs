@@ -41,12 +41,10 @@ namespace SYDENOR.SFSystem.SFData.Utilities
             switch (Connection_.ProviderType)
             {
                 case PROVIDER_TYPE.SQLSERVER2008:
-                    SqlConnection CnnSQL = new SqlConnection(Connection_.ConnectionString);
-                    Result = CnnSQL;
+                    Result = new SqlConnection(Connection_.ConnectionString);
                     break;
                 case PROVIDER_TYPE.ACCESS:
-                    OleDbConnection CnnOLE = new OleDbConnection(Connection_.ConnectionString);
-                    Result = CnnOLE;
+                    Result = new OleDbConnection(Connection_.ConnectionString);
                     break;
             }
             // Non-short-circuit '&' is harmless here because both operands are plain bools.
