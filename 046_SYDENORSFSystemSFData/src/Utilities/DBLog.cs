@@ -40,7 +40,7 @@ namespace SYDENOR.SFSystem.SFData.Utilities
                         // into SMNG_DBLOG.
                         using (DBObject srdb = new DBObject(DBOBJECT_TYPE.SELECT, "SMNG_DBLOG", Clms, null))
                         {
-                            int iiii = Helpers.Helper.Insert(PlatformConnection, srdb);
+                            int Result = Helpers.Helper.Insert(PlatformConnection, srdb);
                         }
                     }
                 }
