@@ -56,7 +56,7 @@ namespace Api.Controllers
 
             // pos, gelir_eft_havale, gider_pos and gider_eft_havale are sent as their full row
             // lists, not just as totals.
-            var xyz = await Task.Run(() => new
+            return Ok(await Task.Run(() => new
             {
                 nakit_tahsilatlar_toplami,
                 pos,
@@ -75,9 +75,7 @@ namespace Api.Controllers
                 yurt_ici_satislar,
                 stok_bakiye_raporu
 
-            });
-            
-            return Ok(xyz);
+            }));
 
         }
 

@@ -22,11 +22,10 @@ namespace IISForm.Controllers
             var _bitis = d.bitis;
             // Both bounds are inclusive, and only cash entries of type "Veresiye" count. A slip
             // with several such entries yields one row per entry.
-            var hareket = (from c in db.RestaurantAdisyonKasa join z in db.RestaurantAdisyonUst
+            return (from c in db.RestaurantAdisyonKasa join z in db.RestaurantAdisyonUst
                            on c.AdisyonNo equals z.AdisyonNo
                            where z.DuzenlemeTarihi >= _baslangic && z.DuzenlemeTarihi <= _bitis && c.Tur == "Veresiye"
                            select new snfVeresiye { CariIsim = z.CariIsim, Tutar = c.Tutar }).ToList();
-            return hareket;
         }
 
         [Route("IskontoToplami")]
@@ -38,8 +37,7 @@ namespace IISForm.Controllers
             var _bitis = d.bitis;
             // Both bounds are exclusive here, unlike VeresiyeHareketleri, so records stamped
             // exactly at baslangic or bitis are left out. An empty range sums to null.
-            var toplam = (from c in db.Fatura where c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis select c.AltIskonto).Sum();
-            return toplam;
+            return (from c in db.Fatura where c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis select c.AltIskonto).Sum();
         }
 
         [Route("SatisGunSonu")]
@@ -49,7 +47,7 @@ namespace IISForm.Controllers
             Model db = new Model();
             var _baslangic = d.baslangic;
             var _bitis = d.bitis;
-            var hareket = (from c in db.Fatura
+            return (from c in db.Fatura
                            where c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis && c.FaturaTuru == "SF" && c.AltIskonto > 0
                            select new snfGunSonu
                            {
@@ -60,7 +58,6 @@ namespace IISForm.Controllers
                                Aciklama = c.Aciklama1,
                                Tutar = c.AltIskonto
                            }).ToList();
-            return hareket;
         }
         /// <summary>
         /// Returns a deferred query over a context it never disposes; it executes only when Web API
@@ -75,7 +72,7 @@ namespace IISForm.Controllers
             var _bitis = d.bitis;
             // Rows with Silindi null count as not deleted, because the filter is != true rather
             // than == false.
-            var deger = (from c in db.BankaHareketleri
+            return (from c in db.BankaHareketleri
                          where c.IslemTarihi > _baslangic && c.IslemTarihi < _bitis && c.Silindi != true
                          group c by new { c.HesapID } into s
                          select new snfBankaHareketleriToplami
@@ -87,7 +84,6 @@ namespace IISForm.Controllers
                              Gelir = s.Where(t => t.GC == "G").Sum(t => t.Tutar),
                              Gider = s.Where(t => t.GC == "C").Sum(t => t.Tutar)
                          });
-            return deger;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace IISForm.Controllers
 
             // Totals the movements of all tills; an empty range gives a zero total. Both date
             // bounds are inclusive.
-            var toplam = (
+            return (
             from c in db.KasaHareketleri
             
             join z in db.Kasalar on c.KasaID equals z.KasaID
@@ -39,8 +39,6 @@ namespace IISForm.Controllers
                 // zero or null.
                 Bakiye = s.Where(t => t.HareketTipi != "G").Sum(t => t.Tutar)
             }).FirstOrDefault<snfGiderlerToplam>() ?? new snfGiderlerToplam { Bakiye = 0 };
-
-            return toplam;
         }
 
 
@@ -55,7 +53,7 @@ namespace IISForm.Controllers
 
             // Stays an unexecuted query; the database runs it only when the caller enumerates it,
             // after this method has returned.
-            var Liste = from c in db.KasaHareketleri
+            return from c in db.KasaHareketleri
                         where c.Silindi != true && c.IslemTarihi >= _baslangic && c.IslemTarihi <= _bitis && c.HareketTipi != "G"
                         select new snfGunSonu
                         {
@@ -68,9 +66,6 @@ namespace IISForm.Controllers
                             Aciklama = c.Aciklama,
                             Tutar = c.Tutar
                         };
-
-
-            return Liste;
         }
 
         // Gün Sonu Nakit Akışlarını Getirme Sürecidir /////// BİTİŞ ////////
@@ -84,14 +79,13 @@ namespace IISForm.Controllers
 
             // Uses KayitTarihi with exclusive bounds, unlike the till queries, which use
             // IslemTarihi inclusively. The sum covers all accounts; an empty range gives zero.
-            var toplam = db.BankaHareketleri.Where(c => c.IslemTipi == "Pos" && c.GC == "G" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
+            return db.BankaHareketleri.Where(c => c.IslemTipi == "Pos" && c.GC == "G" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
                 .GroupBy(t => 1)
                 .Select(s => new snfGunSonuGenelToplamPos
                 {
                     Hesap = "POS",
                     Toplam = s.Sum(t => t.Tutar)
                 }).FirstOrDefault() ?? new snfGunSonuGenelToplamPos { Hesap = "POS", Toplam = 0 };
-            return toplam;
         }
 
         [HttpGet, Route("GetPosToplamC")]
@@ -100,15 +94,13 @@ namespace IISForm.Controllers
             Model db = new Model();
 
             // Covers outgoing "C" movements that are not POS, yet still carries the "POS" label.
-            var toplam = db.BankaHareketleri.Where(c => c.IslemTipi != "Pos" && c.GC == "C" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
+            return db.BankaHareketleri.Where(c => c.IslemTipi != "Pos" && c.GC == "C" && c.Silindi != true && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis)
                 .GroupBy(t => 1)
                 .Select(s => new snfGunSonuGenelToplamPos
                 {
                     Hesap = "POS",
                     Toplam = s.Sum(t => t.Tutar)
                 }).FirstOrDefault() ?? new snfGunSonuGenelToplamPos { Hesap = "POS", Toplam = 0 };
-
-            return toplam;
         }
     }
 }

@@ -72,7 +72,7 @@ namespace IISForm.Controllers {
 
             // pos and the other Where results stay deferred queries over banka_hareketleri and are
             // enumerated again when the response is serialized.
-            var sonuc = await System.Threading.Tasks.Task.Run(() => new {
+            return Ok(await System.Threading.Tasks.Task.Run(() => new {
                 nakit_tahsilatlar_toplami,
                 pos,
                 gelir_eft_havale,
@@ -92,9 +92,7 @@ namespace IISForm.Controllers {
                 ciro,
                 restaurant_satislar,
                 yurt_ici_satislar
-            });
-
-            return Ok(sonuc);
+            }));
         }
     }
 }

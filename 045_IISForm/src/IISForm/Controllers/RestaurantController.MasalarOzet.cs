@@ -28,7 +28,7 @@ namespace IISForm.Controllers
             {
                 // Both ends of the range are inclusive. A bare date for the end means midnight, so
                 // anything recorded later that day is left out.
-                var qr = await Task.Run(() => db.RestaurantAdisyonUst.Where(c => c.KayitTarihi >= _baslangic && c.KayitTarihi <= _bitis && c.Acik == false && c.IptalEdildi == true).Select(c => new snfRestaurantMasalarDurum
+                return Ok(await Task.Run(() => db.RestaurantAdisyonUst.Where(c => c.KayitTarihi >= _baslangic && c.KayitTarihi <= _bitis && c.Acik == false && c.IptalEdildi == true).Select(c => new snfRestaurantMasalarDurum
                 {
                     MasaAdi = db.RestaurantMasalar.Where(z => z.ID == c.MasaID).FirstOrDefault().MasaAdi,
 
@@ -39,9 +39,7 @@ namespace IISForm.Controllers
 
                     Aciklama = c.Aciklama,
                     OdemeDurumu = ""
-                }).ToList(), new CancellationToken());
-
-                return Ok(qr);
+                }).ToList(), new CancellationToken()));
             }
         }
 

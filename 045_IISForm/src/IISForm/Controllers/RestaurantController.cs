@@ -25,7 +25,7 @@ namespace IISForm.Controllers
             {
                 Data.Model db = new Data.Model();
 
-                List<snfGrupSatisMenuGrubu> gruGrupSatisMenuGrubluList = ((from c in db.StokHareketleri
+                return ((from c in db.StokHareketleri
                                                                            join z in db.GrupKodlari on c.GrupID equals z.GrupKodID
                                                                            where c.Silindi != true && c.GC == "C" && c.Tip == "SF" && c.Iskonto1 == 0 && c.KayitTarihi > _baslangic && c.KayitTarihi < _bitis
                                                                            group c by new { z.GrupKod } into s
@@ -36,9 +36,6 @@ namespace IISForm.Controllers
                                                                                Fiyat=s.Max(t=> t.Fiyat),
                                                                                Tutar = s.Sum(t => t.Miktar * t.Fiyat)
                                                                            })).AsEnumerable().ToList();
-
-
-                return gruGrupSatisMenuGrubluList;
             }
             catch (Exception ex)
             {
@@ -52,7 +49,7 @@ namespace IISForm.Controllers
         {
             Model db = new Model();
 
-            List<snfSatisMenu> gruSatisMenuGrubuByGrupIDlList = ((from c in db.StokHareketleri
+            return ((from c in db.StokHareketleri
                                                                      join l in db.RestaurantUrunListesi on c.StokID equals l.UrunID
                                                                      where c.Silindi != true && c.GC == "C" && c.Tip == "SF" && c.Iskonto1 == 0 && l.KategoriID==grupKodID && c.KayitTarihi>_baslangic && c.KayitTarihi<_bitis
                                                                      group c by new { c.StokKodu, c.StokAdi } into s
@@ -65,10 +62,6 @@ namespace IISForm.Controllers
                                                                          Fiyat = s.Max(t => t.Fiyat),
                                                                          Miktar = s.Sum(t => t.Miktar)
                                                                      })).AsEnumerable().ToList();
-                                                                       
-         
-
-            return gruSatisMenuGrubuByGrupIDlList;
         }
 
         [Route("grup-urun-list-ekle")]
