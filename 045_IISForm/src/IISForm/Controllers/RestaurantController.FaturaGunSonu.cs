@@ -35,7 +35,7 @@ namespace IISForm.Controllers
            
 
             //Toplu satış faturası
-            var sonuc1 = db.Fatura
+            var topluSatislar = db.Fatura
                           .Where(c => c.KayitTarihi >= _baslangic &&
                                       c.KayitTarihi <= _bitis &&
                                       c.Silindi == 0 && c.FaturaTuru == "SF" &&
@@ -53,7 +53,7 @@ namespace IISForm.Controllers
 
 
             //Perakende Satış Faturaları
-            var sonuc2 = db.Fatura
+            var perakendeSatislar = db.Fatura
                          .Where(c => c.KayitTarihi >= _baslangic &&
                                      c.KayitTarihi <= _bitis &&
                                      c.Silindi == 0 && c.FaturaTuru == "SF" &&
@@ -71,7 +71,7 @@ namespace IISForm.Controllers
 
             // Concat keeps both parts as one query, so no rows load here. Bulk rows carry
             // Aciklama1 and retail rows carry CariIsim in the same Aciklama field.
-            return sonuc1.Concat(sonuc2);
+            return topluSatislar.Concat(perakendeSatislar);
         }
     }
 }

@@ -70,23 +70,23 @@ namespace IISForm.Controllers
         {
             Model db = new Model();
 
-            RestaurantUrunListesi gruRestaurantUrunList = (from l in db.RestaurantUrunListesi
+            RestaurantUrunListesi mevcutUrun = (from l in db.RestaurantUrunListesi
                                                            where l.UrunID == RestaurantUrunListesi.UrunID
                                                            select l).FirstOrDefault();
 
-            if(gruRestaurantUrunList == null)
+            if(mevcutUrun == null)
             {
                 db.RestaurantUrunListesi.Add(RestaurantUrunListesi);
             }
             else
             {
-                gruRestaurantUrunList.Hidden = RestaurantUrunListesi.Hidden;
-                gruRestaurantUrunList.Aciklama = RestaurantUrunListesi.Aciklama;
-                gruRestaurantUrunList.Ikram = RestaurantUrunListesi.Ikram;
-                gruRestaurantUrunList.KategoriID = RestaurantUrunListesi.KategoriID;
-                gruRestaurantUrunList.MikroPayRate = RestaurantUrunListesi.MikroPayRate;
-                gruRestaurantUrunList.Resim = RestaurantUrunListesi.Resim;
-                gruRestaurantUrunList.Sira = RestaurantUrunListesi.Sira;
+                mevcutUrun.Hidden = RestaurantUrunListesi.Hidden;
+                mevcutUrun.Aciklama = RestaurantUrunListesi.Aciklama;
+                mevcutUrun.Ikram = RestaurantUrunListesi.Ikram;
+                mevcutUrun.KategoriID = RestaurantUrunListesi.KategoriID;
+                mevcutUrun.MikroPayRate = RestaurantUrunListesi.MikroPayRate;
+                mevcutUrun.Resim = RestaurantUrunListesi.Resim;
+                mevcutUrun.Sira = RestaurantUrunListesi.Sira;
             }
             try
             {
