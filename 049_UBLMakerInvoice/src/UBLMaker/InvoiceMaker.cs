@@ -72,7 +72,7 @@ namespace UBLMaker
         {
             get
             {
-                var d = Date; return new IssueDateType { Value = Date };
+                return new IssueDateType { Value = Date };
             }
         }
 
@@ -81,7 +81,7 @@ namespace UBLMaker
         IssueTimeType InvTime
         {
             get
-            { var d = Time; return new IssueTimeType { Value = Time }; }
+            { return new IssueTimeType { Value = Time }; }
         }
 
 
@@ -396,7 +396,7 @@ namespace UBLMaker
                     var tEx = hh.GetValue("taxExemptionCode")?.ToString() ?? "";
                     var tExNo = hh.GetValue("taxExemptionNote")?.ToString() ?? "";
 
-                    var sb = new TaxSub
+                    lstb.Add(new TaxSub
                     {
                         CalcSeq = !string.IsNullOrEmpty(tCalc) ? (decimal?)System.Convert.ToDecimal(tCalc) : null,
                         TaxExemp = tExNo,
@@ -405,8 +405,7 @@ namespace UBLMaker
                         Matrah = System.Convert.ToDecimal(tG),
                         Perc = System.Convert.ToDecimal(tP),
                         taxScheme = new TaxScheme { TypeCode = tC }
-                    };
-                    lstb.Add(sb);
+                    });
                 }
                 ht.SubTax = lstb;
                 hid.Taxo = ht;
@@ -421,8 +420,7 @@ namespace UBLMaker
             List<TaxSub> sbs = new List<TaxSub>();
             yaa.Select(x => x.SubTax).ToList().ForEach(x => sbs.AddRange(x));
 
-            var sbss = new Tax { TaxAmount = yaa.Sum(x => x.TaxAmount), SubTax = sbs };
-            w.Taxes.Add(sbss);
+            w.Taxes.Add(new Tax { TaxAmount = yaa.Sum(x => x.TaxAmount), SubTax = sbs });
 
             return w;
         }
