@@ -323,10 +323,10 @@ namespace UBLMaker
             }
 
             // Convert.ToBoolean of a missing key (null) gives false.
-            var adin = System.Convert.ToBoolean(JsonInvoice.GetValue("addDespatchNote"));
-            if (adin)
+            var addDespatchNote = System.Convert.ToBoolean(JsonInvoice.GetValue("addDespatchNote"));
+            if (addDespatchNote)
             {
-                var de = new DocumentReference { ID = Guid.NewGuid().ToString(), IssueDate = w.Date, DocTypeCode = "ADD_DESPATCH_NOTE", DocType = adin.ToString() ?? "" };
+                var de = new DocumentReference { ID = Guid.NewGuid().ToString(), IssueDate = w.Date, DocTypeCode = "ADD_DESPATCH_NOTE", DocType = addDespatchNote.ToString() ?? "" };
                 w.DocumentReferences.Add(de.DocumentRefType);
             }
             else
@@ -367,36 +367,36 @@ namespace UBLMaker
             // "invoiceLines" and each line's "taxes" must be arrays of objects, since the foreach
             // casts every element to JObject.
             var jlines = JsonInvoice.Value<JArray>("invoiceLines");
-            foreach (JObject hi in jlines)
+            foreach (JObject jline in jlines)
             {
-                var lDesc = hi.GetValue("description")?.ToString() ?? "";
-                var lname = hi.GetValue("name")?.ToString() ?? "";
-                var lQua = hi.GetValue("quantity")?.ToString() ?? "";
-                var lUnit = hi.GetValue("unitOfMeasure")?.ToString() ?? "";
-                var lOrd = hi.GetValue("order")?.ToString() ?? "";
-                var lPrice = hi.GetValue("price")?.ToString() ?? "";
-                var lLine = hi.GetValue("lineExtensionAmount")?.ToString() ?? "";
-                var lTax = hi.GetValue("taxAmount")?.ToString() ?? "";
+                var lDesc = jline.GetValue("description")?.ToString() ?? "";
+                var lname = jline.GetValue("name")?.ToString() ?? "";
+                var lQua = jline.GetValue("quantity")?.ToString() ?? "";
+                var lUnit = jline.GetValue("unitOfMeasure")?.ToString() ?? "";
+                var lOrd = jline.GetValue("order")?.ToString() ?? "";
+                var lPrice = jline.GetValue("price")?.ToString() ?? "";
+                var lLine = jline.GetValue("lineExtensionAmount")?.ToString() ?? "";
+                var lTax = jline.GetValue("taxAmount")?.ToString() ?? "";
 
                 // Convert.ToDecimal uses the current culture's separators. An absent quantity,
                 // price or amount gives "" and throws FormatException.
-                var hid = new Invoice.InvLine { ID = lOrd, ItemName = lname, ItemDesc = lDesc, LineEx = System.Convert.ToDecimal(lLine), Price = System.Convert.ToDecimal(lPrice), Quantity = System.Convert.ToDecimal(lQua), Unit = lUnit };
-                var ht = new Invoice.Tax { TaxAmount = System.Convert.ToDecimal(lTax) };
-                var lstb = new List<Invoice.TaxSub>();
+                var invLine = new Invoice.InvLine { ID = lOrd, ItemName = lname, ItemDesc = lDesc, LineEx = System.Convert.ToDecimal(lLine), Price = System.Convert.ToDecimal(lPrice), Quantity = System.Convert.ToDecimal(lQua), Unit = lUnit };
+                var lineTax = new Invoice.Tax { TaxAmount = System.Convert.ToDecimal(lTax) };
+                var subTaxes = new List<Invoice.TaxSub>();
 
                 
-                var ha = hi.Value<JArray>("taxes");
-                foreach (JObject hh in ha)
+                var jtaxes = jline.Value<JArray>("taxes");
+                foreach (JObject jtax in jtaxes)
                 {
-                    var tC = hh.GetValue("taxCode")?.ToString() ?? "";
-                    var tP = hh.GetValue("taxPercentage")?.ToString() ?? "";
-                    var tG = hh.GetValue("taxableAmount")?.ToString() ?? "";
-                    var tAmo = hh.GetValue("taxAmount")?.ToString() ?? "";
-                    var tCalc = hh.GetValue("calculationSequence")?.ToString() ?? "";
-                    var tEx = hh.GetValue("taxExemptionCode")?.ToString() ?? "";
-                    var tExNo = hh.GetValue("taxExemptionNote")?.ToString() ?? "";
+                    var tC = jtax.GetValue("taxCode")?.ToString() ?? "";
+                    var tP = jtax.GetValue("taxPercentage")?.ToString() ?? "";
+                    var tG = jtax.GetValue("taxableAmount")?.ToString() ?? "";
+                    var tAmo = jtax.GetValue("taxAmount")?.ToString() ?? "";
+                    var tCalc = jtax.GetValue("calculationSequence")?.ToString() ?? "";
+                    var tEx = jtax.GetValue("taxExemptionCode")?.ToString() ?? "";
+                    var tExNo = jtax.GetValue("taxExemptionNote")?.ToString() ?? "";
 
-                    lstb.Add(new TaxSub
+                    subTaxes.Add(new TaxSub
                     {
                         CalcSeq = !string.IsNullOrEmpty(tCalc) ? (decimal?)System.Convert.ToDecimal(tCalc) : null,
                         TaxExemp = tExNo,
@@ -407,20 +407,20 @@ namespace UBLMaker
                         taxScheme = new TaxScheme { TypeCode = tC }
                     });
                 }
-                ht.SubTax = lstb;
-                hid.Taxo = ht;
-                w.InvoiceLines.Add(hid);
+                lineTax.SubTax = subTaxes;
+                invLine.Taxo = lineTax;
+                w.InvoiceLines.Add(invLine);
             }
 
 
             // All line subtaxes are flattened into one list, unmerged, even when they share a tax
             // code. TaxAmount sums each line's own taxAmount, not the subtaxes. Lines with 18 and
             // 36 give 54.
-            var yaa = w.InvoiceLines.Select(x => x.Taxo).ToList();
-            List<TaxSub> sbs = new List<TaxSub>();
-            yaa.Select(x => x.SubTax).ToList().ForEach(x => sbs.AddRange(x));
+            var lineTaxes = w.InvoiceLines.Select(x => x.Taxo).ToList();
+            List<TaxSub> allSubTaxes = new List<TaxSub>();
+            lineTaxes.Select(x => x.SubTax).ToList().ForEach(x => allSubTaxes.AddRange(x));
 
-            w.Taxes.Add(new Tax { TaxAmount = yaa.Sum(x => x.TaxAmount), SubTax = sbs });
+            w.Taxes.Add(new Tax { TaxAmount = lineTaxes.Sum(x => x.TaxAmount), SubTax = allSubTaxes });
 
             return w;
         }
