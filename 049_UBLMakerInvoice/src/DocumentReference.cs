@@ -20,14 +20,13 @@ namespace UBLMaker.Invoice
         {
             get
             {
-                var result = new DocumentReferenceType()
+                return new DocumentReferenceType()
                 {
                     ID = new IDType() { Value = ID },
                     IssueDate = new IssueDateType() { Value = IssueDate },
                     DocumentTypeCode = string.IsNullOrWhiteSpace(DocTypeCode) ? null : new DocumentTypeCodeType() { Value = DocTypeCode },
                     DocumentType = string.IsNullOrWhiteSpace(DocType) ? null : new DocumentTypeType() { Value = DocType }
                 };
-                return result;
             }
         }
     }

@@ -26,7 +26,7 @@ namespace UBLMaker.Invoice
         {
             get
             {
-                var result = new InvoiceLineType()
+                return new InvoiceLineType()
                 {
                     ID = new IDType() { Value = ID },
                     InvoicedQuantity = new InvoicedQuantityType() { Value = Quantity, unitCode = Unit },
@@ -42,7 +42,6 @@ namespace UBLMaker.Invoice
                         PriceAmount = new PriceAmountType() { Value = Price, currencyID = Curr }
                     }
                 };
-                return result;
             }
         }
     }

@@ -18,14 +18,13 @@ namespace UBLMaker.Invoice
         {
             get
             {
-                var result = new MonetaryTotalType()
+                return new MonetaryTotalType()
                 {
                     LineExtensionAmount = new LineExtensionAmountType() { Value = LineEx, currencyID = Curr },
                     TaxExclusiveAmount = new TaxExclusiveAmountType() { Value = TaxEx, currencyID = Curr },
                     TaxInclusiveAmount = new TaxInclusiveAmountType() { Value = TaxIn, currencyID = Curr },
                     PayableAmount = new PayableAmountType() { Value = Payable, currencyID = Curr }
                 };
-                return result;
             }
         }
     }

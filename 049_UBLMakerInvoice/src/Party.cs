@@ -50,7 +50,7 @@ namespace UBLMaker.Invoice
         {
             get
             {
-                var result = new PartyType()
+                return new PartyType()
                 {
                     WebsiteURI = string.IsNullOrWhiteSpace(Website) ? null : new WebsiteURIType() { Value = Website },
                     PartyIdentification = new PartyIdentificationType[]
@@ -84,7 +84,6 @@ namespace UBLMaker.Invoice
                     },
                     Person = pers != null ? pers.PersonType : null
                 };
-                return result;
             }
         }
     }

@@ -15,13 +15,12 @@ namespace UBLMaker.Invoice
         {
             get
             {
-                var result = new PersonType()
+                return new PersonType()
                 {
                     FirstName = new FirstNameType() { Value = FirstName },
                     FamilyName = new FamilyNameType() { Value = FamilyName },
                     MiddleName = string.IsNullOrWhiteSpace(MiddleName) ? null : new MiddleNameType() { Value = MiddleName }
                 };
-                return result;
             }
         }
     }

@@ -25,12 +25,11 @@ namespace UBLMaker.Invoice
             {
                 // TaxAmount is copied as given and is not checked against the sum of the
                 // subtotals, so the caller must keep them equal.
-                var result = new TaxTotalType()
+                return new TaxTotalType()
                 {
                     TaxAmount = new TaxAmountType() { Value = TaxAmount, currencyID = Curr },
                     TaxSubtotal = SubTax.Select(x => x.TaxSubTotal).ToArray()
                 };
-                return result;
             }
         }
     }

@@ -81,7 +81,7 @@ namespace UBLMaker.Invoice
             get
             {
                 // Matrah and TaxAmount share one currency, Curr, which defaults to "TRY".
-                var result = new TaxSubtotalType()
+                return new TaxSubtotalType()
                 {
                     TaxableAmount = new TaxableAmountType() { Value = Matrah, currencyID = Curr },
                     TaxAmount = new TaxAmountType() { Value = TaxAmount, currencyID = Curr },
@@ -99,7 +99,6 @@ namespace UBLMaker.Invoice
                         }
                     }
                 };
-                return result;
             }
         }
 
