@@ -33,7 +33,7 @@ namespace RentaLor
         /// </summary>
         decimal StokPaydaGetir(string stokKod, string birimKod)
         {
-            decimal _p = 1;
+            decimal payda = 1;
 
             // Sorgu is a command shared by the whole form. Clearing the parameters and setting the
             // type every time keeps an earlier call's state from leaking in.
@@ -46,11 +46,11 @@ namespace RentaLor
             {
                 if (vOkuB.Read())
                 {
-                    _p = System.Convert.ToDecimal(vOkuB["Payda"]);
+                    payda = System.Convert.ToDecimal(vOkuB["Payda"]);
                 }
             }
 
-            return _p;
+            return payda;
         }
         /// <summary>
         /// Removes VAT from a VAT-inclusive price and rounds to the configured decimals. With fiyat
@@ -163,9 +163,9 @@ namespace RentaLor
                 // The account card is loaded from DalneDor.dll at run time. The account ID is taken
                 // from txtCariKodu.Tag, and a null Tag converts to 0.
                 System.Runtime.Remoting.ObjectHandle handle = Activator.CreateInstanceFrom("DalneDor.dll", "DalneDor.Cari");
-                object y = handle.Unwrap();
-                Type isoForm = y.GetType();
-                isoForm.InvokeMember("CariKartiAc", BindingFlags.InvokeMethod, null, y, new object[]{ 
+                object cari = handle.Unwrap();
+                Type cariTipi = cari.GetType();
+                cariTipi.InvokeMember("CariKartiAc", BindingFlags.InvokeMethod, null, cari, new object[]{ 
                 System.Convert.ToInt32(txtCariKodu.Tag),
                 Sorgu,
                 Baglanti,
