@@ -37,7 +37,7 @@ namespace Api.Controllers
             var pos_toplami = pos.Sum(c => c.Gelir);
             var gelir_eft_havale_toplami = gelir_eft_havale.Sum(c => c.Gelir);
             // For example, cash 100 + card 250 + transfer 50 gives 400. If expenses are 150, the
-            // balance at line 43 is 250.
+            // balance (bakiye_toplam) is 250.
             var tahsiatlar_toplami = nakit_tahsilatlar_toplami + Convert.ToDecimal(pos_toplami) + Convert.ToDecimal(gelir_eft_havale_toplami);
             var gider_nakit_toplami = await FnkOn.gider_nakit_toplami(_baslangic, _bitis, db);
             // Expense rows are those with no Gelir. Here the card account is "KART", not "POS".
