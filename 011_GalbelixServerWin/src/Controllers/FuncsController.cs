@@ -138,9 +138,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetAcikAdisyonKalemPDA/" + guid).Result;
-                var result = JsonConvert.DeserializeObject<List<EMenuAdisyonResult>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<EMenuAdisyonResult>>(str);
             }
             catch (Exception ex)
             {
@@ -160,9 +158,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetGarsonCagiranlar/").Result;
-                var result = JsonConvert.DeserializeObject<List<GarsonCagiranlarResult>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<GarsonCagiranlarResult>>(str);
             }
             catch (Exception ex)
             {
@@ -182,9 +178,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetHesapIsteyenler/").Result;
-                var result = JsonConvert.DeserializeObject<List<HesapIsteyenlerResult>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<HesapIsteyenlerResult>>(str);
             }
             catch (Exception ex)
             {
@@ -204,9 +198,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetAdisyonUst/" + 1000 ).Result;
-                var result = JsonConvert.DeserializeObject<List<EMenuKalemAdisyonuParam>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<EMenuKalemAdisyonuParam>>(str);
             }
             catch (Exception ex)
             {
