@@ -31,8 +31,7 @@ namespace GalviVan.Services
 
             // ConfigureAwait(false) avoids resuming on a captured context, so callers that block
             // on the task do not deadlock.
-            HttpResponseMessage response = await httpClient.PostAsync(requestUri, content).ConfigureAwait(false);
-            return response;
+            return await httpClient.PostAsync(requestUri, content).ConfigureAwait(false);
         }
 
         public void Dispose()
@@ -216,16 +215,13 @@ namespace GalviVan.Services
             {
                 var httpContent = new StringContent(JsonConvert.SerializeObject(BodyData), Encoding.UTF8, "application/json");
 
-                var response = await client.PostAsync(ApiUrl, httpContent);
-
-                return response;
+                return await client.PostAsync(ApiUrl, httpContent);
             }            
         }
         public HttpResponseMessage Get(HttpClient client, string ServiceUrl, string key)
         {
             // Blocks the calling thread; failures arrive wrapped in AggregateException.
-            var response = client.GetAsync(new Uri(ServiceUrl)).Result;
-            return response;
+            return client.GetAsync(new Uri(ServiceUrl)).Result;
         }
     }
 }

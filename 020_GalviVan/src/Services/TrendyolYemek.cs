@@ -389,8 +389,7 @@ namespace GalviVan.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Add("Authorization", Base64Encode());
-                HttpResponseMessage response = client.GetAsync(string.Format("{0}/{1}/restaurants/{2}/products", ApiUrl, TParametreler.SaticiID, RestaurantID)).Result;
-                return response;
+                return client.GetAsync(string.Format("{0}/{1}/restaurants/{2}/products", ApiUrl, TParametreler.SaticiID, RestaurantID)).Result;
             }
         }
 
@@ -406,8 +405,7 @@ namespace GalviVan.Services
                 var Date = new DateTimeOffset(Convert.ToDateTime(DateTime.Now.ToShortDateString())).ToUnixTimeMilliseconds();
                 // Unlike OrderListAll, this asks only for Created, Picking, Invoiced and Shipped
                 // packages of one store.
-                HttpResponseMessage response = client.GetAsync(string.Format("{0}/{1}/packages?storeId={2}&packageModificationStartDate={3}&packageStatuses=Created,Picking,Invoiced,Shipped", ApiUrl, TParametreler.SaticiID, StoreID, Date.ToString())).Result;
-                return response;
+                return client.GetAsync(string.Format("{0}/{1}/packages?storeId={2}&packageModificationStartDate={3}&packageStatuses=Created,Picking,Invoiced,Shipped", ApiUrl, TParametreler.SaticiID, StoreID, Date.ToString())).Result;
             }
         }
         
@@ -419,8 +417,7 @@ namespace GalviVan.Services
                 // Header values must be ASCII: an HttpClient on Mono refuses to send any other.
             client.DefaultRequestHeaders.Add("x-agentname", "Contoso Yazilim");
                 client.DefaultRequestHeaders.Add("x-executor-user", TParametreler.Mail);
-                HttpResponseMessage response = client.GetAsync(string.Format("{0}/{1}/packages/{2}", ApiUrl, TParametreler.SaticiID, PackageID)).Result;
-                return response;
+                return client.GetAsync(string.Format("{0}/{1}/packages/{2}", ApiUrl, TParametreler.SaticiID, PackageID)).Result;
             }
         }
 
