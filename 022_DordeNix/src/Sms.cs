@@ -79,8 +79,7 @@ namespace DordeNix
                     var streamResponse = new StreamReader(response.GetResponseStream());
                     var json = streamResponse.ReadToEnd();
                     response.Close();
-                    var nesne = JsonConvert.DeserializeObject(json, typeof(BakiyeModel)) as BakiyeModel;
-                    return nesne;
+                    return JsonConvert.DeserializeObject(json, typeof(BakiyeModel)) as BakiyeModel;
                 }
             }
             catch (Exception Hata)
@@ -112,8 +111,7 @@ namespace DordeNix
                     response.Close();
                     // Properties are matched to the JSON keys message_id, code and message; keys
                     // the model lacks are ignored and missing ones stay null.
-                    var nesne = JsonConvert.DeserializeObject(json, typeof(SmsIletimBilgileriModel)) as SmsIletimBilgileriModel;
-                    return nesne;
+                    return JsonConvert.DeserializeObject(json, typeof(SmsIletimBilgileriModel)) as SmsIletimBilgileriModel;
                 }
             }
             catch (Exception Hata)
