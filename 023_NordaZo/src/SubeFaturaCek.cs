@@ -1369,8 +1369,7 @@ namespace NordaZo
             string BuFileName = databaseName + "Yedek.bak";
             // YedeklemeDosyaYaolu is set in BackupDatabase before this is called; Trim drops
             // surrounding whitespace from the typed folder path.
-            string backupPath = Path.Combine(YedeklemeDosyaYaolu.Trim(), BuFileName);
-            return backupPath;
+            return Path.Combine(YedeklemeDosyaYaolu.Trim(), BuFileName);
         }
 
         /// <summary>
