@@ -24,8 +24,7 @@ namespace TorsaZa.Controllers
             header.Add("x-agentname", "Example Software");
             header.Add("x-executor-user", Entities.EntegrasyonBilgileri.EMail);
 
-            var result = _apiService.GetMethod(_requestUrl, header);
-            return result;
+            return _apiService.GetMethod(_requestUrl, header);
         }
 
         /// <summary>
@@ -38,8 +37,7 @@ namespace TorsaZa.Controllers
             Dictionary<string, string> header = new Dictionary<string, string>();
             header.Add("x-agentname", "Example Software");
             header.Add("x-executor-user", Entities.EntegrasyonBilgileri.EMail);
-            var result = _apiService.GetMethod(_requestUrl, header);
-            return result;
+            return _apiService.GetMethod(_requestUrl, header);
         }
 
         /// <summary>
@@ -62,8 +60,7 @@ namespace TorsaZa.Controllers
     ""preparationTime"": {PackageTime}
 }}";
 
-            var result = _apiService.PutMethod(body, _requestUrl, header);
-            return result;
+            return _apiService.PutMethod(body, _requestUrl, header);
         }
 
         /// <summary>
@@ -82,8 +79,7 @@ namespace TorsaZa.Controllers
     ""packageId"": ""{PackageID}""
 }}";
 
-            var result = _apiService.PutMethod(body, _requestUrl, header);
-            return result;
+            return _apiService.PutMethod(body, _requestUrl, header);
         }
 
         /// <summary>
@@ -102,8 +98,7 @@ namespace TorsaZa.Controllers
     ""packageId"": ""{PackageID}""
 }}";
 
-            var result = _apiService.PutMethod(body, _requestUrl, header);
-            return result;
+            return _apiService.PutMethod(body, _requestUrl, header);
         }
 
         /// <summary>
@@ -122,8 +117,7 @@ namespace TorsaZa.Controllers
     ""packageId"": ""{PackageID}""
 }}";
 
-            var result = _apiService.PutMethod(body, _requestUrl, header);
-            return result;
+            return _apiService.PutMethod(body, _requestUrl, header);
         }
 
         /// <summary>
@@ -148,9 +142,7 @@ namespace TorsaZa.Controllers
             // bodies above.
             string _strBody = JsonConvert.SerializeObject(_body);
 
-            IRestResponse _result = _apiService.PutMethod(_strBody, _requestUrl, header);
-
-            return _result;
+            return _apiService.PutMethod(_strBody, _requestUrl, header);
         }
 
         /// <summary>

@@ -15,8 +15,7 @@ namespace TorsaZa.Controllers
             ApiService _apiService = new ApiService();
             string _requestUrl = $"{Entities.EntegrasyonBilgileri.ApiUrl}/{Entities.EntegrasyonBilgileri.SupplierID}/restaurants/{RestaurantID}/products";
 
-            var result = _apiService.GetMethod(_requestUrl, null);
-            return result;
+            return _apiService.GetMethod(_requestUrl, null);
         }
     }
 }

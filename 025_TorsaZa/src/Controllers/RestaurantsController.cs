@@ -17,8 +17,7 @@ namespace TorsaZa.Controllers
             ApiService _apiService = new ApiService();
             string _requestUrl = $"{Entities.EntegrasyonBilgileri.ApiUrl}/{Entities.EntegrasyonBilgileri.SupplierID}/restaurants";
 
-            var result = _apiService.GetMethod(_requestUrl, null);
-            return result;
+            return _apiService.GetMethod(_requestUrl, null);
         }
 
         /// <summary>
@@ -35,8 +34,7 @@ namespace TorsaZa.Controllers
   ""status"": ""{Status}""
 }}";
 
-            var result = _apiService.PutMethod(body, _requestUrl, header);
-            return result;
+            return _apiService.PutMethod(body, _requestUrl, header);
         }
 
     }
