@@ -149,8 +149,7 @@ namespace BRIRODOR
 
         private static decimal ToDecimal(object p)
         {
-            decimal temp = p != null && p.GetType() != typeof(DBNull) ? Convert.ToDecimal(p) : 0;
-            return temp;
+            return p != null && p.GetType() != typeof(DBNull) ? Convert.ToDecimal(p) : 0;
         }
 
         public static DataTable ListToDataTable<T>(BindingList<T> items, string name)
@@ -183,8 +182,7 @@ namespace BRIRODOR
 
         public static string KisitOlustur(DataTable table, string tip)
         {
-            string kisit = table.AsEnumerable().Select(row => row[tip].ToString()).Aggregate((s1, s2) => s1 + "," + s2);
-            return kisit;
+            return table.AsEnumerable().Select(row => row[tip].ToString()).Aggregate((s1, s2) => s1 + "," + s2);
         }
 
         public static DataTable FaturaKalemDetayHesapla(DataTable dt, MineTra.Genel.GenelParametre stokParametre, SqlCommand Sorgu)
@@ -401,8 +399,7 @@ namespace BRIRODOR
 
         private static decimal KdvsizTutar_Dahil(decimal fiyat, decimal kdv, int ondalik)
         {
-            decimal tutar = Math.Round(fiyat / (1 + kdv / 100), ondalik);
-            return tutar;
+            return Math.Round(fiyat / (1 + kdv / 100), ondalik);
         }
 
         private static decimal GenelToplamHesala(string txtAraToplam, string txtHesaplananKdv, string txtOdenecekKdv, string txtTevkifatTutari)
@@ -1524,9 +1521,8 @@ namespace BRIRODOR
             catch (Exception ex)
             {
             }
-            string tip = (string)result.GetType().InvokeMember("FilterCountries", BindingFlags.InvokeMethod, null, result,
+            return (string)result.GetType().InvokeMember("FilterCountries", BindingFlags.InvokeMethod, null, result,
                 new object[] { a1, a2, a3, a4, a5, a6, OzgulKutle });
-            return tip;
         }
 
         public static void LoadingShow(string loadingtext)
