@@ -33,7 +33,7 @@ namespace JalmeDex
         /// type filter is present.
         /// </summary>
         private string _sorgu = "Select* From vw_GrupKodlari Where 1=1 {0}";
-        private DataTable cariler = new System.Data.DataTable();
+        private DataTable grupKodlari = new System.Data.DataTable();
 
         private PanelControl panelControl1;
         private BarManager barManager1;
@@ -111,9 +111,9 @@ namespace JalmeDex
                 Sorgu.CommandType = CommandType.Text;
                 Sorgu.CommandText = string.Format(_sorgu, ssorgu);
                 SqlDataAdapter da = new SqlDataAdapter(Sorgu);
-                cariler = new System.Data.DataTable();
-                da.Fill(cariler);
-                grGrupKodlari.DataSource = cariler;
+                grupKodlari = new System.Data.DataTable();
+                da.Fill(grupKodlari);
+                grGrupKodlari.DataSource = grupKodlari;
                 // Clears any filter left on the grid so that it shows exactly what the query
                 // returned.
                 gvGrupKodlari.ActiveFilter.Clear();
