@@ -148,12 +148,12 @@ namespace Galbelix.Restaurant.Data.Context
                 {
                     id = this.StandartKalemEkle(masaId, data, adisyon, quantity);
                 }
-                var rest = this.RestaurantAdisyonUst.First(a => a.AdisyonNo == adisyon.AdisyonNo);
-                rest.DuzenlemeTarihi = DateTime.Now;
+                var adisyonUst = this.RestaurantAdisyonUst.First(a => a.AdisyonNo == adisyon.AdisyonNo);
+                adisyonUst.DuzenlemeTarihi = DateTime.Now;
                 // This adds the new line's price to the tracked header, e.g. 2 × 12.50 adds 25.00.
                 // The write reaches the database only at SaveChangesAsync, after the total-update
                 // procedure has run, so this value is the one stored last.
-                rest.Tutar = rest.Tutar + quantity * data.FIYAT;
+                adisyonUst.Tutar = adisyonUst.Tutar + quantity * data.FIYAT;
 
                 // The procedure runs before SaveChangesAsync, so it sees the new line rows but not
                 // the Tutar and DuzenlemeTarihi changes still held in the context.
@@ -658,9 +658,9 @@ namespace Galbelix.Restaurant.Data.Context
 
         static System.Reflection.MethodInfo GetMethod()
         {
-            var ass = LoadUtils();
-            if (ass == null) { throw new InvalidOperationException("MineTra"); }
-            var type = ass.GetType("MineTra.YKUtilss");
+            var assembly = LoadUtils();
+            if (assembly == null) { throw new InvalidOperationException("MineTra"); }
+            var type = assembly.GetType("MineTra.YKUtilss");
             if (type == null) { throw new InvalidOperationException("MineTra.YKUtilss"); }
             // This picks the overload of HizliMenuOnizleme that takes exactly 10 parameters.
             // First() throws if there is none.
