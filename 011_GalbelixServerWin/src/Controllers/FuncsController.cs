@@ -234,7 +234,7 @@ namespace Galbelix.Server.Win.Controllers
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 
                 var httpClient = new HttpClient();
-                var str2 = httpClient.PostAsync(apiBaseUrl + "api/UpdateKalemOnaylandi", content).Result;
+                var response = httpClient.PostAsync(apiBaseUrl + "api/UpdateKalemOnaylandi", content).Result;
             }
             catch (Exception ex)
             {
@@ -270,7 +270,7 @@ namespace Galbelix.Server.Win.Controllers
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 
                 var httpClient = new HttpClient();
-                var str2 = httpClient.PostAsync(apiBaseUrl + "api/UpdateHesapIstendiMultp", content).Result;
+                var response = httpClient.PostAsync(apiBaseUrl + "api/UpdateHesapIstendiMultp", content).Result;
             }
             catch (Exception ex)
             {
@@ -306,7 +306,7 @@ namespace Galbelix.Server.Win.Controllers
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 
                 var httpClient = new HttpClient();
-                var str2 = httpClient.PostAsync(apiBaseUrl + "api/UpdateGarsonCagirildiMultp", content).Result;
+                var response = httpClient.PostAsync(apiBaseUrl + "api/UpdateGarsonCagirildiMultp", content).Result;
             }
             catch (Exception ex)
             {
@@ -364,11 +364,11 @@ namespace Galbelix.Server.Win.Controllers
         {
             try
             {
-                var qurey = Db.RestaurantAdisyonKalem
+                var kalemler = Db.RestaurantAdisyonKalem
                     .Where(k => k.MasaID == masaId && k.AdisyonNo == adisyonNo && k.Iptal != true && k.Silindi != true).ToList();
 
                 // Case of Digital Menu - Prices of Alt Stok must be added to the Ust Stok if the selection has been changed
-                foreach (var kalem in qurey)
+                foreach (var kalem in kalemler)
                 {
                     var result = Db.GetMenu(kalem.ID)?.Where(i => i.IdDegisen != null);
                     if (result != null && result.Any())
@@ -385,7 +385,7 @@ namespace Galbelix.Server.Win.Controllers
                         k.Tutar,
                         k.Tur
                     });
-                var defaultSum = qurey.Select(k =>
+                var defaultSum = kalemler.Select(k =>
                     new
                     {
                         total = (k.Fiyat ?? 0) * (k.Miktar ?? 0)
@@ -397,7 +397,7 @@ namespace Galbelix.Server.Win.Controllers
                         ?.Garsoniye ?? 0;
                 defaultSum += adisyonGarsoniyesi;
 
-                var kuponSum = qurey.Where(k => k.Indirim == 100).Select(k =>
+                var kuponSum = kalemler.Where(k => k.Indirim == 100).Select(k =>
                     new
                     {
                         total = (k.Fiyat ?? 0) * (k.Miktar ?? 0)
@@ -697,8 +697,8 @@ namespace Galbelix.Server.Win.Controllers
             {
                 if (filter == "S")
                 {
-                    var masalar0 = GetAcikMasalar2(withAmount == "1").OrderBy(m => m.MasaAdi).ToList();
-                    return GetTables(masalar0.ToList());
+                    var masalar = GetAcikMasalar2(withAmount == "1").OrderBy(m => m.MasaAdi).ToList();
+                    return GetTables(masalar.ToList());
                 }
                 else
                 {
