@@ -1287,9 +1287,9 @@ namespace NordaZo
             myConn.Open();
 
             // COUNT returns an int, so the boxed scalar unboxes to int directly.
-            int Qu = (int)oCmd.ExecuteScalar();
+            int veritabaniSayisi = (int)oCmd.ExecuteScalar();
             myConn.Close();
-            return Qu;
+            return veritabaniSayisi;
         }
 
         /// <summary>
