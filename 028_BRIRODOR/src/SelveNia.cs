@@ -510,17 +510,17 @@ namespace BRIRODOR
                 txtHesaplananKdv = Convert.ToString(fHesaplananKdv);
                 txtTevkifatTutari = Convert.ToString(fTevkifatToplam);
 
-                decimal genelToplamxxx = (Convert.ToDecimal(txtAraToplam) + Convert.ToDecimal(txtHesaplananKdv));
+                decimal genelToplam = (Convert.ToDecimal(txtAraToplam) + Convert.ToDecimal(txtHesaplananKdv));
 
                 decimal Yuvarlama = 0;
                 if (Convert.ToDecimal(txtToplamIskonto) == 0)
                 {
-                    Yuvarlama = Convert.ToDecimal(genelToplamxxx) - fToplamGenelToplam;
+                    Yuvarlama = Convert.ToDecimal(genelToplam) - fToplamGenelToplam;
                 }
 
                 result.Yuvarlama = Convert.ToString((Yuvarlama) + ((Convert.ToDecimal(txtAltIskonto) > 0 ? Convert.ToDecimal(txtAltIskonto) : 0)));
 
-                txtTLGenelToplam = Convert.ToString(genelToplamxxx + -1 * Yuvarlama + ((Convert.ToDecimal(txtAltIskonto) > 0 ? -1 * Convert.ToDecimal(txtAltIskonto) : 0)));
+                txtTLGenelToplam = Convert.ToString(genelToplam + -1 * Yuvarlama + ((Convert.ToDecimal(txtAltIskonto) > 0 ? -1 * Convert.ToDecimal(txtAltIskonto) : 0)));
                 txtFaturaToplami = txtTLGenelToplam;
                 txtDovizGenelToplam = Convert.ToString(fToplamSatirIskontosu);
 
@@ -653,12 +653,12 @@ namespace BRIRODOR
                 txtHesaplananKdv = Convert.ToString(fHesaplananKdv);
                 txtTevkifatTutari = Convert.ToString(fTevkifatToplam);
 
-                decimal genelToplamxxx = (Convert.ToDecimal(txtAraToplam) + Convert.ToDecimal(txtHesaplananKdv));
+                decimal genelToplam = (Convert.ToDecimal(txtAraToplam) + Convert.ToDecimal(txtHesaplananKdv));
 
                 decimal Yuvarlama = 0;
                 if (Convert.ToDecimal(txtToplamIskonto) == 0)
                 {
-                    Yuvarlama = Convert.ToDecimal(genelToplamxxx) - fToplamGenelToplam;
+                    Yuvarlama = Convert.ToDecimal(genelToplam) - fToplamGenelToplam;
                 }
                 else
                 {
@@ -670,7 +670,7 @@ namespace BRIRODOR
                             if (Convert.ToBoolean(dataTable.Rows[i]["Iptal"]) == false)
                             {
                                 _fToplamGenelToplam += Convert.ToDecimal(dataTable.Rows[i]["KdvliIndirimliTutar"]);
-                                Yuvarlama = genelToplamxxx - _fToplamGenelToplam;
+                                Yuvarlama = genelToplam - _fToplamGenelToplam;
                             }
                         }
                     }
@@ -678,7 +678,7 @@ namespace BRIRODOR
                 decimal IskontoTutar1Temp =Convert.ToDecimal(txtAltIskonto);
                 result.Yuvarlama = Convert.ToString((Yuvarlama) + (Convert.ToDecimal(txtAltIskonto) > 0 ? Convert.ToDecimal(txtAltIskonto) : 0));
 
-                txtTLGenelToplam = Convert.ToString(genelToplamxxx + -1 * Yuvarlama + ((Convert.ToDecimal(txtAltIskonto) > 0 ? -1 * Convert.ToDecimal(txtAltIskonto) : 0)));
+                txtTLGenelToplam = Convert.ToString(genelToplam + -1 * Yuvarlama + ((Convert.ToDecimal(txtAltIskonto) > 0 ? -1 * Convert.ToDecimal(txtAltIskonto) : 0)));
                 txtFaturaToplami = txtTLGenelToplam;
                 txtDovizGenelToplam = Convert.ToString(fToplamSatirIskontosu);
 

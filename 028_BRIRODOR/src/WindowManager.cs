@@ -53,7 +53,7 @@ namespace BRIRODOR
         }
         bool IsFormActived(Form form)
         {
-            bool isActiveded = false;
+            bool isActivated = false;
             if (MainForm.MdiChildren.Count() > 0)
             {
                 foreach (var f in MainForm.MdiChildren)
@@ -61,11 +61,11 @@ namespace BRIRODOR
                     if (form.Name == f.Name)
                     {
                         Manager.Pages[f].MdiChild.Activate();
-                        isActiveded = true;
+                        isActivated = true;
                     }
                 }
             }
-            return isActiveded;
+            return isActivated;
         }
     }
 }
