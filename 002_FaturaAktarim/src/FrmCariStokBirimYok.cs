@@ -98,7 +98,7 @@ namespace FaturaAktarim
             {
                 MelraDor.FrmStok frm = new FrmStok(Sorgu, Baglanti, Sirket, Yetki);
 
-                ((BaseEdit)frm.txtStokKodu).EditValue = this.Kod;
+                frm.txtStokKodu.EditValue = this.Kod;
 
                 frm.StokKod = this.Kod;
 
@@ -121,7 +121,7 @@ namespace FaturaAktarim
 
                 CalraBex.FrmCari frm = new FrmCari(Sorgu, Baglanti, Sirket, Yetki);
 
-                ((BaseEdit)frm.txtCariKodu).EditValue = this.Kod;
+                frm.txtCariKodu.EditValue = this.Kod;
 
                 frm.txtCariKodu.Tag= -1;
                 frm.txtCariKodu.Enabled= false;
