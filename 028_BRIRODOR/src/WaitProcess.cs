@@ -29,7 +29,7 @@ namespace BRIRODOR
             {
 
                 case SplashScreenCommand.GetLabelText:
-                    this.labelControl2.Text = ((Object)arg).ToString();
+                    this.labelControl2.Text = arg.ToString();
                     break;
             }
             base.ProcessCommand(cmd, arg);
