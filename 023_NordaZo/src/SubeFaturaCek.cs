@@ -1287,9 +1287,9 @@ namespace NordaZo
             myConn.Open();
 
             // COUNT returns an int, so the boxed scalar unboxes to int directly.
-            int Qu = (int)oCmd.ExecuteScalar();
+            int veritabaniSayisi = (int)oCmd.ExecuteScalar();
             myConn.Close();
-            return Qu;
+            return veritabaniSayisi;
         }
 
         /// <summary>
@@ -1369,8 +1369,7 @@ namespace NordaZo
             string BuFileName = databaseName + "Yedek.bak";
             // YedeklemeDosyaYaolu is set in BackupDatabase before this is called; Trim drops
             // surrounding whitespace from the typed folder path.
-            string backupPath = Path.Combine(YedeklemeDosyaYaolu.Trim(), BuFileName);
-            return backupPath;
+            return Path.Combine(YedeklemeDosyaYaolu.Trim(), BuFileName);
         }
 
         /// <summary>

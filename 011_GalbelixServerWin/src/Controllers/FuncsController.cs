@@ -138,9 +138,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetAcikAdisyonKalemPDA/" + guid).Result;
-                var result = JsonConvert.DeserializeObject<List<EMenuAdisyonResult>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<EMenuAdisyonResult>>(str);
             }
             catch (Exception ex)
             {
@@ -160,9 +158,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetGarsonCagiranlar/").Result;
-                var result = JsonConvert.DeserializeObject<List<GarsonCagiranlarResult>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<GarsonCagiranlarResult>>(str);
             }
             catch (Exception ex)
             {
@@ -182,9 +178,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetHesapIsteyenler/").Result;
-                var result = JsonConvert.DeserializeObject<List<HesapIsteyenlerResult>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<HesapIsteyenlerResult>>(str);
             }
             catch (Exception ex)
             {
@@ -204,9 +198,7 @@ namespace Galbelix.Server.Win.Controllers
 
                 var httpClient = new HttpClient();
                 var str = httpClient.GetStringAsync(apiBaseUrl + "api/GetAdisyonUst/" + 1000 ).Result;
-                var result = JsonConvert.DeserializeObject<List<EMenuKalemAdisyonuParam>>(str);
-
-                return result;
+                return JsonConvert.DeserializeObject<List<EMenuKalemAdisyonuParam>>(str);
             }
             catch (Exception ex)
             {
@@ -242,7 +234,7 @@ namespace Galbelix.Server.Win.Controllers
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 
                 var httpClient = new HttpClient();
-                var str2 = httpClient.PostAsync(apiBaseUrl + "api/UpdateKalemOnaylandi", content).Result;
+                var response = httpClient.PostAsync(apiBaseUrl + "api/UpdateKalemOnaylandi", content).Result;
             }
             catch (Exception ex)
             {
@@ -278,7 +270,7 @@ namespace Galbelix.Server.Win.Controllers
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 
                 var httpClient = new HttpClient();
-                var str2 = httpClient.PostAsync(apiBaseUrl + "api/UpdateHesapIstendiMultp", content).Result;
+                var response = httpClient.PostAsync(apiBaseUrl + "api/UpdateHesapIstendiMultp", content).Result;
             }
             catch (Exception ex)
             {
@@ -314,7 +306,7 @@ namespace Galbelix.Server.Win.Controllers
                 content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/json");
                 
                 var httpClient = new HttpClient();
-                var str2 = httpClient.PostAsync(apiBaseUrl + "api/UpdateGarsonCagirildiMultp", content).Result;
+                var response = httpClient.PostAsync(apiBaseUrl + "api/UpdateGarsonCagirildiMultp", content).Result;
             }
             catch (Exception ex)
             {
@@ -372,11 +364,11 @@ namespace Galbelix.Server.Win.Controllers
         {
             try
             {
-                var qurey = Db.RestaurantAdisyonKalem
+                var kalemler = Db.RestaurantAdisyonKalem
                     .Where(k => k.MasaID == masaId && k.AdisyonNo == adisyonNo && k.Iptal != true && k.Silindi != true).ToList();
 
                 // Case of Digital Menu - Prices of Alt Stok must be added to the Ust Stok if the selection has been changed
-                foreach (var kalem in qurey)
+                foreach (var kalem in kalemler)
                 {
                     var result = Db.GetMenu(kalem.ID)?.Where(i => i.IdDegisen != null);
                     if (result != null && result.Any())
@@ -393,7 +385,7 @@ namespace Galbelix.Server.Win.Controllers
                         k.Tutar,
                         k.Tur
                     });
-                var defaultSum = qurey.Select(k =>
+                var defaultSum = kalemler.Select(k =>
                     new
                     {
                         total = (k.Fiyat ?? 0) * (k.Miktar ?? 0)
@@ -405,7 +397,7 @@ namespace Galbelix.Server.Win.Controllers
                         ?.Garsoniye ?? 0;
                 defaultSum += adisyonGarsoniyesi;
 
-                var kuponSum = qurey.Where(k => k.Indirim == 100).Select(k =>
+                var kuponSum = kalemler.Where(k => k.Indirim == 100).Select(k =>
                     new
                     {
                         total = (k.Fiyat ?? 0) * (k.Miktar ?? 0)
@@ -705,8 +697,8 @@ namespace Galbelix.Server.Win.Controllers
             {
                 if (filter == "S")
                 {
-                    var masalar0 = GetAcikMasalar2(withAmount == "1").OrderBy(m => m.MasaAdi).ToList();
-                    return GetTables(masalar0.ToList());
+                    var masalar = GetAcikMasalar2(withAmount == "1").OrderBy(m => m.MasaAdi).ToList();
+                    return GetTables(masalar.ToList());
                 }
                 else
                 {
