@@ -25,7 +25,7 @@ namespace LanriTia
                 request.Headers.Add("token", GetirParametreler.Token);
                 request.ContentType = "application/json";
 
-                using (WebResponse response = (WebResponse)request.GetResponse())
+                using (WebResponse response = request.GetResponse())
                 {
                     StreamReader reader = new StreamReader(response.GetResponseStream());
                     string rawJson = reader.ReadToEnd();

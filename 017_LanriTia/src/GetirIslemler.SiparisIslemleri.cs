@@ -23,7 +23,7 @@ namespace LanriTia
         {
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.CreateHttp(GetirParametreler.ApiUrl + "/food-orders/" + SiparisID + address);
+                HttpWebRequest request = WebRequest.CreateHttp(GetirParametreler.ApiUrl + "/food-orders/" + SiparisID + address);
                 request.Method = "POST";
                 request.Headers.Add("token", GetirParametreler.Token);
                 request.ContentType = "application/json";

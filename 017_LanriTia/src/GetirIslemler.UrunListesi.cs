@@ -37,7 +37,7 @@ namespace LanriTia
                 StreamReader sr = new StreamReader(stream);
                  // The response body is wrapped under one "urunlistesi" key so the JSON has a
                  // single root, which DeserializeXmlNode needs to build an XML document.
-                 xd = (XmlDocument)JsonConvert.DeserializeXmlNode("{\"urunlistesi\":" + sr.ReadToEnd() + "}");
+                 xd = JsonConvert.DeserializeXmlNode("{\"urunlistesi\":" + sr.ReadToEnd() + "}");
                 }
 
             }
