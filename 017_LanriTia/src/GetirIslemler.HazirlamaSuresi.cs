@@ -37,8 +37,7 @@ namespace LanriTia
                 using (WebResponse response = request.GetResponse())
                 {
                     StreamReader sr = new StreamReader(response.GetResponseStream());
-                    var returnText = sr.ReadToEnd();
-                    dynamic jsonClass = JsonConvert.DeserializeObject(returnText);
+                    dynamic jsonClass = JsonConvert.DeserializeObject(sr.ReadToEnd());
                     // Enumerating the parsed object yields its top-level properties; success is
                     // only reported when one is named "result", whatever its value.
                     foreach (dynamic dynamicClass in jsonClass)
@@ -65,8 +64,7 @@ namespace LanriTia
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        var hataMesaji = sr.ReadToEnd();
-                        dynamic jsonClass = JsonConvert.DeserializeObject(hataMesaji);
+                        dynamic jsonClass = JsonConvert.DeserializeObject(sr.ReadToEnd());
                         // Only a top-level "message" property is logged; an error body without one
                         // produces no log entry.
                         foreach (dynamic dynamicClass in jsonClass)

@@ -28,8 +28,7 @@ namespace LanriTia
                 using (WebResponse response = request.GetResponse())
                 {
                     StreamReader reader = new StreamReader(response.GetResponseStream());
-                    string rawJson = reader.ReadToEnd();
-                    dynamic json = JsonConvert.DeserializeObject(rawJson);
+                    dynamic json = JsonConvert.DeserializeObject(reader.ReadToEnd());
                     // Iterating the deserialized object yields its top-level properties, so Name
                     // and Value are the JSON key and its value.
                     foreach (var item in json)

@@ -46,8 +46,7 @@ namespace LanriTia
                     using (WebResponse response = requestObjPost.GetResponse())
                     {
                         var streamReader = new StreamReader(response.GetResponseStream());
-                        string sonucData = streamReader.ReadToEnd();
-                        dynamic sonuc = JsonConvert.DeserializeObject(sonucData);
+                        dynamic sonuc = JsonConvert.DeserializeObject(streamReader.ReadToEnd());
                         // Enumerating the parsed object yields its properties; only the one named
                         // "token" is acted on.
                         foreach (dynamic bilgiler in sonuc)
