@@ -28,10 +28,10 @@ namespace LanriTia
                 request.ContentLength = data.Length;
                 // The body length must equal ContentLength set above; writing fewer or more bytes
                 // makes the request fail.
-                using (Stream requsetStream = request.GetRequestStream())
+                using (Stream requestStream = request.GetRequestStream())
                 {
-                    requsetStream.Write(data, 0, data.Length);
-                    requsetStream.Close();
+                    requestStream.Write(data, 0, data.Length);
+                    requestStream.Close();
                 }
 
                 using (WebResponse response = request.GetResponse())
