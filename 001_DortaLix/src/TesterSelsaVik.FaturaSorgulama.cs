@@ -476,8 +476,7 @@ namespace DortaLix
                 logger.Error("FaultException :" + fe.ToString());
 
                 //for view use
-                var ifHaveError = fe;
-                Entities.FormValues.ifHaveError = ifHaveError;
+                Entities.FormValues.ifHaveError = fe;
 
                 HataKayitlariKaydet("Fatura Sorgulama", DateTime.Now.ToString(), "" + fe, "", "", "", "", "Current_GetInvoiceStatus");
             }
@@ -488,8 +487,7 @@ namespace DortaLix
                 logger.Error("Exception message:" + ex.ToString());
 
                 //for view use
-                var ifHaveError = ex;
-                Entities.FormValues.ifHaveError = ifHaveError;
+                Entities.FormValues.ifHaveError = ex;
 
                 HataKayitlariKaydet("Fatura Sorgulama", DateTime.Now.ToString(), "" + ex, "", "", "", "", "Current_GetInvoiceStatus");
             }

@@ -257,15 +257,12 @@ namespace DortaLix
 
                 // Built from a method group, so Measure reports the name "GetInvoice".
                 Func<GetInvoiceRequest, INVOICE[]> measuredAction = _service.GetInvoice;
-                GetInvoiceRequest siRequest2 = siRequest;
-                object[] array = Measure(measuredAction, siRequest2);
+                object[] array = Measure(measuredAction, siRequest);
                 // Indexes and types follow Measure's array. Index 1 is a boxed long and must be
                 // unboxed as long.
                 INVOICE[] siResponse = (INVOICE[])array[0];
-                long item = (long)array[1];
-                string item2 = (string)array[2];
-                p.ActionElapsedMs = item;
-                p.ActionName = item2;
+                p.ActionElapsedMs = (long)array[1];
+                p.ActionName = (string)array[2];
 
                 
                 // An empty array leaves result as "". Only the first match is used.

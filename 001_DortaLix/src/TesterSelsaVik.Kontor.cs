@@ -25,8 +25,7 @@ namespace DortaLix
 					REQUEST_HEADER = this._requestHeader
 				};
 				CheckCounterResponse checkCounterResponse = BaglamsizCagir(() => this._service.CheckCounter(checkCounterRequest));
-				int cOUNTER_LEFT = checkCounterResponse.COUNTER_LEFT;
-				this.KontorBilgisi = cOUNTER_LEFT.ToString();
+				this.KontorBilgisi = checkCounterResponse.COUNTER_LEFT.ToString();
 				logger.Info("Ok");
 			}
 			catch (FaultException<REQUEST_ERRORType> ex)
