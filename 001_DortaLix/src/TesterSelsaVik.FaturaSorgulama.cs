@@ -127,11 +127,11 @@ namespace DortaLix
                 // that order.
                 var response = Measure(_service.GetInvoice, request);
                 var ret = (INVOICE[])response[0];
-                var custMeasure = (long)response[1];
-                var custMeasure1 = (string)response[2];
+                var elapsedMs = (long)response[1];
+                var actionName = (string)response[2];
 
-                sameObject.ActionElapsedMs = custMeasure;
-                sameObject.ActionName = custMeasure1;
+                sameObject.ActionElapsedMs = elapsedMs;
+                sameObject.ActionName = actionName;
 
                 // If the service returns a null array, Count() throws here and the general catch
                 // records the failure; the tables are then not rebuilt.
@@ -412,13 +412,13 @@ namespace DortaLix
                 // array.
                 var ret = (GetInvoiceStatusResponse)response[0];
 
-                var custMeasure = (long)response[1];
-                var custMeasure1 = (string)response[2];
+                var elapsedMs = (long)response[1];
+                var actionName = (string)response[2];
 
                 // Each assignment overwrites the previous one, so only the response's ToString
                 // text remains in Liste.
-                Entities.FormValues.Liste = custMeasure1;
-                Entities.FormValues.Liste = custMeasure.ToString();
+                Entities.FormValues.Liste = actionName;
+                Entities.FormValues.Liste = elapsedMs.ToString();
                 Entities.FormValues.Liste = ret.ToString();
 
                 // A non-null UUID is taken as the sign of a successful query; without it
@@ -450,8 +450,8 @@ namespace DortaLix
 
                 logger.Info("Ok {0} ({1})", ret.INVOICE_STATUS.STATUS, ret.INVOICE_STATUS.STATUS_DESCRIPTION);
 
-                sameObject.ActionElapsedMs = custMeasure;
-                sameObject.ActionName = custMeasure1;
+                sameObject.ActionElapsedMs = elapsedMs;
+                sameObject.ActionName = actionName;
             }
             catch (FaultException<REQUEST_ERRORType> fe)
             {
