@@ -192,7 +192,7 @@ namespace ElraRa
                         AddTrxHandlesM(CurrentInterface, hTrx, isBackground);
                         if (errorCode != (uint)GmpSampleSim.TReturn.RETURN_OK)
                             HandleErrorCode(errorCode);
-                        errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, (ulong)((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION | (ulong)GmpSampleSim.FlagOptions.OPT_FLAG_WAIT_FOR_EVENTS | (ulong)GmpSampleSim.FlagOptions.OPTION_NO_TAX_NO_TOTAL), 0, 10000);
+                        errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, ((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION | (ulong)GmpSampleSim.FlagOptions.OPT_FLAG_WAIT_FOR_EVENTS | (ulong)GmpSampleSim.FlagOptions.OPTION_NO_TAX_NO_TOTAL), 0, 10000);
                         if (errorCode != (uint)GmpSampleSim.TReturn.RETURN_OK)
                             HandleErrorCode(errorCode);
                     }
@@ -357,7 +357,7 @@ namespace ElraRa
 
             ulong TxnFlags = 0;
             UpdateTrxHandlesM(CurrentInterface);
-            errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, (ulong)((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION |
+            errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, ((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION |
                              (ulong)GmpSampleSim.FlagOptions.OPT_FLAG_WAIT_FOR_EVENTS |
                              (ulong)GmpSampleSim.FlagOptions.OPTION_NO_TAX_NO_TOTAL), 0, 10000);
             errorCode = Json_GMPSmartDLL.FP3_GetTicket(CurrentInterface, GetTransactionHandle(CurrentInterface), ref Ticket, 10000);
@@ -720,7 +720,7 @@ namespace ElraRa
             GmpSampleSim.ST_TICKET Ticket = new GmpSampleSim.ST_TICKET();
 
             ulong TxnFlags = 0;
-            errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, (ulong)((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION |
+            errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, ((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION |
                              (ulong)GmpSampleSim.FlagOptions.OPT_FLAG_WAIT_FOR_EVENTS |
                              (ulong)GmpSampleSim.FlagOptions.OPTION_NO_TAX_NO_TOTAL), 0, 10000);
 
@@ -748,7 +748,7 @@ namespace ElraRa
             ulong TxnFlags = 0;
             // Flags are set again before each payment call. A failure is reported but does not
             // stop the payment.
-            errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, (ulong)((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION |
+            errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, ((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION |
                              (ulong)GmpSampleSim.FlagOptions.OPT_FLAG_WAIT_FOR_EVENTS |
                              (ulong)GmpSampleSim.FlagOptions.OPTION_NO_TAX_NO_TOTAL), 0, 10000);
             if (errorCode != 0)
@@ -1274,7 +1274,7 @@ namespace ElraRa
                     errorCode = GmpSampleSim.GMPSmartDLL.FP3_Start(CurrentInterface, ref hTrx, isBackground, m_uniqueId, m_uniqueId.Length, TsmSign, (TsmSign == null) ? 0 : TsmSign.Length, null, 0, 10000);
                     if (errorCode != (uint)GmpSampleSim.TReturn.RETURN_OK)
                         HandleErrorCode(errorCode);
-                    errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, (ulong)((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION | (ulong)GmpSampleSim.FlagOptions.OPT_FLAG_WAIT_FOR_EVENTS | (ulong)GmpSampleSim.FlagOptions.OPTION_NO_TAX_NO_TOTAL), 0, 10000);
+                    errorCode = GmpSampleSim.GMPSmartDLL.FP3_OptionFlags(CurrentInterface, GetTransactionHandle(CurrentInterface), ref TxnFlags, ((ulong)GmpSampleSim.FlagOptions.OPT_FLAG_COMPLETION | (ulong)GmpSampleSim.FlagOptions.OPT_FLAG_WAIT_FOR_EVENTS | (ulong)GmpSampleSim.FlagOptions.OPTION_NO_TAX_NO_TOTAL), 0, 10000);
                     if (errorCode != (uint)GmpSampleSim.TReturn.RETURN_OK)
                         HandleErrorCode(errorCode);
                 }
