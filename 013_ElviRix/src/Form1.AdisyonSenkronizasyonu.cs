@@ -55,17 +55,17 @@ namespace ElviRix
                         continue;
                     // Asks whether the web side already knows this bill. The next line blocks on
                     // .Result until the reply arrives.
-                    Task<string> restult = client.GetStringAsync(GeneralParameters.BaseUrl + "api/adisyonKontrol/" + guid + "/" + GeneralParameters.SubeID);
+                    Task<string> result = client.GetStringAsync(GeneralParameters.BaseUrl + "api/adisyonKontrol/" + guid + "/" + GeneralParameters.SubeID);
                     // The reply must parse as an integer. A positive value means the web has the
                     // bill and zero means it does not; a negative value matches neither branch, so
                     // the bill is left untouched.
-                    int deger = Convert.ToInt32(restult.Result);
+                    int deger = Convert.ToInt32(result.Result);
                     if (deger > 0)
                     {
                         // The web side's last-change time for this bill, used to decide which side
                         // wins.
-                        Task<string> resutlTarih = client.GetStringAsync(GeneralParameters.BaseUrl + "api/adisyonKontrolTarih/" + guid + "/" + GeneralParameters.SubeID);
-                        DateTime webTarih = Convert.ToDateTime(resutlTarih.Result);
+                        Task<string> resultTarih = client.GetStringAsync(GeneralParameters.BaseUrl + "api/adisyonKontrolTarih/" + guid + "/" + GeneralParameters.SubeID);
+                        DateTime webTarih = Convert.ToDateTime(resultTarih.Result);
 
                         // The local change time is the edit date, or the creation date when the
                         // bill was never edited. When both times are exactly equal, neither branch
@@ -238,10 +238,10 @@ namespace ElviRix
                             // number, and the table update uses -1.
                             int MasaID = -1;
                             string AdisyonNoDonen = "";
-                            string restult2Update = await client.GetStringAsync(GeneralParameters.BaseUrl + "api/GetAdisyonForUpdate/" + guid + "/" + GeneralParameters.SubeID);
+                            string result2Update = await client.GetStringAsync(GeneralParameters.BaseUrl + "api/GetAdisyonForUpdate/" + guid + "/" + GeneralParameters.SubeID);
                             // If several header rows come back, each one is written, and only the
                             // last one's table and returned bill number are kept.
-                            List<AdisyonResult> adisyons = JsonConvert.DeserializeObject<List<AdisyonResult>>(restult2Update);
+                            List<AdisyonResult> adisyons = JsonConvert.DeserializeObject<List<AdisyonResult>>(result2Update);
                             foreach (AdisyonResult adisyon in adisyons)
                             {
                                 MasaID = adisyon.MasaID;
@@ -422,8 +422,8 @@ namespace ElviRix
                 string adisyonNo = "";
                 // Lists every open bill on the web for this branch, including ones that already
                 // exist locally.
-                string restult2 = await client.GetStringAsync(GeneralParameters.BaseUrl + "api/GetAcikAdisyon/" + GeneralParameters.SubeID);
-                List<AdisyonResult> webtekiAdisyonlar = JsonConvert.DeserializeObject<List<AdisyonResult>>(restult2);
+                string result2 = await client.GetStringAsync(GeneralParameters.BaseUrl + "api/GetAcikAdisyon/" + GeneralParameters.SubeID);
+                List<AdisyonResult> webtekiAdisyonlar = JsonConvert.DeserializeObject<List<AdisyonResult>>(result2);
                 foreach (AdisyonResult adisyon in webtekiAdisyonlar)
                 {
                     Sorgu2.Parameters.Clear();
