@@ -18,7 +18,7 @@ namespace TorraVik
         /// </summary>
         private SqlCommand Sorgu;
 
-        private InteraktifService ınteraktifService;
+        private InteraktifService interaktifService;
 
         private GenelService genelService;
 
@@ -31,7 +31,7 @@ namespace TorraVik
         {
             InitializeComponent();
             this.Sorgu = Sorgu;
-            ınteraktifService = new InteraktifService();
+            interaktifService = new InteraktifService();
             genelService = new GenelService();
         }
 
@@ -41,7 +41,7 @@ namespace TorraVik
             {
                 ParametreOku();
                 // The session every list and download of the screen carries, opened with the stored user.
-                var oturum = ınteraktifService.OturumAc(txtAyarlar_KullaniciAdi.Text, txtAyarlar_KullaniciSifre.Text);
+                var oturum = interaktifService.OturumAc(txtAyarlar_KullaniciAdi.Text, txtAyarlar_KullaniciSifre.Text);
                 if (!oturum.IslemDurum)
                     genelService.Hata(this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, oturum.ifHaveError.Message, oturum.ifHaveErrorDetail);
             }
@@ -96,7 +96,7 @@ namespace TorraVik
                 }
             }
             List<_FaturaKdvBilgileri> kdvler = taslak.FaturaKdvBilgisiID(Sorgu, FaturaID);
-            return ınteraktifService.XmlOlustur(gonderici, alici, fatura, kdvler, stoklar).SerializeF();
+            return interaktifService.XmlOlustur(gonderici, alici, fatura, kdvler, stoklar).SerializeF();
         }
     }
 }

@@ -139,7 +139,7 @@ namespace TorraVik
                 // The first argument picks incoming ("IN") or outgoing ("OUT") invoices. The two
                 // flags select the list: false/false for the main list, false/true for archive,
                 // true/true for cancelled.
-                var sonuc = ınteraktifService.FaturaListesi("IN", txtGelenBaslangicTarihi.EditValue, txtGelenBitisTarihi.EditValue, false, false);
+                var sonuc = interaktifService.FaturaListesi("IN", txtGelenBaslangicTarihi.EditValue, txtGelenBitisTarihi.EditValue, false, false);
                 // A failure reported by the service goes to genelService.Hata with the service's
                 // own message. Only thrown exceptions reach YKHata.Kaydet.
                 if (sonuc.Item1.IslemDurum)
@@ -188,7 +188,7 @@ namespace TorraVik
             try
             {
                 SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz!!", "Giden Fatura Listeleniyor...");
-                var sonuc = ınteraktifService.FaturaListesi("OUT", txtGidenBaslangicTarih.EditValue, txtGidenBitisTarih.EditValue, false, false);
+                var sonuc = interaktifService.FaturaListesi("OUT", txtGidenBaslangicTarih.EditValue, txtGidenBitisTarih.EditValue, false, false);
                 if (sonuc.Item1.IslemDurum)
                     grGiden.DataSource = sonuc.Item2;
                 else if (!sonuc.Item1.IslemDurum)
@@ -207,7 +207,7 @@ namespace TorraVik
             try
             {
                 SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz!!", "Giden Fatura Arşiv Listeleniyor...");
-                var sonuc = ınteraktifService.FaturaListesi("OUT", txtGidenArsivIptalBaslangicTarihi.EditValue, txtGidenArsivIptalBitisTarihi.EditValue, false, true);
+                var sonuc = interaktifService.FaturaListesi("OUT", txtGidenArsivIptalBaslangicTarihi.EditValue, txtGidenArsivIptalBitisTarihi.EditValue, false, true);
                 if (sonuc.Item1.IslemDurum)
                     grGidenArsiv.DataSource = sonuc.Item2;
                 else if (!sonuc.Item1.IslemDurum)
@@ -225,7 +225,7 @@ namespace TorraVik
             {
 
                 // This list shows no wait form, so there is nothing to close afterwards.
-                var sonuc = ınteraktifService.FaturaListesi("IN", txtGelenArsivIptalBaslangicTarihi.EditValue, txtGelenArsivIptalBitisTarihi.EditValue, false, true);
+                var sonuc = interaktifService.FaturaListesi("IN", txtGelenArsivIptalBaslangicTarihi.EditValue, txtGelenArsivIptalBitisTarihi.EditValue, false, true);
                 if (sonuc.Item1.IslemDurum)
                     grGelenArsiv.DataSource = sonuc.Item2;
                 else if (!sonuc.Item1.IslemDurum)
@@ -248,7 +248,7 @@ namespace TorraVik
             try
             {
                 SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz!!", "Giden Fatura İptal Listeleniyor...");
-                var sonuc = ınteraktifService.FaturaListesi("OUT", txtGidenIptalBaslangicTarih.EditValue, txtGidenIptalBitisTarih.EditValue, true, true);
+                var sonuc = interaktifService.FaturaListesi("OUT", txtGidenIptalBaslangicTarih.EditValue, txtGidenIptalBitisTarih.EditValue, true, true);
                 if (sonuc.Item1.IslemDurum)
                     grGidenIptal.DataSource = sonuc.Item2;
                 else if (!sonuc.Item1.IslemDurum)
@@ -356,7 +356,7 @@ namespace TorraVik
             try
             {
                 SplashScreenManager.ShowDefaultWaitForm("Lütfen Bekleyiniz!!", "PDF Görüntüleme...");
-                var sonuc = ınteraktifService.FaturaXmlIndir(FaturaNo);
+                var sonuc = interaktifService.FaturaXmlIndir(FaturaNo);
                 if (sonuc.Item1.IslemDurum)
                 {
                     #region XSLT

@@ -118,7 +118,7 @@ namespace TorraVik.Tests
                 List<TaslakListesi> gelen = null, giden = null;
                 var acilanlar = Ekran.Goster(frm, f =>
                 {
-                    Assert.True(Ekran.Alan<InteraktifService>(f, "ınteraktifService").OturumAc("kullanici", "sifre").IslemDurum);
+                    Assert.True(Ekran.Alan<InteraktifService>(f, "interaktifService").OturumAc("kullanici", "sifre").IslemDurum);
                     foreach (var tarih in new[] { "txtGelenBaslangicTarihi", "txtGidenBaslangicTarih" }) Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, tarih).EditValue = new DateTime(2024, 3, 1);
                     foreach (var tarih in new[] { "txtGelenBitisTarihi", "txtGidenBitisTarih" }) Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, tarih).EditValue = new DateTime(2024, 3, 31);
                     Ekran.Calistir(f, "btnGelenListele_Click", f, EventArgs.Empty);
@@ -146,7 +146,7 @@ namespace TorraVik.Tests
                 bool bekliyor = true;
                 var acilanlar = Ekran.Goster(frm, f =>
                 {
-                    Assert.True(Ekran.Alan<InteraktifService>(f, "ınteraktifService").OturumAc("kullanici", "sifre").IslemDurum);
+                    Assert.True(Ekran.Alan<InteraktifService>(f, "interaktifService").OturumAc("kullanici", "sifre").IslemDurum);
                     Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, "txtGidenBaslangicTarih").EditValue = new DateTime(2024, 3, 1);
                     Ekran.Alan<DevExpress.XtraEditors.DateEdit>(f, "txtGidenBitisTarih").EditValue = new DateTime(2024, 3, 31);
                     Ekran.Calistir(f, "btnGidenListele_Click", f, EventArgs.Empty);
