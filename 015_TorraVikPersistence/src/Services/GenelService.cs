@@ -40,8 +40,7 @@ namespace TorraVik.Persistence.Services
 
         public List<FirmaBilgileri> FirmaBilgileri(SqlCommand Sorgu)
         {
-            var data = Sorgu.Connection.Query<Models.FirmaBilgileri>("p_EFaturaFirmaBilgileriGetir", null, commandType: System.Data.CommandType.StoredProcedure);
-            return data.ToList();
+            return Sorgu.Connection.Query<Models.FirmaBilgileri>("p_EFaturaFirmaBilgileriGetir", null, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         public bool FirmaBilgileriKaydet(SqlCommand Sorgu,FirmaBilgileri firmaBilgileri)

@@ -23,9 +23,7 @@ namespace TorraVik.Persistence.Services
 
             // Result rows map to properties by column name. Unmatched columns are dropped and
             // unmatched properties keep their defaults. No rows gives an empty list, not null.
-            var results = Sorgu.Connection.Query<TaslakListesi>(("p_InteraktifTaslakListesi"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<TaslakListesi>(("p_InteraktifTaslakListesi"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         public List<StokListesi> StokListesi(SqlCommand Sorgu, int FaturaID)
@@ -33,9 +31,7 @@ namespace TorraVik.Persistence.Services
             var parameters = new DynamicParameters();
             parameters.Add("@FaturaID", FaturaID);
 
-            var results = Sorgu.Connection.Query<StokListesi>(("p_EFatura_BeklemedeOlanFaturaKalemGetir"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<StokListesi>(("p_EFatura_BeklemedeOlanFaturaKalemGetir"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         #region GIB
@@ -44,9 +40,7 @@ namespace TorraVik.Persistence.Services
             var parameters = new DynamicParameters();
             parameters.Add("@ID", ID);
 
-            var results = Sorgu.Connection.Query<_FaturaBilgisi>(("p_InteraktifTaslakListesiID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<_FaturaBilgisi>(("p_InteraktifTaslakListesiID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         /// <summary>
@@ -58,9 +52,7 @@ namespace TorraVik.Persistence.Services
             var parameters = new DynamicParameters();
             parameters.Add("@ID", ID);
 
-            var results = Sorgu.Connection.Query<_AliciBilgileri>(("p_InteraktifTaslakListesiID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<_AliciBilgileri>(("p_InteraktifTaslakListesiID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         public List<_StokBilgileri> StokBilgisiID(SqlCommand Sorgu, int ID)
@@ -69,9 +61,7 @@ namespace TorraVik.Persistence.Services
             // The ID argument is sent under the name @FaturaID.
             parameters.Add("@FaturaID", ID);
 
-            var results = Sorgu.Connection.Query<_StokBilgileri>(("p_EFatura_StokBilgisiGetir_FaturaID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<_StokBilgileri>(("p_EFatura_StokBilgisiGetir_FaturaID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         public List<_FaturaKdvBilgileri> FaturaKdvBilgisiID(SqlCommand Sorgu, int ID)
@@ -79,9 +69,7 @@ namespace TorraVik.Persistence.Services
             var parameters = new DynamicParameters();
             parameters.Add("@FaturaID", ID);
 
-            var results = Sorgu.Connection.Query<_FaturaKdvBilgileri>(("p_FaturaKdvBilgileriID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<_FaturaKdvBilgileri>(("p_FaturaKdvBilgileriID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         public List<string> FaturaAciklamaBilgileriGetirFaturaID(SqlCommand Sorgu, int ID)
@@ -90,9 +78,7 @@ namespace TorraVik.Persistence.Services
             parameters.Add("@FaturaID", ID);
 
             // Query<string> takes the first column of each row.
-            var results = Sorgu.Connection.Query<string>(("p_EFatura_FaturaAciklamaGetir_FaturaID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<string>(("p_EFatura_FaturaAciklamaGetir_FaturaID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         public List<decimal> StokIskontoBilgileriID(SqlCommand Sorgu, int StokHareketleriID)
@@ -101,9 +87,7 @@ namespace TorraVik.Persistence.Services
             // Expects the StokHareketleriID of a _StokBilgileri row.
             parameters.Add("@StokHareketID", StokHareketleriID);
 
-            var results = Sorgu.Connection.Query<decimal>(("p_StokIskontoBilgileriID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
-
-            return results.ToList();
+            return Sorgu.Connection.Query<decimal>(("p_StokIskontoBilgileriID"), parameters, commandType: System.Data.CommandType.StoredProcedure).ToList();
         }
 
         public void FaturaGibBelgeNoGuncelle(SqlCommand Sorgu, int FaturaID, string GibBelgeNo, string ETTN)
