@@ -410,9 +410,8 @@ namespace TorraVik.Persistence.Services
                 // The fault detail is stored as serialized XML here, not as the "Hata Kodu" text
                 // the other methods build.
                 string hataKodu = xmlSerializeObject(faultEx.Detail);
-                FaultException<EFaturaEDM.REQUEST_ERRORType> ex = faultEx;
                 FormValues.sendInvoiceEnter = "Fatura Gönderilemedi";
-                FormValues.ifHaveError = ex;
+                FormValues.ifHaveError = faultEx;
                 FormValues.ifHaveErrorDetail = hataKodu;
             }
             catch (FaultException fault)
