@@ -1037,39 +1037,39 @@ namespace TorraVik.Persistence.Services
 
                 #region Vergi Bilgileri
 
-                TaxTotalType ttt = new TaxTotalType();
+                TaxTotalType kdvToplami = new TaxTotalType();
                 // The total tax is taken from HesaplananKdv as given, not added up from the
                 // subtotals below, so the two can differ by rounding.
-                TaxAmountType tat = new TaxAmountType()
+                TaxAmountType toplamKdvTutari = new TaxAmountType()
                 {
                     currencyID = FaturaBilgisi.ParaBirimi,
                     Value = Math.Round(FaturaBilgisi.HesaplananKdv, 2) //ref: 1000
                 };
 
                 // Subtotals are numbered from 1 in the order of FaturaKdvBilgileri.
-                int z = 1;
-                List<TaxSubtotalType> tt = new List<TaxSubtotalType>();
-                foreach (_FaturaKdvBilgileri ts in FaturaKdvBilgileri)
+                int siraNo = 1;
+                List<TaxSubtotalType> kdvAltToplamlari = new List<TaxSubtotalType>();
+                foreach (_FaturaKdvBilgileri kdvBilgisi in FaturaKdvBilgileri)
                 {
                     // Percent is rounded to a whole number with the default banker's rounding,
                     // e.g. 18.5 gives 18, 19.5 gives 20. Amounts are rounded to 2 places.
-                    TaxSubtotalType _ts = new TaxSubtotalType()
+                    TaxSubtotalType altToplam = new TaxSubtotalType()
                     {
                         TaxableAmount = new TaxableAmountType()
                         {
                             currencyID = FaturaBilgisi.ParaBirimi,
-                            Value = Math.Round(ts.Tutar, 2)
+                            Value = Math.Round(kdvBilgisi.Tutar, 2)
                         }, //ref: 1000
 
                         TaxAmount = new TaxAmountType()
                         {
                             currencyID = FaturaBilgisi.ParaBirimi,
-                            Value = Math.Round(ts.KdvTutari, 2)
+                            Value = Math.Round(kdvBilgisi.KdvTutari, 2)
                         }, //ref: 180
 
-                        CalculationSequenceNumeric = new CalculationSequenceNumericType() { Value = z },
+                        CalculationSequenceNumeric = new CalculationSequenceNumericType() { Value = siraNo },
 
-                        Percent = new PercentType1() { Value = Math.Round(ts.Kdv, 0) }, //ref: 18.0
+                        Percent = new PercentType1() { Value = Math.Round(kdvBilgisi.Kdv, 0) }, //ref: 18.0
 
                         TaxCategory = new TaxCategoryType()
                         {
@@ -1085,31 +1085,31 @@ namespace TorraVik.Persistence.Services
                     // The condition is an OR, so a null code with an empty description skips the
                     // block. A null description with a null code still enters it and writes empty
                     // exemption elements.
-                    if (ts.IstisnaKodu != null || ts.IstisnaAciklama != "")
+                    if (kdvBilgisi.IstisnaKodu != null || kdvBilgisi.IstisnaAciklama != "")
                     {
                         TaxExemptionReasonCodeType IstisnaKodu = new TaxExemptionReasonCodeType()
                         {
-                            Value = ts.IstisnaKodu
+                            Value = kdvBilgisi.IstisnaKodu
                         };
 
                         TaxExemptionReasonType IstisnaAciklamasi = new TaxExemptionReasonType()
                         {
-                            Value = ts.IstisnaAciklama
+                            Value = kdvBilgisi.IstisnaAciklama
                         };
 
-                        _ts.TaxCategory.TaxExemptionReasonCode = IstisnaKodu;
-                        _ts.TaxCategory.TaxExemptionReason = IstisnaAciklamasi;
+                        altToplam.TaxCategory.TaxExemptionReasonCode = IstisnaKodu;
+                        altToplam.TaxCategory.TaxExemptionReason = IstisnaAciklamasi;
                     }
 
-                    tt.Add(_ts);
+                    kdvAltToplamlari.Add(altToplam);
 
-                    z++;
+                    siraNo++;
                 }
 
-                ttt.TaxAmount = tat;
-                ttt.TaxSubtotal = tt.ToArray();
+                kdvToplami.TaxAmount = toplamKdvTutari;
+                kdvToplami.TaxSubtotal = kdvAltToplamlari.ToArray();
 
-                _InvoiceType.TaxTotal = new TaxTotalType[] { ttt };
+                _InvoiceType.TaxTotal = new TaxTotalType[] { kdvToplami };
 
                 // LineExtension and TaxExclusive both take Toplam, and TaxInclusive and Payable
                 // both take GenelToplam. Example: Toplam 1000 with 180 tax gives 1000, 1000, 1180,
@@ -1150,34 +1150,34 @@ namespace TorraVik.Persistence.Services
                 #endregion
 
 
-                List<InvoiceLineType> _StokB = new List<InvoiceLineType>();
+                List<InvoiceLineType> faturaSatirlari = new List<InvoiceLineType>();
 
-                foreach (var um in StokBilgileri)
+                foreach (var stok in StokBilgileri)
                 {
                     // Each line carries a single tax subtotal with sequence 1 and the same 0015
                     // tax code as the invoice totals.
-                    InvoiceLineType uy = new InvoiceLineType()
+                    InvoiceLineType faturaSatiri = new InvoiceLineType()
                     {
-                        ID = new IDType() { Value = um.Sira }, //ref: 1
+                        ID = new IDType() { Value = stok.Sira }, //ref: 1
 
                         InvoicedQuantity = new InvoicedQuantityType()
                         {
-                            unitCode = um.BirimKodu,
-                            Value = um.Miktar
+                            unitCode = stok.BirimKodu,
+                            Value = stok.Miktar
                         }, //ref: C62 - 2
 
                         LineExtensionAmount = new LineExtensionAmountType()
                         {
-                            currencyID = um.ParaBirimi,
-                            Value = Math.Round(um.KdvsizTutar, 2)
+                            currencyID = stok.ParaBirimi,
+                            Value = Math.Round(stok.KdvsizTutar, 2)
                         }, //ref: 150
 
                         TaxTotal = new TaxTotalType()
                         {
                             TaxAmount = new TaxAmountType()
                             {
-                                currencyID = um.ParaBirimi,
-                                Value = Math.Round(um.KdvTutari, 2)
+                                currencyID = stok.ParaBirimi,
+                                Value = Math.Round(stok.KdvTutari, 2)
                             }, //ref: 27
 
                             TaxSubtotal = new TaxSubtotalType[]
@@ -1186,19 +1186,19 @@ namespace TorraVik.Persistence.Services
                                 {
                                     TaxableAmount = new TaxableAmountType()
                                     {
-                                        currencyID = um.ParaBirimi,
-                                        Value = Math.Round(um.KdvsizTutar, 2)
+                                        currencyID = stok.ParaBirimi,
+                                        Value = Math.Round(stok.KdvsizTutar, 2)
                                     }, //ref: 150
 
                                     TaxAmount = new TaxAmountType()
                                     {
-                                        currencyID = um.ParaBirimi,
-                                        Value = Math.Round(um.KdvTutari, 2)
+                                        currencyID = stok.ParaBirimi,
+                                        Value = Math.Round(stok.KdvTutari, 2)
                                     }, //ref: 27
 
                                     CalculationSequenceNumeric = new CalculationSequenceNumericType() { Value = 1 },
 
-                                    Percent = new PercentType1() { Value = Math.Round(um.Kdv, 0) }, //ref: 18.0
+                                    Percent = new PercentType1() { Value = Math.Round(stok.Kdv, 0) }, //ref: 18.0
 
                                     TaxCategory = new TaxCategoryType()
                                     {
@@ -1215,10 +1215,10 @@ namespace TorraVik.Persistence.Services
 
                         Item = new ItemType()
                         {
-                            Name = new NameType1() { Value = um.StokIsim }, //ref: Item name
+                            Name = new NameType1() { Value = stok.StokIsim }, //ref: Item name
                             SellersItemIdentification = new ItemIdentificationType()
                             {
-                                ID = new IDType() { Value = um.StokKod } //ref: 1234567890
+                                ID = new IDType() { Value = stok.StokKod } //ref: 1234567890
                             }
                         },
 
@@ -1226,8 +1226,8 @@ namespace TorraVik.Persistence.Services
                         {
                             PriceAmount = new PriceAmountType()
                             {
-                                currencyID = um.ParaBirimi,
-                                Value = Math.Round(um.Fiyat, 2)
+                                currencyID = stok.ParaBirimi,
+                                Value = Math.Round(stok.Fiyat, 2)
                             } //ref: 75
                         }
                     };
@@ -1237,39 +1237,39 @@ namespace TorraVik.Persistence.Services
                     // build stops in the catch. Example: rate 0.1 on a base of 150 gives an amount
                     // of 15.
                     List<AllowanceChargeType> iskontolar = new List<AllowanceChargeType>();
-                    for (int k = 0; k < um.IskontoOran.Count; k++)
+                    for (int k = 0; k < stok.IskontoOran.Count; k++)
                     {
                         iskontolar.Add(new AllowanceChargeType()
                         {
                             ChargeIndicator = new ChargeIndicatorType() { Value = false },
 
-                            MultiplierFactorNumeric = new MultiplierFactorNumericType() { Value = um.IskontoOran[k] }, //ref: 0.1
+                            MultiplierFactorNumeric = new MultiplierFactorNumericType() { Value = stok.IskontoOran[k] }, //ref: 0.1
 
                             Amount = new AmountType2()
                             {
-                                currencyID = um.ParaBirimi,
-                                Value = um.IskontoTutari[k]
+                                currencyID = stok.ParaBirimi,
+                                Value = stok.IskontoTutari[k]
                             }, //ref: 15
 
                             BaseAmount = new BaseAmountType()
                             {
-                                currencyID = um.ParaBirimi,
-                                Value = um.StokIskontoUygulananTutar[k]
+                                currencyID = stok.ParaBirimi,
+                                Value = stok.StokIskontoUygulananTutar[k]
                             } //ref: 150.0000
                         });
                     }
-                    uy.AllowanceCharge = iskontolar.ToArray();
+                    faturaSatiri.AllowanceCharge = iskontolar.ToArray();
                    
                     // Every line gets a Note, even when Aciklama is null or empty.
-                    uy.Note = new NoteType[] { new NoteType() { Value = um.Aciklama } };
+                    faturaSatiri.Note = new NoteType[] { new NoteType() { Value = stok.Aciklama } };
                     
-                    _StokB.Add(uy);
+                    faturaSatirlari.Add(faturaSatiri);
                     
                     // The line array and count are rebuilt on every pass, so after the loop they
                     // hold all lines. An empty StokBilgileri leaves both unset.
-                    _InvoiceType.InvoiceLine = _StokB.ToArray();
+                    _InvoiceType.InvoiceLine = faturaSatirlari.ToArray();
                     
-                    _InvoiceType.LineCountNumeric = new LineCountNumericType() { Value = _StokB.Count };
+                    _InvoiceType.LineCountNumeric = new LineCountNumericType() { Value = faturaSatirlari.Count };
                 }
             }
             catch (Exception ex)
