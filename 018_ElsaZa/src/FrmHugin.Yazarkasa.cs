@@ -222,7 +222,7 @@ namespace ElsaZa
         {
             if (credits[0] == null)
                 KrediTanimlaListesiGetir();
-            string secilen = Convert.ToString(txtOdemeListe.Text);
+            string secilen = txtOdemeListe.Text;
             if (secilen != "")
                 return Array.IndexOf(credits, secilen);
             if (!kartVarsayilan)
