@@ -1216,12 +1216,12 @@ namespace ElraRa
                 }
                 else
                 {
-                    string textBox4 = "";
-                    string textBox5 = "";
-                    uint textBox6 = 0;
+                    string urunAdi = "";
+                    string barkod = "";
+                    uint tutar = 0;
                     int quantityUD = 1;
-                    uint textBox7 = 0;
-                    ushort textBox8 = 949;
+                    uint miktar = 0;
+                    ushort paraBirimi = 949;
                     byte AmountPrecision = 0;
                     byte CountPrecision = Convert.ToByte(basamak);
                     DepartmentSale(dt, basamak);
@@ -1230,19 +1230,19 @@ namespace ElraRa
                     GmpSampleSim.ST_TICKET m_stTicket = new GmpSampleSim.ST_TICKET();
                     ushort minusType = 0xFFFF;
 
-                    int textBox = Convert.ToInt32(ParcaliToplamIndirim);
-                    errorResponseReturning = GmpSampleSim.Json_GMPSmartDLL.FP3_Minus(CurrentInterface, GetTransactionHandle(CurrentInterface), textBox, "Indirim", ref m_stTicket, minusType, SystemTimeOut);
+                    int indirimTutari = Convert.ToInt32(ParcaliToplamIndirim);
+                    errorResponseReturning = GmpSampleSim.Json_GMPSmartDLL.FP3_Minus(CurrentInterface, GetTransactionHandle(CurrentInterface), indirimTutari, "Indirim", ref m_stTicket, minusType, SystemTimeOut);
 
 
                     if (NakitToplam != 0)
                     {
-                        ushort textBox8_d = 949;
+                        ushort paraBirimiKodu = 949;
                         GmpSampleSim.ST_PAYMENT_REQUEST[] stPaymentRequest = new GmpSampleSim.ST_PAYMENT_REQUEST[1];
                         for (int i = 0; i < stPaymentRequest.Length; i++) { stPaymentRequest[i] = new GmpSampleSim.ST_PAYMENT_REQUEST(); }
                         stPaymentRequest[0].typeOfPayment = 1;
                         stPaymentRequest[0].subtypeOfPayment = 0;
                         stPaymentRequest[0].payAmount = NakitToplam;
-                        stPaymentRequest[0].payAmountCurrencyCode = textBox8_d;
+                        stPaymentRequest[0].payAmountCurrencyCode = paraBirimiKodu;
                         uint retCodePayment = GetPayment(stPaymentRequest, 1);
                     }
 
@@ -1250,9 +1250,9 @@ namespace ElraRa
                     {
                         byte quantity = 0, RecervedData = 0;
                         GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[] info = new GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[24];
-                        int textBox8_a = 949;
-                        ushort textBox8_d = (ushort)textBox8_a;
-                        textBox8_d = (ushort)textBox8_a;
+                        int paraBirimiNo = 949;
+                        ushort paraBirimiKodu = (ushort)paraBirimiNo;
+                        paraBirimiKodu = (ushort)paraBirimiNo;
 
                         retCode = GmpSampleSim.Json_GMPSmartDLL.FP3_GetPaymentApplicationInfo(CurrentInterface, ref quantity, ref RecervedData, ref info, 24);
                         if (retCode != CommonStatusCodes.SW_NO_ERROR)
@@ -1262,14 +1262,14 @@ namespace ElraRa
                             if (RecervedData == 0)
                                 return;
 
-                            int textBox9 = 0;
+                            int taksitSayisi = 0;
 
                             GmpSampleSim.ST_PAYMENT_REQUEST[] m_PaymentRequest = new GmpSampleSim.ST_PAYMENT_REQUEST[1];
                             for (int i = 0; i < m_PaymentRequest.Length; i++) { m_PaymentRequest[i] = new GmpSampleSim.ST_PAYMENT_REQUEST(); }
                             m_PaymentRequest[0].typeOfPayment = 4;
                             m_PaymentRequest[0].subtypeOfPayment = 0;
                             m_PaymentRequest[0].payAmount = KrediToplam;
-                            m_PaymentRequest[0].payAmountCurrencyCode = textBox8_d;
+                            m_PaymentRequest[0].payAmountCurrencyCode = paraBirimiKodu;
 
                             ushort a = 0;
                             if (RecervedData > 0) a = info[0].u16BKMId;
@@ -1277,7 +1277,7 @@ namespace ElraRa
                                 m_PaymentRequest[0].bankBkmId = 0;
                             else
                                 m_PaymentRequest[0].bankBkmId = a;
-                            m_PaymentRequest[0].numberOfinstallments = (ushort)textBox9;
+                            m_PaymentRequest[0].numberOfinstallments = (ushort)taksitSayisi;
                             m_PaymentRequest[0].rawData = Encoding.Default.GetBytes("RawData from external application for the payment application");
                             m_PaymentRequest[0].rawDataLen = (ushort)m_PaymentRequest[0].rawData.Length;
 
@@ -1305,37 +1305,37 @@ namespace ElraRa
                     ConvertStringToHexArray(uniqid, ref m_uniqueId, m_uniqueId.Length);
                 }
 
-                string textBox4 = "";
-                string textBox5 = "";
-                uint textBox6 = 0;
+                string urunAdi = "";
+                string barkod = "";
+                uint tutar = 0;
                 int quantityUD = 1;
-                uint textBox7 = 0;
-                ushort textBox8 = 949;
+                uint miktar = 0;
+                ushort paraBirimi = 949;
                 byte AmountPrecision = 0;
                 byte CountPrecision = Convert.ToByte(basamak);
 
                 List<ST_ITEM> itemList = new List<ST_ITEM>();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    textBox4 = dr["StokIsim"].ToString();
-                    textBox5 = dr["Barkod"].ToString();
-                    textBox6 = Convert.ToUInt32(dr["Tutar"]);
+                    urunAdi = dr["StokIsim"].ToString();
+                    barkod = dr["Barkod"].ToString();
+                    tutar = Convert.ToUInt32(dr["Tutar"]);
                     quantityUD = Convert.ToInt32(dr["Kisim"]);
-                    textBox7 = Convert.ToUInt32(dr["Miktar"]);
+                    miktar = Convert.ToUInt32(dr["Miktar"]);
 
                     ST_ITEM stItem = new ST_ITEM();
                     AmountPrecision = 0;
                     stItem.type = 1;
                     stItem.subType = 0;
                     stItem.deptIndex = (byte)(quantityUD - 1);
-                    stItem.amount = textBox6;
-                    stItem.currency = textBox8;
-                    stItem.count = textBox7;
+                    stItem.amount = tutar;
+                    stItem.currency = paraBirimi;
+                    stItem.count = miktar;
                     stItem.unitType = AmountPrecision;
                     stItem.pluPriceIndex = 0;
                     stItem.countPrecition = CountPrecision;
-                    stItem.name = textBox4;
-                    stItem.barcode = textBox5;
+                    stItem.name = urunAdi;
+                    stItem.barcode = barkod;
                     itemList.Add(stItem);
                 }
 
@@ -1356,8 +1356,8 @@ namespace ElraRa
                     GmpSampleSim.ST_TICKET m_stTicket = new GmpSampleSim.ST_TICKET();
                     ushort minusType = 0xFFFF;
 
-                    int textBox = Convert.ToInt32(ParcaliToplamIndirim);
-                    error = GmpSampleSim.Json_GMPSmartDLL.FP3_Minus(CurrentInterface, GetTransactionHandle(CurrentInterface), textBox, "Indirim", ref m_stTicket, minusType, SystemTimeOut);
+                    int indirimTutari = Convert.ToInt32(ParcaliToplamIndirim);
+                    error = GmpSampleSim.Json_GMPSmartDLL.FP3_Minus(CurrentInterface, GetTransactionHandle(CurrentInterface), indirimTutari, "Indirim", ref m_stTicket, minusType, SystemTimeOut);
                 }
                 if (NakitToplam != 0)
                     error = NakitClick(NakitToplam);
@@ -1378,7 +1378,7 @@ namespace ElraRa
         public uint KisimClick(ST_ITEM stItem)
         {
             uint retCode;
-            ushort textBox8 = 949;
+            ushort paraBirimi = 949;
             GmpSampleSim.ST_TICKET m_stTicket = new GmpSampleSim.ST_TICKET();
 
             ulong activeFlags = 0;
@@ -1443,14 +1443,14 @@ namespace ElraRa
         }
         private uint? NakitClick(uint amount)
         {
-            ushort textBox8 = 949;
+            ushort paraBirimi = 949;
             GmpSampleSim.ST_PAYMENT_REQUEST[] stPaymentRequest = new GmpSampleSim.ST_PAYMENT_REQUEST[1];
 
             for (int i = 0; i < stPaymentRequest.Length; i++) { stPaymentRequest[i] = new GmpSampleSim.ST_PAYMENT_REQUEST(); }
             stPaymentRequest[0].typeOfPayment = 1;
             stPaymentRequest[0].subtypeOfPayment = 0;
             stPaymentRequest[0].payAmount = amount;
-            stPaymentRequest[0].payAmountCurrencyCode = textBox8;
+            stPaymentRequest[0].payAmountCurrencyCode = paraBirimi;
             uint retCodePayment = GetPayment(stPaymentRequest, 1);
             return retCodePayment;
         }
@@ -1461,9 +1461,9 @@ namespace ElraRa
             {
                 byte quantity = 0, RecervedData = 0;
                 GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[] info = new GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[24];
-                int textBox8 = 949;
-                ushort textBox8_d = (ushort)textBox8;
-                textBox8_d = (ushort)textBox8;
+                int paraBirimi = 949;
+                ushort paraBirimiKodu = (ushort)paraBirimi;
+                paraBirimiKodu = (ushort)paraBirimi;
 
                 uint retCode = GmpSampleSim.Json_GMPSmartDLL.FP3_GetPaymentApplicationInfo(CurrentInterface, ref quantity, ref RecervedData, ref info, 24);
                 if (retCode != CommonStatusCodes.SW_NO_ERROR)
@@ -1473,14 +1473,14 @@ namespace ElraRa
                     if (RecervedData == 0)
                         return null;
 
-                    int textBox9 = 0;
+                    int taksitSayisi = 0;
 
                     GmpSampleSim.ST_PAYMENT_REQUEST[] m_PaymentRequest = new GmpSampleSim.ST_PAYMENT_REQUEST[1];
                     for (int i = 0; i < m_PaymentRequest.Length; i++) { m_PaymentRequest[i] = new GmpSampleSim.ST_PAYMENT_REQUEST(); }
                     m_PaymentRequest[0].typeOfPayment = 4;
                     m_PaymentRequest[0].subtypeOfPayment = 0;
                     m_PaymentRequest[0].payAmount = amount;
-                    m_PaymentRequest[0].payAmountCurrencyCode = textBox8_d;
+                    m_PaymentRequest[0].payAmountCurrencyCode = paraBirimiKodu;
 
                     ushort a = 0;
                     if (RecervedData > 0) a = info[0].u16BKMId;
@@ -1488,7 +1488,7 @@ namespace ElraRa
                         m_PaymentRequest[0].bankBkmId = 0;
                     else
                         m_PaymentRequest[0].bankBkmId = a;
-                    m_PaymentRequest[0].numberOfinstallments = (ushort)textBox9;
+                    m_PaymentRequest[0].numberOfinstallments = (ushort)taksitSayisi;
                     m_PaymentRequest[0].rawData = Encoding.Default.GetBytes("RawData from external application for the payment application");
                     m_PaymentRequest[0].rawDataLen = (ushort)m_PaymentRequest[0].rawData.Length;
 
@@ -1517,38 +1517,38 @@ namespace ElraRa
                     ConvertStringToHexArray(uniqid, ref m_uniqueId, m_uniqueId.Length);
                 }
 
-                uint textBox = 0;
-                string textBox4 = "";
-                string textBox5 = "";
-                uint textBox6 = 0;
+                uint odemeTutari = 0;
+                string urunAdi = "";
+                string barkod = "";
+                uint tutar = 0;
                 int quantityUD = 1;
-                uint textBox7 = 0;
-                ushort textBox8 = 949;
+                uint miktar = 0;
+                ushort paraBirimi = 949;
                 byte AmountPrecision = 0;
                 byte CountPrecision = Convert.ToByte(basamak);
 
                 List<ST_ITEM> itemList = new List<ST_ITEM>();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    textBox4 = dr["StokIsim"].ToString();
-                    textBox5 = dr["Barkod"].ToString();
-                    textBox6 = Convert.ToUInt32(dr["Tutar"]);
+                    urunAdi = dr["StokIsim"].ToString();
+                    barkod = dr["Barkod"].ToString();
+                    tutar = Convert.ToUInt32(dr["Tutar"]);
                     quantityUD = Convert.ToInt32(dr["Kisim"]);
-                    textBox7 = Convert.ToUInt32(dr["Miktar"]);
+                    miktar = Convert.ToUInt32(dr["Miktar"]);
 
                     ST_ITEM stItem = new ST_ITEM();
                     AmountPrecision = 0;
                     stItem.type = 1;
                     stItem.subType = 0;
                     stItem.deptIndex = (byte)(quantityUD - 1);
-                    stItem.amount = textBox6;
-                    stItem.currency = textBox8;
-                    stItem.count = textBox7;
+                    stItem.amount = tutar;
+                    stItem.currency = paraBirimi;
+                    stItem.count = miktar;
                     stItem.unitType = AmountPrecision;
                     stItem.pluPriceIndex = 0;
                     stItem.countPrecition = CountPrecision;
-                    stItem.name = textBox4;
-                    stItem.barcode = textBox5;
+                    stItem.name = urunAdi;
+                    stItem.barcode = barkod;
                     itemList.Add(stItem);
                 }
 
@@ -1567,8 +1567,8 @@ namespace ElraRa
                     GmpSampleSim.ST_TICKET m_stTicket = new GmpSampleSim.ST_TICKET();
                     ushort minusType = 0xFFFF;
 
-                    int textBox9 = Convert.ToInt32(ParcaliToplamIndirim);
-                    error = GmpSampleSim.Json_GMPSmartDLL.FP3_Minus(CurrentInterface, GetTransactionHandle(CurrentInterface), textBox9, "Indirim", ref m_stTicket, minusType, SystemTimeOut);
+                    int indirimTutari = Convert.ToInt32(ParcaliToplamIndirim);
+                    error = GmpSampleSim.Json_GMPSmartDLL.FP3_Minus(CurrentInterface, GetTransactionHandle(CurrentInterface), indirimTutari, "Indirim", ref m_stTicket, minusType, SystemTimeOut);
                 }
 
                 switch (paymentType)
@@ -1590,8 +1590,8 @@ namespace ElraRa
                         for (int i = 0; i < stPaymentRequest.Length; i++) stPaymentRequest[i] = new GmpSampleSim.ST_PAYMENT_REQUEST();
                         stPaymentRequest[0].typeOfPayment = (uint)paymentType;
                         stPaymentRequest[0].subtypeOfPayment = 0;
-                        stPaymentRequest[0].payAmount = textBox;
-                        stPaymentRequest[0].payAmountCurrencyCode = textBox8;
+                        stPaymentRequest[0].payAmount = odemeTutari;
+                        stPaymentRequest[0].payAmountCurrencyCode = paraBirimi;
 
                         error = GetPayment(stPaymentRequest, 1);
                         if (error == CommonStatusCodes.SW_NO_ERROR)
@@ -1886,12 +1886,12 @@ namespace ElraRa
                     {
                         try
                         {
-                            int textBox = Convert.ToInt32(ParcaliToplamIndirim);
+                            int indirimTutari = Convert.ToInt32(ParcaliToplamIndirim);
                             var minusType = (ushort)(0xFFFF);
                             if (!(minusType == 0xffff)) minusType -= 1;
                             byte[] buffer = new byte[1024];
                             int bufferLen = 0;
-                            bufferLen = GMPSmartDLL.prepare_Minus(buffer, buffer.Length, textBox, minusType);
+                            bufferLen = GMPSmartDLL.prepare_Minus(buffer, buffer.Length, indirimTutari, minusType);
                             AddIntoCommandBatch("prepare_Minus", 0xFF8A89, buffer, bufferLen);
                         }
                         catch (Exception ex)
@@ -2045,9 +2045,9 @@ namespace ElraRa
             {
                 byte quantity = 0, RecervedData = 0;
                 GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[] info = new GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[24];
-                int textBox8 = 949;
-                ushort textBox8_d = (ushort)textBox8;
-                textBox8_d = (ushort)textBox8;
+                int paraBirimi = 949;
+                ushort paraBirimiKodu = (ushort)paraBirimi;
+                paraBirimiKodu = (ushort)paraBirimi;
                 uint retCode = GmpSampleSim.Json_GMPSmartDLL.FP3_GetPaymentApplicationInfo(CurrentInterface, ref quantity, ref RecervedData, ref info, 24);
                 if (retCode != CommonStatusCodes.SW_NO_ERROR)
                     HandleErrorCode(retCode);
@@ -2056,14 +2056,14 @@ namespace ElraRa
                     if (RecervedData == 0)
                         return;
 
-                    int textBox9 = 0;
+                    int taksitSayisi = 0;
 
                     GmpSampleSim.ST_PAYMENT_REQUEST[] m_PaymentRequest = new GmpSampleSim.ST_PAYMENT_REQUEST[1];
                     for (int i = 0; i < m_PaymentRequest.Length; i++) { m_PaymentRequest[i] = new GmpSampleSim.ST_PAYMENT_REQUEST(); }
                     m_PaymentRequest[0].typeOfPayment = 4;
                     m_PaymentRequest[0].subtypeOfPayment = 0;
                     m_PaymentRequest[0].payAmount = KrediToplam;
-                    m_PaymentRequest[0].payAmountCurrencyCode = textBox8_d;
+                    m_PaymentRequest[0].payAmountCurrencyCode = paraBirimiKodu;
 
                     ushort a = 0;
                     if (RecervedData > 0) a = info[0].u16BKMId;
@@ -2071,7 +2071,7 @@ namespace ElraRa
                         m_PaymentRequest[0].bankBkmId = 0;
                     else
                         m_PaymentRequest[0].bankBkmId = a;
-                    m_PaymentRequest[0].numberOfinstallments = (ushort)textBox9;
+                    m_PaymentRequest[0].numberOfinstallments = (ushort)taksitSayisi;
                     m_PaymentRequest[0].rawData = Encoding.Default.GetBytes("RawData from external application for the payment application");
                     m_PaymentRequest[0].rawDataLen = (ushort)m_PaymentRequest[0].rawData.Length;
 
@@ -2112,33 +2112,33 @@ namespace ElraRa
         {
             foreach (DataRow dr in dt.Rows)
             {
-                string textBox4 = "";
-                string textBox5 = "";
-                uint textBox6 = 0;
+                string urunAdi = "";
+                string barkod = "";
+                uint tutar = 0;
                 int quantityUD = 1;
-                uint textBox7 = 0;
+                uint miktar = 0;
                 byte AmountPrecision = 0;
                 byte CountPrecision = Convert.ToByte(basamak);
-                ushort textBox8 = 949;
-                textBox4 = dr["StokIsim"].ToString();
-                textBox5 = dr["Barkod"].ToString();
-                textBox6 = Convert.ToUInt32(dr["Tutar"]);
+                ushort paraBirimi = 949;
+                urunAdi = dr["StokIsim"].ToString();
+                barkod = dr["Barkod"].ToString();
+                tutar = Convert.ToUInt32(dr["Tutar"]);
                 quantityUD = Convert.ToInt32(dr["Kisim"]);
-                textBox7 = Convert.ToUInt32(dr["Miktar"]);
+                miktar = Convert.ToUInt32(dr["Miktar"]);
 
                 GmpSampleSim.ST_ITEM stItem = new GmpSampleSim.ST_ITEM();
                 AmountPrecision = 0;
                 stItem.type = 1;
                 stItem.subType = 0;
                 stItem.deptIndex = (byte)(quantityUD - 1);
-                stItem.amount = textBox6;
-                stItem.currency = textBox8;
-                stItem.count = textBox7;
+                stItem.amount = tutar;
+                stItem.currency = paraBirimi;
+                stItem.count = miktar;
                 stItem.unitType = AmountPrecision;
                 stItem.pluPriceIndex = 0;
                 stItem.countPrecition = CountPrecision;
-                stItem.name = textBox4;
-                stItem.barcode = textBox5;
+                stItem.name = urunAdi;
+                stItem.barcode = barkod;
 
                 if (PromotionModel.Instance.Amount != 0)
                 {
