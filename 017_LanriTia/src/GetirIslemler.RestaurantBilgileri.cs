@@ -25,11 +25,10 @@ namespace LanriTia
                 request.Headers.Add("token", GetirParametreler.Token);
                 request.ContentType = "application/json";
 
-                using (WebResponse response = (WebResponse)request.GetResponse())
+                using (WebResponse response = request.GetResponse())
                 {
                     StreamReader reader = new StreamReader(response.GetResponseStream());
-                    string rawJson = reader.ReadToEnd();
-                    dynamic json = JsonConvert.DeserializeObject(rawJson);
+                    dynamic json = JsonConvert.DeserializeObject(reader.ReadToEnd());
                     // Iterating the deserialized object yields its top-level properties, so Name
                     // and Value are the JSON key and its value.
                     foreach (var item in json)
