@@ -1495,6 +1495,9 @@ namespace BRIRODOR
             formul = formul.Replace("Aciklama5", "a5");
             formul = formul.Replace("Aciklama6", "a6");
             formul = formul.Replace("OzgulKutle", "OzgulKutle");
+            // Only arithmetic over the fields and numbers is compiled, never other code.
+            if (!System.Text.RegularExpressions.Regex.IsMatch(formul, @"^(\s|a[1-6]|OzgulKutle|[0-9.mM+\-*/%()])*$"))
+                throw new ArgumentException("Formül yalnızca alanlar, sayılar ve + - * / % ( ) içerebilir.", "formul");
 
             source.AppendLine("return Convert.ToString(" + formul + ");");
             source.AppendLine("            }");

@@ -59,6 +59,14 @@ namespace BRIRODOR.Tests
             Assert.Equal("10", sonuc);
         }
 
+        // The formula is arithmetic over the fields and numbers; a name from elsewhere is not compiled.
+        [Fact]
+        public void DynamicCodeExecute_RunsOnlyArithmetic()
+        {
+            Assert.Equal("9", SelveNia.DynamicCodeExecute(2, 3, 0, 0, 0, 0, 4, "(Aciklama1 + Aciklama2) * 2m - OzgulKutle % 3"));
+            Assert.Throws<ArgumentException>(() => SelveNia.DynamicCodeExecute(2, 3, 0, 0, 0, 0, 4, "Aciklama1 + Environment.ProcessorCount"));
+        }
+
         // Job: 038 FrmStokListe turns the listed stock query into a table and then into the ID list of the bulk update.
         [Fact]
         public void IQueryableConvert_ThenKisitOlustur()
