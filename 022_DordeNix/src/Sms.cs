@@ -34,7 +34,7 @@ namespace DordeNix
             {
                 // The header list is requested from the "/sender-id" path, while balance and send
                 // requests go to ApiUrl itself with an action parameter.
-                WebRequest request = WebRequest.Create(ApiUrl + "/sender-id?action=list&api_key=" + ApiKey + "&response=json");
+                WebRequest request = WebRequest.Create(ApiUrl + "/sender-id?action=list&api_key=" + Uri.EscapeDataString(ApiKey) + "&response=json");
                 request.Method = "GET";
                 request.ContentType = "application/json";
 
@@ -70,7 +70,7 @@ namespace DordeNix
         {
             try
             {
-                WebRequest request = WebRequest.Create(ApiUrl + "?action=check-balance&api_key=" + ApiKey + "&response=json");
+                WebRequest request = WebRequest.Create(ApiUrl + "?action=check-balance&api_key=" + Uri.EscapeDataString(ApiKey) + "&response=json");
                 request.Method = "GET";
                 request.ContentType = "application/json";
 
@@ -97,10 +97,9 @@ namespace DordeNix
         {
             try
             {
-                // Values are concatenated into the query without URL encoding, so a message
-                // containing characters such as '&', '#', '+' or spaces changes or truncates the
-                // query the provider receives.
-                WebRequest request = WebRequest.Create(ApiUrl + "?action=send-sms&api_key="+ApiKey + "&to="+ TelNo + "&from=" + Baslik + "&sms="+ Mesaj);
+                // Values are URL-encoded, so a message containing characters such as '&', '#', '+'
+                // or spaces reaches the provider as typed.
+                WebRequest request = WebRequest.Create(ApiUrl + "?action=send-sms&api_key="+Uri.EscapeDataString(ApiKey) + "&to="+ Uri.EscapeDataString(TelNo) + "&from=" + Uri.EscapeDataString(Baslik) + "&sms="+ Uri.EscapeDataString(Mesaj));
                 request.Method = "GET";
                 request.ContentType = "application/json";
 

@@ -53,6 +53,30 @@ namespace DordeNix.Tests
         }
 
         /// <summary>
+        /// Message text and account password go into the query as typed: a message that starts
+        /// with '#' still has its text, and a password with '+' and '&amp;' is still the password.
+        /// </summary>
+        [Fact]
+        public void SmsGonder_IsaretliMetinVeParolaOlduguGibiGider()
+        {
+            SmsIletimBilgileriModel sonuc = SMS.SmsGonder(sorgu, ApiUrl, ApiKey, "905550000000", "GALBELIX", "#12 nolu siparişiniz yola çıktı");
+
+            Assert.Equal("0", sonuc.code);
+
+            string adres = "http://127.0.0.1:" + Ortak.BosPort() + "/sms/api";
+            SmsGatewayServer ikinci = new SmsGatewayServer(adres, "Gizli+2024&x", new[] { "GALBELIX" }, 5);
+            ikinci.Start();
+            try
+            {
+                Assert.Equal("5", SMS.BakiyeBilgileri(sorgu, adres, "Gizli+2024&x").balance);
+            }
+            finally
+            {
+                ikinci.Stop();
+            }
+        }
+
+        /// <summary>
         /// Sender ids, balance and sending one SMS with no gateway at the address: each request
         /// stops there, the error window names the method, and the caller gets null.
         /// </summary>
