@@ -30,6 +30,8 @@ namespace Galbelix.Server.Win.Controllers
                 }
 
                 Logger.Write("LOGIN başarılı");
+                // The caller has just sent the password; the answer does not carry it back.
+                kullanici.Parola = null;
                 return Ok(kullanici);
             }
             catch (Exception ex)
