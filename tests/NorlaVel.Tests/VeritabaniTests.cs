@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -59,6 +60,38 @@ namespace NorlaVel.Tests
 
                 Assert.StartsWith("Sorgu:select count(*) from master..sysdatabases Where name = @name\nBağlantı:" + Mesajlar.SunucuYok, Assert.Single(shown));
                 Assert.Equal("ACME", sorgu.Parameters["@name"].Value);
+            }
+        }
+
+        /// <summary>
+        /// Load starts the creation on a thread of its own; the command's connection is not open,
+        /// so its first statement fails at once and the failure is shown from that thread.
+        /// </summary>
+        [Fact]
+        public void The_creation_thread_shows_its_failure_on_the_window_s_own_thread()
+        {
+            var sorgu = new SqlCommand { Connection = new SqlConnection(Mesajlar.SunucuYok) };
+            using (var frm = new FrmDBOlustur(sorgu, "ACME"))
+            using (var timer = new Timer { Interval = 200 })
+            {
+                // For each message box: whether it belongs to a thread other than the window's.
+                var baskaThreadde = new List<bool>();
+                int tik = 0;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        baskaThreadde.Add(box.InvokeRequired);
+                        box.Invoke((MethodInvoker)box.Close);
+                    }
+                    if (baskaThreadde.Count > 0 || ++tik == 50)
+                        frm.Close();
+                };
+                timer.Start();
+
+                frm.ShowDialog();
+
+                Assert.Equal(new[] { false }, baskaThreadde);
             }
         }
 

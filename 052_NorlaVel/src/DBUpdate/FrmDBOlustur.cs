@@ -25,9 +25,6 @@ namespace NorlaVel.DBUpdate
             SirketKodu = _sirket;
             Sorgu = sorgu;
             InitializeComponent();
-            // Lets Olustur, which runs on a worker thread, set progressBar1 and call Close
-            // directly, without Invoke.
-            CheckForIllegalCrossThreadCalls = false;
         }
 
         private void FrmDBOlustur_Load(object sender, EventArgs e)
@@ -94,7 +91,7 @@ namespace NorlaVel.DBUpdate
                 // name used after this resolves there.
                 Sorgu.Connection.ChangeDatabase(SirketKodu);
                 string aktifVTTemp = Sorgu.Connection.Database;
-                progressBar1.Value += 1;
+                Ekranda(() => progressBar1.Value += 1);
 
 
                 #endregion
@@ -108,15 +105,15 @@ namespace NorlaVel.DBUpdate
                 #region Tables
                 bool tableCreateStatus = true;
                 FileInfo[] directoryTableCreateSqlQueries = (new DirectoryInfo(Application.StartupPath + @"\IDSql\TABLECREATE")).GetFiles();
-                progressBar1.Value = 0;
-                progressBar1.Maximum = directoryTableCreateSqlQueries.Count();
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = directoryTableCreateSqlQueries.Count());
 
                 // Value and Maximum are reset per stage, so the bar shows progress within the
                 // current stage only.
                 foreach (FileInfo f in directoryTableCreateSqlQueries)
                 {
 
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
 
                     Sorgu.Parameters.Clear();
                     Sorgu.CommandType = CommandType.Text;
@@ -231,11 +228,11 @@ namespace NorlaVel.DBUpdate
                 // multi-statement functions, triggers, views, then procedures. A script that
                 // depends on another object has to sit in the same or a later folder.
                 FileInfo[] SQL_INLINE_TABLE_VALUED_FUNCTIONSql = (new DirectoryInfo(Application.StartupPath + @"\IDSql\SQL_INLINE_TABLE_VALUED_FUNCTION")).GetFiles();
-                progressBar1.Value = 0;
-                progressBar1.Maximum = SQL_INLINE_TABLE_VALUED_FUNCTIONSql.Count();
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = SQL_INLINE_TABLE_VALUED_FUNCTIONSql.Count());
                 foreach (FileInfo f in SQL_INLINE_TABLE_VALUED_FUNCTIONSql)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
 
                     sorgu = File.ReadAllText(Application.StartupPath + @"\IDSql\SQL_INLINE_TABLE_VALUED_FUNCTION\" + f.Name);
                     // The script first runs as written. Any SqlException, not only one for an
@@ -264,11 +261,11 @@ namespace NorlaVel.DBUpdate
                 #endregion
                 #region Scalar Functions
                 FileInfo[] SQL_SCALAR_FUNCTIONSql = (new DirectoryInfo(Application.StartupPath + @"\IDSql\SQL_SCALAR_FUNCTION")).GetFiles();
-                progressBar1.Value = 0;
-                progressBar1.Maximum = SQL_SCALAR_FUNCTIONSql.Count();
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = SQL_SCALAR_FUNCTIONSql.Count());
                 foreach (FileInfo f in SQL_SCALAR_FUNCTIONSql)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     sorgu = File.ReadAllText(Application.StartupPath + @"\IDSql\SQL_SCALAR_FUNCTION\" + f.Name);
                     try
                     {
@@ -287,11 +284,11 @@ namespace NorlaVel.DBUpdate
                 #region Multistatement Table Functions
 
                 FileInfo[] SQL_TABLE_VALUED_FUNCTIONSql = (new DirectoryInfo(Application.StartupPath + @"\IDSql\SQL_TABLE_VALUED_FUNCTION")).GetFiles();
-                progressBar1.Value = 0;
-                progressBar1.Maximum = SQL_TABLE_VALUED_FUNCTIONSql.Count();
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = SQL_TABLE_VALUED_FUNCTIONSql.Count());
                 foreach (FileInfo f in SQL_TABLE_VALUED_FUNCTIONSql)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
 
                     sorgu = File.ReadAllText(Application.StartupPath + @"\IDSql\SQL_TABLE_VALUED_FUNCTION\" + f.Name);
 
@@ -314,11 +311,11 @@ namespace NorlaVel.DBUpdate
                 #region Triggers
 
                 FileInfo[] SQL_TRIGGERSql = (new DirectoryInfo(Application.StartupPath + @"\IDSql\SQL_TRIGGER")).GetFiles();
-                progressBar1.Value = 0;
-                progressBar1.Maximum = SQL_TRIGGERSql.Count();
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = SQL_TRIGGERSql.Count());
                 foreach (FileInfo f in SQL_TRIGGERSql)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
 
                     sorgu = File.ReadAllText(Application.StartupPath + @"\IDSql\SQL_TRIGGER\" + f.Name);
 
@@ -339,11 +336,11 @@ namespace NorlaVel.DBUpdate
                 #region View's
 
                 FileInfo[] viewSql = (new DirectoryInfo(Application.StartupPath + @"\IDSql\VIEW")).GetFiles();
-                progressBar1.Value = 0;
-                progressBar1.Maximum = viewSql.Count();
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = viewSql.Count());
                 foreach (FileInfo f in viewSql)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     sorgu = File.ReadAllText(Application.StartupPath + @"\IDSql\VIEW\" + f.Name);
                     try
                     {
@@ -361,11 +358,11 @@ namespace NorlaVel.DBUpdate
                 #endregion
                 #region Procedures
                 FileInfo[] StoreProceduresql = (new DirectoryInfo(Application.StartupPath + @"\IDSql\SQL_STORED_PROCEDURE")).GetFiles();
-                progressBar1.Value = 0;
-                progressBar1.Maximum = StoreProceduresql.Count();
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = StoreProceduresql.Count());
                 foreach (FileInfo f in StoreProceduresql)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     sorgu = File.ReadAllText(Application.StartupPath + @"\IDSql\SQL_STORED_PROCEDURE\" + f.Name);
                     try
                     {
@@ -386,11 +383,11 @@ namespace NorlaVel.DBUpdate
                 bool parametersStatus = true;
                 DataTable dtParameters = new DataTable();
                 dtParameters.ReadXml(Application.StartupPath + @"\IDSql\PARAMETERS\Parameters.xml");
-                progressBar1.Value = 0;
-                progressBar1.Maximum = dtParameters.Rows.Count;
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = dtParameters.Rows.Count);
                 foreach (DataRow r in dtParameters.Rows)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     bool insertMi = false;
                     bool buDegilMi = true;
 
@@ -421,11 +418,11 @@ namespace NorlaVel.DBUpdate
                 bool CounterStatus = true;
                 DataTable dtCounter = new DataTable();
                 dtCounter.ReadXml(Application.StartupPath + @"\IDSql\COUNTER\Counter.xml");
-                progressBar1.Value = 0;
-                progressBar1.Maximum = dtCounter.Rows.Count;
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = dtCounter.Rows.Count);
                 foreach (DataRow r in dtCounter.Rows)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     bool insertMi = false;
                     bool buDegilMi = true;
 
@@ -454,11 +451,11 @@ namespace NorlaVel.DBUpdate
                 bool CountriesStatus = true;
                 DataTable dtCountries = new DataTable();
                 dtCountries.ReadXml(Application.StartupPath + @"\IDSql\COUNTRIES\Countries.xml");
-                progressBar1.Value = 0;
-                progressBar1.Maximum = dtCountries.Rows.Count;
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = dtCountries.Rows.Count);
                 foreach (DataRow r in dtCountries.Rows)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     bool insertMi = false;
                     bool buDegilMi = true;
 
@@ -489,11 +486,11 @@ namespace NorlaVel.DBUpdate
                 bool CitiesStatus = true;
                 DataTable dtCities = new DataTable();
                 dtCities.ReadXml(Application.StartupPath + @"\IDSql\CITIES\Cities.xml");
-                progressBar1.Value = 0;
-                progressBar1.Maximum = dtCities.Rows.Count;
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = dtCities.Rows.Count);
                 foreach (DataRow r in dtCities.Rows)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     bool insertMi = false;
                     bool buDegilMi = true;
 
@@ -688,11 +685,11 @@ GETDATE(),'GALBELIX',0,0
                 bool LanguageStatus = true;
                 DataTable dt_Languages = new DataTable();
                 dt_Languages.ReadXml(Application.StartupPath + @"\IDSql\LANGUAGE\Language.xml");
-                progressBar1.Value = 0;
-                progressBar1.Maximum = dt_Languages.Rows.Count;
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = dt_Languages.Rows.Count);
                 foreach (DataRow r in dt_Languages.Rows)
                 {
-                    progressBar1.Value += 1;
+                    Ekranda(() => progressBar1.Value += 1);
                     bool insertMi = false;
                     bool buDegilMi = true;
 
@@ -776,7 +773,7 @@ GETDATE(),'GALBELIX',0,0
                 #region Kapat
                 // Reached only when every step succeeded. After an error the message is shown and
                 // the form stays open.
-                this.Close();
+                Ekranda(() => this.Close());
                 #endregion
 
 
@@ -785,8 +782,21 @@ GETDATE(),'GALBELIX',0,0
             {
                 // Sorgu.CommandText still holds the last statement sent, so the message shows the
                 // command that failed.
-                MessageBox.Show(String.Format("Sorgu:{0}\nBağlantı:{1}\n{2}", Sorgu.CommandText, Sorgu.Connection.ConnectionString, ex.Message));
+                Ekranda(() => MessageBox.Show(String.Format("Sorgu:{0}\nBağlantı:{1}\n{2}", Sorgu.CommandText, Sorgu.Connection.ConnectionString, ex.Message)));
             }
+        }
+
+        /// <summary>
+        /// Olustur runs on a worker thread: its changes to progressBar1, its message and Close run
+        /// here on the thread that made the form's window, and Invoke waits for each. Without a
+        /// window (not shown yet, or already closed) the change runs in place.
+        /// </summary>
+        void Ekranda(MethodInvoker islem)
+        {
+            if (InvokeRequired && IsHandleCreated)
+                Invoke(islem);
+            else
+                islem();
         }
 
         private void progressBar1_SizeChanged(object sender, EventArgs e)
