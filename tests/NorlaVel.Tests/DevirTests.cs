@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
@@ -43,6 +44,30 @@ namespace NorlaVel.Tests
                 Assert.Equal("İşlem sırasında hata oluştu.", son.FinishText);
                 Assert.Contains("Lütfen önce bağlantı ayarlarını yapınız.", son.ProceedText);
                 Assert.True(son.AllowBack);
+            }
+        }
+
+        [Fact]
+        public void The_transfer_thread_moves_the_wizard_on_the_window_s_own_thread()
+        {
+            AnaSayfa.Sorgu.Connection = new SqlConnection(Mesajlar.SunucuYok);
+            using (var devir = new FrmDevirIslemleri())
+            {
+                var wizard = Mesajlar.Bul<WizardControl>(devir, "WZ_control");
+                Thread sayfayiDegistiren = null;
+                wizard.SelectedPageChanged += (s, e) => sayfayiDegistiren = Thread.CurrentThread;
+                Mesajlar.Bul<ComboBoxEdit>(devir, "txtDevredilecekSirket").Text = "ACME";
+                Assert.NotEqual(IntPtr.Zero, devir.Handle);
+
+                // As the wizard's confirmation does, StartDevir runs on a thread of its own, here
+                // while this thread keeps handling the form's messages.
+                var devirThread = new Thread(() => typeof(FrmDevirIslemleri).GetMethod("StartDevir", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(devir, null));
+                devirThread.Start();
+                while (!devirThread.Join(20))
+                    Application.DoEvents();
+
+                Assert.Same(Thread.CurrentThread, sayfayiDegistiren);
+                Assert.Contains("Lütfen önce bağlantı ayarlarını yapınız.", ((CompletionWizardPage)wizard.SelectedPage).ProceedText);
             }
         }
 

@@ -24,7 +24,7 @@ namespace NorlaVel.Islemler
             {
                 // The start control is disabled for the whole run so a second click cannot begin
                 // another rollover on the same command.
-                Enable(WZ_Start, false);
+                Ekranda(() => Enable(WZ_Start, false));
 
                 string YedekAyarDizin = "";
                 string SirketKodu = txtDevredilecekSirket.Text;
@@ -51,8 +51,8 @@ namespace NorlaVel.Islemler
                     throw new Exception("Lütfen önce bağlantı ayarlarını yapınız.");
                 }
 
-                progressBar1.Value++;
-                lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Şirket yedeği alınıyor...";
+                Ekranda(() => progressBar1.Value++);
+                Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Şirket yedeği alınıyor...");
                 AnaSayfa.Sorgu.Parameters.Clear();
                 AnaSayfa.Sorgu.CommandType = CommandType.Text;
                 // CommandTimeout is in seconds, so 3,000,000 is about 34.7 days. After the backup
@@ -70,13 +70,13 @@ namespace NorlaVel.Islemler
                 AnaSayfa.Sorgu.ExecuteNonQuery();
                 // After the backup, the main bar is restarted with 20 steps for the remaining
                 // stages.
-                progressBar1.Value = 0;
-                progressBar1.Maximum = 20;
+                Ekranda(() => progressBar1.Value = 0);
+                Ekranda(() => progressBar1.Maximum = 20);
                 AnaSayfa.Sorgu.CommandTimeout = 0;
                 //şirket yedeği alındıktan sonra yeni şirketi ekliyoruz.
 
-                progressBar1.Value++;
-                lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Yeni Şirket Ekleniyor...";
+                Ekranda(() => progressBar1.Value++);
+                Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Yeni Şirket Ekleniyor...");
                 AnaSayfa.Sorgu.Parameters.Clear();
                 AnaSayfa.Sorgu.CommandType = CommandType.Text;
                 AnaSayfa.Sorgu.CommandText = @"
@@ -142,8 +142,8 @@ namespace NorlaVel.Islemler
                 AnaSayfa.Sorgu.ExecuteNonQuery();
                 EklenenSirketKodu = YeniSirketKodu;
 
-                progressBar1.Value++;
-                lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Yeni Şirket Yapılandırılıyor...(Bu işlem uzun sürebilir.)";
+                Ekranda(() => progressBar1.Value++);
+                Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Yeni Şirket Yapılandırılıyor...(Bu işlem uzun sürebilir.)");
                 AnaSayfa.Sorgu.Parameters.Clear();
                 AnaSayfa.Sorgu.CommandType = CommandType.Text;
                 AnaSayfa.Sorgu.CommandText = @"RESTORE FILELISTONLY  FROM DISK = @YedekDosya";
@@ -382,12 +382,12 @@ namespace NorlaVel.Islemler
 
                         if (txtCariBakiyeleriniAktar.Checked)
                         {
-                            progressBar1.Value++;
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Cari Bakiyeleri Hesaplanıyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Cari Bakiyeleri Hesaplanıyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             AnaSayfa.Sorgu.CommandText = "select CariID from Cariler (NOLOCK) Where Silindi = 0";
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Cari Bakiyeleri İşleniyor...";
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Cari Bakiyeleri İşleniyor...");
                             // Each customer is handled on its own. Progress is shown on the second
                             // bar, whose maximum is the number of customers that are not deleted.
                             using (DataTable tableCari = new DataTable())
@@ -395,11 +395,11 @@ namespace NorlaVel.Islemler
                                 ProgressBar Progress = progressBar2;
                                 SqlDataAdapter Adp1 = new SqlDataAdapter(AnaSayfa.Sorgu);
                                 Adp1.Fill(tableCari);
-                                Progress.Maximum = tableCari.Rows.Count;
+                                Ekranda(() => Progress.Maximum = tableCari.Rows.Count);
                                 foreach (DataRow CariID in tableCari.Rows)
                                 {
-                                    Progress.Value++;
-                                    lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...";
+                                    Ekranda(() => Progress.Value++);
+                                    Ekranda(() => lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...");
                                     DataTable TableCariBakiye = new DataTable();
                                     AnaSayfa.Sorgu.Parameters.Clear();
                                     AnaSayfa.Sorgu.CommandType = CommandType.Text;
@@ -548,8 +548,8 @@ namespace NorlaVel.Islemler
                             }
                         }
                         // Burada Fatura tablosunda kaydedilecek sipariş,irsaliye,talep teklif haricindeki tüm faturalar işlenir.
-                        progressBar1.Value++;
-                        lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "İlgili belge geçmiş yıl kayıtları siliniyor...";
+                        Ekranda(() => progressBar1.Value++);
+                        Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "İlgili belge geçmiş yıl kayıtları siliniyor...");
                         AnaSayfa.Sorgu.Parameters.Clear();
                         AnaSayfa.Sorgu.CommandType = CommandType.Text;
                         // Invoices are deleted only after the customer balances have been carried
@@ -565,8 +565,8 @@ namespace NorlaVel.Islemler
                         // runs only when that list is not empty.
                         if (txtServisAktar.Text == "Faturalaştırılmamış Servis Fişlerini Aktar" && ServisFisID != "")
                         {
-                            progressBar1.Value++;
-                            lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "İlgili servis geçmiş yıl kayıtları siliniyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "İlgili servis geçmiş yıl kayıtları siliniyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             AnaSayfa.Sorgu.CommandText = @"Delete from ServisFisIslemleri Where ServisFisID IN (Select ID from ServisKayitlari Where ID IN (select UstID from CariHareketleri Where CAST(Tarih as date) <= @Tarih and Tip IN('SR')) " + (txtServisAktar.Text == "Faturalaştırılmamış Servis Fişlerini Aktar" && ServisFisID != "" ? "and ID NOT IN (" + ServisFisID + ")" : "") + @")
@@ -576,8 +576,8 @@ namespace NorlaVel.Islemler
                         }
                         else if (txtServisAktar.Text == "Servis Fişlerini Aktarma")
                         {
-                            progressBar1.Value++;
-                            lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "İlgili servis geçmiş yıl kayıtları siliniyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "İlgili servis geçmiş yıl kayıtları siliniyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             AnaSayfa.Sorgu.CommandText = @"Delete from ServisFisIslemleri Where ServisFisID IN (Select ID from ServisKayitlari Where CAST(KayitTarihi as date) <= @Tarih)
@@ -586,8 +586,8 @@ namespace NorlaVel.Islemler
                             AnaSayfa.Sorgu.ExecuteNonQuery();
                         }
 
-                        progressBar1.Value++;
-                        lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Cari hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                        Ekranda(() => progressBar1.Value++);
+                        Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Cari hareketlerinin geçmiş yıl kayıtları siliniyor...");
                         AnaSayfa.Sorgu.Parameters.Clear();
                         AnaSayfa.Sorgu.CommandType = CommandType.Text;
                         // This must run after the customer carry-forward insert. The devir rows
@@ -625,12 +625,12 @@ namespace NorlaVel.Islemler
                         }
                         if (txtStokBakiyeleriniAktar.Checked)
                         {
-                            progressBar1.Value++;
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Stok Bakiyeleri Hesaplanıyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Stok Bakiyeleri Hesaplanıyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             AnaSayfa.Sorgu.CommandText = "select StokID from Stoklar (NOLOCK) Where Silindi = 0";
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Stok Bakiyeleri İşleniyor...";
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Stok Bakiyeleri İşleniyor...");
                             using (DataTable tableStok = new DataTable())
                             {
                                 ProgressBar Progress = progressBar2;
@@ -638,8 +638,8 @@ namespace NorlaVel.Islemler
                                 Adp1.Fill(tableStok);
                                 // The second bar is reset because the customer step may have left
                                 // it full.
-                                Progress.Value = 0;
-                                Progress.Maximum = tableStok.Rows.Count;
+                                Ekranda(() => Progress.Value = 0);
+                                Ekranda(() => Progress.Maximum = tableStok.Rows.Count);
                                 string MaliyetHesapTipi = "";
                                 if (txtStokKartiFiyatSecimi.Text == "Ağırlıklı Ortalama") MaliyetHesapTipi = "AAO";
                                 else if (txtStokKartiFiyatSecimi.Text == "Alış Fiyat 1") MaliyetHesapTipi = "AF1";
@@ -647,8 +647,8 @@ namespace NorlaVel.Islemler
                                 else if (txtStokKartiFiyatSecimi.Text == "İlk Alış Fiyatı") MaliyetHesapTipi = "IAF ";
                                 foreach (DataRow BakiyeCari in tableStok.Rows)
                                 {
-                                    Progress.Value++;
-                                    lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...";
+                                    Ekranda(() => Progress.Value++);
+                                    Ekranda(() => lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...");
                                     DataTable TableCariBakiye = new DataTable();
                                     AnaSayfa.Sorgu.Parameters.Clear();
                                     AnaSayfa.Sorgu.CommandType = CommandType.Text;
@@ -806,8 +806,8 @@ namespace NorlaVel.Islemler
                                 }
                             }
                         }
-                        progressBar1.Value++;
-                        lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Stok hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                        Ekranda(() => progressBar1.Value++);
+                        Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Stok hareketlerinin geçmiş yıl kayıtları siliniyor...");
 
                         AnaSayfa.Sorgu.Parameters.Clear();
                         AnaSayfa.Sorgu.CommandType = CommandType.Text;
@@ -824,9 +824,9 @@ namespace NorlaVel.Islemler
 
                         if (txtKasaBakiyeleriniAktar.Checked)
                         {
-                            progressBar2.Value = 0;
-                            progressBar1.Value++;
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Kasa Bakiyeleri Hesaplanıyor...";
+                            Ekranda(() => progressBar2.Value = 0);
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Kasa Bakiyeleri Hesaplanıyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             // Cash balances are computed per cash box and per currency. HAVING
@@ -839,19 +839,19 @@ Where Silindi = 0 and CAST(IslemTarihi as date) <= @Tarih
 Group By DovizID,KasaID 
 Having SUM(CASE WHEN HareketTipi='G' THEN Tutar ELSE -1*Tutar END) <> 0 
 ";
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Kasa Bakiyeleri İşleniyor...";
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Kasa Bakiyeleri İşleniyor...");
                             AnaSayfa.Sorgu.Parameters.AddWithValue("@Tarih", txtSonIslemTarihi.DateTime.ToString("yyyy-MM-dd"));
                             using (DataTable tableKasa = new DataTable())
                             {
                                 ProgressBar Progress = progressBar2;
                                 SqlDataAdapter Adp1 = new SqlDataAdapter(AnaSayfa.Sorgu);
                                 Adp1.Fill(tableKasa);
-                                Progress.Value = 0;
-                                Progress.Maximum = tableKasa.Rows.Count;
+                                Ekranda(() => Progress.Value = 0);
+                                Ekranda(() => Progress.Maximum = tableKasa.Rows.Count);
                                 foreach (DataRow BakiyeKasa in tableKasa.Rows)
                                 {
-                                    Progress.Value++;
-                                    lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...";
+                                    Ekranda(() => Progress.Value++);
+                                    Ekranda(() => lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...");
                                     AnaSayfa.Sorgu.Parameters.Clear();
                                     AnaSayfa.Sorgu.CommandType = CommandType.Text;
                                     // The absolute amount goes into Tutar, and HareketTipi gives its
@@ -931,8 +931,8 @@ Having SUM(CASE WHEN HareketTipi='G' THEN Tutar ELSE -1*Tutar END) <> 0
                                 }
                             }
                         }
-                        progressBar1.Value++;
-                        lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Kasa hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                        Ekranda(() => progressBar1.Value++);
+                        Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Kasa hareketlerinin geçmiş yıl kayıtları siliniyor...");
                         AnaSayfa.Sorgu.Parameters.Clear();
                         AnaSayfa.Sorgu.CommandType = CommandType.Text;
                         // This runs after the cash carry-forward. The inserted rows are dated the
@@ -944,9 +944,9 @@ Having SUM(CASE WHEN HareketTipi='G' THEN Tutar ELSE -1*Tutar END) <> 0
                         if (txtBankaBakiyeleriniAktar.Checked)
                         {
                             // The second bar is reset before the bank step.
-                            progressBar2.Value = 0;
-                            progressBar1.Value++;
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Banka Bakiyeleri Hesaplanıyor...";
+                            Ekranda(() => progressBar2.Value = 0);
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Banka Bakiyeleri Hesaplanıyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             AnaSayfa.Sorgu.CommandText = @"
@@ -956,19 +956,19 @@ Where Silindi = 0 and CAST(IslemTarihi as date) <= @Tarih
 Group By HesapID 
 Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0 
 ";
-                            lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Banka Bakiyeleri İşleniyor...";
+                            Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Banka Bakiyeleri İşleniyor...");
                             AnaSayfa.Sorgu.Parameters.AddWithValue("@Tarih", txtSonIslemTarihi.DateTime.ToString("yyyy-MM-dd"));
                             using (DataTable tableKasa = new DataTable())
                             {
                                 ProgressBar Progress = progressBar2;
                                 SqlDataAdapter Adp1 = new SqlDataAdapter(AnaSayfa.Sorgu);
                                 Adp1.Fill(tableKasa);
-                                Progress.Value = 0;
-                                Progress.Maximum = tableKasa.Rows.Count;
+                                Ekranda(() => Progress.Value = 0);
+                                Ekranda(() => Progress.Maximum = tableKasa.Rows.Count);
                                 foreach (DataRow BakiyeKasa in tableKasa.Rows)
                                 {
-                                    Progress.Value++;
-                                    lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...";
+                                    Ekranda(() => Progress.Value++);
+                                    Ekranda(() => lblIslem22.Text = Progress.Maximum.ToString() + "/" + Progress.Value + " işleniyor...");
                                     AnaSayfa.Sorgu.Parameters.Clear();
                                     AnaSayfa.Sorgu.CommandType = CommandType.Text;
                                     AnaSayfa.Sorgu.CommandText = @"
@@ -1013,8 +1013,8 @@ Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0
                             }
                         }
 
-                        progressBar1.Value++;
-                        lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Banka hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                        Ekranda(() => progressBar1.Value++);
+                        Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Banka hareketlerinin geçmiş yıl kayıtları siliniyor...");
                         AnaSayfa.Sorgu.Parameters.Clear();
                         AnaSayfa.Sorgu.CommandType = CommandType.Text;
                         AnaSayfa.Sorgu.CommandText = @"Delete from BankaHareketleri Where CAST(IslemTarihi as date) <= @Tarih";
@@ -1023,8 +1023,8 @@ Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0
 
                         if (txtCekSenetAktar.Checked && CekSenetHareketIDSirala != "")
                         {
-                            progressBar1.Value++;
-                            lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             // The selected own cheques and notes are kept, and every other own
@@ -1041,8 +1041,8 @@ Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0
                             // This branch also runs when transfer of cheques and notes is
                             // unchecked or nothing was selected. In that case every own cheque and
                             // note due on or before the date is deleted.
-                            progressBar1.Value++;
-                            lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             AnaSayfa.Sorgu.CommandText = @"Delete From CekSenetIslemler Where CekSenetID IN (Select ID from CekSenet Where Silindi = 0 and VadeTarihi <= @BakiyeTarihi and IslemTuru IN ('Kendi Çekim','Kendi Senedim'))
@@ -1053,8 +1053,8 @@ Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0
 
                         if (txtCekSenetAktar.Checked && CekSenetHareketIDSirala1 != "")
                         {
-                            progressBar1.Value++;
-                            lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             // This is the same pattern for customer cheques and notes, keeping the
@@ -1066,8 +1066,8 @@ Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0
                         }
                         else
                         {
-                            progressBar1.Value++;
-                            lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...";
+                            Ekranda(() => progressBar1.Value++);
+                            Ekranda(() => lblIslem22.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " " + "Çek Senet hareketlerinin geçmiş yıl kayıtları siliniyor...");
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
                             AnaSayfa.Sorgu.CommandText = @"Delete From CekSenetIslemler Where CekSenetID IN (Select ID from CekSenet Where Silindi = 0 and VadeTarihi <= @BakiyeTarihi and IslemTuru IN ('Müşteri Çeki','Müşteri Senedi'))
@@ -1091,15 +1091,15 @@ Having SUM(CASE WHEN GC='G' THEN Tutar ELSE -1*Tutar END) <> 0
                         AnaSayfa.Sorgu.CommandText = "select CariID from Cariler C(NOLOCK) where C.Silindi = 0";
                         SqlDataAdapter Adp4 = new SqlDataAdapter(AnaSayfa.Sorgu);
                         Adp4.Fill(TableCari1);
-                        progressBar1.Value++;
-                        lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Cari Bakiyeleri Hesaplanıyor...";
+                        Ekranda(() => progressBar1.Value++);
+                        Ekranda(() => lblIslem11.Text = progressBar1.Maximum.ToString() + "/" + progressBar1.Value + " Cari Bakiyeleri Hesaplanıyor...");
                         ProgressBar Progress1 = progressBar2;
-                        Progress1.Value = 0;
-                        Progress1.Maximum = TableCari1.Rows.Count;
+                        Ekranda(() => Progress1.Value = 0);
+                        Ekranda(() => Progress1.Maximum = TableCari1.Rows.Count);
                         foreach (DataRow CariID in TableCari1.Rows)
                         {
-                            Progress1.Value++;
-                            lblIslem22.Text = Progress1.Maximum.ToString() + "/" + Progress1.Value + " işleniyor...";
+                            Ekranda(() => Progress1.Value++);
+                            Ekranda(() => lblIslem22.Text = Progress1.Maximum.ToString() + "/" + Progress1.Value + " işleniyor...");
                             DataTable Tablecari = new DataTable();
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
@@ -1160,13 +1160,13 @@ order by DovizID";
                         // of it.
                         tnr.Commit();
 
-                        progressBar1.Maximum = progressBar1.Value;
-                        progressBar1.Maximum = progressBar1.Value;
-                        lblIslem11.Text = "Aktarım tamamlanmıştır.";
-                        lblIslem22.Text = "Aktarım tamamlanmıştır.";
+                        Ekranda(() => progressBar1.Maximum = progressBar1.Value);
+                        Ekranda(() => progressBar1.Maximum = progressBar1.Value);
+                        Ekranda(() => lblIslem11.Text = "Aktarım tamamlanmıştır.");
+                        Ekranda(() => lblIslem22.Text = "Aktarım tamamlanmıştır.");
                         // After a successful commit, going back in the wizard is blocked so the
                         // rollover cannot be started again from this page.
-                        completionWizardPage1.AllowBack = false;
+                        Ekranda(() => completionWizardPage1.AllowBack = false);
 
                     }
                     catch (Exception Hata)
@@ -1191,11 +1191,11 @@ order by DovizID";
                         AnaSayfa.Sorgu.CommandText = @"Delete from GALBELIX.dbo.Sirket where SirketKodu = @YeniSirketKodu";
                         AnaSayfa.Sorgu.Parameters.AddWithValue("@YeniSirketKodu", YeniSirketKodu);
                         AnaSayfa.Sorgu.ExecuteNonQuery();
-                        WZ_control.SelectedPage = completionWizardPage1;
+                        Ekranda(() => WZ_control.SelectedPage = completionWizardPage1);
                         // After a failure, going back is allowed so the options can be changed and
                         // the rollover run again.
-                        completionWizardPage1.AllowBack = true;
-                        Error(Hata.ToString());
+                        Ekranda(() => completionWizardPage1.AllowBack = true);
+                        Ekranda(() => Error(Hata.ToString()));
                     }
                 }
             }
@@ -1212,9 +1212,9 @@ order by DovizID";
                     AnaSayfa.Sorgu.Parameters.AddWithValue("@YeniSirketKodu", EklenenSirketKodu);
                     AnaSayfa.Sorgu.ExecuteNonQuery();
                 }
-                WZ_control.SelectedPage = completionWizardPage1;
-                completionWizardPage1.AllowBack = true;
-                Error(Hata.ToString());
+                Ekranda(() => WZ_control.SelectedPage = completionWizardPage1);
+                Ekranda(() => completionWizardPage1.AllowBack = true);
+                Ekranda(() => Error(Hata.ToString()));
             }
             finally
             {

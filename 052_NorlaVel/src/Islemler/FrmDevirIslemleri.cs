@@ -120,8 +120,9 @@ namespace NorlaVel.Islemler
         public FrmDevirIslemleri()
         {
             InitializeComponent();
-            // Turning off cross-thread checks lets StartDevir, which runs on a separate thread,
-            // set controls and wizard pages directly without an InvalidOperationException.
+            // StartDevir runs on a separate thread: it changes controls and wizard pages through
+            // Ekranda, on this form's thread, and reads the chosen options directly, which
+            // turning off cross-thread checks allows.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -197,6 +198,15 @@ namespace NorlaVel.Islemler
             page.AllowNext = enab;
             page.AllowFinish = enab;
             page.AllowBack = enab;
+        }
+        void Ekranda(MethodInvoker islem)
+        {
+            // Invoke runs the change on the thread that made the form's window and waits for it.
+            // Without a window (not shown yet, or already closed) the change runs in place.
+            if (InvokeRequired && IsHandleCreated)
+                Invoke(islem);
+            else
+                islem();
         }
         //İşlem sırasında hata olursa sıhrbaz sayfasında göstereceğimiz yazı
         void Error(string ex)
