@@ -2041,7 +2041,7 @@ namespace ElraRa
                 stPaymentRequest[0].payAmountCurrencyCode = currency;
                 GetPaymentBatch(stPaymentRequest, 1);
             }
-            else if (KrediToplam != 0)
+            if (KrediToplam != 0)
             {
                 byte quantity = 0, RecervedData = 0;
                 GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[] info = new GmpSampleSim.ST_PAYMENT_APPLICATION_INFO[24];

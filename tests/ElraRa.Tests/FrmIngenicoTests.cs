@@ -96,5 +96,28 @@ namespace ElraRa.Tests
             }
             finally { ondalik.SetValue(kopru.Form, ""); }
         }
+
+        [Fact]
+        public void A_batch_sale_paid_part_in_cash_and_part_by_card_is_printed_not_voided()
+        {
+            var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ondalik.SetValue(kopru.Form, "0");
+            try
+            {
+                string uniqid = Kopru.Gonder("UNIQ").uniqid;
+                RemoteIngenico.kResponse cevap = kopru.GonderMesajsiz(new RemoteIngenico.kAction
+                {
+                    s_Islem = "ParcaliOdemeBatch",
+                    uniqid = uniqid,
+                    dataTable = Kopru.Kalemler(new object[] { "AYRAN", "869", 250u, 1, 3u }, new object[] { "CAY", "870", 100u, 2, 2u }),
+                    NakitToplam = 500,
+                    KrediToplam = 450,
+                });
+                Assert.Equal(0u, cevap.s_Result);
+                Assert.False(cevap.FisIptal);
+                Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+            }
+            finally { ondalik.SetValue(kopru.Form, ""); }
+        }
     }
 }
