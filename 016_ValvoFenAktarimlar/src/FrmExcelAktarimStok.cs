@@ -476,11 +476,13 @@ namespace ValvoFen.Aktarimlar
                 // IndexOutOfRangeException.
                 if (kayitlar.Select($"Bilgi='{bilgi}'")[0]["Deger"].ToString().Trim().Length > 0)
                 {
-                    // A DBNull cell or an unsupported type pair throws InvalidCastException, which
-                    // is replaced below by a user-facing message. Other conversion errors, such as
-                    // FormatException for unparsable text, pass through unchanged to the row's
-                    // error handling.
-                    Sorgu.Parameters.AddWithValue($"@{bilgi}", Convert.ChangeType(dr[kayitlar.Select($"Bilgi='{bilgi}'")[0]["Deger"].ToString()], tur));
+                    // An empty or DBNull cell takes degilse as it is given (for StokKod, the code
+                    // generated in Aktar). An unsupported type pair throws InvalidCastException,
+                    // which is replaced below by a user-facing message. Other conversion errors,
+                    // such as FormatException for unparsable text, pass through unchanged to the
+                    // row's error handling.
+                    object hucre = dr[kayitlar.Select($"Bilgi='{bilgi}'")[0]["Deger"].ToString()];
+                    Sorgu.Parameters.AddWithValue($"@{bilgi}", Convert.ToString(hucre).Length > 0 ? Convert.ChangeType(hucre, tur) : degilse);
                 }
             }
             catch (InvalidCastException)

@@ -159,5 +159,30 @@ namespace ValvoFen.Aktarimlar.Tests
                 }
             }
         }
+
+        // The stock import: a stock code column that is mapped but empty in the row takes the code
+        // generated for it (p_StokKoduOlustur), handed in as the field's value otherwise.
+        [Fact]
+        public void AlanEslestirme_BosStokKoduYerineUretilenKoduVerir()
+        {
+            ExcelYaz();
+            using (var frm = Ac("StokKart"))
+            {
+                Exception hata = null;
+                Ekran.Goster(frm, f =>
+                {
+                    // Load stops at SQL Server before it lists the fields; the one field is added here.
+                    var kayitlar = Ekran.Alan<DataTable>(f, "kayitlar");
+                    kayitlar.Columns.Add("Bilgi");
+                    kayitlar.Columns.Add("Deger");
+                    kayitlar.Rows.Add("StokKod", "Isim");
+                    var dt = ExcelImport.ReadData(dosya, "Cariler");
+                    sorgu.Parameters.Clear();
+                    hata = Ekran.Calistir(f, "AktarAlanAdlariYerlestirme", "StokKod", dt.Rows[1], "STK000001", typeof(string));
+                });
+                Assert.Null(hata);
+                Assert.Equal("STK000001", sorgu.Parameters["@StokKod"].Value);
+            }
+        }
     }
 }
