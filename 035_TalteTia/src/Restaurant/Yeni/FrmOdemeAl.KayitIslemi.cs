@@ -714,16 +714,18 @@ namespace TalteTia.Restaurant.Yeni
 
                                 Sorgu.Parameters.Clear();
                                 Sorgu.CommandType = CommandType.Text;
-                                // Takes the newest StokHareketleri row by ID, expected to be the
-                                // one p_UretimUret just wrote, and sets its quantity to the full
-                                // production amount. This depends on no other stock movement being
-                                // inserted in between.
-                                Sorgu.CommandText = " select StokHareketleriID from StokHareketleri order by StokHareketleriID DESC";
+                                // Takes the newest row of this production slip (BelgeNo = fisNo)
+                                // for the produced item, the one p_UretimUret just wrote, and sets
+                                // its quantity to the full production amount; a movement another
+                                // session inserts meanwhile is never the one rewritten.
+                                Sorgu.CommandText = " select StokHareketleriID from StokHareketleri where BelgeNo = @FisNo and StokID = @StokID order by StokHareketleriID DESC";
+                                Sorgu.Parameters.AddWithValue("@FisNo", fisNo);
+                                Sorgu.Parameters.AddWithValue("@StokID", u3);
                                 int StokHareketleriID = Convert.ToInt32(Sorgu.ExecuteScalar());
                                 Sorgu.Parameters.Clear();
                                 Sorgu.CommandType = CommandType.Text;
-                                // Reads StokIsim from the same newest row. The value is not used
-                                // later in this block.
+                                // Reads StokIsim from the table's newest row. The value is not
+                                // used later in this block.
                                 Sorgu.CommandText = " select StokIsim from StokHareketleri order by StokHareketleriID DESC";
                                 string StokIsim = Convert.ToString(Sorgu.ExecuteScalar());
 

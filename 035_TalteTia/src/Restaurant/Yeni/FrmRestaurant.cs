@@ -261,10 +261,12 @@ namespace TalteTia.Restaurant.Yeni
             #region Miktar Duzenleme
             Sorgu.Parameters.Clear();
             Sorgu.CommandType = System.Data.CommandType.Text;
-            // Picks the movement to correct by taking the highest StokHareketleriID in the whole
-            // table, with no filter and under NOLOCK. This holds only if p_RestaurantUretimUret
-            // inserted the last row and no other session inserted one after it.
-            Sorgu.CommandText = "select StokHareketleriID from StokHareketleri (NOLOCK) order by StokHareketleriID DESC";
+            // Picks the movement to correct: the newest row of this production slip (BelgeNo =
+            // FisNo) for the produced item, so a movement another session inserts meanwhile is
+            // never the one rewritten.
+            Sorgu.CommandText = "select StokHareketleriID from StokHareketleri (NOLOCK) where BelgeNo = @FisNo and StokID = @StokID order by StokHareketleriID DESC";
+            Sorgu.Parameters.AddWithValue("@FisNo", FisNo);
+            Sorgu.Parameters.AddWithValue("@StokID", StokID);
             int StokHareketleriID = Convert.ToInt32(Sorgu.ExecuteScalar());
             Sorgu.Parameters.Clear();
             Sorgu.CommandType = System.Data.CommandType.Text;
