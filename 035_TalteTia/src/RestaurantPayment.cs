@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 namespace TalteTia
 {
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class RestaurantPayment : IRestaurantPayment
     {
 
@@ -111,6 +112,10 @@ namespace TalteTia
 
                 xAdisyonSummaryResponse.ResultCode = (int)ResultCodeType.ERR_DB;
                 xAdisyonSummaryResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.ERR_DB);
+            }
+            finally
+            {
+                if (sorgu != null) sorgu.Connection.Close();
             }
 
             return xAdisyonSummaryResponse;
@@ -277,6 +282,10 @@ namespace TalteTia
                 xGetAdisyonResponse.ResultCode = (int)ResultCodeType.ERR_DB;
                 xGetAdisyonResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.ERR_DB);
             }
+            finally
+            {
+                if (sorgu != null) sorgu.Connection.Close();
+            }
 
             return xGetAdisyonResponse;
         }
@@ -421,6 +430,10 @@ namespace TalteTia
                 xSendAdisyonPaymentResponse.ResultCode = (int)ResultCodeType.ERR_DB;
                 xSendAdisyonPaymentResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.ERR_DB);
             }
+            finally
+            {
+                if (sorgu != null) sorgu.Connection.Close();
+            }
 
 
             return xSendAdisyonPaymentResponse;
@@ -506,6 +519,10 @@ namespace TalteTia
 
                 xSetStatusResponse.ResultCode = (int)ResultCodeType.ERR_DB;
                 xSetStatusResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.ERR_DB);
+            }
+            finally
+            {
+                if (sorgu != null) sorgu.Connection.Close();
             }
 
 
@@ -917,7 +934,22 @@ namespace TalteTia
         }
 
 
-        public static SqlCommand Sorgu = null;
+        // Each request gets its own instance (PerCall) and with it its own command on its own
+        // connection to the company database, opened on first use and closed as the request ends,
+        // so two requests at once, or a request and the restaurant screen, never share one.
+        private SqlCommand sorgu;
+        private SqlCommand Sorgu
+        {
+            get
+            {
+                if (sorgu == null)
+                {
+                    sorgu = new SqlCommand("", new SqlConnection(_Sirket.BaglantiCumlesi));
+                    sorgu.Connection.Open();
+                }
+                return sorgu;
+            }
+        }
         public static MineTra.Genel.SirketBilgileri _Sirket = null;
         public static string KullaniciAdi = "";
         public static string KullaniciSifre = "";

@@ -14,8 +14,9 @@ namespace TalteTia
 {
     /// <summary>
     /// Hosts the ECR payment service RestaurantPayment (WCF WebHttp JSON) for the external register
-    /// ("TSM"): hands it the connection, company, rights and warehouse of the restaurant screen and the
-    /// user name and password (Parametreler TSMKullaniciAdi / TSMKullaniciSifre) the requests must carry,
+    /// ("TSM"): hands it the company (each request opens its own connection from its connection string),
+    /// rights and warehouse of the restaurant screen and the user name and password (Parametreler
+    /// TSMKullaniciAdi / TSMKullaniciSifre) the requests must carry,
     /// and listens on this machine at the port in Parametreler TSMPort while the form is open.
     /// </summary>
     public partial class TSMServiceHost : Form
@@ -33,7 +34,6 @@ namespace TalteTia
             Baglanti = baglanti;
             _Sirket = _sirket;
             yetki = _yetki;
-            RestaurantPayment.Sorgu = sorgu;
             RestaurantPayment._Sirket = _sirket;
             RestaurantPayment.yetki = _yetki;
             RestaurantPayment.DepoKullan = _depoKullan;

@@ -306,7 +306,7 @@ namespace TalteTia.Tests
         [InlineData("SendAdisyonPayment", "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"gizli\"},\"AdisyonId\":5}", 1)]
         public void RestaurantPayment_AnswersOnLoopback_CheckingCredentialsBeforeTheDatabase(string islem, string govde, int sonucKodu)
         {
-            RestaurantPayment.Sorgu = Sorgu();
+            RestaurantPayment._Sirket = Sirket();
             RestaurantPayment.KullaniciAdi = "tsm";
             RestaurantPayment.KullaniciSifre = "gizli";
             var adres = new Uri("http://127.0.0.1:18765/");
@@ -325,6 +325,40 @@ namespace TalteTia.Tests
                 }
             }
             finally { ((IDisposable)host).Dispose(); }
+        }
+
+        /// <summary>
+        /// The service hosted beside the restaurant screen (TSMServiceHost is handed the screen's
+        /// command) answers a request on its own command: the screen's command keeps its text and
+        /// parameters, as two requests at once keep each other's.
+        /// </summary>
+        [Fact]
+        public void RestaurantPayment_RequestLeavesTheScreensCommandAsItWas()
+        {
+            SqlCommand sorgu = Sorgu();
+            sorgu.CommandText = "p_RestaurantMasalariGetir";
+            sorgu.Parameters.AddWithValue("@MasaID", 7);
+            using (new TSMServiceHost(sorgu, sorgu.Connection, Sirket(), new MineTra.Yetki(), false, ""))
+            {
+                RestaurantPayment.KullaniciAdi = "tsm";
+                RestaurantPayment.KullaniciSifre = "gizli";
+                var adres = new Uri("http://127.0.0.1:18766/");
+                Type hostTipi = Type.GetType("System.ServiceModel.Web.WebServiceHost, System.ServiceModel.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35", true);
+                object host = Activator.CreateInstance(hostTipi, typeof(RestaurantPayment), new[] { adres });
+                hostTipi.GetMethod("Open", Type.EmptyTypes).Invoke(host, null);
+                try
+                {
+                    using (var istemci = new WebClient { Encoding = Encoding.UTF8 })
+                    {
+                        istemci.Headers[HttpRequestHeader.ContentType] = "application/json";
+                        var json = Newtonsoft.Json.Linq.JObject.Parse(istemci.UploadString(new Uri(adres, "GetAdisyonSummary"), "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"gizli\"},\"AdisyonNo\":\"12\"}"));
+                        Assert.Equal((int)ResultCodeType.ERR_DB, (int)json["ResultCode"]);
+                    }
+                }
+                finally { ((IDisposable)host).Dispose(); }
+            }
+            Assert.Equal("p_RestaurantMasalariGetir", sorgu.CommandText);
+            Assert.Equal(new object[] { 7 }, sorgu.Parameters.Cast<SqlParameter>().Select(p => p.Value).ToArray());
         }
     }
 
