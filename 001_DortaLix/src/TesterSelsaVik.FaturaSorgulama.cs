@@ -188,7 +188,7 @@ namespace DortaLix
 
                     // Maps the service status to a Turkish note and an ERP action hint. Unknown
                     // statuses hit default and leave both as empty strings, so the row is still
-                    // added with blank DurumAciklama and ErpDurumu columns.
+                    // added with blank FaturaDurumu, FaturaDurumAciklamasi and ErpDurumu columns.
                     switch (ret[iCounth].HEADER.STATUS)
                     {
                         case "RECEIVE - WAIT_SYSTEM_RESPONSE":
@@ -295,11 +295,13 @@ namespace DortaLix
                             break;
                     }
 
-                    // Values are positional and must stay aligned with the 35 columns above.
+                    // Values are positional and must stay aligned with the 35 columns above. As in
+                    // the despatch list, the note is the status (FaturaDurumu) and the hint its
+                    // explanation (FaturaDurumAciklamasi); the hint also fills ErpDurumu.
                     // PAYABLE_AMOUNT.Value throws InvalidOperationException if the amount has no
                     // value, which aborts the whole listing into the general catch after earlier
                     // rows were already added.
-                    this.FaturaListesi.Rows.Add(new object[] {ret[iCounth].ID,ret[iCounth].HEADER.CDATE,ret[iCounth].HEADER.SUPPLIER,ret[iCounth].HEADER.CUSTOMER,ret[iCounth].HEADER.ENVELOPE_IDENTIFIER,ret[iCounth].HEADER.FROM,ret[iCounth].UUID,ret[iCounth].HEADER.GIB_STATUS_CODE,ret[iCounth].HEADER.GIB_STATUS_DESCRIPTION,ret[iCounth].HEADER.ISSUE_DATE,ret[iCounth].HEADER.PROFILEID,ret[iCounth].HEADER.RECEIVER,ret[iCounth].HEADER.RESPONSE_CODE,ret[iCounth].HEADER.RESPONSE_DESCRIPTION,ret[iCounth].HEADER.STATUS,ret[iCounth].HEADER.STATUS_DESCRIPTION,ret[iCounth].HEADER.PAYABLE_AMOUNT.Value.ToString(),ret[iCounth].HEADER.INVOICE_TYPE,ret[iCounth].HEADER.INVOICE_SEND_TYPE,ret[iCounth].HEADER.EXPORT_GTB_FIILI_IHRACAT_TARIHI,ret[iCounth].HEADER.EXPORT_GTB_GCB_TESCILNO,ret[iCounth].HEADER.EXPORT_GTB_REFNO,ret[iCounth].HEADER.EARCHIVE_REPORT_UUID,ret[iCounth].HEADER.EARCHIVE_REPORT_SENDDATE,ret[iCounth].HEADER.EARCHIVE_REPORT_STATUS,ret[iCounth].HEADER.EARCHIVE_REPORT_STATUSDESC,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_UUID,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_SENDDATE,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_STATUS,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_STATUSDESC,ret[iCounth].HEADER.ERP_REFERENCE,ret[iCounth].HEADER.DIRECTION,DurumAciklamasi, ErpDurumu});
+                    this.FaturaListesi.Rows.Add(new object[] {ret[iCounth].ID,ret[iCounth].HEADER.CDATE,ret[iCounth].HEADER.SUPPLIER,ret[iCounth].HEADER.CUSTOMER,ret[iCounth].HEADER.ENVELOPE_IDENTIFIER,ret[iCounth].HEADER.FROM,ret[iCounth].UUID,ret[iCounth].HEADER.GIB_STATUS_CODE,ret[iCounth].HEADER.GIB_STATUS_DESCRIPTION,ret[iCounth].HEADER.ISSUE_DATE,ret[iCounth].HEADER.PROFILEID,ret[iCounth].HEADER.RECEIVER,ret[iCounth].HEADER.RESPONSE_CODE,ret[iCounth].HEADER.RESPONSE_DESCRIPTION,ret[iCounth].HEADER.STATUS,ret[iCounth].HEADER.STATUS_DESCRIPTION,ret[iCounth].HEADER.PAYABLE_AMOUNT.Value.ToString(),ret[iCounth].HEADER.INVOICE_TYPE,ret[iCounth].HEADER.INVOICE_SEND_TYPE,ret[iCounth].HEADER.EXPORT_GTB_FIILI_IHRACAT_TARIHI,ret[iCounth].HEADER.EXPORT_GTB_GCB_TESCILNO,ret[iCounth].HEADER.EXPORT_GTB_REFNO,ret[iCounth].HEADER.EARCHIVE_REPORT_UUID,ret[iCounth].HEADER.EARCHIVE_REPORT_SENDDATE,ret[iCounth].HEADER.EARCHIVE_REPORT_STATUS,ret[iCounth].HEADER.EARCHIVE_REPORT_STATUSDESC,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_UUID,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_SENDDATE,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_STATUS,ret[iCounth].HEADER.CANCEL_EARCHIVE_REPORT_STATUSDESC,ret[iCounth].HEADER.ERP_REFERENCE,ret[iCounth].HEADER.DIRECTION,DurumAciklamasi, ErpDurumu, ErpDurumu});
                 }
                 #endregion
 

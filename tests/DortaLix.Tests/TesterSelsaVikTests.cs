@@ -243,6 +243,23 @@ public class TesterSelsaVikTests
         finally { edm.Stop(); }
     }
 
+    // The status hint of a listed invoice reaches its ErpDurumu column, past the status and its explanation.
+    [Fact]
+    public void Invoice_list_shows_the_ERP_hint_under_ErpDurumu()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var tester = LoggedIn(edm);
+            Send(tester, "ABC2024000000001", new DateTime(2024, 3, 5), 118m);
+            tester.Current_GetInvoice();
+            var row = Assert.Single(tester.FaturaListesi.Rows.Cast<System.Data.DataRow>());
+            Assert.Equal("OUT|E-Posta Gönderildi", row["FaturaTuru"] + "|" + row["FaturaDurumu"]);
+            Assert.StartsWith("Fatura alıcısı tarafından alındı.", (string)row["ErpDurumu"]);
+        }
+        finally { edm.Stop(); }
+    }
+
     // The sender signs; each line carries its own withholding; an excise line keeps its VAT.
     [Fact]
     public void Sender_signs_and_each_line_keeps_its_own_withholding_and_its_VAT_beside_excise()
