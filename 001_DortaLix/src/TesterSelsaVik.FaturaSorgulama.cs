@@ -310,8 +310,9 @@ namespace DortaLix
 
                 #region Scriptli sayfaya gonderirmek icin donusturme
 
-                // Liste is not recreated, so each call appends another 47 untyped columns, one for
-                // each value of the row array below.
+                // Liste is recreated on every call, as FaturaListesi is, with 47 untyped columns,
+                // one for each value of the row array below.
+                Liste = new DataTable();
                 for (int i = 0; i < 47; i++)
                 {
                     Liste.Columns.Add();

@@ -243,9 +243,10 @@ public class TesterSelsaVikTests
         finally { edm.Stop(); }
     }
 
-    // The status hint of a listed invoice reaches its ErpDurumu column, past the status and its explanation.
+    // The status hint of a listed invoice reaches its ErpDurumu column, past the status and its explanation;
+    // each listing replaces the rows of the one before.
     [Fact]
-    public void Invoice_list_shows_the_ERP_hint_under_ErpDurumu()
+    public void Invoice_list_shows_the_ERP_hint_under_ErpDurumu_and_only_its_own_rows()
     {
         var edm = EdmSunucu.Baslat();
         try
@@ -256,6 +257,12 @@ public class TesterSelsaVikTests
             var row = Assert.Single(tester.FaturaListesi.Rows.Cast<System.Data.DataRow>());
             Assert.Equal("OUT|E-Posta Gönderildi", row["FaturaTuru"] + "|" + row["FaturaDurumu"]);
             Assert.StartsWith("Fatura alıcısı tarafından alındı.", (string)row["ErpDurumu"]);
+
+            // A second listing holds its own rows only, in Liste as in FaturaListesi.
+            tester.Current_GetInvoice(VknNo: "2222222222");
+            Assert.Equal(0, tester.FaturaListesi.Rows.Count);
+            Assert.Equal(0, tester.Liste.Rows.Count);
+            Assert.Equal(47, tester.Liste.Columns.Count);
         }
         finally { edm.Stop(); }
     }
