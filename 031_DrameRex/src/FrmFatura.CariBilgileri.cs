@@ -486,11 +486,11 @@ namespace DrameRex
         {
             if (e.KeyCode == Keys.Next) //Bir sonraki tusuna basildiginda
             {
-                BirOncekiSonrakiFatura(false);
+                BirOncekiSonrakiFatura(true);
             }
             else if (e.KeyCode == Keys.Prior)//Bir onceki tusuna basildiginda
             {
-                BirOncekiSonrakiFatura(true);
+                BirOncekiSonrakiFatura(false);
             }
         }
         private void BirOncekiSonrakiFatura(bool islem)
@@ -600,9 +600,9 @@ WHERE  FaturaID = @FaturaID and Silindi = 0 and FaturaTuru = @FaturaTuru and Fat
                         r.Close();
                     }
                 }
-                // islem true loads the next document and false the previous one, so PageDown
-                // passes false and lands on the previous record; -1 is passed when no neighbour
-                // exists or the current record was not found.
+                // islem true loads the next document (PageDown) and false the previous one
+                // (PageUp); -1 is passed when no neighbour exists or the current record was not
+                // found.
                 FaturaGetir(islem ? nextCariID : prevCariID);
                 txtFaturaNo.SelectAll();
                 txtFaturaNo.Focus();
