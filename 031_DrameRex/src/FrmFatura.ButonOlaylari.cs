@@ -93,10 +93,10 @@ namespace DrameRex
                             string iskonto = "Iskonto6";
                             for (int i = 0; i < gvKalemler.RowCount; i++)
                             {
-                                // The row is focused before its cell is set, and SatirHesapla
-                                // after the loop is called without a row argument, so the
-                                // recalculation applies to whatever row is focused last, the final
-                                // row.
+                                // The row is focused before its cell is set, so the
+                                // CellValueChanged handler that the set raises recalculates this
+                                // row and the totals; SatirHesapla after the loop works on the
+                                // focused row, the final one.
                                 gvKalemler.FocusedRowHandle = i;
                                 gvKalemler.SetRowCellValue(i, iskonto, oran);
                             }
