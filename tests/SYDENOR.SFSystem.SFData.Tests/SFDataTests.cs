@@ -140,6 +140,9 @@ public class SFDataTests
     [InlineData(PROVIDER_TYPE.ACCESS, DbType.Boolean, "0", "en-US", "False")]
     [InlineData(PROVIDER_TYPE.SQLSERVER2008, DbType.DateTime, "2024-01-02 03:04:05", "tr-TR", "CONVERT(DATETIME, '2024-01-02 03:04:05',120)")]
     [InlineData(PROVIDER_TYPE.ACCESS, DbType.DateTime, "2024-01-02 03:04:05", "tr-TR", "'2024-01-02 03:04:05'")]
+    // A date text that does not parse (there is no 31 February) is still sent as a quoted literal.
+    [InlineData(PROVIDER_TYPE.SQLSERVER2008, DbType.Date, "2024-02-31", "en-US", "'2024-02-31'")]
+    [InlineData(PROVIDER_TYPE.ACCESS, DbType.Date, "2024-02-31", "en-US", "'2024-02-31'")]
     [InlineData(PROVIDER_TYPE.SQLSERVER2008, DbType.Double, 12.5, "tr-TR", "12.5")]
     [InlineData(PROVIDER_TYPE.ACCESS, DbType.Double, 12.5, "tr-TR", "12.5")]
     [InlineData(PROVIDER_TYPE.ACCESS, DbType.StringFixedLength, "AB", "en-US", "'AB'")]
