@@ -110,6 +110,7 @@ public class SFDataTests
     [InlineData(CONDITION.START_WITH, DbType.String, "ab", LOGICAL.AND, " WHERE ID = 7 AND NAME LIKE N'ab%'")]
     [InlineData(CONDITION.END_WITH, DbType.String, "ab", LOGICAL.AND, " WHERE ID = 7 AND NAME LIKE N'%ab'")]
     [InlineData(CONDITION.END_WITH, DbType.AnsiString, "ab", LOGICAL.AND, " WHERE ID = 7 AND NAME LIKE '%ab'")]
+    [InlineData(CONDITION.END_WITH, DbType.Int32, 12, LOGICAL.AND, " WHERE ID = 7 AND NAME LIKE %12")]
     [InlineData(CONDITION.IN, DbType.Int32, "1,2", LOGICAL.AND, " WHERE ID = 7 AND NAME IN (1,2)")]
     [InlineData(CONDITION.NOT_EQUALS, DbType.Int32, 3, LOGICAL.OR, " WHERE (ID = 7)  AND (NAME <> 3)")]
     [InlineData(CONDITION.EQUALS, DbType.DateTime, "2024-01-02 03:04:05", LOGICAL.AND,

@@ -590,15 +590,15 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
             }
             else if (Column_.Condition == CONDITION.END_WITH)
             {
-                // A quoted 'abc' becomes '%abc' (N'abc' becomes N'%abc'). An unquoted value gets the
-                // wildcard appended, not prepended, so it matches like START_WITH.
+                // A quoted 'abc' becomes '%abc' (N'abc' becomes N'%abc'), and an unquoted abc
+                // becomes %abc.
                 if (Value_.Substring(Value_.Length - 1) == "'")
                 {
                     return Value_.Insert(Value_.IndexOf("'") + 1, "%");
                 }
                 else
                 {
-                    return Value_ + "%";
+                    return "%" + Value_;
                 }
             }
             else if ((Column_.Condition == CONDITION.IS_NULL || Column_.Condition == CONDITION.IS_NOT_NULL) || Column_.Condition == CONDITION.ISNULL_OR_EMPTY)
