@@ -411,11 +411,8 @@ namespace Data
                 .Property(e => e.OdenenMiktar)
                 .HasPrecision(18, 8);
 
-            // From here on, the order-line columns are mapped with scale 0. Kdv, the
-            // cancel-printed quantity and the discount amounts are stored as whole numbers, while
-            // Tutar and Indirim above keep eight decimals. For example, an IndirimTutari of 12.75
-            // does not keep its .75 once saved, even though the matching Indirim keeps all its
-            // decimals.
+            // Kdv and the cancel-printed quantity are mapped with scale 0 and stored as whole
+            // numbers; the discount amounts below keep eight decimals like Tutar and Indirim.
             modelBuilder.Entity<RestaurantAdisyonKalem>()
                 .Property(e => e.Kdv)
                 .HasPrecision(18, 0);
@@ -428,15 +425,15 @@ namespace Data
 
             modelBuilder.Entity<RestaurantAdisyonKalem>()
                 .Property(e => e.IndirimliTutar)
-                .HasPrecision(18, 0);
+                .HasPrecision(18, 8);
 
             modelBuilder.Entity<RestaurantAdisyonKalem>()
                 .Property(e => e.IndirimTutari)
-                .HasPrecision(18, 0);
+                .HasPrecision(18, 8);
 
             modelBuilder.Entity<RestaurantAdisyonKalem>()
                 .Property(e => e.CariIskontoTutari)
-                .HasPrecision(18, 0);
+                .HasPrecision(18, 8);
 
             modelBuilder.Entity<RestaurantAdisyonKasa>()
                 .Property(e => e.Tutar)

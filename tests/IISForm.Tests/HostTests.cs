@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using Microsoft.Owin.Hosting;
 using Newtonsoft.Json.Linq;
@@ -132,6 +135,20 @@ namespace IISForm.Tests
 
             Assert.Equal(HttpStatusCode.InternalServerError, status);
             Assert.Equal(exception, Host.Exceptions(body).Last());
+        }
+
+        // The order line's discount amounts keep their cents in the model EF saves to SQL Server with.
+        [Fact]
+        public void Order_line_discounts_keep_their_decimals()
+        {
+            var builder = new DbModelBuilder();
+            typeof(Data.Model).GetMethod("OnModelCreating", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new Data.Model("Model"), new object[] { builder });
+            var line = builder.Build(new DbProviderInfo("System.Data.SqlClient", "2008")).StoreModel.EntityTypes
+                .Single(t => t.Name == "RestaurantAdisyonKalem");
+
+            Assert.Equal(new byte?[] { 8, 8, 8 }, new[] { "IndirimliTutar", "IndirimTutari", "CariIskontoTutari" }
+                .Select(c => line.Properties[c].Scale).ToArray());
         }
 
         // Paging and account numbers are route constraints: a page that is no integer or a negative
