@@ -246,12 +246,13 @@ namespace MelraDor
         }
 
         /// <summary>
-        /// Sets every checkbox cell in dynamicTable to tip and shows how many cells were set to
-        /// true.
+        /// Sets every checkbox cell in dynamicTable to tip, or with secili only those of the grid's
+        /// focused row, and shows how many cells are now checked.
         /// </summary>
         void Isaretle(bool tip, bool secili = false)
         {
             int isaretli = 0;
+            DataRow seciliSatir = secili ? gvModelKartlari.GetDataRow(gvModelKartlari.FocusedRowHandle) : null;
 
             foreach (DataColumn item in dynamicTable.Columns)
             {
@@ -260,11 +261,12 @@ namespace MelraDor
                     var colname = item.ColumnName;
                     dynamicTable.Select().ToList().ForEach(r =>
                     {
-                        r[colname] = tip;
-                        if (tip)
+                        if (!secili || r == seciliSatir)
+                            r[colname] = tip;
+                        if (true.Equals(r[colname]))
                         {
-                            // The count rises once per row and per bool column, so 3 rows and 2
-                            // checkbox columns give 6. Clearing always reports 0.
+                            // The count rises once per checked cell, so 3 rows and 2 checkbox
+                            // columns all checked give 6. Clearing always reports 0.
                             isaretli += 1;
                         }
                     });

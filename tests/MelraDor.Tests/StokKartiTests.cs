@@ -175,6 +175,34 @@ namespace MelraDor.Tests
             }
         }
 
+        // Model card grid: "Seçili Satırı İşaretle" checks only the clicked (focused) row's sizes;
+        // the grid sorts by colour, so its first row is the table's second. The count is of all
+        // checked cells.
+        [Fact]
+        public void ModelKarti_SeciliSatirYalnizOnuIsaretler()
+        {
+            using (var frm = Kart())
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("Renk", typeof(string));
+                foreach (var beden in new[] { "S", "M" })
+                {
+                    dt.Columns.Add(new DataColumn(beden, typeof(bool)) { DefaultValue = false });
+                    dt.Columns.Add(beden + "_Id", typeof(Guid));
+                }
+                dt.Rows.Add("Mavi", false, Guid.NewGuid(), false, Guid.NewGuid());
+                dt.Rows.Add("Kırmızı", false, Guid.NewGuid(), false, Guid.NewGuid());
+                Cagir(frm, "ModelKartListesiYukle", dt);
+                Alan<GridView>(frm, "gvModelKartlari").FocusedRowHandle = 0;
+
+                Cagir(frm, "SeciliSatir_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new object[] { true, true }, new[] { dt.Rows[1]["S"], dt.Rows[1]["M"] });
+                Assert.Equal(new object[] { false, false }, new[] { dt.Rows[0]["S"], dt.Rows[0]["M"] });
+                Assert.Equal("2", Alan<TextEdit>(frm, "txtAcilacakStokSayisi").Text);
+            }
+        }
+
         static FrmStokTopluGuncelleme Toplu(params int[] stokIDler)
         {
             var b = Baglanti();
