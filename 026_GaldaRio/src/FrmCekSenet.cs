@@ -310,8 +310,8 @@ namespace GaldaRio
                 catch (Exception Err22)
                 {
                     // Any failure undoes the delete and the appointment removal together. The
-                    // error is only logged and not rethrown, so the user gets no message from here
-                    // and the button states set after Commit stay unchanged.
+                    // error is logged and shown in YKHata's error window, not rethrown, and the
+                    // button states set after Commit stay unchanged.
                     trans.Rollback();
                     MineTra.Hata.YKHata.Kaydet(Sorgu, System.DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, Application.ProductVersion, Err22.Message, Err22.ToString());
                 }
