@@ -32,8 +32,8 @@ namespace CalraBex.Tests
         static object Cagir(object nesne, string ad, params object[] arg) => nesne.GetType().GetMethod(ad, Gizli).Invoke(nesne, arg);
 
         /// <summary>
-        /// Runs the action while a timer closes each error window of YKHata.Kaydet ("modul: hata") and
-        /// message box (its text); returns them in order.
+        /// Runs the action while a timer closes each error window of YKHata.Kaydet ("modul: hata"),
+        /// message box (its text) and FrmTamam (its message); returns them in order.
         /// </summary>
         static List<string> Pencereler(Action islem, DialogResult cevap = DialogResult.None)
         {
@@ -45,6 +45,7 @@ namespace CalraBex.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                     {
                         if (f is MineTra.Hata.Hata h) goruldu.Add(h.txtModul.Text + ": " + h.txtHata.Text);
+                        else if (f is FrmTamam) goruldu.Add(Alan<Label>(f, "lbMesaj").Text);
                         else if (f.GetType().Name == "MessageBoxForm")
                             goruldu.Add((string)f.GetType().GetField("msgbox_text", Gizli).GetValue(f));
                         else continue;
@@ -248,6 +249,35 @@ namespace CalraBex.Tests
             using (var liste = new FrmCariListe(CariListesiAcilisTipi.Hareketler, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
             using (var toplu = new FrmCariTopluGuncelleme(new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
                 Assert.Empty(new Control[] { liste, toplu }.SelectMany(Etiketler).Where(l => l.Text == l.Name).Select(l => l.Name));
+        }
+
+        // Bulk update: the e-mail editor's save button writes the typed address to the Email column
+        // of every listed account in one UPDATE, up to SQL Server.
+        [Fact]
+        public void TopluGuncelleme_EMailKaydedilir()
+        {
+            var b = Baglanti();
+            using (var liste = new FrmCariListe(CariListesiAcilisTipi.Hareketler, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            using (var toplu = new FrmCariTopluGuncelleme(new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("CariID", typeof(int));
+                dt.Rows.Add(5);
+                dt.Rows.Add(9);
+                Alan<GridControl>(liste, "grCariler").DataSource = dt;
+                typeof(FrmCariTopluGuncelleme).GetField("anaForm", Gizli).SetValue(toplu, liste);
+                var eMail = Alan<DevExpress.XtraEditors.ButtonEdit>(toplu, "txtEMail");
+                eMail.Text = "muhasebe@ornek.com";
+
+                Exception hata = null;
+                var pencereler = Pencereler(() => hata = Record.Exception(() => eMail.PerformClick(eMail.Properties.Buttons[0])), DialogResult.Yes);
+
+                var cmd = Alan<SqlCommand>(toplu, "Sorgu");
+                Assert.DoesNotContain("Kayıtlar güncellenmiştir.", pencereler);
+                Assert.IsType<InvalidOperationException>(hata);
+                Assert.Equal("UPDATE Cariler SET Email=@value WHERE CariID IN ('5','9','-1')", cmd.CommandText);
+                Assert.Equal("muhasebe@ornek.com", cmd.Parameters["@value"].Value);
+            }
         }
 
         static IEnumerable<DevExpress.XtraEditors.LabelControl> Etiketler(Control c) =>
