@@ -309,8 +309,18 @@ namespace TalteTia.Tests
             RestaurantPayment._Sirket = Sirket();
             RestaurantPayment.KullaniciAdi = "tsm";
             RestaurantPayment.KullaniciSifre = "gizli";
-            var adres = new Uri("http://127.0.0.1:18765/");
-            // WebServiceHost, as TSMServiceHost hosts the service (its default endpoint is WebHttp).
+            var json = OdemeServisineGonder(new Uri("http://127.0.0.1:18765/"), islem, govde);
+            Assert.Equal(sonucKodu, (int)json["ResultCode"]);
+            Assert.Equal(CommonMethods.strGetDescription((ResultCodeType)sonucKodu), (string)json["ResultMessage"]);
+        }
+
+        /// <summary>
+        /// Hosts RestaurantPayment at the address with WebServiceHost, as TSMServiceHost hosts the
+        /// service (its default endpoint is WebHttp), posts the JSON body to the operation and
+        /// returns the answer.
+        /// </summary>
+        static Newtonsoft.Json.Linq.JObject OdemeServisineGonder(Uri adres, string islem, string govde)
+        {
             Type hostTipi = Type.GetType("System.ServiceModel.Web.WebServiceHost, System.ServiceModel.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35", true);
             object host = Activator.CreateInstance(hostTipi, typeof(RestaurantPayment), new[] { adres });
             hostTipi.GetMethod("Open", Type.EmptyTypes).Invoke(host, null);
@@ -319,9 +329,7 @@ namespace TalteTia.Tests
                 using (var istemci = new WebClient { Encoding = Encoding.UTF8 })
                 {
                     istemci.Headers[HttpRequestHeader.ContentType] = "application/json";
-                    var json = Newtonsoft.Json.Linq.JObject.Parse(istemci.UploadString(new Uri(adres, islem), govde));
-                    Assert.Equal(sonucKodu, (int)json["ResultCode"]);
-                    Assert.Equal(CommonMethods.strGetDescription((ResultCodeType)sonucKodu), (string)json["ResultMessage"]);
+                    return Newtonsoft.Json.Linq.JObject.Parse(istemci.UploadString(new Uri(adres, islem), govde));
                 }
             }
             finally { ((IDisposable)host).Dispose(); }
@@ -342,20 +350,8 @@ namespace TalteTia.Tests
             {
                 RestaurantPayment.KullaniciAdi = "tsm";
                 RestaurantPayment.KullaniciSifre = "gizli";
-                var adres = new Uri("http://127.0.0.1:18766/");
-                Type hostTipi = Type.GetType("System.ServiceModel.Web.WebServiceHost, System.ServiceModel.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35", true);
-                object host = Activator.CreateInstance(hostTipi, typeof(RestaurantPayment), new[] { adres });
-                hostTipi.GetMethod("Open", Type.EmptyTypes).Invoke(host, null);
-                try
-                {
-                    using (var istemci = new WebClient { Encoding = Encoding.UTF8 })
-                    {
-                        istemci.Headers[HttpRequestHeader.ContentType] = "application/json";
-                        var json = Newtonsoft.Json.Linq.JObject.Parse(istemci.UploadString(new Uri(adres, "GetAdisyonSummary"), "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"gizli\"},\"AdisyonNo\":\"12\"}"));
-                        Assert.Equal((int)ResultCodeType.ERR_DB, (int)json["ResultCode"]);
-                    }
-                }
-                finally { ((IDisposable)host).Dispose(); }
+                var json = OdemeServisineGonder(new Uri("http://127.0.0.1:18766/"), "GetAdisyonSummary", "{\"Header_Info\":{\"UserName\":\"tsm\",\"Password\":\"gizli\"},\"AdisyonNo\":\"12\"}");
+                Assert.Equal((int)ResultCodeType.ERR_DB, (int)json["ResultCode"]);
             }
             Assert.Equal("p_RestaurantMasalariGetir", sorgu.CommandText);
             Assert.Equal(new object[] { 7 }, sorgu.Parameters.Cast<SqlParameter>().Select(p => p.Value).ToArray());

@@ -157,7 +157,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATE = DateTime.Parse(Value_.ToString()); }
-                            catch { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? string.Format("'{0}'", Value_.ToString().Replace("'", "''")) : Value_.ToString(); }
+                            catch { return UnparsedDateValue(Value_); }
                         }
                         return string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", VALDATE);
                     case DbType.DateTime:
@@ -167,7 +167,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATETIME = DateTime.Parse(Value_.ToString()); }
-                            catch (Exception) { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? string.Format("'{0}'", Value_.ToString().Replace("'", "''")) : Value_.ToString(); }
+                            catch (Exception) { return UnparsedDateValue(Value_); }
                         }
                         return string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", VALDATETIME);
                     case DbType.DateTime2:
@@ -177,7 +177,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATETIME2 = DateTime.Parse(Value_.ToString()); }
-                            catch (Exception) { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? string.Format("'{0}'", Value_.ToString().Replace("'", "''")) : Value_.ToString(); }
+                            catch (Exception) { return UnparsedDateValue(Value_); }
                         }
                         return string.Format("'{0:yyyy-MM-dd HH:mm:ss}'", VALDATETIME2);
                     case DbType.DateTimeOffset:

@@ -170,7 +170,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATE = DateTime.Parse(Value_.ToString()); }
-                            catch (Exception) { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? "'" + Value_.ToString().Replace("'", "''") + "'" : Value_.ToString(); }
+                            catch (Exception) { return UnparsedDateValue(Value_); }
                         }
                         return "CONVERT(DATETIME, '" + VALDATE.ToString("yyyy-MM-dd") + "',120)";
                     case DbType.DateTime:
@@ -180,7 +180,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATETIME = DateTime.Parse(Value_.ToString()); }
-                            catch (Exception) { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? "'" + Value_.ToString().Replace("'", "''") + "'" : Value_.ToString(); }
+                            catch (Exception) { return UnparsedDateValue(Value_); }
                         }
                         return "CONVERT(DATETIME, '" + VALDATETIME.ToString("yyyy-MM-dd HH:mm:ss") + "',120)";
                     case DbType.DateTime2:
@@ -190,7 +190,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATETIME2 = DateTime.Parse(Value_.ToString()); }
-                            catch (Exception) { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? "'" + Value_.ToString().Replace("'", "''") + "'" : Value_.ToString(); }
+                            catch (Exception) { return UnparsedDateValue(Value_); }
                         }
                         return "CONVERT(DATETIME, '" + VALDATETIME2.ToString("yyyy-MM-dd HH:mm:ss") + "',120)";
                     case DbType.DateTimeOffset:
@@ -200,7 +200,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATETIME3 = DateTime.Parse(Value_.ToString()); }
-                            catch (Exception) { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? "'" + Value_.ToString().Replace("'", "''") + "'" : Value_.ToString(); }
+                            catch (Exception) { return UnparsedDateValue(Value_); }
                         }
                         return "CONVERT(DATETIME, '" + VALDATETIME3.ToString("yyyy-MM-dd HH:mm:ss") + "',120)";
                     case DbType.Time:
@@ -210,7 +210,7 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
                         else
                         {
                             try { VALDATETIME4 = DateTime.Parse(Value_.ToString()); }
-                            catch (Exception) { return Value_ is string && (string)Value_ != ServerDateTimeFunction ? "'" + Value_.ToString().Replace("'", "''") + "'" : Value_.ToString(); }
+                            catch (Exception) { return UnparsedDateValue(Value_); }
                         }
                         return "CONVERT(DATETIME, '" + VALDATETIME4.ToString("yyyy-MM-dd HH:mm:ss") + "',120)";
                     case DbType.Decimal:

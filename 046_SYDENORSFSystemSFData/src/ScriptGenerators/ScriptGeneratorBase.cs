@@ -132,6 +132,16 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
         /// <param name="IsWhereColumn_">True for where Column and False for Update/Insert values</param>
         public abstract string GetColumnValue(DBObject DBObject_, Column Column_, object Value_, bool IsWhereColumn_);
         /// <summary>
+        /// The value of a date column whose text does not parse as a date: a text is quoted with
+        /// each ' doubled, as other text values are, except the generator's own
+        /// ServerDateTimeFunction; any other value (a number of days) goes as it is.
+        /// </summary>
+        /// <param name="Value_">Value Argument</param>
+        protected string UnparsedDateValue(object Value_)
+        {
+            return Value_ is string && (string)Value_ != ServerDateTimeFunction ? "'" + Value_.ToString().Replace("'", "''") + "'" : Value_.ToString();
+        }
+        /// <summary>
         /// Abstract method for assigning the Connection properties parameter by passing the connection class object
         /// </summary>
         /// <param name="Cnn_">Connection Argument</param>
