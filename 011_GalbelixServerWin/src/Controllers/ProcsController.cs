@@ -245,12 +245,12 @@ namespace Galbelix.Server.Win.Controllers
 
                 item.Indirim = 0;
                 item.Aciklama = "";
+                await Db.SaveChangesAsync();
 
                 var adisyon = Db.RestaurantAdisyonUst.FirstOrDefault(i => i.AdisyonNo == item.AdisyonNo);
 
                 AdisyonTutarGuncelle(adisyon);
                 await Db.p_RestaurantAdisyonTutarGuncelle(adisyon.MasaID, adisyon.AdisyonNo);
-                await Db.SaveChangesAsync();
                 await Db.SaveChangesAsync();
             }
             catch (Exception exc)
@@ -279,9 +279,9 @@ namespace Galbelix.Server.Win.Controllers
                 item.Iptal = false;
                 item.Tutar = item.Fiyat * item.Miktar;
                 item.Aciklama = "";
+                await Db.SaveChangesAsync();
 
                 await Db.p_RestaurantAdisyonTutarGuncelle(item.MasaID, item.AdisyonNo);
-                await Db.SaveChangesAsync();
                 await Db.SaveChangesAsync();
 
                 await Db.p_MutfakDurumuDuzenle(id, item.Miktar, "", 0m, 0m, 0m, 0m);
