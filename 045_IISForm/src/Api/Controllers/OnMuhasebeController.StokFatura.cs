@@ -24,11 +24,11 @@ namespace Api.Controllers
                                       Select(s => new snfStokBakiye
                                       {
                                           StokId = s.Key.StokID,
-                                          StokKod = s.Key.StokIsim,
+                                          StokKod = db.Stoklar.Where(z => z.StokID == s.Key.StokID).Select(z => z.StokKod).FirstOrDefault(),
                                           StokIsim = s.Key.StokIsim,
                                           Giren = s.Where(t => t.GC == "G").Sum(t => t.Miktar),
                                           Cikan = s.Where(t => t.GC == "C").Sum(t => t.Miktar),
-                                          Bakiye = s.Where(t => t.GC == "G").Sum(t => t.Miktar) - s.Where(t => t.GC == "C").Sum(t => t.Miktar),
+                                          Bakiye = (s.Where(t => t.GC == "G").Sum(t => t.Miktar) ?? 0) - (s.Where(t => t.GC == "C").Sum(t => t.Miktar) ?? 0),
                                           Birim = s.Key.Birim
                                       }).OrderByDescending(c => c.Cikan).ToList().Skip(sayfa * adet).Take(adet);
         }

@@ -18,7 +18,7 @@ namespace Api.Controllers
         /// Empty ara matches every item, because Contains("") is true. Paging skips sayfa*adet
         /// rows, so sayfa=1, adet=30 returns rows 31 to 60.
         /// </summary>
-        public IEnumerable<snfStokBakiye> Bakiye(int sayfa = 1, int adet = 30, string ara = "")
+        public IEnumerable<snfStokBakiye> Bakiye(int sayfa = 0, int adet = 30, string ara = "")
         {
             var db = new Model(false);
             // The grouping key includes Birim, so one stock item held in two units gives two rows.
@@ -38,7 +38,7 @@ namespace Api.Controllers
                            Cikan = s.Where(z => z.GC == "C" && z.Tip == "SF").Sum(c => c.Miktar),
                            Bakiye = ((s.Any(z => z.GC == "G" && z.Tip == "AF") ? s.Where(z => z.GC == "G" && z.Tip == "AF").Sum(c => c.Miktar) : 0) - (s.Any(z => z.GC == "C" && z.Tip == "SF") ? s.Where(z => z.GC == "C" && z.Tip == "SF").Sum(c => c.Miktar) : 0)),
                            Birim = s.Key.Birim
-                       }).ToList().Skip(sayfa * adet).Take(adet);
+                       }).OrderBy(c => c.StokId).ThenBy(c => c.Birim).ToList().Skip(sayfa * adet).Take(adet);
             // Skip and Take run after ToList, so every matching row is loaded before paging.
             return lst;
         }
