@@ -203,6 +203,30 @@ namespace MelraDor.Tests
             }
         }
 
+        // Model schema from the card (model labels, model balances): a model whose schema has no
+        // rows opens with an empty grid; the balances load, and the label button closes it with
+        // nothing chosen.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ModelSemasi_SatirsizSemaBosAcilir(bool bakiye)
+        {
+            var b = Baglanti();
+            using (var frm = new RenkBeden.FrmModelShema(new SqlCommand("", b), b, new SirketBilgileri(), new Yetki()))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("Column1", typeof(string));
+                dt.Columns.Add("S", typeof(bool));
+                dt.Columns.Add("S_Id", typeof(Guid));
+                frm.ModelShemaCreate(dt);
+                frm.bakiye = bakiye;
+                frm.islem = bakiye ? RenkBeden.Islem.Ekle : RenkBeden.Islem.EtiketYazdir;
+                Cagir(frm, "FrmModelShema_Load", null, EventArgs.Empty);
+                if (!bakiye) Cagir(frm, "btnIslem_Click", null, EventArgs.Empty);
+                Assert.Empty(frm.list);
+            }
+        }
+
         static FrmStokTopluGuncelleme Toplu(params int[] stokIDler)
         {
             var b = Baglanti();

@@ -155,9 +155,10 @@ namespace MelraDor.Tests
             }
         }
 
-        // Movement report: the unbound Bakiye runs over the listed movements, G adding and any other
-        // direction subtracting the base quantity, and "Bakiyeye Eşitle" sets the label quantity of
-        // the selected rows with a positive balance to it (rounded) and unselects the rest.
+        // Movement report: the unbound Bakiye runs over the listed movements in the order the grid
+        // shows them (also once the user sorts it), G adding and any other direction subtracting the
+        // base quantity, and "Bakiyeye Eşitle" sets the label quantity of the selected rows with a
+        // positive balance to it (rounded) and unselects the rest.
         [Fact]
         public void Liste_YuruyenBakiyeVeBakiyeyeEsitle()
         {
@@ -183,6 +184,11 @@ namespace MelraDor.Tests
                 SplashScreenManager.CloseForm(false);
                 Assert.Equal(new object[] { 5, 2, 0 }, Enumerable.Range(0, 3).Select(i => gv.GetRowCellValue(i, "Miktar")));
                 Assert.Equal(new[] { true, true, false }, Enumerable.Range(0, 3).Select(i => gv.IsRowSelected(i)));
+
+                var miktar = new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "TemelMiktar", Visible = true };
+                gv.Columns.Add(miktar);
+                miktar.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                Assert.Equal(new[] { "5", "0.5", "-2.5" }, Enumerable.Range(0, 3).Select(i => Convert.ToDecimal(gv.GetRowCellValue(i, "Bakiye")).ToString(System.Globalization.CultureInfo.InvariantCulture)));
             }
         }
 

@@ -290,12 +290,14 @@ namespace MelraDor.Listeler
                 if (e.Column.FieldName == "Bakiye" && e.IsGetData)
                 {
                     // The running balance restarts at the first row of the current row's group.
-                    // With no grouping it runs from row 0 through the current row.
-                    int parentHandle = view.GroupCount == 0 ? 0 : view.GetChildRowHandle(view.GetParentRowHandle(e.ListSourceRowIndex), 0);
+                    // With no grouping it runs from row 0 through the current row, in the order
+                    // the grid shows the rows.
+                    int rowHandle = view.GetRowHandle(e.ListSourceRowIndex);
+                    int parentHandle = view.GroupCount == 0 ? 0 : view.GetChildRowHandle(view.GetParentRowHandle(rowHandle), 0);
 
                     decimal toplam = 0, devirToplam = 0;
 
-                    for (int i = parentHandle; i <= e.ListSourceRowIndex; i++)
+                    for (int i = parentHandle; i <= rowHandle; i++)
                     {
                         if (txtDevirDahilEt.Checked)
                         {

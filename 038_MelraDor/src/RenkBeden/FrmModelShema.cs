@@ -73,7 +73,8 @@ namespace MelraDor.RenkBeden
             if (bakiye)
             {
                 btnYazdir.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                gvModelShema.Columns["Seri"].Visible = false;
+                // An empty schema binds no columns, so there is no Seri column to hide.
+                if (gvModelShema.Columns["Seri"] != null) gvModelShema.Columns["Seri"].Visible = false;
                 foreach (DataRow dr in dt.Rows)
                 {
                     foreach (DataColumn item in dt.Columns)
@@ -103,8 +104,9 @@ namespace MelraDor.RenkBeden
         public void ModelShemaCreate(DataTable dt)
         {
             DataTable data = dt;
-            // With no rows nothing is bound and dt stays null, and Seri and Toplam are not added.
-            if (data.Rows.Count == 0) return;
+            // With no rows nothing is bound, and Seri and Toplam are not added; dt still holds the
+            // table, so the handlers find no rows.
+            if (data.Rows.Count == 0) { this.dt = data; return; }
             // The loop is indexed because ChangeColumnDataType removes and re-adds the column, and
             // a foreach over Columns would throw once the collection changes. The replacement
             // keeps ordinal i, so the index stays valid.
