@@ -703,11 +703,12 @@ namespace ValvoFen.Aktarimlar
                                     Sorgu.Parameters.AddWithValue("@GrupKod", Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'MarkaID' ")[0]["Deger"])]));
                                     // ExecuteScalar returns null when no GrupKodlari row matches,
                                     // and Convert.ToInt32(null) is 0. So 0 here means the brand
-                                    // was not found and leads to creating it.
+                                    // was not found and leads to creating it, unless the cell is
+                                    // empty.
                                     MarkaID = Convert.ToInt32(Sorgu.ExecuteScalar());
                                     if (MarkaID == 0)//Eğer açık kategori değeri bulunamazsa veri tabanına kaydediyoruz
                                     {
-                                        if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'MarkaID' ")[0]["Deger"])]) != null)
+                                        if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'MarkaID' ")[0]["Deger"])]).Length > 0)
                                         {
                                             Sorgu.Parameters.Clear();
                                             Sorgu.CommandType = System.Data.CommandType.Text;
@@ -738,7 +739,7 @@ namespace ValvoFen.Aktarimlar
                                     ModelID = Convert.ToInt32(Sorgu.ExecuteScalar());
                                     if (ModelID == 0)//Eğer açık kategori değeri bulunamazsa veri tabanına kaydediyoruz
                                     {
-                                        if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'ModelID' ")[0]["Deger"])]) != null)
+                                        if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'ModelID' ")[0]["Deger"])]).Length > 0)
                                         {
                                             Sorgu.Parameters.Clear();
                                             Sorgu.CommandType = System.Data.CommandType.Text;
@@ -766,7 +767,7 @@ namespace ValvoFen.Aktarimlar
                                     KaliteID = Convert.ToInt32(Sorgu.ExecuteScalar());
                                     if (KaliteID == 0)//Eğer açık kategori değeri bulunamazsa veri tabanına kaydediyoruz
                                     {
-                                        if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'KaliteID' ")[0]["Deger"])]) != null)
+                                        if (Convert.ToString(row[Convert.ToString(kayitlar.Select($" Bilgi = 'KaliteID' ")[0]["Deger"])]).Length > 0)
                                         {
                                             Sorgu.Parameters.Clear();
                                             Sorgu.CommandType = System.Data.CommandType.Text;
@@ -874,6 +875,14 @@ namespace ValvoFen.Aktarimlar
                                 {
                                     if (sorgu.IndexOf("Barkod") != -1)
                                     {
+                                        Sorgu.Parameters.AddWithValue("@Barkod", barkod);
+                                    }
+                                    else if (barkod.Length > 0)
+                                    {
+                                        // A barcode generated for an unmapped Barkod column goes
+                                        // to the new card; an update leaves the stored one.
+                                        deger += ",Barkod";
+                                        deger1 += ",@Barkod";
                                         Sorgu.Parameters.AddWithValue("@Barkod", barkod);
                                     }
                                     // The creating user is written only on insert; an update
