@@ -105,6 +105,7 @@ public class SFDataTests
     [Theory]
     [InlineData(CONDITION.EQUALS, DbType.String, "a", LOGICAL.AND, " WHERE ID = 7 AND NAME = N'a'")]
     [InlineData(CONDITION.EQUALS, DbType.String, null, LOGICAL.AND, " WHERE ID = 7 AND NAME IS null")]
+    [InlineData(CONDITION.NOT_EQUALS, DbType.String, null, LOGICAL.AND, " WHERE ID = 7 AND NAME IS NOT null")]
     [InlineData(CONDITION.IS_NOT_NULL, DbType.String, "x", LOGICAL.AND, " WHERE ID = 7 AND NAME IS NOT NULL ")]
     [InlineData(CONDITION.LIKE, DbType.String, "ab", LOGICAL.AND, " WHERE ID = 7 AND NAME LIKE N'%ab%'")]
     [InlineData(CONDITION.START_WITH, DbType.String, "ab", LOGICAL.AND, " WHERE ID = 7 AND NAME LIKE N'ab%'")]

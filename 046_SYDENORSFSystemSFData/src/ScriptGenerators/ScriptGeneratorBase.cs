@@ -636,10 +636,11 @@ namespace SYDENOR.SFSystem.SFData.ScriptGenerators
         /// </summary>
         public string GetCondition(Column Column_)
         {
-            // A null OriginalValue turns any ordinary condition into " IS ". Together with a
-            // provider null value this gives "col IS NULL" rather than "col = NULL".
+            // A null OriginalValue turns any ordinary condition into " IS " (NOT_EQUALS into
+            // " IS NOT "). Together with a provider null value this gives "col IS NULL" rather
+            // than "col = NULL", and "col IS NOT NULL" rather than "col <> NULL".
             if (Column_.Condition != CONDITION.ISNULL_OR_EMPTY && Column_.Condition != CONDITION.IS_NULL && Column_.Condition != CONDITION.IS_NOT_NULL && Column_.OriginalValue == null)
-                return " IS ";
+                return Column_.Condition == CONDITION.NOT_EQUALS ? " IS NOT " : " IS ";
             else
                 return GetCondition(Column_.Condition);
 
