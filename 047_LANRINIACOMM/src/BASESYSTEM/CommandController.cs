@@ -48,6 +48,7 @@ namespace LANRINIA.COMM.BASESYSTEM
         public static void Stop()
         {
             IsRun = false;
+            lock (ProcessorThreadList)
             foreach (var thread in ProcessorThreadList)
             {
                 try
@@ -171,7 +172,7 @@ namespace LANRINIA.COMM.BASESYSTEM
                                             Processor(cc_);
                                         });
                     th.Start();
-                    ProcessorThreadList.Add(th);
+                    lock (ProcessorThreadList) ProcessorThreadList.Add(th);
                 }
                 catch (Exception e)
                 {
