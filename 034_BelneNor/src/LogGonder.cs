@@ -23,8 +23,15 @@ namespace BelneNor
                 HttpWebRequest istek = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.NetKontrolAdresi);
                 istek.Timeout = 5000;
                 istek.Credentials = CredentialCache.DefaultNetworkCredentials;
-                HttpWebResponse cevap = (HttpWebResponse)istek.GetResponse();
-                if (cevap.StatusCode == HttpStatusCode.OK) return true; else return false;
+                try
+                {
+                    using (HttpWebResponse cevap = (HttpWebResponse)istek.GetResponse())
+                        if (cevap.StatusCode == HttpStatusCode.OK) return true; else return false;
+                }
+                catch (WebException)
+                {
+                    return false;
+                }
             }
         }
 

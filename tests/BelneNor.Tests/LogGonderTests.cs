@@ -32,5 +32,35 @@ namespace BelneNor.Tests
                 sunucu.Stop();
             }
         }
+
+        /// <summary>
+        /// The connectivity check asks the page of BelneNor's NetKontrolAdresi setting
+        /// (127.0.0.1:8734): with nothing answering there it reports offline.
+        /// </summary>
+        [Fact]
+        public void NetKontrol_SayfaCevapvermezseCevrimdisiDer()
+        {
+            Assert.False(new LogGonder()._netKontrol);
+        }
+
+        /// <summary>
+        /// With the page answering (the licence stand-in's public-IP page at the same address),
+        /// every check in a row reports online, not only the first two.
+        /// </summary>
+        [Fact]
+        public void NetKontrol_SayfaCevapverdikceHerSorgudaCevrimiciDer()
+        {
+            var sunucu = new LicenceServer.LicenceServerHost("http://127.0.0.1:8733/Service1.svc", "http://127.0.0.1:8734/");
+            sunucu.Start();
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                    Assert.True(new LogGonder()._netKontrol, "check " + (i + 1));
+            }
+            finally
+            {
+                sunucu.Stop();
+            }
+        }
     }
 }
