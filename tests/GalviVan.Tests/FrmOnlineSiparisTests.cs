@@ -122,5 +122,27 @@ namespace GalviVan.Tests
             Assert.False(t);
             Assert.Equal(new[] { "GETİR YEMEK: Restaurant Oturum Hatası", "GETİR YEMEK: İşlem Başarısız", "TRENDYOL YEMEK: İşlem Başarısız" }, pencereler);
         }
+
+        [Fact]
+        public void Yanlis_anahtarla_Trendyol_restoran_listesi_bos_gelir_ve_hata_gosterilir()
+        {
+            using (Ortak.Trendyol())
+            {
+                Ortak.Anahtarlar();
+                TParametreler.ApiKey = "yanlis";
+                try
+                {
+                    // The platform refuses the key with 401 and an error body that holds no restaurants.
+                    List<RestaurantInfo> restoranlar = null;
+                    var pencereler = Ortak.Pencereler(() => restoranlar = new GalviVan.Services.TrendyolYemek().GetRestaurants());
+                    Assert.Empty(restoranlar);
+                    Assert.Equal(new[] { "TRENDYOL YEMEK: Restaurant Bilgisi Alınamadı" }, pencereler);
+                }
+                finally
+                {
+                    Ortak.Anahtarlar();
+                }
+            }
+        }
     }
 }

@@ -363,6 +363,11 @@ namespace GalviVan.Services
             {
                 client.DefaultRequestHeaders.Add("Authorization", Base64Encode());
                 HttpResponseMessage response = client.GetAsync(string.Format("{0}/{1}/restaurants", ApiUrl, TParametreler.SaticiID)).Result;
+                if (response.StatusCode != HttpStatusCode.OK)
+                {
+                    new FrmAlert().AlertShow("Restaurant Bilgisi Alınamadı", Platform, FrmAlert.Type.Error);
+                    return new System.Collections.Generic.List<RestaurantInfo>();
+                }
                 var _responseContent = JObject.Parse(response.Content.ReadAsStringAsync().Result);
                 var Restaurants = JsonConvert.DeserializeObject<System.Collections.Generic.List<RestaurantInfo>>(_responseContent["restaurants"].ToString());
                 for (int i = 0; i < Restaurants.Count; i++)
