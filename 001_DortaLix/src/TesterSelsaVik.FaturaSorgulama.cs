@@ -105,9 +105,9 @@ namespace DortaLix
                 request_search_key.CONNECTORSTATUSDESCRIPTION = FaturaDurumuFiltre;
                 request_search_key.LIMITSpecified = false;
                 request_search_key.READ_INCLUDED = read_included;  //okunmamışları ggetiriyor
-                // With READ_INCLUDEDSpecified false the READ_INCLUDED value set above is not sent,
-                // so read_included has no effect on the request as written here.
-                request_search_key.READ_INCLUDEDSpecified = false;
+                // READ_INCLUDED is always sent, so read_included decides whether invoices already
+                // marked read are listed too.
+                request_search_key.READ_INCLUDEDSpecified = true;
                 request_search_key.ID = faturano;
 
                 //​arşivlenen faturaları getirir

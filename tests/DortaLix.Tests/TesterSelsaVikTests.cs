@@ -267,6 +267,29 @@ public class TesterSelsaVikTests
         finally { edm.Stop(); }
     }
 
+    // The buyer lists its incoming invoices after marking one read (Current_MarkInvoice_asRead marks
+    // EDM2015000000017): read_included decides whether the read one is listed too.
+    [Fact]
+    public void Incoming_list_leaves_out_an_invoice_marked_read_unless_read_ones_are_asked_for()
+    {
+        var edm = EdmSunucu.Baslat();
+        try
+        {
+            var tester = LoggedIn(edm);
+            Send(tester, "EDM2015000000017", new DateTime(2024, 3, 5), 118m);
+            Send(tester, "EDM2015000000018", new DateTime(2024, 3, 6), 50m);
+            var alici = new TesterSelsaVik("alici", "sifre", edm.Adres + "EFaturaEDM21ea/EFaturaEDM.svc");
+            Assert.True(Assert.Single(alici.Current_Login()).loginEnter);
+            alici.Current_MarkInvoice_asRead();
+
+            alici.Current_GetInvoice(direction: "IN");
+            Assert.Equal(new[] { "EDM2015000000018" }, alici.FaturaListesi.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["FaturaNo"]));
+            alici.Current_GetInvoice(direction: "IN", read_included: true);
+            Assert.Equal(new[] { "EDM2015000000017", "EDM2015000000018" }, alici.FaturaListesi.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["FaturaNo"]));
+        }
+        finally { edm.Stop(); }
+    }
+
     // The sender signs; each line carries its own withholding; an excise line keeps its VAT.
     [Fact]
     public void Sender_signs_and_each_line_keeps_its_own_withholding_and_its_VAT_beside_excise()
