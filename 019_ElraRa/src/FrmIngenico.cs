@@ -1620,16 +1620,16 @@ namespace ElraRa
             }
 
             uint closeCode = GMPSmartDLL.FP3_Close(CurrentInterface, GetTransactionHandle(CurrentInterface), 10000);
-            if (retCode != CommonStatusCodes.SW_NO_ERROR)
+            if (closeCode != CommonStatusCodes.SW_NO_ERROR)
             {
-                HandleErrorCode(retCode);
+                HandleErrorCode(closeCode);
             }
             ClearTransactionUniqueId(CurrentInterface);
 
             ulong preserveTrx = GetTransactionHandle(CurrentInterface);
-            retCode = GMPSmartDLL.FP3_Close(CurrentInterface, preserveTrx, SystemTimeOut);
             DeleteTrxHandles(CurrentInterface, preserveTrx);
-            HandleErrorCode(retCode);
+            if (closeCode == CommonStatusCodes.SW_NO_ERROR)
+                HandleErrorCode(closeCode);
         }
         public bool IngenicopEslesme(String In_DeviceBrand, String In_DeviceModel, String In_DeviceEcrRegisterNo, String In_DeviceSerialNum, String In_ProcOrderNum)
         {
