@@ -553,15 +553,15 @@ namespace TalteTia
             }
         }
         /// <summary>
-        /// Returns false only when warnings are enabled and the account balance goes over
-        /// riskLimiti. Both document balances come from the same label, so the difference added to
-        /// the account balance is always 0.
+        /// Returns false only when stopping is enabled and the account balance goes over
+        /// riskLimiti; with warnings alone it only warns. Both document balances come from the
+        /// same label, so the difference added to the account balance is always 0.
         /// </summary>
         private bool CariRiskLimitiKontrolu()
         {
             decimal secilidocbakiye = Convert.ToDecimal(anaForm.lblBakiye.Text);
             decimal docbakiye = Convert.ToDecimal(anaForm.lblBakiye.Text);
-            if (anaForm.CariRiskAsimindaUyar || anaForm.CariRiskAsimindaUyar)
+            if (anaForm.CariRiskAsimindaDurdur || anaForm.CariRiskAsimindaUyar)
             {
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.Text;
@@ -570,7 +570,7 @@ namespace TalteTia
                 // The stored function's result goes through Convert.ToDecimal, so a DBNull result
                 // here would throw.
                 decimal bakiye = Convert.ToDecimal(Sorgu.ExecuteScalar());
-                if (anaForm.CariRiskAsimindaUyar)
+                if (anaForm.CariRiskAsimindaDurdur)
                 {
                     if ((bakiye + (docbakiye - secilidocbakiye)) > anaForm.riskLimiti)
                     {

@@ -416,6 +416,14 @@ namespace TalteTia
                             xSendAdisyonPaymentResponse.ResultMessage = CommonMethods.strGetDescription(ResultCodeType.UNDEFINED_ERROR);
                         }
                     }
+                    else
+                    {
+                        // No payment is stored for a bill that is not in processing (status 2), so
+                        // the answer is no success: a bill in status 3 is paid already.
+                        ResultCodeType xSonuc = xTSMStatus == "3" ? ResultCodeType.ALREADY_PAID : ResultCodeType.FAULTY_REQUEST;
+                        xSendAdisyonPaymentResponse.ResultCode = (int)xSonuc;
+                        xSendAdisyonPaymentResponse.ResultMessage = CommonMethods.strGetDescription(xSonuc);
+                    }
 
                 }
                 else

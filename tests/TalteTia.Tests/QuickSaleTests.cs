@@ -175,6 +175,28 @@ namespace TalteTia.Tests
             frm.Dispose();
         }
 
+        // A customer whose sales stop over the risk limit (KrediAsimindaDurdur) has the balance read
+        // (dbo.CariBakiye, up to SQL Server here) before a credit payment is taken; the failure goes
+        // to YKHata.Kaydet and no credit payment is taken.
+        [Fact]
+        public void Veresiye_RiskAsimindaDurdurBakiyeyiOkur()
+        {
+            var frm = HizliSatis();
+            HizliSatisOrtak.Pencereler(() => frm.Show());
+            frm.txtCariSecimi.Tag = 7;
+            frm.txtCariSecimi.Text = "ALİ";
+            frm.CariRiskAsimindaDurdur = true;
+            var odeme = new FrmOdemeAl(HizliSatisOrtak.Alan<SqlCommand>(frm, "Sorgu"), new SqlConnection(), frm._Sirket, frm.yetki) { Owner = frm };
+            HizliSatisOrtak.Pencereler(() => odeme.Show());
+            odeme.txtTahsilEdilen.Text = "45";
+            var pencereler = HizliSatisOrtak.Pencereler(() => odeme.btnVeresiye_Click(null, EventArgs.Empty));
+            Assert.StartsWith("btnVeresiye_Click: ", Assert.Single(pencereler));
+            Assert.Equal("Select dbo.CariBakiye(@CariID)", HizliSatisOrtak.Alan<SqlCommand>(odeme, "Sorgu").CommandText);
+            Assert.Equal(0, frm.dtKasaHareketleri.Rows.Count);
+            odeme.Dispose();
+            frm.Dispose();
+        }
+
         // The invoice details window left at its default "Vergi No Kullan" reports a tax number,
         // not a national id, so the register gets it as the tax number.
         [Fact]

@@ -247,6 +247,25 @@ namespace TalteTia.Tests
             }
         }
 
+        // A cancelled line gets no tile, and "Tümünü Seç" leaves it out too: of AYRAN 2 x 7.50 and
+        // a cancelled DONER 1 x 30, only AYRAN and 15.00 are taken.
+        [Fact]
+        public void BolunmusOdeme_TumunuSecIptalKaleminiAlmaz()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = OdemeEkrani(restaurant, sorgu, new object[] { 1, "AYRAN", 2m, 7.50m, 20 }, new object[] { 2, "DONER", 1m, 30m, 10 }))
+            {
+                restaurant.dsAdisyonKalemler.Rows[1]["Iptal"] = true;
+                restaurant.dsAdisyonKalemler.AcceptChanges();
+
+                HizliSatisOrtak.Cagir(frm.odemelist, "btnTumunuSec_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "AYRAN" }, frm.SecilenKalemler.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["StokIsim"])));
+                Assert.Equal("15.00", frm.txtParcaliTahsilToplam.Text);
+            }
+        }
+
         // Paying a check whose lines are all deleted hands the save an empty list of lines with
         // the check's columns, instead of throwing out of the payment.
         [Fact]

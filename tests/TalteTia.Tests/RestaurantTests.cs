@@ -127,11 +127,14 @@ namespace TalteTia.Tests
             finally { frm.Dispose(); }
         }
 
-        // Job: with Ingenico on, the screen starts the bridge beside it (ElraRa.exe; here a program that
-        // ends at once in its place) and sends it Load with the company's connection once it listens on
-        // tcp 5010 ("TestService"), which a started bridge does only a while after the screen's first try.
-        [Fact]
-        public void Ingenico_BaslatilanKopruDinleyinceLoadAlir()
+        // Job: with Ingenico on, the restaurant or quick-sale screen starts the bridge beside it (ElraRa.exe;
+        // here a program that ends at once in its place) and sends it Load with the company's connection
+        // once it listens on tcp 5010 ("TestService"), which a started bridge does only a while after the
+        // screen's first try.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Ingenico_BaslatilanKopruDinleyinceLoadAlir(bool hizliSatis)
         {
             string exe = Path.Combine(Application.StartupPath, "ElraRa.exe");
             bool konuldu = !File.Exists(exe);
@@ -149,12 +152,12 @@ namespace TalteTia.Tests
                 ChannelServices.RegisterChannel(kanal, false);
                 RemotingServices.Marshal(transfer, "TestService");
             });
-            var frm = Restoran();
+            Form frm = hizliSatis ? new FrmBarcodeSales(HizliSatisOrtak.Sorgu(), Baglanti(), HizliSatisOrtak.Sirket(), new Yetki { Lisans = new LisansYetki() }) : (Form)Restoran();
             try
             {
-                frm.posParametre.IngenicoYazarkasaKullan = true;
+                ((MineTra.Pos.PosParametre)frm.GetType().GetProperty("posParametre").GetValue(frm)).IngenicoYazarkasaKullan = true;
                 kopru.Start();
-                typeof(FrmRestaurant).GetMethod("EslesmeBaslat", Gizli).Invoke(frm, null);
+                frm.GetType().GetMethod("EslesmeBaslat", Gizli).Invoke(frm, null);
                 kopru.Join();
                 Assert.Equal(new[] { "Load " + BaglantiCumlesi }, istekler.Select(a => a.s_Islem + " " + a.s_ConnectionString));
             }

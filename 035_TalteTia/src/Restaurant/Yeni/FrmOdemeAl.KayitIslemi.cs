@@ -724,9 +724,10 @@ namespace TalteTia.Restaurant.Yeni
                                 int StokHareketleriID = Convert.ToInt32(Sorgu.ExecuteScalar());
                                 Sorgu.Parameters.Clear();
                                 Sorgu.CommandType = CommandType.Text;
-                                // Reads StokIsim from the table's newest row. The value is not
-                                // used later in this block.
-                                Sorgu.CommandText = " select StokIsim from StokHareketleri order by StokHareketleriID DESC";
+                                // Reads StokIsim from that row, not by sorting the whole table.
+                                // The value is not used later in this block.
+                                Sorgu.CommandText = " select StokIsim from StokHareketleri where StokHareketleriID = @StokHareketleriID";
+                                Sorgu.Parameters.AddWithValue("@StokHareketleriID", StokHareketleriID);
                                 string StokIsim = Convert.ToString(Sorgu.ExecuteScalar());
 
                                 Sorgu.Parameters.Clear();

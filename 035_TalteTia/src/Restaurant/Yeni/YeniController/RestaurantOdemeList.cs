@@ -399,9 +399,9 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                 decimal toplamFiyat = 0;
                 int j = 0;
 
-                // Only lines that are not deleted, not fully discounted and still have an unpaid
-                // quantity are picked.
-                var kalemler = frm.anaForm.dsAdisyonKalemler.Select(@"Silindi = 0 and Indirim < 100 and (Miktar - OdenenMiktar) > 0 ");
+                // Only lines that are not deleted, not cancelled, not fully discounted and still
+                // have an unpaid quantity are picked, as the tiles show them.
+                var kalemler = frm.anaForm.dsAdisyonKalemler.Select(@"Silindi = 0 and Iptal = 0 and Indirim < 100 and (Miktar - OdenenMiktar) > 0 ");
                 foreach (DataRow item in kalemler)
                 {
                     DataRow sec = frm.SecilenKalemler.NewRow();
