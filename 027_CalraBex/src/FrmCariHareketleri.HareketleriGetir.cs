@@ -21,8 +21,16 @@ namespace CalraBex
                 // block always sets the flag back to true.
                 if (hareketGetir == false) return;
                 hareketGetir = false;
+                // Later pages are appended, not replacing earlier ones. Row sayfa*150 then
+                // continues from the last row of the previous page, so this clear must stay
+                // limited to page 0, which also clears the balances of the account shown before.
+                if (sayfa == 0)
+                {
+                    kayitlar.Rows.Clear();
+                    dtBakiye.Rows.Clear();
+                }
                 // Throws when the user lacks the right and the account is marked Personel. The
-                // catch logs it and nothing is loaded.
+                // catch logs it and nothing is loaded; the rows cleared above stay empty.
                 YetkiPersonelHareketKontrolu(CariID);
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.Text;
@@ -32,13 +40,6 @@ namespace CalraBex
                 // Skips sayfa*150 rows; for example, sayfa 2 starts at row 300. The page size of
                 // 150 must match the 150 in the balance loop.
                 Sorgu.Parameters.AddWithValue("@deger", sayfa * 150);
-                // Later pages are appended, not replacing earlier ones. Row sayfa*150 then
-                // continues from the last row of the previous page, so this clear must stay
-                // limited to page 0.
-                if (sayfa == 0)
-                {
-                    kayitlar.Rows.Clear();
-                }
                 SqlDataAdapter da = new SqlDataAdapter(Sorgu);
                 da.Fill(kayitlar);
 

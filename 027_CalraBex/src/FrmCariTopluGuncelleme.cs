@@ -512,9 +512,8 @@ namespace CalraBex
                         GuncellemIslemi("Parola", txtParola.Text, _idler);
                         break;
                     case "txtTeslimCariKodu":
-                        // Unlike the group codes, these calls use Tag.ToString(), so with no
-                        // account picked the Tag is null and this throws before any row is
-                        // written.
+                        // Tag holds the picked account's ID; with no account picked it keeps
+                        // the -1 it starts with, which stands for no account.
                         GuncellemIslemi("TeslimCariID", txtTeslimCariKodu.Tag.ToString(), _idler);
                         break;
                     case "txtAnaCari":

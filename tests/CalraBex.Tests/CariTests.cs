@@ -280,6 +280,38 @@ namespace CalraBex.Tests
             }
         }
 
+        // Bulk update: the save button of a linked-account editor (delivery, parent, distribution)
+        // pressed before an account is picked writes "no account" (-1, as the card keeps it) to
+        // every listed account, up to SQL Server, instead of failing on the empty pick.
+        [Theory]
+        [InlineData("txtTeslimCariKodu", "TeslimCariID")]
+        [InlineData("txtAnaCari", "AnaCariID")]
+        [InlineData("txtDagitimCari", "DagitimCariID")]
+        public void TopluGuncelleme_SecilmemisBagliCariKaydedilir(string kutu, string kolon)
+        {
+            var b = Baglanti();
+            using (var liste = new FrmCariListe(CariListesiAcilisTipi.Hareketler, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            using (var toplu = new FrmCariTopluGuncelleme(new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("CariID", typeof(int));
+                dt.Rows.Add(5);
+                Alan<GridControl>(liste, "grCariler").DataSource = dt;
+                typeof(FrmCariTopluGuncelleme).GetField("anaForm", Gizli).SetValue(toplu, liste);
+                var edit = Alan<DevExpress.XtraEditors.ButtonEdit>(toplu, kutu);
+                // The save button stands after the editor's lookup button.
+                var kaydet = edit.Properties.Buttons[edit.Properties.Buttons.Count - 1];
+
+                Exception hata = null;
+                Pencereler(() => hata = Record.Exception(() => edit.PerformClick(kaydet)), DialogResult.Yes);
+
+                var cmd = Alan<SqlCommand>(toplu, "Sorgu");
+                Assert.IsType<InvalidOperationException>(hata);
+                Assert.Equal("UPDATE Cariler SET " + kolon + "=@value WHERE CariID IN ('5','-1')", cmd.CommandText);
+                Assert.Equal("-1", cmd.Parameters["@value"].Value);
+            }
+        }
+
         static IEnumerable<DevExpress.XtraEditors.LabelControl> Etiketler(Control c) =>
             c.Controls.Cast<Control>().SelectMany(a => Etiketler(a).Concat(a is DevExpress.XtraEditors.LabelControl l ? new[] { l } : new DevExpress.XtraEditors.LabelControl[0]));
 
@@ -318,6 +350,31 @@ namespace CalraBex.Tests
                 var yer = new System.Drawing.Point(kutu.Left + kutu.Width / 2, kutu.Top + kutu.Height / 2);
                 Assert.Same(kutu, kutu.Parent.GetChildAtPoint(yer));
                 frm.Dispose();
+            }
+        }
+
+        // A user without the personnel right moves from a listed account to another: the load of
+        // the new account clears the earlier account's movements and balances before its personnel
+        // check, which stops the load (refused for a Personel account; here, with no server, its
+        // query fails the same way), so none of them stays shown under the new account.
+        [Fact]
+        public void Hareketler_YeniCariOncekininSatirlariniGostermez()
+        {
+            using (var frm = Hareketler())
+            {
+                var kayitlar = Alan<DataTable>(frm, "kayitlar");
+                kayitlar.Columns.Add("CariID", typeof(int));
+                kayitlar.Rows.Add(5);
+                var bakiye = Alan<DataTable>(frm, "dtBakiye");
+                bakiye.Columns.Add("ParaBirimi");
+                bakiye.Rows.Add("TL");
+
+                var pencereler = Pencereler(() => Cagir(frm, "CariHareketleriGetir", 9));
+
+                Assert.StartsWith("CariHareketleriGetir: ", Assert.Single(pencereler));
+                Assert.Equal("Select Personel From Cariler (NOLOCK) Where CariID = @CariID", Alan<SqlCommand>(frm, "Sorgu").CommandText);
+                Assert.Empty(kayitlar.Rows);
+                Assert.Empty(bakiye.Rows);
             }
         }
 
