@@ -78,7 +78,7 @@ namespace GaldaRio
         {
             DevExpress.XtraEditors.ButtonEdit edit = (DevExpress.XtraEditors.ButtonEdit)sender;
             // An empty field is not checked. An unknown code shows a warning and returns focus to
-            // the field.
+            // the field; a known code's ID goes to Tag, which the save sends.
             if (edit.Text.Trim().Length > 0)
             {
                 try
@@ -97,6 +97,10 @@ namespace GaldaRio
                         {
                             MessageBox.Show("Grup kodu bulunamadı.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             edit.Focus();
+                        }
+                        else
+                        {
+                            edit.Tag = Convert.ToInt32(dr["GrupKodID"]);
                         }
                     }
                 }
