@@ -790,8 +790,8 @@ namespace GaldaRio
         private void txtRaporKodu_Leave(object sender, EventArgs e)
         {
             var me = (ButtonEdit)sender;
-            // The typed code is only checked for existence. txtRaporKodu.Tag, which is the value
-            // that gets saved, changes only through the picker.
+            // An unknown typed code shows a warning; a known one's ID goes to txtRaporKodu.Tag,
+            // the value that gets saved, as the picker's does.
             if (me.Text.Trim().Length > 0)
             {
                 try
@@ -807,6 +807,10 @@ namespace GaldaRio
                         {
                             MessageBox.Show("Grup kodu bulunamadı.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             me.Focus();
+                        }
+                        else
+                        {
+                            me.Tag = Convert.ToInt32(dr["GrupKodID"]);
                         }
                     }
                 }

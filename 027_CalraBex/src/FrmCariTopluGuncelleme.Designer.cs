@@ -763,7 +763,9 @@ namespace CalraBex
             this.txtGrupKodu4.Tag = "Cari4";
             this.txtGrupKodu5.Tag = "Cari5";
             this.txtGrupKodu6.Tag = "Cari6";
-            this.txtTeslimCariKodu.Tag = this.txtAnaCari.Tag = this.txtDagitimCari.Tag = -1;
+            this.txtTeslimCariKodu.Tag = -1;
+            this.txtAnaCari.Tag = -1;
+            this.txtDagitimCari.Tag = -1;
             this.lbKilitli.Visible = false;
             this.txtKilitAciklama.Visible = false;
             this.lbDovizli.Visible = false;
