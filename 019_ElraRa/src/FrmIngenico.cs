@@ -1620,16 +1620,11 @@ namespace ElraRa
             }
 
             uint closeCode = GMPSmartDLL.FP3_Close(CurrentInterface, GetTransactionHandle(CurrentInterface), 10000);
-            if (closeCode != CommonStatusCodes.SW_NO_ERROR)
-            {
-                HandleErrorCode(closeCode);
-            }
+            HandleErrorCode(closeCode);
             ClearTransactionUniqueId(CurrentInterface);
 
             ulong preserveTrx = GetTransactionHandle(CurrentInterface);
             DeleteTrxHandles(CurrentInterface, preserveTrx);
-            if (closeCode == CommonStatusCodes.SW_NO_ERROR)
-                HandleErrorCode(closeCode);
         }
         public bool IngenicopEslesme(String In_DeviceBrand, String In_DeviceModel, String In_DeviceEcrRegisterNo, String In_DeviceSerialNum, String In_ProcOrderNum)
         {
