@@ -136,10 +136,10 @@ namespace IISForm.Controllers
 
                 var indirimler_toplami = await Task.Run(() => db.Fatura.Where(c => c.KayitTarihi >= _baslangic && c.KayitTarihi <= _bitis && c.Silindi == 0 && c.FaturaTuru == "SF" && c.FaturasiIptal == false).Select(c => new
                 {
-                    GenelToplam = c.GenelToplam
+                    AltIskonto = c.AltIskonto
                 }).GroupBy(c => 1).Select(c => new
                 {
-                    IndirimToplam = c.Sum(s => s.GenelToplam)
+                    IndirimToplam = c.Sum(s => s.AltIskonto)
                 }).FirstOrDefault()?.IndirimToplam ?? 0, new CancellationToken());
 
                 var ikramlar_toplami = await Task.Run(() => db.Fatura.Where(c => c.KayitTarihi >= _baslangic && c.KayitTarihi <= _bitis && c.Silindi == 0 && c.FaturaTuru == "SF" && c.FaturaTipi == "R" && c.FaturasiIptal == false).Select(c => new
