@@ -608,10 +608,10 @@ namespace NorlaVel.Islemler
                         {
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
-                            // The rows to delete are limited to Tip 'CS' and to IDs in the trimmed
-                            // list. The @Tarih parameter is added but does not appear in this
-                            // statement.
-                            AnaSayfa.Sorgu.CommandText = @"Delete from CariHareketleri Where 1=1 " + (txtCekSenetAktar.Checked && CekSenetHareketIDSirala != "" ? "and CariHareketleriID IN (" + CekSenetHareketIDSirala.TrimEnd(',') + ") and Tip ='CS'" : "");
+                            // The rows to delete are limited to Tip 'CS' and to movements whose
+                            // UstID, the cheque they were posted for, is in the trimmed list. The
+                            // @Tarih parameter is added but does not appear in this statement.
+                            AnaSayfa.Sorgu.CommandText = @"Delete from CariHareketleri Where 1=1 " + (txtCekSenetAktar.Checked && CekSenetHareketIDSirala != "" ? "and UstID IN (" + CekSenetHareketIDSirala.TrimEnd(',') + ") and Tip ='CS'" : "");
                             AnaSayfa.Sorgu.Parameters.AddWithValue("@Tarih", txtSonIslemTarihi.DateTime.ToString("yyyy-MM-dd"));
                             AnaSayfa.Sorgu.ExecuteNonQuery();
                         }
@@ -619,7 +619,7 @@ namespace NorlaVel.Islemler
                         {
                             AnaSayfa.Sorgu.Parameters.Clear();
                             AnaSayfa.Sorgu.CommandType = CommandType.Text;
-                            AnaSayfa.Sorgu.CommandText = @"Delete from CariHareketleri Where 1=1 " + (txtCekSenetAktar.Checked && CekSenetHareketIDSirala1 != "" ? "and CariHareketleriID IN (" + CekSenetHareketIDSirala1.TrimEnd(',') + ") and Tip ='CS'" : "");
+                            AnaSayfa.Sorgu.CommandText = @"Delete from CariHareketleri Where 1=1 " + (txtCekSenetAktar.Checked && CekSenetHareketIDSirala1 != "" ? "and UstID IN (" + CekSenetHareketIDSirala1.TrimEnd(',') + ") and Tip ='CS'" : "");
                             AnaSayfa.Sorgu.Parameters.AddWithValue("@Tarih", txtSonIslemTarihi.DateTime.ToString("yyyy-MM-dd"));
                             AnaSayfa.Sorgu.ExecuteNonQuery();
                         }
