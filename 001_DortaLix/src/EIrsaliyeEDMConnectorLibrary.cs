@@ -107,30 +107,8 @@ namespace DortaLix
 
             #endregion
 
-            // The proxy is applied only if EDMProxyServer is already non-empty at this point.
-            // Values assigned after construction do not reach the binding.
-            if (!string.IsNullOrEmpty(this.EDMProxyServer))
-            {
-                if (!string.IsNullOrEmpty(this.EDMProxyUser))
-                {
-                    myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.Basic;
-                }
-                else
-                {
-                    myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
-                }
-                myBinding.UseDefaultWebProxy = false;
-                myBinding.ProxyAddress = new Uri(string.Format("http://{0}", this.EDMProxyServer.Trim()));
-            }
-
             // Create web service client
             this._service = new EIrsaliyeEDMPortClient(myBinding, myEndpointAddress);
-
-            if (!string.IsNullOrEmpty(this.EDMProxyServer) && !string.IsNullOrEmpty(this.EDMProxyUser))
-            {
-                this._service.ClientCredentials.UserName.UserName = this.EDMProxyUser;
-                this._service.ClientCredentials.UserName.Password = this.EDMProxyPassw;
-            }
 
             // SESSION_ID starts as "0" until EDMGetSession stores a real session. Every request
             // that reuses this header object sends whatever value it holds.
@@ -162,6 +140,29 @@ namespace DortaLix
             string sessionid = string.Empty;
             try
             {
+                // The proxy fields can only be set after construction, so the proxy goes on the binding
+                // here, before the first call opens the client.
+                BasicHttpBinding myBinding = (BasicHttpBinding)this._service.Endpoint.Binding;
+                if (!string.IsNullOrEmpty(this.EDMProxyServer) && this._service.ChannelFactory.State == CommunicationState.Created)
+                {
+                    if (!string.IsNullOrEmpty(this.EDMProxyUser))
+                    {
+                        myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.Basic;
+                    }
+                    else
+                    {
+                        myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
+                    }
+                    myBinding.UseDefaultWebProxy = false;
+                    myBinding.ProxyAddress = new Uri(string.Format("http://{0}", this.EDMProxyServer.Trim()));
+                }
+
+                if (!string.IsNullOrEmpty(this.EDMProxyServer) && this._service.ChannelFactory.State == CommunicationState.Created && !string.IsNullOrEmpty(this.EDMProxyUser))
+                {
+                    this._service.ClientCredentials.UserName.UserName = this.EDMProxyUser;
+                    this._service.ClientCredentials.UserName.Password = this.EDMProxyPassw;
+                }
+
                 LoginRequest login_request = new LoginRequest();
                 login_request.USER_NAME = EDMLogin;
                 login_request.PASSWORD = EDMPassw;
