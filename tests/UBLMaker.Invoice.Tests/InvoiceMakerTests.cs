@@ -86,6 +86,16 @@ public class InvoiceMakerTests
         Assert.Equal(new TimeSpan(14, 30, 0), inv.IssueTime.Value.TimeOfDay);
     }
 
+    // Without a despatch note the invoice names its despatch: DespatchID and DespatchDate become its despatch reference.
+    [Fact]
+    public void Without_despatch_note_the_despatch_is_referenced_in_the_invoice()
+    {
+        var xml = Make(Json(j => { j["addDespatchNote"] = false; j["DespatchID"] = "IRS2024000000001"; j["DespatchDate"] = "2024-03-01 10:00:00"; })).SerializeF();
+        var despatch = Assert.Single(InvoiceType.DeserializeF(xml).DespatchDocumentReference);
+        Assert.Equal("IRS2024000000001", despatch.ID.Value);
+        Assert.Equal(new DateTime(2024, 3, 1), despatch.IssueDate.Value.Date);
+    }
+
     [Theory]
     [InlineData("E_ARCHIEVE", "EARSIV_TYPE")]
     [InlineData("E_INVOICE", "ADD_DESPATCH_NOTE")]

@@ -167,6 +167,7 @@ namespace UBLMaker
             // ToArray copies the list at this point, so references added later do not reach this
             // invoice.
             w.AdditionalDocumentReference = DocumentReferences.ToArray();
+            w.DespatchDocumentReference = DespatchRef != null ? new[] { DespatchRef.DocumentRefType } : null;
 
             w.CopyIndicator = CopyIndicator;
             w.CustomizationID = CustomizationIDType;
