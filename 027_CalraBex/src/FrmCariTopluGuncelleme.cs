@@ -271,10 +271,12 @@ namespace CalraBex
                 case "btnHesapTuru":
                     for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
-                        // Only the first option writes a value ("Y"). Any other selection leaves
-                        // the rows as they are.
+                        // The first option writes "Y" and the second "O"; with none chosen the
+                        // rows stay as they are.
                         if (cbHesapTuru.SelectedIndex == 0)
                             GuncellemIslemi("HesapTuru", "Y", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
+                        else if (cbHesapTuru.SelectedIndex == 1)
+                            GuncellemIslemi("HesapTuru", "O", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());
                     }
                     break;
                 case "btnIskonto":
@@ -355,11 +357,15 @@ namespace CalraBex
                     }
                     break;
                 case "btnDovizli":
+                    // Currency on with no currency chosen is refused before any row is written.
+                    if (cbDovizli.Checked == true && Convert.ToString(txtDovizCinsi.EditValue).Trim().Length == 0)
+                    {
+                        MessageBox.Show("Döviz cinsi seçmeden dövizli kayıt yapamazsınız.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        break;
+                    }
                     for (int i = 0; i < anaForm.gvCariler.RowCount; i++)
                     {
-                        // When currency is on, the currency id is written after the flag. A null
-                        // EditValue throws on ToString after Dovizli is already set to 1 for that
-                        // row.
+                        // When currency is on, the currency id is written after the flag.
                         if (cbDovizli.Checked == true)
                         {
                             GuncellemIslemi("Dovizli", "1", anaForm.gvCariler.GetRowCellValue(i, "CariID").ToString());

@@ -312,6 +312,58 @@ namespace CalraBex.Tests
             }
         }
 
+        // Bulk update: the account-type save writes the chosen type, the second ("O") as well as
+        // the first ("Y"), to every listed account, up to SQL Server.
+        [Fact]
+        public void TopluGuncelleme_IkinciHesapTuruKaydedilir()
+        {
+            var b = Baglanti();
+            using (var liste = new FrmCariListe(CariListesiAcilisTipi.Hareketler, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            using (var toplu = new FrmCariTopluGuncelleme(new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("CariID", typeof(int));
+                dt.Rows.Add(5);
+                Alan<GridControl>(liste, "grCariler").DataSource = dt;
+                typeof(FrmCariTopluGuncelleme).GetField("anaForm", Gizli).SetValue(toplu, liste);
+                Alan<DevExpress.XtraEditors.RadioGroup>(toplu, "cbHesapTuru").SelectedIndex = 1;
+
+                Exception hata = null;
+                Pencereler(() => hata = Record.Exception(() => Cagir(toplu, "KaydetButton", Alan<DevExpress.XtraEditors.SimpleButton>(toplu, "btnHesapTuru"), EventArgs.Empty)), DialogResult.Yes);
+
+                var cmd = Alan<SqlCommand>(toplu, "Sorgu");
+                Assert.IsType<InvalidOperationException>(hata?.InnerException);
+                Assert.Equal("UPDATE Cariler SET HesapTuru=@value WHERE CariID IN ('5')", cmd.CommandText);
+                Assert.Equal("O", cmd.Parameters["@value"].Value);
+            }
+        }
+
+        // Bulk update: saving currency on with no currency chosen is refused with a message before
+        // any account is written, instead of setting the flag on the first account and failing.
+        [Fact]
+        public void TopluGuncelleme_DovizCinsiSecilmedenDovizliKaydedilmez()
+        {
+            var b = Baglanti();
+            using (var liste = new FrmCariListe(CariListesiAcilisTipi.Hareketler, new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            using (var toplu = new FrmCariTopluGuncelleme(new SqlCommand("", b), b, Sirket(), new Yetki { Lisans = new LisansYetki() }))
+            {
+                var dt = new DataTable();
+                dt.Columns.Add("CariID", typeof(int));
+                dt.Rows.Add(5);
+                dt.Rows.Add(9);
+                Alan<GridControl>(liste, "grCariler").DataSource = dt;
+                typeof(FrmCariTopluGuncelleme).GetField("anaForm", Gizli).SetValue(toplu, liste);
+                Alan<DevExpress.XtraEditors.CheckEdit>(toplu, "cbDovizli").Checked = true;
+
+                Exception hata = null;
+                var pencereler = Pencereler(() => hata = Record.Exception(() => Cagir(toplu, "KaydetButton", Alan<DevExpress.XtraEditors.SimpleButton>(toplu, "btnDovizli"), EventArgs.Empty)), DialogResult.Yes);
+
+                Assert.Null(hata);
+                Assert.Equal(new[] { "Kayıt işlemini gerçekleştirmek istediğinizden emin misiniz?", "Döviz cinsi seçmeden dövizli kayıt yapamazsınız." }, pencereler);
+                Assert.Equal("", Alan<SqlCommand>(toplu, "Sorgu").CommandText);
+            }
+        }
+
         static IEnumerable<DevExpress.XtraEditors.LabelControl> Etiketler(Control c) =>
             c.Controls.Cast<Control>().SelectMany(a => Etiketler(a).Concat(a is DevExpress.XtraEditors.LabelControl l ? new[] { l } : new DevExpress.XtraEditors.LabelControl[0]));
 
