@@ -51,9 +51,13 @@ namespace DrameRex
         private void ozelIskontoGuncelle_Click(object sender, EventArgs e)
         {
             decimal altIskonto;
-            // Convert.ToDecimal throws on an empty or non-numeric box, and this handler has no
-            // catch, so the exception leaves the click unhandled.
-            altIskonto = Convert.ToDecimal(txtOzelIskontoTutar.Text);
+            // An empty or non-numeric amount is refused with a message, as an amount above the
+            // general total is below; no line is changed.
+            if (!decimal.TryParse(txtOzelIskontoTutar.Text, out altIskonto))
+            {
+                MessageBox.Show("İndirim tutarı geçerli bir sayı olmalıdır!!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             // Calling with zero first writes a zero rate into Iskonto6 on every row and
             // recalculates, so the general total read by the second call no longer contains the
             // previous special discount. Without it the new rate would be taken from an already

@@ -247,6 +247,23 @@ namespace DrameRex.Tests
             finally { frm.Dispose(); }
         }
 
+        // The special discount button on a new document, whose amount box is still empty, shows a
+        // warning instead of letting the conversion error escape the click.
+        [Fact]
+        public void OzelIskonto_BosTutarUyariVerir()
+        {
+            var frm = Form(FatIslem.SatisFaturasi, Ortak.Baglanti());
+            try
+            {
+                Exception hata = null;
+                var pencereler = Ortak.Pencereler(() => hata = Record.Exception(() => Ortak.Cagir(frm, "ozelIskontoGuncelle_Click", Ortak.Alan<DevExpress.XtraEditors.SimpleButton>(frm, "ozelIskontoGuncelle"), EventArgs.Empty)));
+
+                Assert.Null(hata);
+                Assert.Equal(new[] { "MessageBoxForm | İndirim tutarı geçerli bir sayı olmalıdır!!" }, pencereler);
+            }
+            finally { frm.Dispose(); }
+        }
+
         // Job: saving goes up to SQL Server. With the DEMO licence the count of invoices is read
         // first (the 100-invoice limit), before any transaction; otherwise the save opens its
         // transaction.
