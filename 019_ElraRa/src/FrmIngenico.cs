@@ -304,11 +304,16 @@ namespace ElraRa
                 }
                 if (k_Action.s_Islem == "HandleYenileme")
                 {
-                    ulong w_TransactionHandle = 0;
-                    uint w_retCode = GMPSmartDLL.FP3_Start(CurrentInterface, ref w_TransactionHandle, isBackground, GetUniqueIdByInterface(CurrentInterface), 24, TsmSign, TsmSign == null ? 0 : TsmSign.Length, null, 0, 10000);
-                    AddTrxHandles(CurrentInterface, w_TransactionHandle, isBackground);
-                    if (w_retCode == 0x820)
-                        w_retCode = ReloadTransaction();
+                    var t = this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        ulong w_TransactionHandle = 0;
+                        uint w_retCode = GMPSmartDLL.FP3_Start(CurrentInterface, ref w_TransactionHandle, isBackground, GetUniqueIdByInterface(CurrentInterface), 24, TsmSign, TsmSign == null ? 0 : TsmSign.Length, null, 0, 10000);
+                        AddTrxHandles(CurrentInterface, w_TransactionHandle, isBackground);
+                        if (w_retCode == 0x820)
+                            w_retCode = ReloadTransaction();
+                    });
+
+                    error = (uint?)this.EndInvoke(t);
                 }
 
 
@@ -446,7 +451,7 @@ namespace ElraRa
             Sorgu.CommandType = CommandType.Text;
             Sorgu.CommandText = "Select Deger from Parametreler where ParametreAdi = 'IngenicoTimeOut' and Modul = @Modul";
             Sorgu.Parameters.AddWithValue("@Modul", tip);
-            SystemTimeOut = Convert.ToInt32(Sorgu.ExecuteScalar());
+            SystemTimeOut = Convert.ToInt32(Sorgu.ExecuteScalar() ?? SystemTimeOut);
 
             CurrentInterface = CurrentInterfaceLoc;
             ActiveTransactionHandle = ActiveTransactionHandleLoc;
@@ -1368,7 +1373,7 @@ namespace ElraRa
             }
             catch (Exception)
             {
-
+                error = 0xFFFF;
             }
             this.uniqid = m_uniqueId.ToString();
             errorResponseReturning = error;
@@ -1672,11 +1677,11 @@ namespace ElraRa
                 {
                     switch (System.Windows.Forms.MessageBox.Show("Uyarı", "OKC İçersinde İşlem Mevcut İptal Etmek İstermisiniz", System.Windows.Forms.MessageBoxButtons.OKCancel))
                     {
-                        case DialogResult.OK:
+                        case DialogResult.Cancel:
                             retCode = ReloadTransaction();
                             cUCount = 1;
                             break;
-                        case DialogResult.Cancel:
+                        case DialogResult.OK:
                             this.OnBnClickedButtonVoidAll();
                             break;
                     }

@@ -1003,9 +1003,9 @@ namespace ElraRa
                 errorCode = GmpSampleSim.GMPSmartDLL.FP3_GetTlvData(CurrentInterface, (int)(GmpSampleSim.TTLVData.GMP_DESCRIPTOR_NUMBER), pBuff, (short)pBuff.Length, ref i16BuffLen);
                 string message = "0";
                 // The leading "0" keeps the string non-empty when the device returns no bytes.
-                // Convert.ToInt32 then parses the text as decimal.
+                // Convert.ToInt32 then parses the text as hex.
                 for (int i = 0; i < i16BuffLen; i++) { message += (pBuff[i]).ToString("X2"); }
-                int m_ExternalDeviceID = Convert.ToInt32(message);
+                int m_ExternalDeviceID = Convert.ToInt32(message, 16);
                 HandleErrorCode(errorCode);
 
 

@@ -75,6 +75,31 @@ namespace ElraRa.Tests
         }
 
         [Fact]
+        public void A_partial_payment_whose_item_row_cannot_be_read_answers_an_error_code_not_null()
+        {
+            var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ondalik.SetValue(kopru.Form, "0");
+            try
+            {
+                // The restaurant's item table, as 035 fills it: decimal amount and quantity; the second line is taken back (-1).
+                var dt = new System.Data.DataTable();
+                dt.Columns.Add("StokIsim", typeof(string));
+                dt.Columns.Add("Tutar", typeof(decimal));
+                dt.Columns.Add("Kisim", typeof(int));
+                dt.Columns.Add("Barkod", typeof(string));
+                dt.Columns.Add("Miktar", typeof(decimal));
+                dt.Rows.Add("AYRAN", 250m, 1, "869", 3m);
+                dt.Rows.Add("CAY", 100m, 2, "870", -1m);
+                string uniqid = Kopru.Gonder("UNIQ").uniqid;
+                RemoteIngenico.kResponse cevap = Kopru.Gonder(new RemoteIngenico.kAction { s_Islem = "ParcaliOdeme", uniqid = uniqid, dataTable = dt, NakitToplam = 650 });
+                Assert.NotNull(cevap.s_Result);
+                Assert.NotEqual(0u, cevap.s_Result);
+                Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+            }
+            finally { ondalik.SetValue(kopru.Form, ""); }
+        }
+
+        [Fact]
         public void An_invoice_whose_number_does_not_fit_the_device_field_answers_an_error_not_success()
         {
             var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -118,6 +143,71 @@ namespace ElraRa.Tests
                 Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
             }
             finally { ondalik.SetValue(kopru.Form, ""); }
+        }
+
+        [Fact]
+        public void Pairing_with_a_receipt_left_open_voids_it_when_the_user_confirms_the_cancel()
+        {
+            var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ondalik.SetValue(kopru.Form, "0");
+            try
+            {
+                // A sale whose items reached the register but whose payment never came leaves its receipt open.
+                string uniqid = Kopru.Gonder("UNIQ").uniqid;
+                Kopru.Gonder(new RemoteIngenico.kAction { s_Islem = "ParcaliOdeme", uniqid = uniqid, dataTable = Kopru.Kalemler(new object[] { "AYRAN", "869", 250u, 1, 3u }) });
+                Assert.NotEqual(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+
+                IAsyncResult eslesme = kopru.Form.BeginInvoke(new Func<bool>(() => kopru.Form.IngenicopEslesme("INGENICO", "IWE280", "12344567", "JHWE20000079", "000001")));
+                bool soruldu = false;
+                for (int i = 0; i < 100 && !soruldu; i++)
+                {
+                    Thread.Sleep(100);
+                    kopru.Form.Invoke((MethodInvoker)(() =>
+                    {
+                        Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (kutu == null) return;
+                        // OK: yes, cancel the receipt the register holds.
+                        kutu.DialogResult = DialogResult.OK;
+                        soruldu = true;
+                    }));
+                }
+                Assert.True(soruldu, "no question about the open receipt");
+                kopru.Form.EndInvoke(eslesme);
+                Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+            }
+            finally
+            {
+                ondalik.SetValue(kopru.Form, "");
+                if (GMPSmartDLL.FiscalPrinter_GetHandle() != 0) Kopru.Gonder("FisIptal");
+            }
+        }
+
+        [Fact]
+        public void A_handle_renewal_from_the_POS_adds_its_handle_on_the_window_thread()
+        {
+            // Makes a control touched off its own thread throw, as .NET does under a debugger.
+            bool onceki = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                // An error on the way opens the error window (or, failing that, reaches the POS), and the POS waits for
+                // its answer until the window is closed.
+                Exception hata = null;
+                var gonderim = new Thread(() => { try { Kopru.Gonder("HandleYenileme"); } catch (Exception ex) { hata = ex; } });
+                gonderim.Start();
+                bool yanitlandi = gonderim.Join(10000);
+                foreach (var pencere in Application.OpenForms.Cast<Form>().OfType<MineTra.Hata.Hata>().ToList())
+                    pencere.Invoke((MethodInvoker)(() => { pencere.Close(); }));
+                Assert.True(gonderim.Join(10000));
+                Assert.Null(hata);
+                Assert.True(yanitlandi, "the renewal opened the error window");
+                Assert.NotEqual(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = onceki;
+                if (GMPSmartDLL.FiscalPrinter_GetHandle() != 0) Kopru.Gonder("FisIptal");
+            }
         }
     }
 }
