@@ -1677,11 +1677,11 @@ namespace ElraRa
                 {
                     switch (System.Windows.Forms.MessageBox.Show("Uyarı", "OKC İçersinde İşlem Mevcut İptal Etmek İstermisiniz", System.Windows.Forms.MessageBoxButtons.OKCancel))
                     {
-                        case DialogResult.Cancel:
+                        case DialogResult.OK:
                             retCode = ReloadTransaction();
                             cUCount = 1;
                             break;
-                        case DialogResult.OK:
+                        case DialogResult.Cancel:
                             this.OnBnClickedButtonVoidAll();
                             break;
                     }

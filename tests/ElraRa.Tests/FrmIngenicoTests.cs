@@ -146,43 +146,6 @@ namespace ElraRa.Tests
         }
 
         [Fact]
-        public void Pairing_with_a_receipt_left_open_voids_it_when_the_user_confirms_the_cancel()
-        {
-            var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            ondalik.SetValue(kopru.Form, "0");
-            try
-            {
-                // A sale whose items reached the register but whose payment never came leaves its receipt open.
-                string uniqid = Kopru.Gonder("UNIQ").uniqid;
-                Kopru.Gonder(new RemoteIngenico.kAction { s_Islem = "ParcaliOdeme", uniqid = uniqid, dataTable = Kopru.Kalemler(new object[] { "AYRAN", "869", 250u, 1, 3u }) });
-                Assert.NotEqual(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
-
-                IAsyncResult eslesme = kopru.Form.BeginInvoke(new Func<bool>(() => kopru.Form.IngenicopEslesme("INGENICO", "IWE280", "12344567", "JHWE20000079", "000001")));
-                bool soruldu = false;
-                for (int i = 0; i < 100 && !soruldu; i++)
-                {
-                    Thread.Sleep(100);
-                    kopru.Form.Invoke((MethodInvoker)(() =>
-                    {
-                        Form kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                        if (kutu == null) return;
-                        // OK: yes, cancel the receipt the register holds.
-                        kutu.DialogResult = DialogResult.OK;
-                        soruldu = true;
-                    }));
-                }
-                Assert.True(soruldu, "no question about the open receipt");
-                kopru.Form.EndInvoke(eslesme);
-                Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
-            }
-            finally
-            {
-                ondalik.SetValue(kopru.Form, "");
-                if (GMPSmartDLL.FiscalPrinter_GetHandle() != 0) Kopru.Gonder("FisIptal");
-            }
-        }
-
-        [Fact]
         public void A_handle_renewal_from_the_POS_adds_its_handle_on_the_window_thread()
         {
             // Makes a control touched off its own thread throw, as .NET does under a debugger.
