@@ -75,6 +75,31 @@ namespace ElraRa.Tests
         }
 
         [Fact]
+        public void A_partial_payment_whose_item_row_cannot_be_read_answers_an_error_code_not_null()
+        {
+            var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            ondalik.SetValue(kopru.Form, "0");
+            try
+            {
+                // The restaurant's item table, as 035 fills it: decimal amount and quantity; the second line is taken back (-1).
+                var dt = new System.Data.DataTable();
+                dt.Columns.Add("StokIsim", typeof(string));
+                dt.Columns.Add("Tutar", typeof(decimal));
+                dt.Columns.Add("Kisim", typeof(int));
+                dt.Columns.Add("Barkod", typeof(string));
+                dt.Columns.Add("Miktar", typeof(decimal));
+                dt.Rows.Add("AYRAN", 250m, 1, "869", 3m);
+                dt.Rows.Add("CAY", 100m, 2, "870", -1m);
+                string uniqid = Kopru.Gonder("UNIQ").uniqid;
+                RemoteIngenico.kResponse cevap = Kopru.Gonder(new RemoteIngenico.kAction { s_Islem = "ParcaliOdeme", uniqid = uniqid, dataTable = dt, NakitToplam = 650 });
+                Assert.NotNull(cevap.s_Result);
+                Assert.NotEqual(0u, cevap.s_Result);
+                Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+            }
+            finally { ondalik.SetValue(kopru.Form, ""); }
+        }
+
+        [Fact]
         public void An_invoice_whose_number_does_not_fit_the_device_field_answers_an_error_not_success()
         {
             var ondalik = typeof(FrmIngenico).GetField("ondalik", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
@@ -118,6 +143,34 @@ namespace ElraRa.Tests
                 Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
             }
             finally { ondalik.SetValue(kopru.Form, ""); }
+        }
+
+        [Fact]
+        public void A_handle_renewal_from_the_POS_adds_its_handle_on_the_window_thread()
+        {
+            // Makes a control touched off its own thread throw, as .NET does under a debugger.
+            bool onceki = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                // An error on the way opens the error window (or, failing that, reaches the POS), and the POS waits for
+                // its answer until the window is closed.
+                Exception hata = null;
+                var gonderim = new Thread(() => { try { Kopru.Gonder("HandleYenileme"); } catch (Exception ex) { hata = ex; } });
+                gonderim.Start();
+                bool yanitlandi = gonderim.Join(10000);
+                foreach (var pencere in Application.OpenForms.Cast<Form>().OfType<MineTra.Hata.Hata>().ToList())
+                    pencere.Invoke((MethodInvoker)(() => { pencere.Close(); }));
+                Assert.True(gonderim.Join(10000));
+                Assert.Null(hata);
+                Assert.True(yanitlandi, "the renewal opened the error window");
+                Assert.NotEqual(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = onceki;
+                if (GMPSmartDLL.FiscalPrinter_GetHandle() != 0) Kopru.Gonder("FisIptal");
+            }
         }
     }
 }
