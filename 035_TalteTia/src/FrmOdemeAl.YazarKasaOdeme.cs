@@ -648,8 +648,17 @@ namespace TalteTia
 
 
                         }
-                        // These are cleared once the send has been called, regardless of the
-                        // returned result.
+                        // An error code from the register, or no answer from the bridge, counts as
+                        // failure: the stored payment is removed and nothing is saved, as in the
+                        // Ingenico path.
+                        if (result?.Item1 != 0)
+                        {
+                            MessageBox.Show("Tahsilat işleminde hata oluştu. Hata Kodu : " + result?.Item1 + "\nHata Açıklama : " + result?.Item2);
+                            OdemeSil();
+                            anaForm.dtKasaHareketleri.Rows.Clear();
+                            KasaHareketYukle();
+                            return;
+                        }
                         SecilenKalemler.Clear();
                         IngenicoOdemeHareketi.Clear();
                     }

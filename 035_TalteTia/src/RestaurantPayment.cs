@@ -1021,6 +1021,13 @@ namespace TalteTia
             int iFaturaID = Convert.ToInt32(Sorgu.ExecuteScalar());
             if (iFaturaID != -1)
             {
+                // Read before the invoice is deleted: the cash and bank movements are found by it.
+                Sorgu.Parameters.Clear();
+                Sorgu.CommandType = CommandType.Text;
+                Sorgu.CommandText = "Select FaturaNo from Fatura where FaturaID = @FaturaID";
+                Sorgu.Parameters.AddWithValue("@FaturaID", iFaturaID);
+                string xFaturaNo = Convert.ToString(Sorgu.ExecuteScalar());
+
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.Text;
                 Sorgu.CommandText = "Delete from Fatura where FaturaID = @FaturaID";
@@ -1038,12 +1045,6 @@ namespace TalteTia
                 Sorgu.CommandText = "Delete from FaturaKapali where UstID = @FaturaID";
                 Sorgu.Parameters.AddWithValue("@FaturaID", iFaturaID);
                 Sorgu.ExecuteNonQuery();
-
-                Sorgu.Parameters.Clear();
-                Sorgu.CommandType = CommandType.Text;
-                Sorgu.CommandText = "Select FaturaNo from Fatura where FaturaID = @FaturaID";
-                Sorgu.Parameters.AddWithValue("@FaturaID", iFaturaID);
-                string xFaturaNo = Convert.ToString(Sorgu.ExecuteScalar());
 
                 Sorgu.Parameters.Clear();
                 Sorgu.CommandType = CommandType.Text;

@@ -154,6 +154,32 @@ namespace TalteTia.Tests
             }
         }
 
+        // A tap while the collected amount holds text that is no number ("7.50 TL" typed by hand)
+        // fails through the error window and takes nothing: the line keeps its quantities, so once
+        // the amount is cleared the next tap takes its first unit, as the totals show.
+        [Fact]
+        public void OdemeListesi_HataliTutardaDokunusKalemiDegistirmez()
+        {
+            SqlCommand sorgu = Sorgu();
+            using (var restaurant = Restoran(sorgu))
+            using (var frm = OdemeEkrani(restaurant, sorgu, new object[] { 1, "AYRAN", 2m, 7.50m, 20 }))
+            {
+                var karolar = frm.odemelist.tileContainer1;
+                Action dokun = () => HizliSatisOrtak.Cagir(frm.odemelist, "tileContainer1_Click", karolar,
+                    new DevExpress.XtraBars.Docking2010.Views.WindowsUI.TileClickEventArgs(karolar.Items.First(t => (int)t.Tag == 1)));
+                frm.txtTahsilEdilen.Text = "7.50 TL";
+                Assert.StartsWith("tileContainer1_Click: ", HizliSatisOrtak.Pencereler(dokun).Single());
+                DataRow kalem = restaurant.dsAdisyonKalemler.Rows[0];
+                Assert.Equal(new[] { 0m, 0m, 2m }, new[] { "OdenenMiktar", "OdenecekMiktar", "KalanMiktar" }.Select(c => (decimal)kalem[c]));
+
+                frm.txtTahsilEdilen.Text = "";
+                Assert.Empty(HizliSatisOrtak.Pencereler(dokun));
+                Assert.Equal(new[] { 1m, 1m, 1m }, new[] { "OdenenMiktar", "OdenecekMiktar", "KalanMiktar" }.Select(c => (decimal)kalem[c]));
+                Assert.Equal("7.50", frm.txtTahsilEdilen.Text);
+                Assert.Equal(1m, (decimal)frm.SecilenKalemler.Rows.Cast<DataRow>().Single()["Miktar"]);
+            }
+        }
+
         /// <summary>
         /// The split payment screen over a check of the given lines (ID, name, quantity, price, VAT),
         /// opened over the restaurant screen with the Hugin register in use; its Load stops at its

@@ -181,12 +181,14 @@ namespace TalteTia.Controller
                 // Each tap moves one unit, or what remains when less than one is left: a 0.5 kg
                 // line moves 0.5 and 3.4 moves 1, 1, 1 and 0.4.
                 decimal adim = Math.Min(1, Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"]));
+                frm.anaForm.dtKalemler.Rows[itemIndex].BeginEdit();
                 frm.anaForm.dtKalemler.Rows[itemIndex]["OdenenMiktar"] = Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["OdenenMiktar"]) + adim;
                 frm.anaForm.dtKalemler.Rows[itemIndex]["OdenecekMiktar"] = Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["OdenecekMiktar"]) + adim;
                 frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"] = Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["KalanMiktar"]) - adim;
                 // Always two decimals whatever Ondalik says: "10.00" plus 0.5 at a price of 9
                 // gives "14.50".
                 frm.txtTahsilEdilen.Text = string.Format("{0:N2}", Convert.ToDecimal(frm.txtTahsilEdilen.Text) + Convert.ToDecimal(frm.anaForm.dtKalemler.Rows[itemIndex]["Fiyat"]) * adim);
+                frm.anaForm.dtKalemler.Rows[itemIndex].EndEdit();
 
                 // Each line has at most one row here: the old row is replaced by one carrying the
                 // running OdenecekMiktar, so two taps on a line give one row of 2.
@@ -219,7 +221,9 @@ namespace TalteTia.Controller
             }
             catch (Exception hata)
             {
-                // Errors are only logged; row edits made before the failure stay in dtKalemler.
+                // The error window tells the user; the line's quantities go back to what they were
+                // before the tap.
+                if (itemIndex >= 0) frm.anaForm.dtKalemler.Rows[itemIndex].CancelEdit();
                 MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, hata.Message, hata.ToString());
             }
         }

@@ -262,7 +262,9 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                     if (!Convert.ToBoolean(frm.anaForm.dsAdisyonKalemler.Rows[index]["Terazi"]))
                     {
                         // OdenenMiktar and KalanMiktar move by the same unit in opposite
-                        // directions, so their sum stays constant.
+                        // directions, so their sum stays constant. They are held as an edit of
+                        // the row until the totals below are updated; a failure cancels it.
+                        frm.anaForm.dsAdisyonKalemler.Rows[index].BeginEdit();
                         frm.anaForm.dsAdisyonKalemler.Rows[index]["OdenenMiktar"] = Convert.ToDecimal(frm.anaForm.dsAdisyonKalemler.Rows[index]["OdenenMiktar"]) + 1;
                         frm.anaForm.dsAdisyonKalemler.Rows[index]["OdenecekMiktar"] = Convert.ToDecimal(frm.anaForm.dsAdisyonKalemler.Rows[index]["OdenecekMiktar"]) + 1;
                         frm.anaForm.dsAdisyonKalemler.Rows[index]["KalanMiktar"] = Convert.ToDecimal(frm.anaForm.dsAdisyonKalemler.Rows[index]["KalanMiktar"]) - 1;
@@ -287,6 +289,7 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                         frm.txtTahsilEdilen.Text = Math.Round((Convert.ToDecimal(frm.txtTahsilEdilen.Text) + liste), 2).ToString();
                         frm.txtParcaliTahsilToplam.Text = Math.Round((Convert.ToDecimal(frm.txtParcaliTahsilToplam.Text) + liste), 2).ToString();
                         frm.txtParcaliTahsilKalan.Text = Convert.ToString(Convert.ToDecimal(frm.txtParcaliTahsilKalan.Text) + liste);
+                        frm.anaForm.dsAdisyonKalemler.Rows[index].EndEdit();
 
 
 
@@ -339,8 +342,9 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                 }
                 catch (Exception ex)
                 {
-                    // Errors are only logged. Quantity changes made before the failure stay in the
-                    // table.
+                    // The error window tells the user; the line's quantities go back to what they
+                    // were before the tap, as the totals and selection were not updated.
+                    if (index >= 0) frm.anaForm.dsAdisyonKalemler.Rows[index].CancelEdit();
                     YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), MethodBase.GetCurrentMethod().Name, Application.ProductVersion, ex.Message, ex.ToString());
 
                 }

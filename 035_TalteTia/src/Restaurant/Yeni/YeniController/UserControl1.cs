@@ -166,6 +166,7 @@ namespace TalteTia.Restaurant.Yeni.YeniController
 
                 if (!Convert.ToBoolean(frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["Terazi"]))
                 {
+                    frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect].BeginEdit();
                     frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["OdenenMiktar"] = Convert.ToDecimal(frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["OdenenMiktar"]) + 1;
                     frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["OdenecekMiktar"] = Convert.ToDecimal(frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["OdenecekMiktar"]) + 1;
                     frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["KalanMiktar"] = Convert.ToDecimal(frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["KalanMiktar"]) - 1;
@@ -174,6 +175,7 @@ namespace TalteTia.Restaurant.Yeni.YeniController
                         tutar = Convert.ToDecimal(frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect]["Tutar"]);
 
                     frm.txtTahsilEdilen.Text = string.Format("{0:N2}", Convert.ToDecimal(frm.txtTahsilEdilen.Text) + tutar);
+                    frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect].EndEdit();
 
                     KalemYukle(frm.anaForm.dsAdisyonKalemler);
                 }
@@ -181,6 +183,8 @@ namespace TalteTia.Restaurant.Yeni.YeniController
             }
             catch (Exception ex)
             {
+                // A failed tap leaves the line's quantities as they were before it.
+                if (gridIndexSelect >= 0) frm.anaForm.dsAdisyonKalemler.Rows[gridIndexSelect].CancelEdit();
                 MineTra.Hata.YKHata.Kaydet(Sorgu, DateTime.Now.ToString(), this.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name,
                       Application.ProductVersion, ex.Message, ex.ToString());
             }
