@@ -32,6 +32,9 @@ namespace ElraRa.Tests
             return (MineTra.Hata.Hata)hata;
         }
 
+        /// <summary>Reads a box's text on its window's thread, which may still be filling it.</summary>
+        private static string Metin(Control kutu) => (string)kutu.Invoke(new Func<string>(() => kutu.Text));
+
         [Fact]
         public void Starts_serves_TestService_on_5010_and_hands_out_a_process_id()
         {
@@ -48,7 +51,7 @@ namespace ElraRa.Tests
             var action = new RemoteIngenico.kAction { s_Islem = "Load", s_SirketAdi = "SIRKET", s_ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=Restoran;User ID=sa;Password=x;Connect Timeout=2" };
             var hata = HataPenceresi(action, out Thread gonderim);
             Assert.NotNull(hata);
-            Assert.Equal("IslemYap", hata.txtModul.Text);
+            Assert.Equal("IslemYap", Metin(hata.txtModul));
             hata.Invoke((MethodInvoker)hata.Close);
             // The POS gets its answer once the window is closed.
             Assert.True(gonderim.Join(10000));
@@ -67,8 +70,8 @@ namespace ElraRa.Tests
             };
             var hata = HataPenceresi(action, out Thread gonderim);
             Assert.NotNull(hata);
-            Assert.Equal("IslemYap", hata.txtModul.Text);
-            Assert.Contains("FormatException", hata.txtGercekHata.Text);
+            Assert.Equal("IslemYap", Metin(hata.txtModul));
+            Assert.Contains("FormatException", Metin(hata.txtGercekHata));
             hata.Invoke((MethodInvoker)hata.Close);
             Assert.True(gonderim.Join(10000));
             Assert.Equal(0ul, GMPSmartDLL.FiscalPrinter_GetHandle());
