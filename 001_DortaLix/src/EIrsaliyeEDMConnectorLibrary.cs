@@ -148,6 +148,8 @@ namespace DortaLix
                     if (!string.IsNullOrEmpty(this.EDMProxyUser))
                     {
                         myBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.Basic;
+                        this._service.ClientCredentials.UserName.UserName = this.EDMProxyUser;
+                        this._service.ClientCredentials.UserName.Password = this.EDMProxyPassw;
                     }
                     else
                     {
@@ -155,12 +157,6 @@ namespace DortaLix
                     }
                     myBinding.UseDefaultWebProxy = false;
                     myBinding.ProxyAddress = new Uri(string.Format("http://{0}", this.EDMProxyServer.Trim()));
-                }
-
-                if (!string.IsNullOrEmpty(this.EDMProxyServer) && this._service.ChannelFactory.State == CommunicationState.Created && !string.IsNullOrEmpty(this.EDMProxyUser))
-                {
-                    this._service.ClientCredentials.UserName.UserName = this.EDMProxyUser;
-                    this._service.ClientCredentials.UserName.Password = this.EDMProxyPassw;
                 }
 
                 LoginRequest login_request = new LoginRequest();
